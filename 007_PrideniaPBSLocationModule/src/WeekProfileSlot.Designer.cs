@@ -1,0 +1,248 @@
+namespace Pridenia.PBS.LocationModule
+{
+    partial class WeekProfileSlot
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WeekProfileSlot));
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo1 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo2 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo3 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo4 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo5 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo6 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo7 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo9 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo10 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo8 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo11 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo specialToolTipInfo12 = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTipInfo();
+            this.udtStart = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.bsTimeSlot = new System.Windows.Forms.BindingSource(this.components);
+            this.ulTill = new Infragistics.Win.Misc.UltraLabel();
+            this.udtEnd = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.ulWith = new Infragistics.Win.Misc.UltraLabel();
+            this.ulDegree = new Infragistics.Win.Misc.UltraLabel();
+            this.uneTemp = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.pnlBackground = new Infragistics.Win.Misc.UltraPanel();
+            this.pbDelete = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this.uflTimeSlotAction = new Infragistics.Win.FormattedLinkLabel.UltraFormattedLinkLabel();
+            this.ulSlotInfo = new Infragistics.Win.Misc.UltraLabel();
+            this.specialToolTip = new Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTip(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.udtStart)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsTimeSlot)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udtEnd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.uneTemp)).BeginInit();
+            this.pnlBackground.ClientArea.SuspendLayout();
+            this.pnlBackground.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // udtStart
+            // 
+            resources.ApplyResources(appearance3, "appearance3");
+            resources.ApplyResources(appearance3.FontData, "appearance3.FontData");
+            appearance3.ForceApplyResources = "FontData|";
+            this.udtStart.Appearance = appearance3;
+            this.udtStart.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsTimeSlot, "Start", true));
+            this.udtStart.DataBindings.Add(new System.Windows.Forms.Binding("MaskInput", this.bsTimeSlot, "MaskInputStart", true));
+            this.udtStart.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Never;
+            this.udtStart.FormatProvider = new System.Globalization.CultureInfo("de-DE");
+            resources.ApplyResources(this.udtStart, "udtStart");
+            this.udtStart.MaskInput = "{time}";
+            this.udtStart.Name = "udtStart";
+            this.udtStart.Nullable = false;
+            this.udtStart.PromptChar = ' ';
+            this.specialToolTip.SetSpecialToolTip(this.udtStart, specialToolTipInfo1);
+            this.udtStart.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.udtStart.SpinWrap = true;
+            this.udtStart.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.NextSection;
+            this.udtStart.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.timeEditor_KeyPress);
+            this.udtStart.MouseClick += new System.Windows.Forms.MouseEventHandler(this.timeEditor_MouseClick);
+            // 
+            // bsTimeSlot
+            // 
+            this.bsTimeSlot.DataSource = typeof(Pridenia.PBS.Core.BusinessObjects.GuiTimeSlot);
+            // 
+            // ulTill
+            // 
+            resources.ApplyResources(this.ulTill, "ulTill");
+            this.ulTill.Name = "ulTill";
+            this.specialToolTip.SetSpecialToolTip(this.ulTill, specialToolTipInfo2);
+            this.ulTill.Click += new System.EventHandler(this.control_Click);
+            // 
+            // udtEnd
+            // 
+            resources.ApplyResources(appearance2, "appearance2");
+            resources.ApplyResources(appearance2.FontData, "appearance2.FontData");
+            appearance2.ForceApplyResources = "FontData|";
+            this.udtEnd.Appearance = appearance2;
+            this.udtEnd.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsTimeSlot, "End", true));
+            this.udtEnd.DataBindings.Add(new System.Windows.Forms.Binding("MaskInput", this.bsTimeSlot, "MaskInputEnd", true));
+            this.udtEnd.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Never;
+            this.udtEnd.FormatProvider = new System.Globalization.CultureInfo("de-DE");
+            resources.ApplyResources(this.udtEnd, "udtEnd");
+            this.udtEnd.MaskInput = "{time}";
+            this.udtEnd.Name = "udtEnd";
+            this.udtEnd.Nullable = false;
+            this.udtEnd.PromptChar = ' ';
+            this.specialToolTip.SetSpecialToolTip(this.udtEnd, specialToolTipInfo3);
+            this.udtEnd.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.udtEnd.SpinWrap = true;
+            this.udtEnd.TabNavigation = Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation.NextSection;
+            this.udtEnd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.timeEditor_KeyPress);
+            this.udtEnd.MouseClick += new System.Windows.Forms.MouseEventHandler(this.timeEditor_MouseClick);
+            // 
+            // ulWith
+            // 
+            resources.ApplyResources(this.ulWith, "ulWith");
+            this.ulWith.Name = "ulWith";
+            this.specialToolTip.SetSpecialToolTip(this.ulWith, specialToolTipInfo4);
+            this.ulWith.Click += new System.EventHandler(this.control_Click);
+            // 
+            // ulDegree
+            // 
+            resources.ApplyResources(this.ulDegree, "ulDegree");
+            this.ulDegree.Name = "ulDegree";
+            this.specialToolTip.SetSpecialToolTip(this.ulDegree, specialToolTipInfo5);
+            this.ulDegree.Click += new System.EventHandler(this.control_Click);
+            // 
+            // uneTemp
+            // 
+            this.uneTemp.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsTimeSlot, "Temp", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            resources.ApplyResources(this.uneTemp, "uneTemp");
+            this.uneTemp.MaskInput = "nn.n";
+            this.uneTemp.MaxValue = new decimal(new int[] {
+            30,
+            0,
+            0,
+            0});
+            this.uneTemp.MinValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.uneTemp.Name = "uneTemp";
+            this.uneTemp.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Decimal;
+            this.uneTemp.PromptChar = ' ';
+            this.specialToolTip.SetSpecialToolTip(this.uneTemp, specialToolTipInfo6);
+            this.uneTemp.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.uneTemp.SpinIncrement = new decimal(new int[] {
+            5,
+            0,
+            0,
+            65536});
+            this.uneTemp.Click += new System.EventHandler(this.control_Click);
+            // 
+            // pnlBackground
+            // 
+            appearance4.BackColor = System.Drawing.SystemColors.Control;
+            resources.ApplyResources(appearance4.FontData, "appearance4.FontData");
+            resources.ApplyResources(appearance4, "appearance4");
+            appearance4.ForceApplyResources = "FontData|";
+            this.pnlBackground.Appearance = appearance4;
+            this.pnlBackground.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            // 
+            // pnlBackground.ClientArea
+            // 
+            this.pnlBackground.ClientArea.Controls.Add(this.pbDelete);
+            this.pnlBackground.ClientArea.Controls.Add(this.uflTimeSlotAction);
+            this.pnlBackground.ClientArea.Controls.Add(this.udtStart);
+            this.pnlBackground.ClientArea.Controls.Add(this.ulTill);
+            this.pnlBackground.ClientArea.Controls.Add(this.udtEnd);
+            this.pnlBackground.ClientArea.Controls.Add(this.ulWith);
+            this.pnlBackground.ClientArea.Controls.Add(this.uneTemp);
+            this.pnlBackground.ClientArea.Controls.Add(this.ulDegree);
+            this.pnlBackground.ClientArea.Controls.Add(this.ulSlotInfo);
+            this.specialToolTip.SetSpecialToolTip(this.pnlBackground.ClientArea, specialToolTipInfo7);
+            resources.ApplyResources(this.pnlBackground, "pnlBackground");
+            this.pnlBackground.Name = "pnlBackground";
+            this.specialToolTip.SetSpecialToolTip(this.pnlBackground, specialToolTipInfo9);
+            this.pnlBackground.UseAppStyling = false;
+            this.pnlBackground.ClickClient += new System.EventHandler(this.control_Click);
+            this.pnlBackground.Click += new System.EventHandler(this.control_Click);
+            // 
+            // pbDelete
+            // 
+            resources.ApplyResources(this.pbDelete, "pbDelete");
+            this.pbDelete.BorderShadowColor = System.Drawing.Color.Empty;
+            this.pbDelete.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbDelete.DefaultImage = global::Pridenia.PBS.LocationModule.Properties.Resources.delete;
+            this.pbDelete.Name = "pbDelete";
+            this.specialToolTip.SetSpecialToolTip(this.pbDelete, specialToolTipInfo10);
+            this.pbDelete.Click += new System.EventHandler(this.pbDelete_Click);
+            // 
+            // uflTimeSlotAction
+            // 
+            resources.ApplyResources(this.uflTimeSlotAction, "uflTimeSlotAction");
+            resources.ApplyResources(appearance1, "appearance1");
+            resources.ApplyResources(appearance1.FontData, "appearance1.FontData");
+            appearance1.ForceApplyResources = "FontData|";
+            this.uflTimeSlotAction.Appearance = appearance1;
+            this.uflTimeSlotAction.Name = "uflTimeSlotAction";
+            resources.ApplyResources(specialToolTipInfo8, "specialToolTipInfo8");
+            this.specialToolTip.SetSpecialToolTip(this.uflTimeSlotAction, specialToolTipInfo8);
+            this.uflTimeSlotAction.TabStop = true;
+            this.uflTimeSlotAction.TreatValueAs = Infragistics.Win.FormattedLinkLabel.TreatValueAs.FormattedText;
+            this.uflTimeSlotAction.UnderlineLinks = Infragistics.Win.FormattedLinkLabel.UnderlineLink.Never;
+            this.uflTimeSlotAction.LinkClicked += new Infragistics.Win.FormattedLinkLabel.LinkClickedEventHandler(this.uflTimeSlotAction_LinkClicked);
+            this.uflTimeSlotAction.Click += new System.EventHandler(this.uflCopy_Click);
+            // 
+            // ulSlotInfo
+            // 
+            resources.ApplyResources(this.ulSlotInfo, "ulSlotInfo");
+            this.ulSlotInfo.Name = "ulSlotInfo";
+            this.specialToolTip.SetSpecialToolTip(this.ulSlotInfo, specialToolTipInfo11);
+            this.ulSlotInfo.Click += new System.EventHandler(this.control_Click);
+            // 
+            // WeekProfileSlot
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.pnlBackground);
+            this.Name = "WeekProfileSlot";
+            this.specialToolTip.SetSpecialToolTip(this, specialToolTipInfo12);
+            this.Click += new System.EventHandler(this.control_Click);
+            ((System.ComponentModel.ISupportInitialize)(this.udtStart)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsTimeSlot)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.udtEnd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.uneTemp)).EndInit();
+            this.pnlBackground.ClientArea.ResumeLayout(false);
+            this.pnlBackground.ClientArea.PerformLayout();
+            this.pnlBackground.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor udtStart;
+        private Infragistics.Win.Misc.UltraLabel ulTill;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor udtEnd;
+        private Infragistics.Win.Misc.UltraLabel ulWith;
+        private Infragistics.Win.Misc.UltraLabel ulDegree;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor uneTemp;
+        private Infragistics.Win.Misc.UltraPanel pnlBackground;
+        private System.Windows.Forms.BindingSource bsTimeSlot;
+        private Infragistics.Win.UltraWinEditors.UltraPictureBox pbDelete;
+        private Infragistics.Win.FormattedLinkLabel.UltraFormattedLinkLabel uflTimeSlotAction;
+        private Infragistics.Win.Misc.UltraLabel ulSlotInfo;
+        private Pridenia.PBS.Infrastructure.Interface.SpecialControls.SpecialToolTip specialToolTip;
+    }
+}

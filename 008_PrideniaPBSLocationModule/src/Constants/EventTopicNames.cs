@@ -1,0 +1,6 @@
+namespace Pridenia.PBS.LocationModule.Constants
+{
+    public class EventTopicNames : CommonModule.Constants.EventTopicNames
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Pridenia.PBS.CommonModule;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Infrastructure.Interface;
+
+namespace Pridenia.PBS.LocationModule
+{
+    public interface IRoomListView : IBaseListView, IBaseView
+    {
+        void Bind(Rooms rooms);
+    }
+}

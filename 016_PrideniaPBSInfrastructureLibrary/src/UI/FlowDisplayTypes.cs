@@ -1,0 +1,21 @@
+namespace Pridenia.PBS.Infrastructure.Library.UI
+{
+    /// <summary>
+    /// Selects how a work item's user controls are placed in the host.
+    /// </summary>
+    public enum FlowDisplayTypes
+    {
+        /// <summary>
+        /// workitem's user controls are added to host so that they can compose a single dialog
+        /// </summary>
+        UserControl,
+        /// <summary>
+        /// workitem's user controls are added to host as expandable groups
+        /// </summary>
+        ExpandableGroup,
+        /// <summary>
+        /// workitem's user controls are added to host as panels
+        /// </summary>
+        Panel
+    }
+}

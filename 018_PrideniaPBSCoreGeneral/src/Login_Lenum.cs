@@ -1,0 +1,50 @@
+using System;
+
+namespace Pridenia.PBS.Core.General
+{
+    /// <summary>
+    /// GDV dongle states.
+    /// </summary>
+    public enum GDVDongleState
+    {
+        /// <summary>
+        /// No dongle is connected
+        /// </summary>
+        NoDongleConnected = 0,
+        /// <summary>
+        /// A valid dongle is connected
+        /// </summary>
+        ValidDongleConnected,
+        /// <summary>
+        /// Multiple dongles are connected.
+        /// </summary>
+        MultipleDonglesConnected
+    }
+
+    /// <summary>
+    /// User roles.
+    /// </summary>
+    public enum UserRole : uint
+    {
+        /// <summary>
+        /// No role
+        /// </summary>
+        None = 0,
+        /// <summary>
+        /// Building control.
+        /// </summary>
+        BuildingControl = 1000,
+        /// <summary>
+        /// Factory service.
+        /// </summary>
+        FactoryService = 2100,
+        /// <summary>
+        /// Service.
+        /// </summary>
+        Service = 2200,
+        /// <summary>
+        /// Object manager.
+        /// </summary>
+        ObjectManager = 2300,
+    }
+}

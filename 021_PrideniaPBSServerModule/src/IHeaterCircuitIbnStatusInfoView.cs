@@ -1,0 +1,15 @@
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Infrastructure.Interface;
+
+namespace Pridenia.PBS.ServerModule
+{
+  public interface IHeaterCircuitIbnStatusInfoView : IBaseView
+{
+    void Bind(HeaterCircuit heaterCircuitItem);
+    void Bind(HeaterCircuitControl heaterCircuitControlItem);
+    /// <summary>
+    /// Shows or hides the controller info section.
+    /// </summary>
+    void UpdateUI(bool hccInfoVisible);
+  }
+}
