@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Pridenia.PBS.Core.General;
 using Pridenia.PBS.Core.General.Security;
-using Pridenia.PBS.Core.General.WilofaService;
-using Pridenia.PBS.Core.Services;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.Infrastructure.Interface.Helper;

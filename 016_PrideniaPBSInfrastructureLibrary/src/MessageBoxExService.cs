@@ -8,7 +8,6 @@ using Pridenia.PBS.Core.General.Security;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.Infrastructure.Interface.Services;
-using Pridenia.PBS.Windows.General;
 using Timer = System.Timers.Timer;
 
 namespace Pridenia.PBS.Infrastructure.Library

@@ -177,7 +177,7 @@ namespace Pridenia.PBS.Core.General
 			try
 			{
 				_connecting = true;
-				_GdvApi.Connect(gfzAddress, new Credentials(userName, password, UserRole.NotAssigned));
+				_GdvApi.Connect(gfzAddress, new Credentials(userName, password, Pridenia.Gdv.Core.UserRole.NotAssigned));
 			}
 			catch (Exception ex)
 			{
@@ -392,7 +392,8 @@ namespace Pridenia.PBS.Core.General
 
 		private Credentials GetCredentialFromUserRole(string password, UserRole userRole)
 		{
-			return new Credentials(GetUserNameForRole(userRole), password, userRole);
+			// Both UserRole enums share their values, so a direct cast maps the role.
+			return new Credentials(GetUserNameForRole(userRole), password, (Pridenia.Gdv.Core.UserRole)userRole);
 		}
 
 		private void ResetLoginNeedsConfirmationSavedData()

@@ -728,12 +728,13 @@ namespace Pridenia.PBS.Core.General
 
     private void gdvApi_DongleStateChanged(object sender, DongleStateChangedEventArgs e)
     {
-      this.LastDongleStateChange = e.State;
+      // The Gdv dongle states are in the order of GDVDongleState, so a direct cast maps them.
+      this.LastDongleStateChange = (GDVDongleState)e.State;
       // Reads the role from the live API rather than from the event args.
-      this.DongleUserRole = _gdvApi.DongleUserRole;
+      this.DongleUserRole = (UserRole)_gdvApi.DongleUserRole;
       if (DongleStateChanged != null)
       {
-        GDVDongleStateChangedEventArgs evenArg = new GDVDongleStateChangedEventArgs(e.State);
+        GDVDongleStateChangedEventArgs evenArg = new GDVDongleStateChangedEventArgs((GDVDongleState)e.State);
         if (MainForm != null && MainForm.InvokeRequired)
         {
           // Marshalled asynchronously to the UI thread, so this method returns before subscribers

@@ -18,7 +18,17 @@ namespace Pridenia.PBS.Core.General
         /// <summary>
         /// Multiple dongles are connected.
         /// </summary>
-        MultipleDonglesConnected
+        MultipleDonglesConnected,
+        Disconnected = NoDongleConnected,
+        NoDongle = NoDongleConnected,
+        DongleNotConnected = NoDongleConnected,
+        Valid = ValidDongleConnected,
+        ValidDongleRoleAssigned = ValidDongleConnected,
+        DongleFound = ValidDongleConnected,
+        TooManyDongleConnected = MultipleDonglesConnected,
+        GDVDongleTooMany = MultipleDonglesConnected,
+        MoreThanOneValidDongleConnected = MultipleDonglesConnected,
+        TooManyDongles = MultipleDonglesConnected
     }
 
     /// <summary>
@@ -46,5 +56,19 @@ namespace Pridenia.PBS.Core.General
         /// Object manager.
         /// </summary>
         ObjectManager = 2300,
+        /// <summary>
+        /// Roles a licence dongle assigns to a service-centre client.
+        /// </summary>
+        ClientsLocalOnly = 3100,
+        ClientsWan = 3200,
+        NotAssigned = None,
+        Test = None,
+        Admin = BuildingControl,
+        LORROBEXService = FactoryService,
+        LorrobexService = FactoryService,
+        Wiloservice = FactoryService,
+        EWService = Service,
+        FacilityObjectManager = ObjectManager,
+        Facilitymanager = ObjectManager
     }
 }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Resources;
 using Pridenia.PBS.Core.General;
+using Role = Pridenia.PBS.Core.General.UserRole;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.Infrastructure.Interface.Services;
 using Pridenia.PBS.Infrastructure.Interface.SpecialControls;

@@ -5,7 +5,6 @@ using Pridenia.PBS.Infrastructure.Library.Properties;
 using Pridenia.PBS.Core.General;
 using Pridenia.PBS.Infrastructure.Interface.Services;
 using Pridenia.PBS.Infrastructure.Library.Services;
-using Pridenia.PBS.Windows.General;
 
 namespace Pridenia.PBS.Infrastructure.Library.Help
 {

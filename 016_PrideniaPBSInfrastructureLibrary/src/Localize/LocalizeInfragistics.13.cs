@@ -13,7 +13,7 @@ namespace Pridenia.PBS.Infrastructure.Library.Localize
     /// Replaces the built-in texts of the tree control with strings from this library's
     /// Infragistics resources.
     /// </summary>
-    public class LocalizeInfragistics
+    public partial class LocalizeInfragistics
     {
         /// <summary>
         /// Only the keys listed here are overwritten for the given culture. Any other tree text

@@ -2,7 +2,7 @@ namespace Pridenia.PBS.Infrastructure.Library.Properties {
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Infragistics {
+    internal partial class Infragistics {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -16,6 +16,8 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         /// <summary>
         /// workitem's user controls are added to host as panels
         /// </summary>
-        Panel
+        Panel,
+        FlowPanel = Panel,
+        NavigationPanel = ExpandableGroup
     }
 }

@@ -18,6 +18,7 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         /// <summary>
         /// Big smart part.
         /// </summary>
-        Big = 400
+        Big = 400,
+        MediumSmall = Small
     }
 }

@@ -11,6 +11,8 @@ namespace Pridenia.PBS.Infrastructure.Interface
         Heating,
         TrendAnalyze,
         ServiceTab,
-        RoomAssignment
+        RoomAssignment,
+        ChangePassword,
+        StartContent = LogOnTab
     }
 }

@@ -13,6 +13,7 @@ namespace Pridenia.PBS.Infrastructure.Interface.Services
         Retry,
         Ignore,
         Timeout,
-        None
+        None,
+        OK = Ok
     }
 }

@@ -10,6 +10,8 @@ namespace Pridenia.PBS.Infrastructure.Interface.Services
         AbortRetryIgnore,
         YesNoCancel,
         YesNo,
-        RetryCancel
+        RetryCancel,
+        OK = Ok,
+        OKCancel = OkCancel
     }
 }

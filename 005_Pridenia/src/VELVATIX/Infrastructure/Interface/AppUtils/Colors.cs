@@ -4,7 +4,7 @@ using System.IO;
 using System.Configuration;
 using Infragistics.Win;
 
-namespace Pridenia.VELVATIX.Infrastructure.Interface.AppUtils
+namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
 {
     /// <summary>
     /// Reads the colour scheme from garvotor\Colors.xml under the application start-up folder. Each

@@ -4,7 +4,7 @@ using System;
 using System.Configuration;
 
 #endregion
-namespace Pridenia.VELVATIX.Infrastructure.Interface.AppUtils
+namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
 {
     /// <summary>
     /// Sections are kept in the executable's own .config file (ConfigurationUserLevel.None), not in

@@ -8,7 +8,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
 
 #endregion
-namespace Pridenia.VELVATIX.Infrastructure.Interface.AppUtils
+namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
 {
     /// <summary>
     /// Used to create an Xml representation of any object.

@@ -1,4 +1,4 @@
-namespace Pridenia.VELVATIX.Infrastructure.Interface.Constants
+namespace Pridenia.PBS.Infrastructure.Interface.Constants
 {
     #region --- Constants ---
 

@@ -1,7 +1,7 @@
 using Infragistics.Win.Misc;
-using Pridenia.VELVATIX.Core.General;
+using Pridenia.PBS.Core.General;
 
-namespace Pridenia.VELVATIX.Infrastructure.Interface.Helper
+namespace Pridenia.PBS.Infrastructure.Interface.Helper
 {
     public class Functions
     {

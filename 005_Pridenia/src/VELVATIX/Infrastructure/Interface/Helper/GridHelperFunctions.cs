@@ -1,7 +1,7 @@
 using System.Drawing;
 using Infragistics.Win;
 
-namespace Pridenia.VELVATIX.Infrastructure.Interface.Helper
+namespace Pridenia.PBS.Infrastructure.Interface.Helper
 {
     public class GridHelperFunctions
     {

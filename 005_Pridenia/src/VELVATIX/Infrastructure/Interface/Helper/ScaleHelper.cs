@@ -4,7 +4,7 @@ using System;
 
 #endregion
 
-namespace Pridenia.VELVATIX.Infrastructure.Interface.Helper
+namespace Pridenia.PBS.Infrastructure.Interface.Helper
 {
     /// <summary>
     /// Both factors start at 1.0, meaning no scaling at DEFAULT_DPI 96. A factor of 1.5 corresponds

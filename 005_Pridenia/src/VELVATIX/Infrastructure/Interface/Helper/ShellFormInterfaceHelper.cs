@@ -1,9 +1,9 @@
 using System;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Pridenia.VELVATIX.Infrastructure.Shell;
-using Pridenia.VELVATIX.Infrastructure.Interface.Constants;
+using Pridenia.PBS.Infrastructure.Shell;
+using Pridenia.PBS.Infrastructure.Interface.Constants;
 
-namespace Pridenia.VELVATIX.Infrastructure.Interface.Helper
+namespace Pridenia.PBS.Infrastructure.Interface.Helper
 {
     /// <summary>
     /// This class is used to relea IShellForm members to the presenters of plugin projects without bundle up with GUI element and their architecture.

@@ -1,4 +1,4 @@
-namespace Pridenia.VELVATIX.Infrastructure.Interface.Properties {
+namespace Pridenia.PBS.Infrastructure.Interface.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

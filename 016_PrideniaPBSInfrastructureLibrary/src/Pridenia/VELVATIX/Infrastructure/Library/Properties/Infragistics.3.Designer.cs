@@ -1,4 +1,4 @@
-namespace Pridenia.VELVATIX.Infrastructure.Library.Properties {
+namespace Pridenia.PBS.Infrastructure.Library.Properties {
     
     
     /// <summary>

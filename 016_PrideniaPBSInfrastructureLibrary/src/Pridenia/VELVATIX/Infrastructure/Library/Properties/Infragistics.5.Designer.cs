@@ -1,4 +1,4 @@
-namespace Pridenia.VELVATIX.Infrastructure.Library.Properties {
+namespace Pridenia.PBS.Infrastructure.Library.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

@@ -1,0 +1,137 @@
+// Stand-in for Infragistics.Win.UltraWinEditors.UltraNumericEditor (a TextBox that holds a number
+// between MinValue and MaxValue and raises ValidationError for bad input) and UltraDateTimeEditor
+// (a DateTimePicker whose Value may be null when Nullable).
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinMaskedEdit;
+
+namespace Infragistics.Win.UltraWinMaskedEdit
+{
+    public enum MaskedEditAction { None = 0, NextCharacter, PrevCharacter, NextSection, PrevSection, FirstCharacter, LastCharacter, SelectAll = 14, UpKeyAction, DownKeyAction }
+}
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public enum NumericType { Integer, Double, Decimal }
+
+    public class ValidationErrorEventArgs : EventArgs
+    {
+        public ValidationErrorEventArgs(string errorText, string invalidText) { ErrorText = errorText; InvalidText = invalidText; }
+        public bool RetainFocus { get; set; } = true;
+        public bool Beep { get; set; }
+        public string ErrorText { get; }
+        public string InvalidText { get; }
+    }
+
+    public abstract class UltraNumericEditorBase : TextBox, ISupportInitialize
+    {
+        public delegate void ValidationErrorEventHandler(object sender, ValidationErrorEventArgs e);
+        readonly AppearanceSlot _ap;
+        protected UltraNumericEditorBase() { _ap = new AppearanceSlot(this); TextAlign = HorizontalAlignment.Right; }
+
+        public event ValidationErrorEventHandler ValidationError;
+        public event EventHandler ValueChanged;
+        public event EventHandler AfterEnterEditMode;
+
+        public NumericType NumericType { get; set; }
+        public object MinValue { get; set; }
+        public object MaxValue { get; set; }
+        public string MaskInput { get; set; }
+        public string FormatString { get; set; }
+        public bool Nullable { get; set; }
+        public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+
+        public object Value
+        {
+            get => Parse(Text, out var v) ? v : null;
+            set => Text = value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
+        }
+
+        bool Parse(string s, out object v)
+        {
+            v = null;
+            if (!decimal.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out var d)) return false;
+            v = NumericType == NumericType.Integer ? (object)(int)d : NumericType == NumericType.Double ? (object)(double)d : d;
+            return true;
+        }
+
+        bool InRange(object v)
+        {
+            var d = Convert.ToDecimal(v);
+            return (MinValue == null || d >= Convert.ToDecimal(MinValue)) && (MaxValue == null || d <= Convert.ToDecimal(MaxValue));
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            bool empty = string.IsNullOrEmpty(Text);
+            if (empty ? Nullable : Parse(Text, out var v) && InRange(v)) return;
+            var args = new ValidationErrorEventArgs(empty ? "A value is required." : "The value is not valid.", Text);
+            ValidationError?.Invoke(this, args);
+            if (args.RetainFocus) e.Cancel = true;
+        }
+
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); ValueChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); AfterEnterEditMode?.Invoke(this, EventArgs.Empty); }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class UltraNumericEditor : UltraNumericEditorBase { }
+
+    public class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
+    {
+        readonly AppearanceSlot _ap;
+        bool _null;
+        string _format;
+        public UltraDateTimeEditor() { _ap = new AppearanceSlot(this); }
+
+        public event EventHandler AfterEnterEditMode;
+
+        public bool Nullable { get; set; } = true;
+        public string NullText { get; set; }
+        public string MaskInput { get; set; }
+        public int SelectionStart { get; set; }
+        public int SelectionLength { get; set; }
+        public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public string FormatString { get => _format; set { _format = value; ShowValue(); } }
+
+        public new object Value
+        {
+            get => _null ? null : (object)base.Value;
+            set
+            {
+                _null = value == null || value is DBNull;
+                if (!_null) base.Value = Convert.ToDateTime(value);
+                ShowValue();
+                OnValueChanged(EventArgs.Empty);
+            }
+        }
+        public DateTime DateTime { get => base.Value; set => Value = value; }
+
+        void ShowValue()
+        {
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = _null ? " " : (_format ?? CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            if (_null && Focused) { _null = false; ShowValue(); }
+            base.OnValueChanged(eventargs);
+        }
+
+        /// <summary>Selection actions have no text to act on in a date picker; they only report success.</summary>
+        public bool PerformAction(MaskedEditAction action, bool shift, bool control) => action != MaskedEditAction.None;
+
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); AfterEnterEditMode?.Invoke(this, EventArgs.Empty); }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

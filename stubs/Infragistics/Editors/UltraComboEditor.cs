@@ -1,0 +1,131 @@
+// Stand-in for Infragistics.Win.UltraWinEditors.UltraComboEditor on the WinForms ComboBox: items
+// are ValueListItems (data value + display text), or rows of a DataSource with Display/ValueMember;
+// Value is the selected data value; SelectionChanged and ValueChanged follow the selection.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public class UltraComboEditor : ComboBox, ISupportInitialize
+    {
+        readonly AppearanceSlot _ap;
+        ValueList _list;
+        DropDownStyle _style;
+        object _lastValue;
+        bool _rebuilding;
+
+        public UltraComboEditor()
+        {
+            _ap = new AppearanceSlot(this);
+            ValueList = new ValueList();
+            base.DropDownStyle = ComboBoxStyle.DropDown;
+        }
+
+        public event EventHandler ValueChanged;
+        public event EventHandler SelectionChanged;
+        public event EventHandler AfterEnterEditMode;
+        public event EventHandler AfterExitEditMode;
+
+        public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public string NullText { get; set; }
+        public bool LimitToList { get; set; }
+        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+        public bool IsInEditMode => Focused;
+
+        public ValueList ValueList
+        {
+            get => _list;
+            set
+            {
+                if (_list != null) _list.ValueListItems.Changed -= OnItemsChanged;
+                _list = value ?? new ValueList();
+                _list.ValueListItems.Changed += OnItemsChanged;
+                OnItemsChanged(null, EventArgs.Empty);
+            }
+        }
+
+        public new ValueListItemsCollection Items => _list.ValueListItems;
+
+        public new DropDownStyle DropDownStyle
+        {
+            get => _style;
+            set { _style = value; base.DropDownStyle = value == DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+
+        public new ValueListItem SelectedItem
+        {
+            get
+            {
+                if (SelectedIndex < 0) return null;
+                return DataSource == null ? base.SelectedItem as ValueListItem : new ValueListItem(SelectedValue, Text) { Tag = base.SelectedItem };
+            }
+            set
+            {
+                if (DataSource != null) { SelectedIndex = value == null ? -1 : FindStringExact(value.DisplayText); return; }
+                SelectedIndex = value == null ? -1 : base.Items.IndexOf(value);
+                if (value == null && base.DropDownStyle != ComboBoxStyle.DropDownList) Text = string.Empty;
+            }
+        }
+
+        public object Value
+        {
+            get
+            {
+                if (SelectedIndex >= 0) return DataSource != null ? SelectedValue : (base.SelectedItem as ValueListItem)?.DataValue;
+                return string.IsNullOrEmpty(Text) ? null : Text;
+            }
+            set
+            {
+                if (DataSource != null) { if (value == null) SelectedIndex = -1; else SelectedValue = value; return; }
+                var item = _list.FindByDataValue(value);
+                SelectedIndex = item == null ? -1 : base.Items.IndexOf(item);
+                if (item == null && base.DropDownStyle != ComboBoxStyle.DropDownList) Text = value?.ToString() ?? string.Empty;
+            }
+        }
+
+        void OnItemsChanged(object sender, EventArgs e)
+        {
+            if (DataSource != null) return;
+            var keep = base.SelectedItem;
+            _rebuilding = true;
+            try
+            {
+                base.Items.Clear();
+                foreach (var i in _list.ValueListItems) base.Items.Add(i);
+                if (keep != null && base.Items.Contains(keep)) base.SelectedItem = keep;
+            }
+            finally { _rebuilding = false; }
+            RaiseValueChanged();
+        }
+
+        void RaiseValueChanged()
+        {
+            var v = Value;
+            if (Equals(v, _lastValue)) return;
+            _lastValue = v;
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (_rebuilding) return;
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+            RaiseValueChanged();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (!_rebuilding && SelectedIndex < 0) RaiseValueChanged();
+        }
+
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); AfterEnterEditMode?.Invoke(this, EventArgs.Empty); }
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); AfterExitEditMode?.Invoke(this, EventArgs.Empty); }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

@@ -1,0 +1,127 @@
+// Stand-in for the rows and cells of Infragistics.Win.UltraWinGrid: thin wrappers over the rows of
+// the grid's DataGridView (ListObject is the bound item, Activate/Selected drive the view).
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGridRow
+    {
+        readonly UltraGrid _grid;
+        AppearanceBase _appearance;
+        internal UltraGridRow(UltraGrid grid, DataGridViewRow row) { _grid = grid; ViewRow = row; Cells = new CellsCollection(this); }
+
+        internal DataGridViewRow ViewRow { get; }
+        internal bool Initialized { get; set; }
+        internal Dictionary<UltraGridColumn, AppearanceBase> CellAppearances { get; } = new Dictionary<UltraGridColumn, AppearanceBase>();
+        public UltraGrid Grid => _grid;
+        public object ListObject => ViewRow.DataBoundItem;
+        public int Index => ViewRow.Index;
+        public int ListIndex => ViewRow.Index;
+        public UltraGridBand Band => _grid.DisplayLayout.Bands.Count > 0 ? _grid.DisplayLayout.Bands[0] : null;
+        public CellsCollection Cells { get; }
+        public bool IsDataRow => ViewRow.DataBoundItem != null;
+        public bool IsActiveRow => _grid.View.CurrentRow == ViewRow;
+        public bool Activated { get => IsActiveRow; set { if (value) Activate(); } }
+        public object Tag { get; set; }
+
+        public AppearanceBase Appearance
+        {
+            get => _appearance ?? (_appearance = new Appearance());
+            set { _appearance = value; _grid.View.InvalidateRow(ViewRow.Index); }
+        }
+        internal AppearanceBase PeekAppearance => _appearance;
+
+        public bool Selected
+        {
+            get => ViewRow.Selected;
+            set
+            {
+                if (value && !_grid.View.MultiSelect) _grid.View.ClearSelection();
+                ViewRow.Selected = value;
+            }
+        }
+
+        public bool Hidden
+        {
+            get => !ViewRow.Visible;
+            set { try { ViewRow.Visible = !value; } catch (System.InvalidOperationException) { } }
+        }
+
+        /// <summary>Makes this row the active (current) row; with row selection this also selects it.</summary>
+        public bool Activate()
+        {
+            if (IsActiveRow) return true;
+            var cell = ViewRow.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+            if (cell == null) return false;
+            _grid.View.CurrentCell = cell;
+            return true;
+        }
+
+        public void Refresh() => _grid.View.InvalidateRow(ViewRow.Index);
+    }
+
+    public class UltraGridCell
+    {
+        internal UltraGridCell(UltraGridRow row, UltraGridColumn column) { Row = row; Column = column; }
+        public UltraGridRow Row { get; }
+        public UltraGridColumn Column { get; }
+        DataGridViewCell ViewCell => Column.View == null ? null : Row.ViewRow.Cells[Column.View.Index];
+        public object Value { get => ViewCell?.Value; set { if (ViewCell != null) ViewCell.Value = value; } }
+        public string Text => ViewCell?.FormattedValue?.ToString() ?? string.Empty;
+        public Activation Activation { get; set; }
+        public AppearanceBase Appearance
+        {
+            get { if (!Row.CellAppearances.TryGetValue(Column, out var a)) Row.CellAppearances[Column] = a = new Appearance(); return a; }
+            set { Row.CellAppearances[Column] = value; Row.Refresh(); }
+        }
+        public void Activate() { if (ViewCell != null && ViewCell.Visible) Row.Grid.View.CurrentCell = ViewCell; }
+    }
+
+    public class CellsCollection : IEnumerable<UltraGridCell>
+    {
+        readonly UltraGridRow _row;
+        internal CellsCollection(UltraGridRow row) { _row = row; }
+        IEnumerable<UltraGridColumn> Cols => _row.Band?.Columns ?? Enumerable.Empty<UltraGridColumn>();
+        public int Count => Cols.Count();
+        public UltraGridCell this[string key] => new UltraGridCell(_row, _row.Band.Columns[key]);
+        public UltraGridCell this[int index] => new UltraGridCell(_row, _row.Band.Columns[index]);
+        public UltraGridCell this[UltraGridColumn column] => new UltraGridCell(_row, column);
+        public IEnumerator<UltraGridCell> GetEnumerator() => Cols.Select(c => new UltraGridCell(_row, c)).GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class RowsCollection : IEnumerable<UltraGridRow>
+    {
+        readonly UltraGrid _grid;
+        internal RowsCollection(UltraGrid grid) { _grid = grid; }
+        IEnumerable<DataGridViewRow> Data => _grid.View.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+        public int Count => _grid.View.Rows.Count - (_grid.View.AllowUserToAddRows ? 1 : 0);
+        public UltraGridRow this[int index] => _grid.Wrap(_grid.View.Rows[index]);
+        public UltraGridRow GetRowWithListIndex(int listIndex) => listIndex >= 0 && listIndex < Count ? this[listIndex] : null;
+        public void Refresh() { _grid.View.Refresh(); _grid.RaiseInitializeRows(true); }
+        public IEnumerator<UltraGridRow> GetEnumerator() => Data.Select(_grid.Wrap).GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class SelectedRowsCollection : IEnumerable<UltraGridRow>
+    {
+        readonly UltraGrid _grid;
+        internal SelectedRowsCollection(UltraGrid grid) { _grid = grid; }
+        List<UltraGridRow> List => _grid.View.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).OrderBy(r => r.Index).Select(_grid.Wrap).ToList();
+        public int Count => List.Count;
+        public UltraGridRow this[int index] => List[index];
+        public void Clear() => _grid.View.ClearSelection();
+        public void Add(UltraGridRow row) => row.Selected = true;
+        public IEnumerator<UltraGridRow> GetEnumerator() => List.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class Selected
+    {
+        internal Selected(UltraGrid grid) { Rows = new SelectedRowsCollection(grid); }
+        public SelectedRowsCollection Rows { get; }
+    }
+}

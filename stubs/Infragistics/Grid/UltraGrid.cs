@@ -1,0 +1,343 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.UltraGrid: a control hosting a DataGridView bound to
+// DataSource. Band 0's columns (designed, or built from the list's properties) become the view's
+// columns; ValueLists translate cell values to texts/images; rows raise InitializeRow, and
+// activation / selection changes raise AfterRowActivate / AfterSelectChange.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGrid : Control, ISupportInitialize
+    {
+        readonly DataGridView _view;
+        object _dataSource;
+        string _dataMember = string.Empty;
+        bool _initializing;
+        int _suppress;
+        DataGridViewRow _lastActive;
+
+        public UltraGrid()
+        {
+            DisplayLayout = new UltraGridLayout(this);
+            Rows = new RowsCollection(this);
+            Selected = new Selected(this);
+            _view = new DataGridView
+            {
+                Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false,
+                BackgroundColor = SystemColors.Window, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle,
+            };
+            _view.RowsAdded += (s, e) => InitRowsLater();
+            _view.HandleCreated += (s, e) => InitRowsLater();
+            _view.CurrentCellChanged += (s, e) => OnViewCurrentChanged();
+            _view.SelectionChanged += (s, e) => { if (_suppress == 0) AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow))); };
+            _view.CellFormatting += OnCellFormatting;
+            _view.CellPainting += OnCellPainting;
+            _view.DataError += (s, e) => e.ThrowException = false;
+            _view.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn c) ClickCell?.Invoke(this, new ClickCellEventArgs(new UltraGridCell(Wrap(_view.Rows[e.RowIndex]), c))); };
+            _view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(Wrap(_view.Rows[e.RowIndex]))); };
+            _view.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn c) AfterCellUpdate?.Invoke(this, new CellEventArgs(new UltraGridCell(Wrap(_view.Rows[e.RowIndex]), c))); };
+            _view.MouseDown += (s, e) => OnMouseDown(e);
+            _view.MouseUp += (s, e) => OnMouseUp(e);
+            _view.MouseClick += (s, e) => OnMouseClick(e);
+            _view.Click += (s, e) => OnClick(e);
+            _view.DoubleClick += (s, e) => OnDoubleClick(e);
+            _view.KeyDown += (s, e) => OnKeyDown(e);
+            _view.KeyUp += (s, e) => OnKeyUp(e);
+            _view.KeyPress += (s, e) => OnKeyPress(e);
+            Controls.Add(_view);
+        }
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event InitializeRowEventHandler InitializeRow;
+        public event EventHandler AfterRowActivate;
+        public event AfterSelectChangeEventHandler AfterSelectChange;
+        public event ClickCellEventHandler ClickCell;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event CellEventHandler AfterCellUpdate;
+
+        internal DataGridView View => _view;
+        public UltraGridLayout DisplayLayout { get; }
+        public RowsCollection Rows { get; }
+        public Selected Selected { get; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+
+        public object DataSource { get => _dataSource; set { _dataSource = value; Bind(); } }
+        public string DataMember { get => _dataMember; set { _dataMember = value ?? string.Empty; Bind(); } }
+        public void SetDataBinding(object dataSource, string dataMember) { _dataSource = dataSource; DataMember = dataMember; }
+        public void DataBind() => Bind();
+
+        public UltraGridRow ActiveRow
+        {
+            get => _view.CurrentRow == null || _view.CurrentRow.IsNewRow ? null : Wrap(_view.CurrentRow);
+            set { if (value == null) _view.CurrentCell = null; else value.Activate(); }
+        }
+
+        public UltraGridCell ActiveCell =>
+            _view.CurrentCell != null && _view.Columns[_view.CurrentCell.ColumnIndex].Tag is UltraGridColumn c ? new UltraGridCell(Wrap(_view.CurrentRow), c) : null;
+
+        public void BeginInit() { _initializing = true; }
+        public void EndInit() { _initializing = false; Bind(); }
+
+        public void UpdateData() => _view.EndEdit();
+
+        /// <summary>The row object of a view row; a data row gets its InitializeRow before anyone sees it.</summary>
+        internal UltraGridRow Wrap(DataGridViewRow r)
+        {
+            var w = r.Tag as UltraGridRow;
+            if (w == null) r.Tag = w = new UltraGridRow(this, r);
+            if (!w.Initialized && !r.IsNewRow && r.Index >= 0 && r.DataBoundItem != null)
+            {
+                w.Initialized = true;
+                InitializeRow?.Invoke(this, new InitializeRowEventArgs(w, false));
+            }
+            return w;
+        }
+
+        bool _initPending;
+        /// <summary>Initializes all rows once the view has taken in a list change.</summary>
+        void InitRowsLater()
+        {
+            if (!_view.IsHandleCreated) { InitAllRows(); return; }
+            if (_initPending) return;
+            _initPending = true;
+            _view.BeginInvoke((MethodInvoker)(() => { _initPending = false; InitAllRows(); }));
+        }
+
+        void InitAllRows() { for (int i = 0; i < _view.Rows.Count; i++) if (!_view.Rows[i].IsNewRow) Wrap(_view.Rows[i]); }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); _view.Focus(); }
+        protected override void OnContextMenuStripChanged(EventArgs e) { base.OnContextMenuStripChanged(e); _view.ContextMenuStrip = ContextMenuStrip; }
+
+        IBindingList _watched;
+
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged) { RaiseInitializeRow(e.NewIndex, true); return; }
+            if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+            {
+                var band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
+                var props = ItemProperties(_dataSource, _dataMember, out _);
+                if (band != null && props.Cast<PropertyDescriptor>().Any(p => !band.Columns.Exists(p.Name) || band.Columns[p.Name].DataType == null))
+                {
+                    EnsureBand();
+                    RebuildColumns();
+                }
+            }
+            InitRowsLater();
+        }
+
+        void Bind()
+        {
+            if (_initializing) return;
+            if (_watched != null) _watched.ListChanged -= OnListChanged;
+            _watched = _dataSource as IBindingList;
+            if (_watched != null) _watched.ListChanged += OnListChanged;
+            _suppress++;
+            try
+            {
+                _view.DataSource = null;
+                _view.Columns.Clear();
+                _lastActive = null;
+                if (_dataSource == null) return;
+                EnsureBand();
+                InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+                BuildColumns();
+                _view.DataMember = _dataMember;
+                _view.DataSource = _dataSource;
+            }
+            finally { _suppress--; }
+            InitRowsLater();
+        }
+
+        void EnsureBand()
+        {
+            var props = ItemProperties(_dataSource, _dataMember, out var itemType);
+            var bands = DisplayLayout.Bands;
+            if (bands.Count == 0) bands.Add(new UltraGridBand(itemType?.Name ?? "Band 0", -1));
+            var band = bands[0];
+            bool designed = band.Columns.Count > 0;
+            foreach (PropertyDescriptor p in props)
+            {
+                if (!band.Columns.Exists(p.Name))
+                    band.Columns.Add(new UltraGridColumn(p.Name) { Hidden = designed && DisplayLayout.NewColumnLoadStyle == NewColumnLoadStyle.Hide });
+                var c = band.Columns[p.Name];
+                c.DataType = p.PropertyType;
+                c.DefaultCaption = p.DisplayName;
+            }
+        }
+
+        /// <summary>Properties of the items of a bound source (list, BindingSource, IListSource, ITypedList or list type).</summary>
+        static PropertyDescriptorCollection ItemProperties(object src, string member, out Type itemType)
+        {
+            itemType = null;
+            if (src is BindingSource bs)
+            {
+                if (bs.DataSource is Type dt && string.IsNullOrEmpty(bs.DataMember)) { itemType = ElementType(dt) ?? dt; return TypeDescriptor.GetProperties(itemType); }
+                src = bs.List;
+            }
+            else
+            {
+                if (src is IListSource ls) src = ls.GetList();
+                if (!string.IsNullOrEmpty(member) && src != null) src = TypeDescriptor.GetProperties(src)[member]?.GetValue(src);
+                if (src is IListSource l2) src = l2.GetList();
+            }
+            if (src is ITypedList tl) return tl.GetItemProperties(null);
+            var t = src as Type ?? src?.GetType();
+            if (t == null) return PropertyDescriptorCollection.Empty;
+            itemType = ElementType(t) ?? t;
+            if (itemType == typeof(object) && src is System.Collections.IList l && l.Count > 0 && l[0] != null) itemType = l[0].GetType();
+            return TypeDescriptor.GetProperties(itemType);
+        }
+
+        static Type ElementType(Type t)
+        {
+            if (!typeof(System.Collections.IEnumerable).IsAssignableFrom(t) || t == typeof(string)) return null;
+            var idx = t.GetProperties().FirstOrDefault(p => p.Name == "Item" && p.GetIndexParameters().Length == 1 && p.GetIndexParameters()[0].ParameterType == typeof(int));
+            if (idx != null && idx.PropertyType != typeof(object)) return idx.PropertyType;
+            var ie = t.GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IEnumerable<>));
+            return ie?.GetGenericArguments()[0] ?? typeof(object);
+        }
+
+        /// <summary>Recreates the view's columns from band 0 (after a ValueList or layout change).</summary>
+        internal void RebuildColumns()
+        {
+            if (_initializing || DisplayLayout.Bands.Count == 0 || _view.DataSource == null) return;
+            _suppress++;
+            try { BuildColumns(); } finally { _suppress--; }
+        }
+
+        void BuildColumns()
+        {
+            var o = DisplayLayout.Override;
+            _view.Columns.Clear();
+            _view.AutoSizeColumnsMode = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            _view.ReadOnly = o.AllowUpdate == DefaultableBoolean.False;
+            _view.AllowUserToDeleteRows = o.AllowDelete == DefaultableBoolean.True;
+            _view.MultiSelect = o.SelectTypeRow != SelectType.Single && o.SelectTypeRow != SelectType.SingleAutoDrag && o.SelectTypeRow != SelectType.None;
+            _view.RowHeadersVisible = o.RowSelectors != DefaultableBoolean.False;
+            _view.AllowUserToOrderColumns = o.AllowColMoving != AllowColMoving.NotAllowed && o.AllowColMoving != AllowColMoving.Default;
+            _view.SelectionMode = o.CellClickAction == CellClickAction.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+            var band = DisplayLayout.Bands[0];
+            _view.ColumnHeadersVisible = band.ColHeadersVisible;
+            Style(_view.DefaultCellStyle, DisplayLayout.Peek("Appearance"));
+            Style(_view.RowsDefaultCellStyle, o.Peek("RowAppearance"));
+            var ha = o.Peek("HeaderAppearance");
+            if (ha != null && !ha.BackColor.IsEmpty) _view.EnableHeadersVisualStyles = false;
+            Style(_view.ColumnHeadersDefaultCellStyle, ha);
+            var back = DisplayLayout.Peek("Appearance")?.BackColor ?? Color.Empty;
+            _view.BackgroundColor = back.IsEmpty ? SystemColors.Window : back;
+            foreach (var c in band.Columns.OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList())
+            {
+                DataGridViewColumn v = c.DataType == typeof(bool) && c.ValueList == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                v.Name = c.Key; v.DataPropertyName = c.Key; v.Tag = c; v.SortMode = DataGridViewColumnSortMode.NotSortable;
+                c.View = v;
+                _view.Columns.Add(v);
+                ApplyColumn(c);
+            }
+        }
+
+        static void Style(DataGridViewCellStyle s, AppearanceBase a)
+        {
+            if (a == null) return;
+            if (!a.BackColor.IsEmpty) s.BackColor = a.BackColor;
+            if (!a.ForeColor.IsEmpty) s.ForeColor = a.ForeColor;
+            var f = a.ResolveFont(Control.DefaultFont);
+            if (f != Control.DefaultFont) s.Font = f;
+        }
+
+        internal void ApplyColumn(UltraGridColumn c)
+        {
+            var v = c.View;
+            if (v == null || v.DataGridView != _view) return;
+            v.HeaderText = c.Header.Caption ?? c.Key;
+            v.Visible = !c.Hidden;
+            bool fixedWidth = c.MaxWidth > 0 && c.MaxWidth <= Math.Max(c.MinWidth, 2);
+            v.MinimumWidth = Math.Max(2, c.MinWidth);
+            int w = fixedWidth ? c.MaxWidth : c.Width > 0 ? c.Width : 100;
+            if (fixedWidth) { v.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; v.Resizable = DataGridViewTriState.False; }
+            v.FillWeight = Math.Max(1, w);
+            v.Width = Math.Max(v.MinimumWidth, w);
+            v.ReadOnly = c.CellActivation != Activation.AllowEdit;
+        }
+
+        internal void RaiseInitializeRows(bool reinit)
+        {
+            for (int i = 0; i < _view.Rows.Count; i++) RaiseInitializeRow(i, reinit);
+        }
+
+        void RaiseInitializeRow(int index, bool reinit)
+        {
+            if (InitializeRow == null || index < 0 || index >= _view.Rows.Count || _view.Rows[index].IsNewRow) return;
+            var row = _view.Rows[index];
+            if (row.DataBoundItem == null) return;
+            var w = Wrap(row);
+            if (reinit) InitializeRow(this, new InitializeRowEventArgs(w, true));
+        }
+
+        void OnViewCurrentChanged()
+        {
+            var cur = _view.CurrentRow;
+            if (cur == _lastActive) return;
+            _lastActive = cur;
+            if (_suppress == 0 && cur != null && !cur.IsNewRow) AfterRowActivate?.Invoke(this, EventArgs.Empty);
+        }
+
+        void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(_view.Columns[e.ColumnIndex].Tag is UltraGridColumn c)) return;
+            if (c.ValueList != null)
+            {
+                var item = c.ValueList.FindByDataValue(e.Value);
+                e.Value = c.ValueList.DisplayStyle == ValueListDisplayStyle.Picture ? string.Empty : item?.DisplayText ?? e.Value?.ToString();
+                e.FormattingApplied = true;
+            }
+            else if (c.Format != null && e.Value is IFormattable f) { e.Value = f.ToString(c.Format, null); e.FormattingApplied = true; }
+            var row = Wrap(_view.Rows[e.RowIndex]);
+            Apply(e.CellStyle, row.PeekAppearance, false);
+            if (row.CellAppearances.TryGetValue(c, out var ca)) Apply(e.CellStyle, ca, false);
+            if (row.IsActiveRow) Apply(e.CellStyle, DisplayLayout.Override.Peek("ActiveRowAppearance"), true);
+        }
+
+        static void Apply(DataGridViewCellStyle s, AppearanceBase a, bool selection)
+        {
+            if (a == null) return;
+            if (!a.ForeColor.IsEmpty) { if (selection) s.SelectionForeColor = a.ForeColor; else s.ForeColor = a.ForeColor; }
+            if (!a.BackColor.IsEmpty) { if (selection) s.SelectionBackColor = a.BackColor; else s.BackColor = a.BackColor; }
+            var f = a.ResolveFont(s.Font ?? Control.DefaultFont);
+            if (f != (s.Font ?? Control.DefaultFont)) s.Font = f;
+        }
+
+        void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            var parts = DrawFilters.HidesFocus(DrawFilter) ? e.PaintParts & ~DataGridViewPaintParts.Focus : e.PaintParts;
+            var vl = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? (_view.Columns[e.ColumnIndex].Tag as UltraGridColumn)?.ValueList : null;
+            bool pic = vl != null && (vl.DisplayStyle == ValueListDisplayStyle.Picture || vl.DisplayStyle == ValueListDisplayStyle.DisplayTextAndPicture);
+            if (!pic) { if (parts != e.PaintParts) { e.Paint(e.CellBounds, parts); e.Handled = true; } return; }
+            var item = vl.FindByDataValue(e.Value);
+            var img = item != null && item.HasAppearance ? item.Appearance.ImageAsImage : null;
+            e.Paint(e.CellBounds, parts & ~DataGridViewPaintParts.ContentForeground);
+            var r = e.CellBounds;
+            int x = r.X + 2;
+            if (img != null)
+            {
+                int h = Math.Min(img.Height, r.Height - 2), w = img.Height == 0 ? 0 : img.Width * h / img.Height;
+                if (vl.DisplayStyle == ValueListDisplayStyle.Picture) x = r.X + (r.Width - w) / 2;
+                e.Graphics.DrawImage(img, new Rectangle(x, r.Y + (r.Height - h) / 2, w, h));
+                x += w + 3;
+            }
+            if (vl.DisplayStyle == ValueListDisplayStyle.DisplayTextAndPicture && item != null)
+            {
+                bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
+                TextRenderer.DrawText(e.Graphics, item.DisplayText, e.CellStyle.Font, new Rectangle(x, r.Y, Math.Max(0, r.Right - x), r.Height),
+                    sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            e.Handled = true;
+        }
+    }
+}

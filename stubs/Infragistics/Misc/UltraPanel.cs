@@ -1,0 +1,78 @@
+// Stand-in for Infragistics.Win.Misc.UltraPanel: a Panel with a border style, an Appearance and a
+// ClientArea child panel that holds the content (and sizes the outer panel when AutoSize is on).
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    public class UltraPanelClientArea : Panel
+    {
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            int w = 0, h = 0;
+            foreach (Control c in Controls)
+            {
+                if (!c.Visible) continue;
+                var s = c.Dock == DockStyle.None ? new Size(c.Right, c.Bottom) : c.GetPreferredSize(Size.Empty);
+                w = System.Math.Max(w, s.Width + c.Margin.Right);
+                h = System.Math.Max(h, s.Height + c.Margin.Bottom);
+            }
+            return new Size(w + Padding.Horizontal, h + Padding.Vertical);
+        }
+    }
+
+    public class UltraPanel : Panel
+    {
+        readonly AppearanceSlot _ap;
+        UIElementBorderStyle _border;
+
+        public UltraPanel()
+        {
+            _ap = new AppearanceSlot(this);
+            ClientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
+            ClientArea.Layout += (s, e) =>
+            {
+                var p = GetPreferredSize(Size.Empty);
+                if (AutoSize && p != Size) { Size = p; Parent?.PerformLayout(); }
+            };
+            Controls.Add(ClientArea);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        public UltraPanelClientArea ClientArea { get; }
+        public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public new bool AutoScroll { get => ClientArea.AutoScroll; set => ClientArea.AutoScroll = value; }
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get => _border;
+            set { _border = value; Padding = HasBorder ? new Padding(2) : Padding.Empty; Invalidate(); }
+        }
+        bool HasBorder => _border != UIElementBorderStyle.None && _border != UIElementBorderStyle.Default && _border != UIElementBorderStyle.NotSet;
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var s = ClientArea.GetPreferredSize(proposedSize);
+            return new Size(s.Width + Padding.Horizontal, s.Height + Padding.Vertical);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!HasBorder) return;
+            var r = ClientRectangle;
+            var col = _ap.HasValue && !Appearance.BorderColor.IsEmpty ? Appearance.BorderColor : SystemColors.ControlDark;
+            switch (_border)
+            {
+                case UIElementBorderStyle.Raised: case UIElementBorderStyle.RaisedSoft: ControlPaint.DrawBorder3D(e.Graphics, r, Border3DStyle.RaisedInner); break;
+                case UIElementBorderStyle.Inset: case UIElementBorderStyle.InsetSoft: ControlPaint.DrawBorder3D(e.Graphics, r, Border3DStyle.SunkenOuter); break;
+                case UIElementBorderStyle.Etched: ControlPaint.DrawBorder3D(e.Graphics, r, Border3DStyle.Etched); break;
+                case UIElementBorderStyle.Dotted: ControlPaint.DrawBorder(e.Graphics, r, col, ButtonBorderStyle.Dotted); break;
+                case UIElementBorderStyle.Dashed: ControlPaint.DrawBorder(e.Graphics, r, col, ButtonBorderStyle.Dashed); break;
+                default: ControlPaint.DrawBorder(e.Graphics, r, col, ButtonBorderStyle.Solid); break;
+            }
+        }
+    }
+}
