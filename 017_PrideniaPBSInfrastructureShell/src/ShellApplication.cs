@@ -154,6 +154,7 @@ namespace Pridenia.PBS.Infrastructure.Shell
             base.AfterShellCreated();
 
             RootWorkItem.Items.Add(this.Shell, "LayoutParent");
+            RootWorkItem.Workspaces[WorkspaceNames.LayoutWorkspace].Show(RootWorkItem.SmartParts.AddNew<ShellLayoutView>());
 
             this.Shell.Activated += new EventHandler(Shell_Activated);
         }

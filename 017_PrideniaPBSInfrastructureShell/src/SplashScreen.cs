@@ -56,6 +56,16 @@ namespace Pridenia.PBS.Infrastructure.Shell
 
             // Uses its own thread so the splash keeps painting while the main thread loads.
             // Culture is copied because a new thread does not take over the caller's culture.
+            // Mono's text rendering is not safe on two UI threads at once, so there the splash
+            // screen runs on the calling thread and is pumped by the shell's message loop.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                _splashForm = new SplashScreen();
+                _splashForm.Show();
+                Application.DoEvents();
+                return;
+            }
+
             _currentSplashThread = new Thread(new ThreadStart(ShowForm));
             _currentSplashThread.CurrentCulture = Thread.CurrentThread.CurrentCulture;
             _currentSplashThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;

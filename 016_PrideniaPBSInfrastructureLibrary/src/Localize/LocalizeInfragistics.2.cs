@@ -21,7 +21,7 @@ namespace Pridenia.PBS.Infrastructure.Library.Localize
             // All calls below share this one customizer, so every text lands in the same resource
             // set, the one belonging to the Resources class in scope. Strings for other control
             // assemblies belong to their own Resources classes and are not reached from here.
-            ResourceCustomizer resources = Resources.Customizer;
+            ResourceCustomizer resources = Infragistics.Win.SupportDialogs.Resources.Customizer;
 
             // Generic dialog buttons that appear across several of the dialogs below, not in one
             // dialog only.

@@ -6,17 +6,9 @@ using Pridenia.PBS.Infrastructure.Library.Properties;
 
 using log4net;
 
-using Infragistics.Win.Resources;
 using Infragistics.Win;
 using Infragistics.Shared;
 
-using Infragistics.Win.UltraWinGrid.Resources;
-using Infragistics.Win.UltraWinListBar.Resources;
-using Infragistics.Win.ValueList.Resources;
-using Infragistics.Win.UltraWinEditors.Resources;
-using Infragistics.Win.UltraWinDock.Resources;
-using Infragistics.Win.Misc.Resources;
-using Infragistics.Win.UltraMessageBox.Resources;
 
 namespace Pridenia.PBS.Infrastructure.Library.Localize
 {

@@ -115,6 +115,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnContextMenuStripChanged(EventArgs e) { base.OnContextMenuStripChanged(e); _view.ContextMenuStrip = ContextMenuStrip; }
 
         IBindingList _watched;
+        Type _boundItemType;
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
@@ -122,7 +123,14 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
             {
                 var band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
-                var props = ItemProperties(_dataSource, _dataMember, out _);
+                var props = ItemProperties(_dataSource, _dataMember, out var itemType);
+                if (itemType != _boundItemType)
+                {
+                    // The source now holds items of another type: the view must take the new
+                    // properties from scratch, as it keeps the old ones otherwise.
+                    Bind();
+                    return;
+                }
                 if (band != null && props.Cast<PropertyDescriptor>().Any(p => !band.Columns.Exists(p.Name) || band.Columns[p.Name].DataType == null))
                 {
                     EnsureBand();
@@ -146,6 +154,7 @@ namespace Infragistics.Win.UltraWinGrid
                 _lastActive = null;
                 if (_dataSource == null) return;
                 EnsureBand();
+                ItemProperties(_dataSource, _dataMember, out _boundItemType);
                 InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
                 BuildColumns();
                 _view.DataMember = _dataMember;

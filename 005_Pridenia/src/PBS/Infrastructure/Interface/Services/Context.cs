@@ -10,6 +10,8 @@ namespace Pridenia.PBS.Infrastructure.Interface.Services
         AppUser,
         WinUser,
         AllUser,
-        WinUserSeries
+        WinUserSeries,
+        Roaming = WinUser,
+        Machine = AllUser
     }
 }
