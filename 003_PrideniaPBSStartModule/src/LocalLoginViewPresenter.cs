@@ -534,7 +534,7 @@ namespace Pridenia.PBS.StartModule {
             }
             catch (LowerOrEqualClientConnectedException ex2)
             {
-                if (View.showMessage(ex2.Message, Pridenia.PBS.StartModule.Properties.Resources.HomeModuleLoginViewLogInFailedTitle, MessageBoxButtonsEx.YesNo, MessageBoxIconEx.Question) == DialogResultEx.OK)
+                if (View.showMessage(ex2.Message, Pridenia.PBS.StartModule.Properties.Resources.HomeModuleLoginViewLogInFailedTitle, MessageBoxButtonsEx.YesNo, MessageBoxIconEx.Question) == DialogResultEx.Yes)
                 {
                     LoginIP(userRole, password, ipAdresse, true);
                 }
@@ -581,7 +581,7 @@ namespace Pridenia.PBS.StartModule {
                     MessageBoxButtonsEx.OK, 
                     Pridenia.PBS.Infrastructure.Interface.Services.MessageBoxIconEx.Warning);
             } catch (LowerOrEqualClientConnectedException ex) {
-                if (View.Show(ex.Message, Pridenia.PBS.StartModule.Properties.Resources.HomeModuleLoginViewLogInFailedTitle, MessageBoxButtonsEx.YesNo, MessageBoxIconEx.Question) == DialogResultEx.OK) {
+                if (View.Show(ex.Message, Pridenia.PBS.StartModule.Properties.Resources.HomeModuleLoginViewLogInFailedTitle, MessageBoxButtonsEx.YesNo, MessageBoxIconEx.Question) == DialogResultEx.Yes) {
                     Login(userRole, password, server, true);
                 }
             } catch (Exception e) {

@@ -2,7 +2,6 @@ using System;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.Gdv.Util;
 using Pridenia.PBS.Core.General;
-using Pridenia.PBS.Core.Device.CAN;
 
 namespace Pridenia.PBS.Core.ObjectModel
 {

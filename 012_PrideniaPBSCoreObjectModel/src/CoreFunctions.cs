@@ -42,10 +42,10 @@ namespace Pridenia.PBS.Core.ObjectModel
                 return false;
             }
 
-            // The outer loop runs Rank + 1 times and passes two indices to GetValue, so it expects
-            // a two-dimensional array; with other ranks GetValue throws. Element nulls throw on
-            // Equals.
-            for (var ri = 0; ri <= source.Rank; ri++)
+            // The outer loop runs over the second dimension and passes two indices to GetValue, so
+            // it expects a two-dimensional array; with other ranks GetValue throws. Element nulls
+            // throw on Equals.
+            for (var ri = 0; ri <= source.GetUpperBound(1); ri++)
             {
                 for (int i = 0; i <= upperBoundSource; i++)
                 {

@@ -1,9 +1,6 @@
 using System;
-using Pridenia.Framework.CommonTypes;
 using Pridenia.PBS.Core.Contract;
-using Pridenia.PBS.Core.GdvApi.v08;
 using Pridenia.PBS.Core.ObjectModel.Properties;
-using TargetInfo = Pridenia.PBS.Core.GdvApi.v08.TargetInfo;
 
 namespace Pridenia.PBS.Core.ObjectModel
 {

@@ -7,6 +7,6 @@ namespace Pridenia.PBS.Core.ObjectModel
     public enum GatewayVariant : byte
     {
         Dummy = 0,
-        KNX = 1
+        KNX = 1, Gateway_KNX = KNX
     }
 }

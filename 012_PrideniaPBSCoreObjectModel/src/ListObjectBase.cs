@@ -41,9 +41,9 @@ namespace Pridenia.PBS.Core.ObjectModel
         {
             get
             {
-                // Reads the PluginInfo of T, the list type itself, not of U. It throws if the
-                // attribute is missing.
-                return ((PluginInfo)(typeof(T).GetCustomAttribute(typeof(PluginInfo)))).type;
+                // Reads the PluginInfo of U, the child type. It throws if the attribute is missing,
+                // as for lists of interfaces.
+                return ((PluginInfo)(typeof(U).GetCustomAttribute(typeof(PluginInfo)))).type;
             }
         }
 

@@ -531,6 +531,8 @@ namespace Pridenia.PBS.Core.ObjectModel
         /// makes the values differ. The schedule and preset arrays are compared element by element
         /// through EqualsScheduleArray.
         /// </summary>
+        private static bool EqualsScheduleArray(Array source, Array target) { return CoreFunctions.EqualsArray(source, target); }
+
         public override bool SameValue(IDataObject Src)
         {
             if (!base.SameValue(Src))

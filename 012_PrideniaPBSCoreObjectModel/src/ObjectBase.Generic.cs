@@ -99,7 +99,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             ObjectAttribute.flags = (TargetInfo.Operation.None | 
                     (CanRead ? TargetInfo.Operation.Read : TargetInfo.Operation.None)  |
                     (CanWrite ? TargetInfo.Operation.Write : TargetInfo.Operation.None) |
-                    (FreezeWrite ? TargetInfo.Operation.FreezeMod : TargetInfo.Operation.None));
+                    (FreezeWrite ? TargetInfo.Operation.Freeze : TargetInfo.Operation.None));
 
             ObjectAttribute.RegMode = regMode;
 
@@ -135,7 +135,7 @@ namespace Pridenia.PBS.Core.ObjectModel
         }
 
         /// <summary>
-        /// Same as read-write, with FreezeMod added to the flags.
+        /// Same as read-write, with Freeze added to the flags.
         /// </summary>
         protected static void AddReadWriteFreezeDataPointToDictionary(string propName, string dataPointName, TargetInfo.RegistrationMode regMode)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Pridenia.PBS.Core.Contract;
-using Pridenia.PBS.Core.GdvApi.v08;
 using Pridenia.PBS.Core.General;
 
 namespace Pridenia.PBS.Core.ObjectModel
@@ -11,7 +10,7 @@ namespace Pridenia.PBS.Core.ObjectModel
     /// points use the GLB_ prefix rather than a room or group prefix.
     /// </summary>
     [PluginInfo(type = DataObjectType.Object)]
-    public class ObjectInfo : LocationBase<ObjectInfo>, ITreeObjectInfo
+    public class ObjectInfo : LocationBase<ObjectInfo>, ITreeObjectInfo, ILocation
     {
         #region Constructor
         public ObjectInfo()

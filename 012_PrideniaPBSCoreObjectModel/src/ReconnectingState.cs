@@ -1,14 +1,21 @@
 namespace Pridenia.PBS.Core.ObjectModel
 {
     /// <summary>
-    /// Normal order: requested, reconnecting, then reconnected or error.
+    /// The reconnect states of the gateway, number for number, so the data exchange passes them on
+    /// by a cast. Normal order: WaitingForResetSignal, Disconnecting, WaitingForConnection,
+    /// Reconnecting, Succeded; it ends with Succeded or Failed.
     /// </summary>
     public enum ReconnectingState
     {
         NotReconnecting,
-        ReconnectingRequested,
+        WaitingForResetSignal,
+        WaitingResetSignalTimeout,
+        StartingDestructiveReconnect,
+        Disconnecting,
+        WaitingForConnection,
         Reconnecting,
-        Reconnected,
-        Error
+        WaitingReconnectingTimeout,
+        Succeded,
+        Failed
     }
 }

@@ -10,7 +10,7 @@ namespace Pridenia.PBS.Core.ObjectModel
   /// the base class.
   /// </summary>
   [PluginInfo(type = DataObjectType.Room)]
-  public class Room : LocationBase<Room>, ITreeObjectInfo, ICentralExclution,ICoolingExclution
+  public class Room : LocationBase<Room>, ITreeObjectInfo, ILocation, ICentralExclution,ICoolingExclution
   {
     #region Constants
     private const byte AdditionalTempControlStateValue = 1;

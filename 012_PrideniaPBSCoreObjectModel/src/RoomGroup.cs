@@ -1,6 +1,4 @@
 using Pridenia.PBS.Core.Contract;
-using Pridenia.PBS.Core.Serviceproxy;
-using Pridenia.PBS.Core.Util;
 using System.Collections.Generic;
 using Pridenia.PBS.Core.ObjectModel.Properties;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Pridenia.GDV.GdvApi;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.General;
 

@@ -46,7 +46,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 
         #region Implementation of IDataObject
 
-        public override bool SameValue(Contract.IDataObject Src)
+        public override bool SameValue(IDataObject Src)
         {
             if (base.SameValue(Src))
             {

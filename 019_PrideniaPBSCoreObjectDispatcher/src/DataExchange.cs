@@ -7,10 +7,8 @@ using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.General;
 using Pridenia.Gdv;
 using Pridenia.PBS.Core.ObjectModel;
-using Pridenia.PBS.Core.ObjectDispatcher.Simulation;
 using Pridenia.PBS.Core.GdvApi;
 using Pridenia.Gdv.Core.Errors;
-using Pridenia.PBS.Core.ObjectModel.Temperature;
 using log4net;
 using Pridenia.PBS.Core.ObjectDispatcher.Properties;
 
@@ -49,8 +47,8 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         private AutoResetEvent _waitForReconnect = new AutoResetEvent(false);
         private TimeSpan _waitForResetSignaleTimeout = new TimeSpan(0, 0, 30);
         private TimeSpan _reconnectTimeout = new TimeSpan(0, 3, 0);
-        private ReconnectingState _lastReconnectingState;
-        private ReconnectingState _lastReconnectingStateBeforeError;
+        private Gdv.Reconnecting.ReconnectingState _lastReconnectingState;
+        private Gdv.Reconnecting.ReconnectingState _lastReconnectingStateBeforeError;
 
         public IGDVAPI GdvApi
         {
@@ -385,7 +383,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
             if (TeachInResultChanged != null)
             {
-                TeachInResultChanged(_teachInResult);
+                TeachInResultChanged((TeachInResults)_teachInResult);
             }
         }
 
@@ -626,7 +624,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             _reconnectingResult.StateChanged += result_StateChanged;
             // WaitOne without a timeout blocks until ReconnectingCompleted fires. An error is only
             // rethrown if the state before the timeout state was not Disconnecting.
-            if (_waitForReconnect.WaitOne() && _reconnectingError != null && _lastReconnectingStateBeforeError != ReconnectingState.Disconnecting)
+            if (_waitForReconnect.WaitOne() && _reconnectingError != null && _lastReconnectingStateBeforeError != Gdv.Reconnecting.ReconnectingState.Disconnecting)
             {
                 if (_logger.IsErrorEnabled) { _logger.Error("Reconnecting without disconnect failed", _reconnectingError); }
                 throw _reconnectingError;
@@ -650,7 +648,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
             if (ReconnectingStateChanged != null)
             {
-                ReconnectingStateChanged(_reconnectingResult.State);
+                ReconnectingStateChanged((ReconnectingState)_reconnectingResult.State);
             }
         }
 

@@ -2,6 +2,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 {
 	using System;
 	using System.Threading;
+	using Timeout = System.Threading.Timeout;
 	using log4net;
 	using Pridenia.PBS.Core.Contract;
 

@@ -284,9 +284,9 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             foreach (string key in dict.Keys)
             {
                 t = dict[key];
-                // All GDV bits of the flags must be set; entries meant for other protocols are
+                // Only entries the value layer accepts writes for are written; read-only ones are
                 // skipped.
-                if ((t.flags & ProtocolType.GDV) == ProtocolType.GDV)
+                if ((t.flags & TargetInfo.Operation.Write) == TargetInfo.Operation.Write)
                 {
                     if (HasPropertyChanged(ObjectType, t.PropInfo)) // changed ?
                     {

@@ -1,14 +1,13 @@
 // Stand-in for the Gdv library's client API (GdvApi, series 6/7 controllers) talking to the
 // in-process simulated controller (Simulation.Device). Results the controller sends (login outcome,
-// forced logout) arrive as events on the API's own worker thread, in order; the client's own disconnect
-// is reported at once. The dongle is never present.
+// forced logout, errors, teach-in results, async completions) arrive as events on the API's own worker
+// thread "Gdv events", in order; value updates on a second worker "Gdv values". The client's own
+// disconnect is reported at once. The dongle is never present. Data points: GdvApi.Data.cs; SD card,
+// transfers and archives: GdvApi.Files.cs; teach-in and reconnect: GdvApi.Service.cs.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Threading;
+using Pridenia.Gdv.Communication;
 using Pridenia.Gdv.Core;
 using Pridenia.Gdv.Interface;
 using Pridenia.Gdv.Offline.Core;
@@ -18,9 +17,9 @@ using ErrorEventArgs = Pridenia.Gdv.Core.ErrorEventArgs;
 
 namespace Pridenia.Gdv
 {
-  public class GdvApi : IGdvApi
+  public partial class GdvApi : IGdvApi
   {
-    private BlockingCollection<Action> _queue;
+    private DispatchQueue _queue;
     private PlantServer _server;
 
     public bool IsInitialized { get; private set; }
@@ -40,19 +39,16 @@ namespace Pridenia.Gdv
     {
       if (IsInitialized) throw new InvalidOperationException("The API is already initialized");
       Config = config ?? throw new ArgumentNullException(nameof(config));
-      _queue = new BlockingCollection<Action>();
-      new Thread(Work) { IsBackground = true, Name = "Gdv events" }.Start();
+      _queue = new DispatchQueue("Gdv events");
+      _values = new DispatchQueue("Gdv values");
       IsInitialized = true;
       DongleStateChanged?.Invoke(this, new DongleStateChangedEventArgs(DongleConnected));
     }
 
-    private void Work()
-    {
-      foreach (Action a in _queue.GetConsumingEnumerable())
-        try { a(); } catch (Exception ex) { Trace.WriteLine("Gdv event handler failed: " + ex); }
-    }
+    // Init with this stand-in's default ports (nothing listens on them).
+    public void Init() => Init(new ApiConfig(4711, 4712));
 
-    private void Post(Action a) => _queue.Add(a);
+    private void Post(Action a) => _queue.Post(a);
 
     private void RequireInit()
     {
@@ -100,13 +96,14 @@ namespace Pridenia.Gdv
         State result;
         lock (Device.Sync)
         {
-          result = Device.CheckCredentials(target.SerialText, credentials, out PlantRole role);
+          result = Device.CheckCredentials(target, credentials, out PlantRole role);
           if (result == State.Invalid) result = Device.Attach(target, role, this, replace, out replaced);
-          if (result == State.Invalid) _server = target;
+          if (result == State.Invalid) { _server = target; target.Tick(); }
         }
         if (result == State.LoginConfirmationRequired)
         {
-          ServerInfo info = Device.Info(target, this);
+          ServerInfo info;
+          lock (Device.Sync) info = Device.Info(target, this);
           info.ReplacesClient = true;
           LoginNeedsConfirmation?.Invoke(this, new LoginNeedsConfigmationEventArgs(info));
         }
@@ -115,6 +112,7 @@ namespace Pridenia.Gdv
         {
           replaced?.ForcedOff(target);
           OnLoggedIn(target);
+          StartCyclic();
           SetState(ConnectionState.ConnectedToServer, "Logged in to " + target.Name);
         }
       });
@@ -127,6 +125,7 @@ namespace Pridenia.Gdv
     {
       if (_server != server) return;
       _server = null;
+      DropData();
       Fail(State.DisconnectedDueToForcefullyDelete);
       SetState(ConnectionState.Disconnected, "Replaced by another client");
     });
@@ -153,6 +152,7 @@ namespace Pridenia.Gdv
       if (ConnectionState == ConnectionState.Disconnected) return;
       if (_server != null) Device.Detach(_server, this);
       _server = null;
+      DropData();
       SetState(ConnectionState.Disconnected, message);
     }
 
@@ -165,23 +165,19 @@ namespace Pridenia.Gdv
       if (credentials == null) { OfflineLogin(dumpFilename); return; }
       RequireDisconnected();
       if (Device.NeedsDongle(credentials.Role)) throw new DongleStateException(DongleConnected);
-      DumpInfo dump = DumpInfo.Read(dumpFilename);
+      DumpInfo.Read(dumpFilename);
+      PlantServer archive = Device.Plant.LoadArchive(dumpFilename);
       Post(() =>
       {
         State result;
-        lock (Device.Sync) result = Device.CheckCredentials("dump " + dump.MasterHardwareSerialNo, credentials, out _);
+        lock (Device.Sync)
+        {
+          result = Device.CheckCredentials(archive, credentials, out _);
+          if (result == State.Invalid) { _server = archive; archive.Session = this; }
+        }
         if (result != State.Invalid) Fail(result);
         else SetState(ConnectionState.ConnectedToOfflineServer, "Opened archive " + dumpFilename);
       });
-    }
-
-    public void DeleteFile(string path)
-    {
-      PlantServer server = _server;
-      if (ConnectionState != ConnectionState.ConnectedToServer || server == null) throw new InvalidOperationException("Not logged in to a controller");
-      string file = Device.SdPath(server, path);
-      if (!File.Exists(file)) throw new FileNotFoundException("No such file on the SD card", path);
-      File.Delete(file);
     }
 
     public string EncryptPassword(string password) => PasswordCrypt.Encrypt(password);
@@ -203,7 +199,8 @@ namespace Pridenia.Gdv
       if (!IsInitialized) return;
       Disconnect();
       IsInitialized = false;
-      _queue.CompleteAdding();
+      _queue.Dispose();
+      _values.Dispose();
     }
   }
 }

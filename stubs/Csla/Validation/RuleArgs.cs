@@ -11,7 +11,10 @@ namespace Csla.Validation
   public class RuleArgs
   {
     public RuleArgs(string propertyName) { PropertyName = propertyName; }
+    public RuleArgs(string propertyName, string friendlyName) : this(propertyName) { PropertyFriendlyName = friendlyName; }
     public string PropertyName { get; }
+    public string PropertyFriendlyName { get; set; }
+    public static string GetPropertyName(RuleArgs e) => string.IsNullOrEmpty(e.PropertyFriendlyName) ? e.PropertyName : e.PropertyFriendlyName;
     public string Description { get; set; }
     public RuleSeverity Severity { get; set; } = RuleSeverity.Error;
     public bool StopProcessing { get; set; }

@@ -8,7 +8,7 @@ namespace Csla.Validation
   public class ValidationRules
   {
     private readonly object _target;
-    private readonly Dictionary<string, List<RuleHandler>> _rules = new Dictionary<string, List<RuleHandler>>();
+    private readonly Dictionary<string, List<(RuleHandler, RuleArgs)>> _rules = new Dictionary<string, List<(RuleHandler, RuleArgs)>>();
     private readonly Dictionary<string, List<string>> _dependants = new Dictionary<string, List<string>>();
 
     internal ValidationRules(object target) { _target = target; }
@@ -21,7 +21,8 @@ namespace Csla.Validation
       return list;
     }
 
-    public void AddRule(RuleHandler handler, string propertyName) => Get(_rules, propertyName).Add(handler);
+    public void AddRule(RuleHandler handler, string propertyName) => AddRule(handler, new RuleArgs(propertyName));
+    public void AddRule(RuleHandler handler, RuleArgs args) => Get(_rules, args.PropertyName).Add((handler, args));
 
     public void AddDependantProperty(string propertyName, string dependantPropertyName) => Get(_dependants, propertyName).Add(dependantPropertyName);
 
@@ -45,10 +46,11 @@ namespace Csla.Validation
 
     private void Run(string propertyName)
     {
-      if (!_rules.TryGetValue(propertyName, out List<RuleHandler> list)) return;
-      foreach (RuleHandler rule in list)
+      if (!_rules.TryGetValue(propertyName, out var list)) return;
+      foreach ((RuleHandler rule, RuleArgs args) in list)
       {
-        var args = new RuleArgs(propertyName);
+        args.Severity = RuleSeverity.Error;
+        args.StopProcessing = false;
         bool ok = rule(_target, args);
         BrokenRules.Set("rule://" + rule.Method.Name + "/" + propertyName, args, !ok);
         if (!ok && args.StopProcessing) break;

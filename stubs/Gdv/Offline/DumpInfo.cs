@@ -1,6 +1,6 @@
 // Stand-in for the Gdv library's offline archive header (Offline.Core.DumpInfo). The stand-in's
-// archive (GSD dump) is an XML file: <Dump serverName equipment serial firmware objectName description
-// created> with the server's <DataPoint> elements, as written by the simulated controller.
+// archive (GSD dump) is an XML file: <Dump serverName product equipment serial firmware objectName
+// description created> with the controller's <Values> (as in Plant.xml), written by BeginDownloadDump.
 using System;
 using System.Globalization;
 using System.IO;

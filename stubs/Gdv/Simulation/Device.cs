@@ -1,12 +1,14 @@
 // Part of the Gdv stand-in: the simulated controller(s) of this process. Checks logins against the plant's
-// roles (with a lock after too many failures), keeps who is attached to which server, and maps device
-// paths to the SD card folder. No dongle (licence key) is ever present.
+// roles and each controller's user table (Usr_* points; a lock after too many failures), keeps who is
+// attached to which server, and maps device paths to the SD card folder, filled from the plant on first
+// use. No dongle (licence key) is ever present.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Security;
 
 namespace Pridenia.Gdv.Simulation
 {
@@ -19,7 +21,7 @@ namespace Pridenia.Gdv.Simulation
     private static readonly Dictionary<string, Lockout> Locks = new Dictionary<string, Lockout>();
 
     // The plant data file; Plant.xml beside this assembly unless set before first use.
-    public static string PlantFile { get; set; } = Path.Combine(Path.GetDirectoryName(typeof(Device).Assembly.Location), "Plant.xml");
+    public static string PlantFile { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plant.xml");
 
     internal static Plant Plant
     {
@@ -39,27 +41,32 @@ namespace Pridenia.Gdv.Simulation
       Name = s.Name,
       SerialNumber = s.Serial,
       SerialNumberString = s.SerialText,
-      EquipmentNumber = s.Equipment,
+      EquipmentNumber = (string)s.Get("GLB_EquipementNumber", 1),
       FirmwareVersion = s.Firmware,
       VersionCompatible = Series(s.Firmware) >= 6 && Series(s.Firmware) <= 8,
       ProductID = Encoding.ASCII.GetBytes(s.Product.PadRight(16, '\0')),
       ServerAddress = s.Address,
       ServerTime = DateTime.Now,
-      ObjectName = s.ObjectName,
-      Description = s.Description,
+      ObjectName = (string)s.Get("GLB_ObjectName", 1),
+      Description = (string)s.Get("GLB_ObjectDescription", 1),
       Class2ErrorCount = s.Class2Errors,
       Connected = true,
       UserRole = UserRole.NotAssigned,
       ClientRole = s.Session != null && s.Session != asking ? s.SessionRole : s.AttachedClient,
     };
 
-    // State.Invalid means the user and password are right. Call under Sync.
-    internal static State CheckCredentials(string key, Credentials c, out PlantRole role)
+    // State.Invalid means the user and password are right: the role's user is active on the controller
+    // and its Usr_Password holds the encrypted password. Call under Sync.
+    internal static State CheckCredentials(PlantServer s, Credentials c, out PlantRole role)
     {
+      string key = (s.Offline ? "dump " : "") + s.SerialText;
       if (!Locks.TryGetValue(key, out Lockout l)) Locks[key] = l = new Lockout();
       role = Plant.Roles.FirstOrDefault(r => r.User == c.UserName && r.Role == c.Role);
       if (DateTime.Now < l.Until) return State.LoginFailedAttemptsReached;
-      State failed = role == null ? State.LoginFailedUnknownUser : role.Password != c.Password ? State.LoginFailedWrongPassword : State.Invalid;
+      uint user = Enumerable.Range(1, (int)Plant.Points["Usr_Role"].Count).Select(i => (uint)i)
+        .FirstOrDefault(i => (bool)s.Get("Usr_Active", i) && (uint)s.Get("Usr_Role", i) == (uint)c.Role);
+      State failed = role == null || user == 0 ? State.LoginFailedUnknownUser
+        : (string)s.Get("Usr_Password", user) != PasswordCrypt.Encrypt(c.Password) ? State.LoginFailedWrongPassword : State.Invalid;
       if (failed == State.Invalid) { l.Failures = 0; return failed; }
       if (++l.Failures < Plant.LoginAttempts) return failed;
       l.Failures = 0;
@@ -87,17 +94,38 @@ namespace Pridenia.Gdv.Simulation
     internal static void Detach(PlantServer s, GdvApi api)
     {
       lock (Sync)
-        if (s.Session == api) { s.Session = null; s.SessionRole = UserRole.NotAssigned; }
+        if (s.Session == api) { s.Session = null; s.SessionRole = UserRole.NotAssigned; s.Leave(); }
     }
 
-    // A device path ("/service.txt") as a file in the server's SD card folder.
-    internal static string SdPath(PlantServer s, string path)
+    internal static string SdRoot(PlantServer s)
     {
       string root = Path.GetFullPath(Path.Combine(Plant.SdRoot, s.SerialText));
-      string file = Path.GetFullPath(Path.Combine(root, path.Replace('\\', '/').TrimStart('/')));
-      if (!file.StartsWith(root + Path.DirectorySeparatorChar, StringComparison.Ordinal))
+      lock (Sync)
+        if (!Directory.Exists(root))
+        {
+          Directory.CreateDirectory(root);
+          foreach (SdFolder f in Plant.SdFolders) Directory.CreateDirectory(root + f.Path);
+          foreach (var f in s.SdSeed)
+          {
+            Directory.CreateDirectory(Path.GetDirectoryName(root + f.Key));
+            File.WriteAllText(root + f.Key, f.Value + "\n");
+          }
+        }
+      return root;
+    }
+
+    // A device path ("/service.txt") as a file in the server's SD card folder ("/" is the folder itself).
+    internal static string SdPath(PlantServer s, string path)
+    {
+      string root = SdRoot(s);
+      string file = Path.GetFullPath(Path.Combine(root, (path ?? "").Replace('\\', '/').TrimStart('/'))).TrimEnd(Path.DirectorySeparatorChar);
+      if (file != root && !file.StartsWith(root + Path.DirectorySeparatorChar, StringComparison.Ordinal))
         throw new ArgumentException("Path outside the SD card: " + path, nameof(path));
       return file;
     }
+
+    // The folder of a special location (SpecialFileLocation kind), see Plant.xml SdFolders.
+    internal static SdFolder Special(string kind) =>
+      Plant.SdFolders.FirstOrDefault(f => f.Kinds.Contains(kind)) ?? throw new ArgumentException("No SD card folder for " + kind, nameof(kind));
   }
 }

@@ -115,7 +115,9 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnContextMenuStripChanged(EventArgs e) { base.OnContextMenuStripChanged(e); _view.ContextMenuStrip = ContextMenuStrip; }
 
         IBindingList _watched;
-        Type _boundItemType;
+        object _boundList;
+
+        object BoundList() { return _dataSource is BindingSource bs ? bs.List : _dataSource; }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
@@ -123,10 +125,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
             {
                 var band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
-                var props = ItemProperties(_dataSource, _dataMember, out var itemType);
-                if (itemType != _boundItemType)
+                var props = ItemProperties(_dataSource, _dataMember, out _);
+                if (BoundList() != _boundList)
                 {
-                    // The source now holds items of another type: the view must take the new
+                    // The source now holds another list: the view must take its item
                     // properties from scratch, as it keeps the old ones otherwise.
                     Bind();
                     return;
@@ -154,7 +156,7 @@ namespace Infragistics.Win.UltraWinGrid
                 _lastActive = null;
                 if (_dataSource == null) return;
                 EnsureBand();
-                ItemProperties(_dataSource, _dataMember, out _boundItemType);
+                _boundList = BoundList();
                 InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
                 BuildColumns();
                 _view.DataMember = _dataMember;

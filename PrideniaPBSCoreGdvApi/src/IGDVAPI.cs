@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using Pridenia.Gdv;
+using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Offline.Core;
+using Pridenia.PBS.Core.Contract;
+
+namespace Pridenia.PBS.Core.GdvApi
+{
+    /// <summary>
+    /// The gateway to the server as the core layers see it (implemented by the dispatcher's
+    /// GDVWrapper over the Gdv library): connection, data points, transactions, files, teach-in.
+    /// </summary>
+    public interface IGDVAPI
+    {
+        string LastErrorMessage { get; }
+        ConnectionState ConnectionState { get; }
+        DongleState DongleConnected { get; }
+        UserRole DongleUserRole { get; }
+
+        event EventHandler<ConnectionStateChangedEventArgs> ConnectionStateChangedEvent;
+        event EventHandler<DongleStateChangedEventArgs> DongleStateChanged;
+        event EventHandler<ErrorEventArgs> ErrorOccuredEvent;
+        event EventHandler<LoginNeedsConfigmationEventArgs> LoginNeedsConfirmation;
+        event EventHandler<StateChangedEventArgs> StateChangedEvent;
+        event EventHandler<TeachInResultReceivedEventArgs> TeachInResultReceived;
+
+        void Init();
+        void Init(ApiConfig config);
+        List<ServerInfo> GetAvailableServer();
+        void Connect(string proxyAddress, Credentials credentials);
+        void ConnectAndLogin(ServerInfo server);
+        void ConnectAndLogin(ServerInfo server, Credentials credentials);
+        void Login(ServerInfo server);
+        void Logout();
+        void Disconnect();
+        void OfflineLogin(string dumpFilename);
+        void OfflineLogin(string dumpFilename, Credentials credentials);
+        DumpInfo GetDumpInfo(string dumpFilename);
+        string EncryptPassword(string password);
+        void ChangePassword(string password);
+        IAsyncResult BeginChangePassword(string password, AsyncCallback callback, object state);
+        bool EndChangePassword(IAsyncResult asyncResult);
+        IAsyncResult BeginReconnecting(TimeSpan serverResponseTimeout, TimeSpan serverReconnectTimeout, AsyncCallback callback, object state);
+
+        List<IDatapointInfo> GetDataPointList();
+        IDictionary<string, uint> GetDataPointIndizes(IList<string> dataPointNames);
+        DataPointValue GetDataPointValue(DataPoint dataPoint);
+        void SubscribeDataPoint(DataPointSubscriptionRequest request);
+        void SubscribeDataPoint(IEnumerable<DataPointSubscriptionRequest> requests);
+        bool UnsubscribeDataPoint(DataPoint dataPoint);
+        void WriteDataPointValue(DataPoint dataPoint, object value);
+        void DataWriteAndFreeze(DataPoint dataPoint, object value);
+        void Unfreeze(DataPoint dataPoint);
+        IAsyncResult BeginDataPointFrozenRequest(DataPoint dataPoint, AsyncCallback callback, object state);
+        bool EndDataPointFrozenRequest(IAsyncResult asyncResult);
+        GdvTransaction StartTransaction();
+
+        IAsyncResult BeginRequestTeachIn(DeviceType type, int componentID, AsyncCallback callback, object state);
+        TeachInTicket EndRequestTeachIn(IAsyncResult asyncResult);
+        IAsyncResult BeginCancelTeachIn(TeachInTicket ticket, DeviceType type, int componentID, AsyncCallback callback, object state);
+        bool EndCancelTeachIn(IAsyncResult asyncResult);
+
+        IAsyncResult BeginDownloadFile(FileTransferRequest fileTransfer, AsyncCallback callback, object state);
+        IAsyncResult BeginDownloadFile(SpecialFileTransferRequest fileTransfer, AsyncCallback callback, object state);
+        bool EndDownloadFile(IAsyncResult asyncResult);
+        IAsyncResult BeginUploadFile(FileTransferRequest fileTransfer, AsyncCallback callback, object state);
+        IAsyncResult BeginUploadFile(SpecialFileTransferRequest fileTransfer, AsyncCallback callback, object state);
+        bool EndUploadFile(IAsyncResult asyncResult);
+        IAsyncResult BeginDownloadDump(string targetFilename, AsyncCallback callback, object state);
+        bool EndDownloadDump(IAsyncResult asyncResult);
+        IAsyncResult BeginReadFileSystemData(AsyncCallback callback, object state);
+        GsdFileSystemInfo EndReadFileSystemData(IAsyncResult asyncResult);
+        IAsyncResult BeginRequestFileList(string serverFilePath, AsyncCallback callback, object state);
+        List<DirectoryListingInfo> EndRequestFileList(IAsyncResult asyncResult);
+        void CreateDirectory(string path);
+        void CreateDirectory(string path, bool createParents);
+        void DeleteDirectory(string path);
+        void DeleteDirectory(string path, bool deleteContent);
+        void DeleteFile(string path);
+    }
+}

@@ -1,0 +1,235 @@
+// Part of the Gdv stand-in: one simulated controller (a plant server, or an archive opened offline).
+// Holds the value of every data point per component id, applies writes and transactions (refusing
+// read-only points and, offline, every write), runs the commands its trigger points stand for, keeps
+// frozen points, runs teach-in and restarts. Changes go to the attached API (Session). Call under Device.Sync.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Core.Errors;
+using Pridenia.Gdv.Util;
+
+namespace Pridenia.Gdv.Simulation
+{
+  internal class PlantServer
+  {
+    public readonly Plant Plant;
+    public string Name, Product, Address;
+    public ulong Serial;
+    public int Environment, Class2Errors;
+    public bool Offline, UpdatePending, AwaitingRestart;
+    public UserRole AttachedClient;
+    // Who is logged in now through an API of this process.
+    public GdvApi Session;
+    public UserRole SessionRole;
+    public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+    public readonly HashSet<string> Frozen = new HashSet<string>();
+    public readonly List<KeyValuePair<DeviceType, ulong>> Waiting = new List<KeyValuePair<DeviceType, ulong>>();
+    public readonly Dictionary<string, string> SdSeed = new Dictionary<string, string>();
+    public readonly AutoResetEvent Restarted = new AutoResetEvent(false);
+    private TeachInTicket _ticket;
+    private Timer _teachIn;
+    private int _tickets;
+    private TimeSpan _clock;
+
+    public PlantServer(Plant plant) { Plant = plant; }
+
+    public string SerialText => Serial.ToString("X");
+    public int Firmware => (int)(uint)Get("GLB_FirmwareVersion", 1);
+
+    public object Get(PlantPoint p, uint id) => ValueConverter.Copy(Values.TryGetValue(p.Key(id), out object v) ? v : p.Default);
+    public object Get(string name, uint id) => Get(Plant.Points[name], id);
+    public void Put(string name, uint id, object v) => Values[Plant.Points[name].Key(id)] = v;
+
+    // Sets a value and reports it when it changed, or always (force) for status points.
+    private void Set(string name, uint id, object v, bool force = false)
+    {
+      PlantPoint p = Plant.Points[name];
+      if (!force && ValueConverter.Same(Get(p, id), v)) return;
+      Values[p.Key(id)] = v;
+      Session?.DeviceValue(p, id, ValueConverter.Copy(v));
+    }
+
+    // Client side checks: the point exists for this component and the value fits its type.
+    public PlantPoint Resolve(DataPoint dp)
+    {
+      if (dp == null || dp.Name == null || !Plant.Points.TryGetValue(dp.Name, out PlantPoint p))
+        throw new DataPointException(DataPointException.UnknownDataPoint, dp, "Unknown data point " + dp);
+      if (dp.ComponentID < 1 || dp.ComponentID > p.Count)
+        throw new DataPointException(DataPointException.UnknownComponent, dp, "No component " + dp.ComponentID + " for data point " + p.Name + " (1.." + p.Count + ")");
+      return p;
+    }
+
+    // null: nothing to write (a null value for a point that is not a string).
+    public DataWrite Check(DataWrite w)
+    {
+      PlantPoint p = Resolve(w.DataPoint);
+      if (w.Value == null && (p.Element != typeof(string) || p.Dims != null)) return null;
+      try { return new DataWrite(new DataPoint(p.Name, w.DataPoint.ComponentID), ValueConverter.ToPointType(w.Value, p.Element, p.Dims)); }
+      catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
+      {
+        throw new DataPointException(DataPointException.WrongValue, w.DataPoint, "Value " + w.Value + " does not fit " + p.Name + " (" + p.Token + "): " + ex.Message);
+      }
+    }
+
+    // Controller side: all writes apply, parameters before triggers, or none does; the refusal is returned.
+    public GdvError Apply(IList<DataWrite> parameters, IList<DataWrite> triggers, bool freeze)
+    {
+      foreach (DataWrite w in parameters.Concat(triggers))
+      {
+        PlantPoint p = Plant.Points[w.DataPoint.Name];
+        if (Offline || p.ReadOnly)
+        {
+          Session?.DeviceValue(p, (uint)w.DataPoint.ComponentID, Get(p, (uint)w.DataPoint.ComponentID));
+          int no = Offline ? DataPointException.OfflineArchive : DataPointException.ReadOnly;
+          return new GdvError
+          {
+            ErrorType = ErrorType.DataPointError, ErrorNumber = no, DataPointAddress = (int)p.Index, ComponentID = w.DataPoint.ComponentID, Name = p.Name,
+            Description = Offline ? "The archive of " + Name + " cannot be changed" : "Data point " + p.Name + " is read-only",
+          };
+        }
+      }
+      foreach (DataWrite w in parameters) Set(w.DataPoint.Name, (uint)w.DataPoint.ComponentID, w.Value);
+      foreach (DataWrite w in triggers)
+      {
+        uint id = (uint)w.DataPoint.ComponentID;
+        object old = Get(w.DataPoint.Name, id);
+        Set(w.DataPoint.Name, id, w.Value);
+        if (freeze) Frozen.Add(Plant.Points[w.DataPoint.Name].Key(id));
+        Command(w.DataPoint.Name, id, w.Value, old);
+      }
+      return null;
+    }
+
+    // What the controller does when a command point is written.
+    private void Command(string name, uint id, object v, object old)
+    {
+      string prefix = name.Substring(0, name.IndexOf('_') + 1);
+      if (name == "GLB_CMD_CreateRG") Set("GLB_CreateRG_Status", 1, CreateRoomGroup(((string)v).Trim()), true);
+      else if (name == "Room_CMD_MoveToRG") Set("Room_MoveToRG_Status", id, MoveRoom(id, (ushort)v), true);
+      else if (name.EndsWith("_CMD_Activate_Profile") && (byte)v >= 1 && (byte)v <= 8)
+        Set(prefix + new[] { "Schedule_Active", "Present_Active", "Absent_Active", "Exception_Active" }[((byte)v - 1) % 4], id, (byte)v <= 4);
+      else if (name.EndsWith("_CMD_ResetToPreset"))
+        foreach (PlantPoint p in Plant.PointList.Where(p => p.Name.StartsWith(prefix + "Preset_") && Plant.Points.ContainsKey(prefix + p.Name.Substring(prefix.Length + 7))).ToList())
+          Set(prefix + p.Name.Substring(prefix.Length + 7), id, Get(p, id));
+      else if (name == "Pump_CMD_Decommission" || name == "RUI_CMD_Decommission" || name == "GW_Serial_No" && (ulong)v == 0)
+        Decommission(prefix == "Pump_" ? DeviceType.Pump : prefix == "RUI_" ? DeviceType.RUI : DeviceType.Gateway, id, name == "GW_Serial_No" ? old : null);
+      else if (name == "GLB_OperationMode")
+      {
+        string[] leds = { "Automatic", "On", "Off" };
+        for (int i = 0; i < 3; i++) Set("GLB_OutputSignal_Pumps_" + leds[i], 1, (byte)((ushort)v == 5101 + i ? 1 : 0));
+        Set("GLB_OutputSignal_ChimneySweep", 1, (byte)((ushort)v == 5104 ? 1 : 0));
+        Set("GLB_FKT_RunmodeChimneySweep", 1, (byte)((ushort)v == 5104 ? 1 : 0));
+      }
+      else if (name == "GLB_SetTime_Command")
+      {
+        _clock = (DateTime)Get("GLB_SetTime_TimeOfDay", 1) - DateTime.Now;
+        Tick();
+      }
+      else if (name == "GLB_CMD_ResetServer" && AwaitingRestart) Restarted.Set();
+      else if (name == "GLB_CMD_ResetServer")
+      {
+        Restart();
+        Session?.DeviceRestarted(this);
+      }
+    }
+
+    // Status: id of the new group, -1 empty name, -2 name in use, -3 no free group.
+    private short CreateRoomGroup(string rgName)
+    {
+      PlantPoint active = Plant.Points["RG_Active"];
+      if (rgName.Length == 0) return -1;
+      var used = Enumerable.Range(1, (int)active.Count).Where(i => (bool)Get(active, (uint)i)).ToList();
+      if (used.Any(i => string.Equals((string)Get("RG_Name", (uint)i), rgName, StringComparison.OrdinalIgnoreCase))) return -2;
+      int free = Enumerable.Range(1, (int)active.Count).FirstOrDefault(i => !used.Contains(i));
+      if (free == 0) return -3;
+      Set("RG_Name", (uint)free, rgName);
+      Set("RG_Active", (uint)free, true);
+      foreach (ushort room in ((ushort[,])Get("GLB_CreateRG_RoomList", 1)).Cast<ushort>().Where(r => r > 0 && r <= Plant.Points["Room_Active"].Count))
+        Set("Room_Roomgroup_Ref_ID", room, (byte)free);
+      return (short)free;
+    }
+
+    // Status: 1 moved, 2 already in the group, 3 room not active, 4 group not active.
+    private byte MoveRoom(uint room, ushort group)
+    {
+      if (!(bool)Get("Room_Active", room)) return 3;
+      if (group < 1 || group > Plant.Points["RG_Active"].Count || !(bool)Get("RG_Active", group)) return 4;
+      if ((byte)Get("Room_Roomgroup_Ref_ID", room) == group) return 2;
+      Set("Room_Roomgroup_Ref_ID", room, (byte)group);
+      return 1;
+    }
+
+    private static string SerialPoint(DeviceType type) => type == DeviceType.Pump ? "Pump_Serial_No" : type == DeviceType.RUI ? "RUI_Serial_No" : "GW_Serial_No";
+
+    // The device leaves its component and waits to be taught in again.
+    private void Decommission(DeviceType type, uint id, object oldSerial)
+    {
+      ulong serial = (ulong)(oldSerial ?? Get(SerialPoint(type), id));
+      if (serial == 0) return;
+      Set(SerialPoint(type), id, 0UL);
+      Waiting.Add(new KeyValuePair<DeviceType, ulong>(type, serial));
+    }
+
+    // A teach-in claims the controller until a waiting device of the type answers (after
+    // teachInDelayMs; NOK if the component already has a device) or teachInTimeoutMs pass.
+    public TeachInTicket RequestTeachIn(DeviceType type, int componentId)
+    {
+      if (type == DeviceType.None) throw new ArgumentException("No device type to teach in", nameof(type));
+      if (Offline) throw new InvalidOperationException("An archive cannot teach in devices");
+      Resolve(new DataPoint(SerialPoint(type), componentId));
+      if (_ticket != null) throw new InvalidOperationException("Teach-in is claimed by ticket " + _ticket);
+      var ticket = _ticket = new TeachInTicket(++_tickets, type, componentId);
+      bool found = Waiting.Any(w => w.Key == type);
+      _teachIn = new Timer(_ => { lock (Device.Sync) EndTeachIn(ticket, null); }, null, found ? Plant.TeachInDelayMs : Plant.TeachInTimeoutMs, Timeout.Infinite);
+      Set("GLB_TeachInClaimed", 1, true);
+      return ticket;
+    }
+
+    public bool CancelTeachIn(TeachInTicket ticket) => ticket != null && ticket == _ticket && EndTeachIn(ticket, TeachInResult.ABORTED);
+
+    private bool EndTeachIn(TeachInTicket ticket, TeachInResult? result)
+    {
+      if (ticket != _ticket) return false;
+      _teachIn.Dispose();
+      _ticket = null;
+      int i = Waiting.FindIndex(w => w.Key == ticket.DeviceType);
+      if (result == null && i < 0) result = TeachInResult.TIMEOUT;
+      else if (result == null && (ulong)Get(SerialPoint(ticket.DeviceType), (uint)ticket.ComponentID) != 0) result = TeachInResult.NOK;
+      else if (result == null)
+      {
+        Set(SerialPoint(ticket.DeviceType), (uint)ticket.ComponentID, Waiting[i].Value);
+        Waiting.RemoveAt(i);
+        result = TeachInResult.OK;
+      }
+      Set("GLB_TeachInClaimed", 1, false);
+      Session?.DeviceTeachInResult(ticket, result.Value);
+      return true;
+    }
+
+    // The client went away: a teach-in it claimed ends without a result.
+    public void Leave()
+    {
+      if (_ticket == null) return;
+      _teachIn.Dispose();
+      _ticket = null;
+      Set("GLB_TeachInClaimed", 1, false);
+    }
+
+    // Cyclic work of the controller: its clock.
+    public void Tick()
+    {
+      if (!Offline && !Frozen.Contains(Plant.Points["GLB_CurrentTime_TimeOfDay"].Key(1)))
+        Set("GLB_CurrentTime_TimeOfDay", 1, new DateTime((DateTime.Now + _clock).Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond));
+    }
+
+    // After a restart an uploaded package is installed.
+    public void Restart()
+    {
+      if (UpdatePending) Set("GLB_LastGPF_Version", 1, (uint)Firmware);
+      UpdatePending = false;
+      Frozen.Clear();
+    }
+  }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.WinForms;
+using Pridenia.PBS.Infrastructure.Shell;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// Runs the program's own shell application (ShellApplication, as Main runs it) on a UI
+    /// thread of its own, and lets a test act on its controls the way a user would.
+    /// </summary>
+    public sealed class ShellSession : IDisposable
+    {
+        private readonly Thread _uiThread;
+
+        public WorkItem Root { get; private set; }
+        public Form Shell { get; private set; }
+
+        public ShellSession()
+        {
+            FormShellApplication<WorkItem, ShellForm> app = null;
+            Exception failure = null;
+            _uiThread = new Thread(() =>
+            {
+                try
+                {
+                    // The test runner's context must not pass to the UI thread, where WinForms
+                    // installs its own.
+                    SynchronizationContext.SetSynchronizationContext(null);
+                    Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+                    Type type = typeof(ShellForm).Assembly.GetType("Pridenia.PBS.Infrastructure.Shell.ShellApplication");
+                    app = (FormShellApplication<WorkItem, ShellForm>)Activator.CreateInstance(type, true);
+                    app.Run();
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            });
+            _uiThread.SetApartmentState(ApartmentState.STA);
+            _uiThread.IsBackground = true;
+            _uiThread.Start();
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while ((app == null || app.Shell == null || !app.Shell.Visible) && failure == null && DateTime.Now < end)
+                Thread.Sleep(50);
+            if (failure != null || app == null || app.Shell == null)
+                throw new InvalidOperationException("The shell did not start.", failure);
+            Shell = app.Shell;
+            Root = app.RootWorkItem;
+            Ui(() => { });
+        }
+
+        public bool IsRunning { get { return _uiThread.IsAlive; } }
+
+        public T Ui<T>(Func<T> func)
+        {
+            return (T)Shell.Invoke(func);
+        }
+
+        public void Ui(Action action)
+        {
+            Shell.Invoke(action);
+        }
+
+        /// <summary>Starts an action that may open a modal dialog, without waiting for it.</summary>
+        public void Post(Action action)
+        {
+            Shell.BeginInvoke(action);
+        }
+
+        /// <summary>Waits until the condition holds on the UI thread.</summary>
+        public void WaitFor(Func<bool> condition, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!Ui(condition))
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("Waited in vain for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>Waits for a dialog besides the shell, returns its texts and clicks the button.</summary>
+        public string AnswerDialog(string buttonText)
+        {
+            Form dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Shell && f.Visible && Find<Button>(f, b => b.Text == buttonText) != null)) != null, "a dialog with " + buttonText);
+            return Ui(() =>
+            {
+                string texts = string.Join(" ", All<Control>(dialog).Where(c => c is Label).Select(c => c.Text));
+                Find<Button>(dialog, b => b.Text == buttonText).PerformClick();
+                return texts;
+            });
+        }
+
+        public T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        {
+            return All<Control>(parent).OfType<T>().FirstOrDefault(match);
+        }
+
+        public T Find<T>(string name) where T : Control
+        {
+            return Ui(() => Find<T>(Shell, c => c.Name == name));
+        }
+
+        public static IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                    yield return (T)child;
+                foreach (T grandChild in All<T>(child))
+                    yield return grandChild;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (IsRunning)
+                Post(() => Application.ExitThread());
+            _uiThread.Join(TimeSpan.FromSeconds(30));
+        }
+    }
+}
