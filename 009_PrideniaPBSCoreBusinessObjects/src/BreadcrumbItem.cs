@@ -1,4 +1,3 @@
-using Log = Pridenia.PBS.Core.Common.Logger.Log;
 using Csla;
 using Pridenia.PBS.Core.ObjectModel;
 using Pridenia.PBS.Core.Contract;

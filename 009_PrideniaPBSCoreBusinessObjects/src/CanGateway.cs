@@ -7,6 +7,7 @@ using Csla.Serialization;
 // Data Namespaces
 using Pridenia.PBS.Core.ObjectModel;
 using Pridenia.PBS.Core.Contract;
+using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 
 namespace Pridenia.PBS.Core.BusinessObjects
 {
@@ -14,7 +15,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
     /// Business Object for the CAN Gateway
     /// </summary>
     [Serializable]
-    public class CanGateway : CslaBusinessBase<CanGateway>, Interfaces.IErrorText
+    public class CanGateway : CslaBusinessBase<CanGateway>, IErrorText
     {
         #region Business Methods
 

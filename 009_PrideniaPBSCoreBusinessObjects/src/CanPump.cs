@@ -2,7 +2,6 @@ using Csla;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
 using Pridenia.PBS.Core.BusinessObjects.Properties;
-using Pridenia.PBS.Core.BusinessObjects.Service;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.ObjectModel;
 using System;

@@ -18,9 +18,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
       
     public static CanPumps Get()
     {
-        // The criteria carries only the object type, so the fetch returns every pump of that type
-        // rather than one keyed entry.
-        return Csla.DataPortal.Fetch<CanPumps>(new Criteria(DataObjectType.CanPump));
+        // The criteria carries only the list type, so the fetch returns every CAN pump rather than
+        // one keyed entry.
+        return Csla.DataPortal.Fetch<CanPumps>(new Criteria(DataObjectType.CANPumps));
     }
 
   }

@@ -3,6 +3,7 @@ using Csla;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.BusinessObjects.Rule;
 using Pridenia.PBS.Core.ObjectModel;
+using Pridenia.PBS.Core.Contract;
 
 namespace Pridenia.PBS.Core.BusinessObjects
 {

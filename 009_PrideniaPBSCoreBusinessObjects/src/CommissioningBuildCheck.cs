@@ -1,6 +1,5 @@
 using System;
 
-using Pridenia.PBS.Core.ObjectModel.Win32System.DAL;
 
 namespace Pridenia.PBS.Core.BusinessObjects
 {

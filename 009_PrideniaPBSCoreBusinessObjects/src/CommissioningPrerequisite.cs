@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 
 using Csla;
 
-using Pridenia.PBS.Core.ObjectModel.Win32System.DAL;
 
 namespace Pridenia.PBS.Core.BusinessObjects
 {

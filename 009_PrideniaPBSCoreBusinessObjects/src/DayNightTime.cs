@@ -2,12 +2,9 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Csla;
-using Pridenia.PBS.Core.BusinessObjects.Exceptions;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.Contract;
-using Pridenia.PBS.Core.General.Conversion;
 using Pridenia.PBS.Core.ObjectModel;
-using Pridenia.PBS.Core.BusinessObjects.Fixup;
 using Pridenia.PBS.Core.BusinessObjects.Rule;
 
 namespace Pridenia.PBS.Core.BusinessObjects

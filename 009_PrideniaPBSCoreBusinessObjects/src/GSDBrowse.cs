@@ -6,7 +6,6 @@ using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Csla;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.ObjectModel;
-using Pridenia.PBS.Core.BusinessObjects.Fixup;
 using Pridenia.PBS.Core.BusinessObjects.Interface;
 
 namespace Pridenia.PBS.Core.BusinessObjects
@@ -239,7 +238,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         protected override void FillObject()
         {
-            var data = (GSD)DataObject;
+            var data = (ObjectModel.GSD)DataObject;
 
             // before is read but not used later in this method.
             var before = SdCardExists;

@@ -4,7 +4,6 @@ using Pridenia.PBS.Core.ObjectModel;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Csla;
 using Pridenia.PBS.Core.Contract;
-using Pridenia.PBS.Core.BusinessObjects.Fixup;
 
 
 namespace Pridenia.PBS.Core.BusinessObjects

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Core = Pridenia.PBS.Core.UIController;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
-using Pridenia.PBS.Core.ObjectModel.BusinessObject;
-using Pridenia.PBS.Core.ObjectModel.BOExtension;
 
 namespace Pridenia.PBS.Core.BusinessObjects
 {

@@ -163,7 +163,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             // it also runs when the value did not change.
             InheritActive = dataObject.IsHeatOffOptStatusInheritActive;
             ParentDataObjectType = dataObject.ParentObjectType;
-            int? parentId = dataObject.ParentId;
+            uint? parentId = dataObject.ParentId;
             // A location without a parent gets 0 as parent id.
             ParentComponentId = parentId.HasValue ? (uint)parentId : 0;
             UpdateHeatOffOptStatus();

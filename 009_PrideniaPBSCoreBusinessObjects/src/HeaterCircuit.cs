@@ -4,11 +4,9 @@ using System.ComponentModel;
 using Csla;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
-using Pridenia.PBS.Core.BusinessObjects.I18N;
 using Pridenia.PBS.Core.BusinessObjects.Properties;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.ObjectModel;
-using ObjectField = Pridenia.PBS.Core.Contract.ObjectField;
 using Resources = Pridenia.PBS.Core.BusinessObjects.Properties.Resources;
 
 namespace Pridenia.PBS.Core.BusinessObjects
@@ -384,11 +382,11 @@ namespace Pridenia.PBS.Core.BusinessObjects
         public HeaterCircuits() { /* Require use of factory method */ }
 
         /// <summary>
-        /// Loads every object of type HCIRC as a list of circuits.
+        /// Loads every object of type HCIRC as a list of circuits (list type HCIRCs).
         /// </summary>
         public static HeaterCircuits Get()
         {
-            return DataPortal.Fetch<HeaterCircuits>(new Criteria(DataObjectType.HCIRC));
+            return DataPortal.Fetch<HeaterCircuits>(new Criteria(DataObjectType.HCIRCs));
         }
     }
 
@@ -873,7 +871,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             {
                 // Only rooms carry surface mix and radiator delay; other locations keep the
                 // defaults of 60 and level 2.
-                var pbsRoomObject = (Room)pbsObject;
+                var pbsRoomObject = (ObjectModel.Room)pbsObject;
                 // Mixed surfaces are set before the delay, so the level derived in the delay
                 // setter already sees whether the delay is enabled.
                 MixedHeatingSurfaces = pbsRoomObject.MixedHeatingSurfaces;
@@ -904,7 +902,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             // rooms, so the cast to Room applies to rooms alone.
             if (MixedHeatingSurfaces)
             {
-                var pbsRoomObject = (Room)this.DataObject;
+                var pbsRoomObject = (ObjectModel.Room)this.DataObject;
                 ServerInterface.Instance.WriteHeatOnPumpDelay(pbsRoomObject, OptiHeatOnRadiatorDelay);
             }
         }

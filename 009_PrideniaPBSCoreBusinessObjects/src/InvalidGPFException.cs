@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
-using Pridenia.PBS.Core.BusinessObjects.PackageManagement;
 using Pridenia.PBS.Core.Contract;
 
 namespace Pridenia.PBS.Core.BusinessObjects

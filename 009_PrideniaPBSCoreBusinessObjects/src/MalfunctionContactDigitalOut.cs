@@ -148,7 +148,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         public static MalfunctionContactDigitalOut Get()
         {
             return DataPortal.Fetch<MalfunctionContactDigitalOut>(
-                new Criteria(Key.Get(DataObjectType.ServerIO)));
+                new Criteria(BusinessObjects.Key.Get(DataObjectType.ServerIO)));
         }
 
         private MalfunctionContactDigitalOut()
@@ -164,14 +164,14 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// </summary>
         protected override void FillObject()
         {
-            var serverIo = (ServerIO)DataObject;
+            var serverIo = (ObjectModel.ServerIO)DataObject;
             TestRunning = serverIo.MalfunctionContactManualMode > 0;
             TestResult = string.Empty;
         }
 
         public override void InsertUpdate()
         {
-            var serverIo = (ServerIO)DataObject;
+            var serverIo = (ObjectModel.ServerIO)DataObject;
             // Manual mode is stored as 2 when enabled and 0 when disabled; FillObject treats any
             // value above zero as running.
             serverIo.MalfunctionContactManualMode = ManualModeEnabled ? (byte)2 : (byte)0;
@@ -190,7 +190,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             // arguments 0 and 1 is defined by Functions.
             bool fastUpdate = !Functions.CanFastUpdateCycleBeDeactivated(0, 1);
 
-            var io = (ServerIO) DataObject;
+            var io = (ObjectModel.ServerIO)DataObject;
             io.FillServerIoTestCmd(Transaction.StartTransaction(),
                 IoName, fastUpdate);
         }

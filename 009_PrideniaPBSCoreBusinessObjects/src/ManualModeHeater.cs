@@ -4,9 +4,7 @@ using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Csla;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.ObjectModel;
-using Pridenia.PBS.Core.BusinessObjects.Fixup;
 using Pridenia.PBS.Core.BusinessObjects.Rule;
-using Pridenia.PBS.Core.General.Conversion;
 
 namespace Pridenia.PBS.Core.BusinessObjects
 {
@@ -167,7 +165,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         protected override void FillObject()
         {
-            var data = (Heater)DataObject;
+            var data = (ObjectModel.Heater)DataObject;
 
             AnalogOutValue = data.HeaterAnalogOutValue;
             // Any mode above zero counts as manual, so both 1 and 2 read back as enabled.
@@ -182,7 +180,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         protected override void BeforeStore()
         {
-            var data = (Heater)DataObject;
+            var data = (ObjectModel.Heater)DataObject;
             // The command is built with TestTimeout, which only StartTest sets; a save without
             // StartTest sends the last timeout still held.
             data.FillManualModeHeaterCmd(Transaction.StartTransaction(), this.TestTimeout);
@@ -190,7 +188,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         public override void InsertUpdate()
         {
-            var data = (Heater)DataObject;
+            var data = (ObjectModel.Heater)DataObject;
 
             // Mode 0 is off, 1 is manual without timeout and 2 is manual with timeout.
             if (ManualModeEnabled == false)

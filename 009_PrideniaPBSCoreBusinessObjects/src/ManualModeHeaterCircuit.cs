@@ -188,7 +188,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 		/// </summary>
 		protected override void FillObject()
 		{
-			HeaterCircuitControl heaterCircuit = (HeaterCircuitControl)DataObject;
+			ObjectModel.HeaterCircuitControl heaterCircuit = (ObjectModel.HeaterCircuitControl)DataObject;
 			AnalogOutValue = heaterCircuit.AnalogOutValue;
 			ManualModeEnabled = heaterCircuit.ManualModeSwitch > 0;
 			ValveStroke = heaterCircuit.ValveStroke;
@@ -206,7 +206,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 		/// </summary>
 		protected override void BeforeStore()
 		{
-			HeaterCircuitControl heaterCircuit = (HeaterCircuitControl)DataObject;
+			ObjectModel.HeaterCircuitControl heaterCircuit = (ObjectModel.HeaterCircuitControl)DataObject;
 			heaterCircuit.FillHeaterCircuitControlManualModeCmd(Transaction.StartTransaction(), TestTimeout);
 		}
 
@@ -216,7 +216,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 		/// </summary>
 		public override void InsertUpdate()
 		{
-			HeaterCircuitControl heaterCircuit = (HeaterCircuitControl)DataObject;
+			ObjectModel.HeaterCircuitControl heaterCircuit = (ObjectModel.HeaterCircuitControl)DataObject;
 			if (ManualModeEnabled == false)
 			{
 				heaterCircuit.ManualModeSwitch = (Byte)0;

@@ -149,7 +149,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         public static ManualModeHeaterDigitalOut Get()
         {
             return DataPortal.Fetch<ManualModeHeaterDigitalOut>(
-                new Criteria(Key.Get(DataObjectType.ServerIO)));
+                new Criteria(BusinessObjects.Key.Get(DataObjectType.ServerIO)));
         }
 
         private ManualModeHeaterDigitalOut()
@@ -165,14 +165,14 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// </summary>
         protected override void FillObject()
         {
-            var serverIo = (ServerIO)DataObject;
+            var serverIo = (ObjectModel.ServerIO)DataObject;
             TestRunning = serverIo.DigitalOutHeaterManualMode > 0;
             TestResult = serverIo.DigitalOutHeaterSignaleInverted ? Resources.ManualHeaterSignalInvertedText : Resources.ManualHeaterSignalNotInvertedText;
         }
 
         public override void InsertUpdate()
         {
-            var serverIo = (ServerIO)DataObject;
+            var serverIo = (ObjectModel.ServerIO)DataObject;
             // Enabled is stored as 2 and disabled as 0, as in the fault contact test.
             serverIo.DigitalOutHeaterManualMode = ManualModeEnabled ? (byte)2 : (byte)0;
             serverIo.DigitalOutHeaterManualDuration = TestTimeout;
@@ -186,7 +186,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             bool fastUpdate = !Functions.CanFastUpdateCycleBeDeactivated(0, 1);
 
-            var io = (ServerIO) DataObject;
+            var io = (ObjectModel.ServerIO)DataObject;
             io.FillServerIoTestCmd(Transaction.StartTransaction(), 
                 IoName, fastUpdate);
         }

@@ -6,11 +6,9 @@ using log4net;
 
 using Pridenia.PBS.Core.BusinessObjects.Helper;
 using Pridenia.PBS.Core.Contract;
-using ProgressForm.Interface;
 using Pridenia.PBS.Core.BusinessObjects.Interface;
 using Pridenia.PBS.Core.BusinessObjects.Properties;
 using Pridenia.PBS.Core.ObjectModel;
-using Pridenia.PBS.Core.ObjectModel.Measurement;
 
 namespace Pridenia.PBS.Core.BusinessObjects
 {

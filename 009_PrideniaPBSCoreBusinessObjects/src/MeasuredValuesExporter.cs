@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Collections.Generic;
-using Pridenia.PBS.Core.General.ComponentTreeNodes;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
 using Pridenia.PBS.Core.Contract;
 

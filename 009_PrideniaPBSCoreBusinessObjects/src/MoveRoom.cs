@@ -77,10 +77,10 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         protected override void FillObject()
         {
-            var room = (Room)DataObject;
+            var room = (ObjectModel.Room)DataObject;
 
             // The cast to LocationBase selects that class's Name.
-            Name = ((LocationBase<Room>)room).Name;
+            Name = ((LocationBase<ObjectModel.Room>)room).Name;
             RoomGroupRefId = room.RoomGroupRefId;
         }
 

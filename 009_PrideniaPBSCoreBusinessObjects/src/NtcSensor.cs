@@ -231,7 +231,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             this.Name = Data.Name;
             this.FullName = Functions.GetFullName(Data);
             this.IsTeachedIn = Data.IsTeachedIn;
-            this.ParentKey = Key.Get(Data.ParentObjectType, Data.ParentId.Value);
+            this.ParentKey = BusinessObjects.Key.Get(Data.ParentObjectType, Data.ParentId.Value);
         }
 
         /// <summary>

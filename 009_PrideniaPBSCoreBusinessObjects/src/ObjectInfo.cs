@@ -4,7 +4,6 @@ using Csla.Data;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
 using Pridenia.PBS.Core.BusinessObjects.Properties;
-using Pridenia.PBS.Core.BusinessObjects.Server;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.ObjectModel;
 

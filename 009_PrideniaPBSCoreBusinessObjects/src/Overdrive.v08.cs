@@ -4,6 +4,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
     using System.Runtime.CompilerServices;
     using Csla;
     using Csla.Core;
+    using Csla.Validation;
     using Pridenia.PBS.Core.BusinessObjects.CslaBase;
     using Pridenia.PBS.Core.BusinessObjects.Rule;
     using Pridenia.PBS.Core.ObjectModel;

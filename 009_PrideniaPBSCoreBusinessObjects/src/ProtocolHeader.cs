@@ -299,7 +299,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         protected override void FillObject()
         {
-            var flo = (ObjectInfo) DataObject;
+            var flo = (ObjectModel.ObjectInfo) DataObject;
             // A serial number of zero means the object has none of its own. The live server is
             // used first and the connected archive second. If neither exists, ServerKey keeps its
             // previous value.
@@ -323,8 +323,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
             }
             // Name and Description come from the location base, and the description is the
             // multi-line site address.
-            ObjectName = ((LocationBase<ObjectInfo>)flo).Name;
-            ObjectAddress = ((LocationBase<ObjectInfo>)flo).Description;
+            ObjectName = ((LocationBase<ObjectModel.ObjectInfo>)flo).Name;
+            ObjectAddress = ((LocationBase<ObjectModel.ObjectInfo>)flo).Description;
             CustomerName = flo.Customer;
             // These fields have no data source and are always reset to empty on load.
             CustomerAddress = "";

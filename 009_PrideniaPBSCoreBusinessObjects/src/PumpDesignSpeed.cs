@@ -70,7 +70,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 		/// </summary>
 		protected override void FillObject()
 		{
-			Pump pump = (Pump)DataObject;
+			ObjectModel.Pump pump = (ObjectModel.Pump)DataObject;
 			DesignSpeed = pump.TempCtrlParamMaxSpeedRef;
 			ActivatedDesignSpeed = pump.TempCtrlParamMaxSpeedRef;
 		}
@@ -80,7 +80,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 		/// </summary>
 		public override void InsertUpdate()
 		{
-			Pump pump = (Pump)DataObject;
+			ObjectModel.Pump pump = (ObjectModel.Pump)DataObject;
 			pump.TempCtrlParamMaxSpeedRef = DesignSpeed;
 		}
 

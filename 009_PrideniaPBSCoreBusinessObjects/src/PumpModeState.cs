@@ -145,7 +145,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             }
             else
             {
-                var pump = (Pump)DataObject;
+                var pump = (ObjectModel.Pump)DataObject;
                 pump.FillManualModeCmd(Transaction.StartTransaction(), fastUpdate);
             }        
         }

@@ -113,7 +113,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             // DataObject must hold a Pump here; any other type makes this cast throw
             // InvalidCastException.
-            Pump pump = (Pump)this.DataObject;
+            ObjectModel.Pump pump = (ObjectModel.Pump)this.DataObject;
             this.MotorActualSpeed = pump.MotorActualSpeed;
             this.MotorReferenceSpeed = pump.MotorReferenceSpeed;
         }
@@ -125,7 +125,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             // Both speeds are copied back to the Pump; nothing is persisted until the base class
             // stores the data object.
-            Pump p = (Pump)this.DataObject;
+            ObjectModel.Pump p = (ObjectModel.Pump)this.DataObject;
             p.MotorActualSpeed = this.MotorActualSpeed;
             p.MotorReferenceSpeed = this.MotorReferenceSpeed;
         }

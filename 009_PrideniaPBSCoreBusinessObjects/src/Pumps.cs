@@ -2,7 +2,6 @@ using System;
 using Csla;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.Contract;
-using Pridenia.PBS.Core.ObjectModel.PBOM;
 using Pridenia.PBS.Core.ObjectModel;
 
 namespace Pridenia.PBS.Core.BusinessObjects

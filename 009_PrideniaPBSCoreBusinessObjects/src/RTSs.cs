@@ -3,7 +3,6 @@ using Csla.Core;
 using System;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.ObjectModel;
-using Pridenia.PBS.Core.General.ComponentTreeNodes;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.General;
 

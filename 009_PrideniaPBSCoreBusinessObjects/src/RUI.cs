@@ -805,9 +805,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// <returns></returns>
         public static RUI Get(UInt32 componentId)
         {
-            // Fetches the unit by component id as a Component criteria; the other overload fetches
-            // by string key.
-            return Csla.DataPortal.Fetch<RUI>(new Criteria(componentId, DataObjectType.Component));
+            // Fetches the unit by component id; the other overload fetches by string key.
+            return Csla.DataPortal.Fetch<RUI>(new Criteria(componentId, DataObjectType.RUI));
         }
         /// <summary>
         /// Gets the specified key.

@@ -1624,9 +1624,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
             RoomGroupRefId = room.RoomGroupRefId;
 
             ErrorState = room.ErrorState;
-            // ComponentCount on the data object is nullable. A null value here throws instead of
-            // defaulting to 0.
-            ComponentCount = room.ComponentCount.Value;
+            // ComponentCount on the data object stays null until the room has been browsed; until
+            // then it counts as 0, as in GatewayGroup.
+            ComponentCount = room.ComponentCount ?? 0;
 
             SetTemperature = room.SetTemperature;
             SetTemperatureHeating = room.SetTemperatureHeating;

@@ -6,10 +6,8 @@ using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Csla;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
 using Pridenia.PBS.Core.BusinessObjects.Properties;
-using Pridenia.PBS.Core.BusinessObjects.UIController;
 using Pridenia.PBS.Core.Contract;
 using SCC = Pridenia.PBS.Core.Contract;
-using CC = Pridenia.PBS.Core.Contract.Common;
 using CO = Pridenia.PBS.Core.ObjectModel;
 
 namespace Pridenia.PBS.Core.BusinessObjects
@@ -461,7 +459,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 {
                     // Until this getter runs, _rooms stays null, and IsDirty, IsValid and Dispose
                     // then ignore the rooms.
-                    _rooms = Rooms.GetByParent(DataObjectType.RoomGroup, Key);
+                    _rooms = Rooms.GetByParent(DataObjectType.ListRoom, Key);
                     _rooms.ListChanged += _listChanged;
                     _rooms.FirstReadInComplete += _rooms_FirstReadInComplete;
                 }

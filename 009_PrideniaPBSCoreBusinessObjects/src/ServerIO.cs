@@ -598,7 +598,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             var trsCmd = ServerInterface.Instance.CreateTransactionCommand();
             InsertUpdate();
             var so = (ServerIO08) DataObject;
-            so.FillServerIoTestCmd(trsCmd, Ioinf.Name, !CoreFunctions.CanFastUpdateCycleBeDeactivated());
+            so.FillServerIoTestCmd(trsCmd, Ioinf.Name, !CoreFunctions.CanFastUpdateCycleBeDeactivated(0, 1));
             ServerInterface.Instance.EnqueueTransactionCommand(trsCmd);
             ServerInterface.Instance.WriteDataObject(DataObject);
             MarkOld();

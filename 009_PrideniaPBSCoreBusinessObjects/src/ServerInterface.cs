@@ -4,18 +4,13 @@ using System.Threading;
 using System.Windows.Forms;
 using Csla;
 using Pridenia.PBS.Core.General;
-using Pridenia.PBS.Old;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
-using Pridenia.PBS.Core.BusinessObjects.Resources;
 using Pridenia.PBS.Core.BusinessObjects.Rule;
-using Pridenia.PBS.Core.BusinessObjects.Synchronizing;
 using Pridenia.PBS.Core.ObjectModel;
 using ObjectModel = Pridenia.PBS.Core.ObjectModel;
 using System.Runtime.CompilerServices;
 using log4net;
-using Pridenia.PrideNiaPackageFileAPI;
-using Pridenia.PBS.Core.BusinessObjects.BindEventArgs;
 
 namespace Pridenia.PBS.Core.BusinessObjects
 {
@@ -32,6 +27,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         private static readonly ILog _logger = LogManager.GetLogger(typeof(ServerInterface));
 
         IObjectModelController _Controller;
+        object _ControllerGdvApi;
         bool _IsInitialized;
         static ServerInterface _instance;
         #endregion
@@ -80,14 +76,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             if (!_IsInitialized)
             {
                 MainForm = mainForm;
-                _Controller = new UIController.ObjectModelController();
-                // The controller is booted before the handlers are attached, so events raised
-                // during Boot are not forwarded.
-                _Controller.Boot(ConnectionInterface.Instance.GetGdvApi());
-                _Controller.AfterUpdate += new ModelEntryUpdate(Cache_AfterUpdate);
-                _Controller.TeachInResultChanged += new TeachInResultChangeHandler(_Controller_TeachInResultChanged);
-                _Controller.WatchdogTimeout += _Controller_WatchdogTimeout;
-                _Controller.ReconnectingStateChanged += _Controller_ReconnectingStateChanged;
+                BootController();
                 ConnectionInterface.Instance.BeforeDisconnect += new EventHandler(ConnectionInterface_BeforeDisconnect);
                 _IsInitialized = true;
 
@@ -103,6 +92,32 @@ namespace Pridenia.PBS.Core.BusinessObjects
         }
 
         /// <summary>
+        /// Boots a controller on the connection's current Gdv API. The controller is booted before
+        /// the handlers are attached, so events raised during Boot are not forwarded.
+        /// </summary>
+        private void BootController()
+        {
+            _Controller = new UIController.ObjectModelController();
+            _ControllerGdvApi = ConnectionInterface.Instance.GetGdvApi();
+            _Controller.Boot(_ControllerGdvApi);
+            _Controller.AfterUpdate += new ModelEntryUpdate(Cache_AfterUpdate);
+            _Controller.TeachInResultChanged += new TeachInResultChangeHandler(_Controller_TeachInResultChanged);
+            _Controller.WatchdogTimeout += _Controller_WatchdogTimeout;
+            _Controller.ReconnectingStateChanged += _Controller_ReconnectingStateChanged;
+        }
+
+        private void ShutdownController()
+        {
+            _Controller.Shutdown();
+            _Controller.AfterUpdate -= new ModelEntryUpdate(Cache_AfterUpdate);
+            _Controller.TeachInResultChanged -= new TeachInResultChangeHandler(_Controller_TeachInResultChanged);
+            _Controller.WatchdogTimeout -= _Controller_WatchdogTimeout;
+            _Controller.ReconnectingStateChanged -= _Controller_ReconnectingStateChanged;
+            _Controller = null;
+            _ControllerGdvApi = null;
+        }
+
+        /// <summary>
         /// Order matters: DisconnectedFromServer runs while _Controller is still set, then the
         /// controller is shut down and unhooked before the reference is dropped.
         /// </summary>
@@ -112,12 +127,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             {
                 ConnectionInterface.Instance.BeforeDisconnect -= new EventHandler(ConnectionInterface_BeforeDisconnect);
                 this.DisconnectedFromServer();
-                _Controller.Shutdown();
-                _Controller.AfterUpdate -= new ModelEntryUpdate(Cache_AfterUpdate);
-                _Controller.TeachInResultChanged -= new TeachInResultChangeHandler(_Controller_TeachInResultChanged);
-                _Controller.WatchdogTimeout -= _Controller_WatchdogTimeout;
-                _Controller.ReconnectingStateChanged -= _Controller_ReconnectingStateChanged;
-                _Controller = null;
+                ShutdownController();
                 // Runs a second time after DisconnectedFromServer; by then the event fields are
                 // already null, so this call only repeats the clearing.
                 DisconnectCleanUp();
@@ -129,10 +139,19 @@ namespace Pridenia.PBS.Core.BusinessObjects
             return false;
         }
 
+        /// <summary>
+        /// Starts the data exchange. A login builds a new Gdv API (ConnectionInterface swaps it
+        /// per firmware series), so a controller booted on an earlier API boots again first.
+        /// </summary>
         public void ConnectedToServer()
         {
             if (_IsInitialized)
             {
+                if (_ControllerGdvApi != ConnectionInterface.Instance.GetGdvApi())
+                {
+                    ShutdownController();
+                    BootController();
+                }
                 _Controller.ConnectedToServer(ConnectionInterface.Instance.IsOfflineMode);
             }
         }

@@ -3,7 +3,6 @@ using Csla;
 using Csla.Data;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
-using Pridenia.PBS.Core.BusinessObjects.ValueTypes;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.ObjectModel;
 

@@ -200,6 +200,20 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 }
             }
         }
+        private bool _overdriveTemperatureActive;
+        public bool OverdriveTemperatureActive
+        {
+            get { CanReadProperty("OverdriveTemperatureActive", true); return _overdriveTemperatureActive; }
+            set
+            {
+                CanWriteProperty("OverdriveTemperatureActive", true);
+                if (value != _overdriveTemperatureActive)
+                {
+                    _overdriveTemperatureActive = value;
+                    PropertyHasChanged("OverdriveTemperatureActive");
+                }
+            }
+        }
         public bool AnyPumpDeaerationActive
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

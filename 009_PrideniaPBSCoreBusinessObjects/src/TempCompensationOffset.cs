@@ -54,12 +54,12 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// </summary>
         protected override void FillObject()
         {
-            var rui = (RUI)DataObject;
+            var rui = (ObjectModel.RUI)DataObject;
             Offset = rui.CurrentTempCompensationOffset;
         }
         public override void InsertUpdate()
         {
-            var rui = (RUI)DataObject;
+            var rui = (ObjectModel.RUI)DataObject;
             rui.CurrentTempCompensationOffset = Offset;
         }
         #endregion

@@ -40,6 +40,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 if (_ServerTime == null || _ServerTime._isDisposed)
                 {
                     _ServerTime = TimeOfDay.Get();
+                    // Removed first so that two reads racing here subscribe the handler once.
+                    ServerInterface.Instance.DestroySingletonInstance -= new EventHandler<EventArgs>(Instance_DestroySingletonInstance);
                     ServerInterface.Instance.DestroySingletonInstance += new EventHandler<EventArgs>(Instance_DestroySingletonInstance);
                 }
                 return _ServerTime;

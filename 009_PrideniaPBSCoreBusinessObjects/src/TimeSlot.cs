@@ -4,7 +4,6 @@ using System;
 
 using System.ComponentModel;
 
-using Pridenia.PBS.Core.ObjectModel.DAL;
 
 namespace Pridenia.PBS.Core.BusinessObjects
 {

@@ -11,12 +11,10 @@ using System.IO;
 using Pridenia.PBS.Core.BusinessObjects.Rule;
 using Csla.Core;
 using Pridenia.PBS.Core.BusinessObjects.Interface;
-using Pridenia.PBS.Core.Resources;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.ObjectModel;
-using Pridenia.PBS.Core.Contract.DataContracts;
 using Pridenia.PBS.Core.General;
 
 namespace Pridenia.PBS.Core.BusinessObjects

@@ -371,7 +371,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             IsTeachedIn = windowContact.IsTeachedIn;
             // The parent key is built from the parent's object type and id; ParentId is cast to
             // uint, so the parent id must not be null.
-            ParentKey = Key.Get(windowContact.ParentObjectType, (uint)windowContact.ParentId);
+            ParentKey = BusinessObjects.Key.Get(windowContact.ParentObjectType, (uint)windowContact.ParentId);
         }
 
         /// <summary>

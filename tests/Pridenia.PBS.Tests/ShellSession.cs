@@ -6,6 +6,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.WinForms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Pridenia.PBS.Core.General;
 using Pridenia.PBS.Infrastructure.Shell;
 
 namespace Pridenia.PBS.Tests
@@ -57,6 +61,11 @@ namespace Pridenia.PBS.Tests
 
         public bool IsRunning { get { return _uiThread.IsAlive; } }
 
+        public bool WaitForExit()
+        {
+            return _uiThread.Join(TimeSpan.FromSeconds(30));
+        }
+
         public T Ui<T>(Func<T> func)
         {
             return (T)Shell.Invoke(func);
@@ -96,6 +105,32 @@ namespace Pridenia.PBS.Tests
                 Find<Button>(dialog, b => b.Text == buttonText).PerformClick();
                 return texts;
             });
+        }
+
+        /// <summary>
+        /// Fills in the local login as a user does: a server row, a role and a password. The
+        /// role is chosen again when a dongle state update has reset it meanwhile.
+        /// </summary>
+        public void FillLocalLogin(string serverName, UserRole role, string password)
+        {
+            WaitFor(() => Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible).Rows.Count > 0, "the server list");
+            WaitFor(() =>
+            {
+                var grid = Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible);
+                grid.Rows.Cast<UltraGridRow>().First(r => ((Server)r.ListObject).ServerName == serverName).Selected = true;
+                var roles = Find<UltraComboEditor>(Shell, c => c.Name == "uceUserRoles" && c.Visible);
+                if (!role.Equals(roles.Value))
+                    roles.Value = role;
+                var passwordBox = Find<UltraTextEditor>(Shell, c => c.Name == "utePassword" && c.Visible);
+                if (passwordBox.Text != password)
+                    passwordBox.Text = password;
+                return role.Equals(roles.Value);
+            }, "the role to stay chosen");
+        }
+
+        public void ClickConnect()
+        {
+            Post(() => Find<UltraButton>(Shell, b => b.Name == "ubConnectServer" && b.Visible).PerformClick());
         }
 
         public T Find<T>(Control parent, Func<T, bool> match) where T : Control

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
@@ -7,13 +8,25 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
+using Microsoft.Practices.CompositeUI.SmartParts;
 using Pridenia.PBS.Core.General;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
+using Pridenia.PBS.Infrastructure.Library.Help;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 namespace Pridenia.PBS.Tests
 {
+    public class ByNumberOrderer : ITestCaseOrderer
+    {
+        public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+        {
+            return testCases.OrderBy(t => int.Parse(new string(t.TestMethod.Method.Name.Skip(1).TakeWhile(char.IsDigit).ToArray())));
+        }
+    }
+
     [CollectionDefinition("Shell")]
     public class ShellCollection : ICollectionFixture<ShellSession>
     {
@@ -31,8 +44,12 @@ namespace Pridenia.PBS.Tests
         }
     }
 
-    /// <summary>The start screen jobs, run on the program's own shell and the device stand-in.</summary>
+    /// <summary>
+    /// The start screen jobs, run on the program's own shell and the device stand-in, in the
+    /// order of their numbers; S11 ends the program, so it comes last.
+    /// </summary>
     [Collection("Shell")]
+    [TestCaseOrderer("Pridenia.PBS.Tests.ByNumberOrderer", "Pridenia.PBS.Tests")]
     public class StartJobsTests
     {
         private readonly ShellSession _shell;
@@ -45,24 +62,6 @@ namespace Pridenia.PBS.Tests
         private Control Visible(string name)
         {
             return _shell.Ui(() => ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.Name == name && c.Visible && c.Parent.Visible));
-        }
-
-        private void LogIn(string serverName, UserRole role, string password)
-        {
-            _shell.WaitFor(() => _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServer" && g.Visible).Rows.Count > 0, "the server list");
-            _shell.Ui(() =>
-            {
-                var grid = _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServer" && g.Visible);
-                grid.Rows.Cast<UltraGridRow>().First(r => ((Server)r.ListObject).ServerName == serverName).Selected = true;
-                var roles = _shell.Find<UltraComboEditor>(_shell.Shell, c => c.Name == "uceUserRoles" && c.Visible);
-                roles.Value = role;
-                _shell.Find<UltraTextEditor>(_shell.Shell, c => c.Name == "utePassword" && c.Visible).Text = password;
-            });
-        }
-
-        private void ClickConnect()
-        {
-            _shell.Post(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubConnectServer" && b.Visible).PerformClick());
         }
 
         [Fact]
@@ -83,23 +82,106 @@ namespace Pridenia.PBS.Tests
         {
             var listener = _shell.Ui(() => _shell.Root.Items.AddNew<SeriesListener>());
 
-            LogIn("PBS-EAST", UserRole.Service, "");
+            _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "");
             Assert.False(_shell.Ui(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubConnectServer" && b.Visible).Enabled));
 
-            LogIn("PBS-EAST", UserRole.Service, "wrong");
-            ClickConnect();
+            _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "wrong");
+            _shell.ClickConnect();
             Assert.Contains("invalid password", _shell.AnswerDialog("OK"));
             Assert.False(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
 
-            LogIn("PBS-EAST", UserRole.Service, "service");
-            ClickConnect();
+            _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "service");
+            _shell.ClickConnect();
             _shell.WaitFor(() => Visible("ulServerName") != null, "the login status of the connected server");
             Assert.Equal("PBS-EAST", Visible("ulServerName").Text);
             Assert.Equal(80102, listener.LastRequestedVersion);
 
+            LogOut();
+        }
+
+        [Fact]
+        public void S7_LoginStatusShowsTheServerAndLogOutDisconnects()
+        {
+            _shell.FillLocalLogin("PBS-WEST", UserRole.ObjectManager, "object");
+            _shell.ClickConnect();
+            _shell.WaitFor(() => Visible("ulServerName") != null, "the login status of the connected server");
+            Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
+            Assert.Null(Visible("ulWithNoServerConnectedText"));
+
+            LogOut();
+            Assert.Null(Visible("ulServerName"));
+        }
+
+        [Fact]
+        public void S8_DonglePanelShowsNoDongle()
+        {
+            Assert.NotNull(Visible("ulNoDongleFound"));
+            Assert.NotNull(Visible("ulPleaseConnectADongle"));
+            Assert.Null(Visible("ulDongleVerified"));
+            Assert.Equal(GDVDongleState.NoDongleConnected, _shell.Ui(() => ConnectionInterface.Instance.LastDongleStateChange));
+        }
+
+        [Fact]
+        public void S2_StartTabButtonsSwitchTheStartScreen()
+        {
+            ClickRibbon("Remote access");
+            _shell.WaitFor(() => StartScreen() == "GFZLoginView", "the remote login screen");
+            Assert.Equal("Log in to a server through remote access.", Visible("ulInfoText").Text);
+
+            Assert.False(RibbonButton("Change password").Enabled);
+            ClickRibbon("Change password");
+            Assert.Equal("GFZLoginView", StartScreen());
+            Assert.Null(RibbonButton("Offline"));
+
+            ClickRibbon("Local server");
+            _shell.WaitFor(() => StartScreen() == "LocalLoginView", "the local login screen");
+            Assert.Equal("Log in to a server in the local network.", Visible("ulInfoText").Text);
+        }
+
+        [Fact]
+        public void S11_F1ShowsTheHelpMessageAndClosingAsksToConfirm()
+        {
+            _shell.FillLocalLogin("PBS-EAST", UserRole.ObjectManager, "object");
+            _shell.ClickConnect();
+            _shell.WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected, "the login");
+
+            // F1 goes through the message filter to the context help of the focused control.
+            _shell.Post(() => HelpUtility.ShowContextHelp(_shell.Shell.ActiveControl ?? _shell.Shell));
+            Assert.Contains("No help file is configured for role", _shell.AnswerDialog("OK"));
+
+            _shell.Post(() => _shell.Shell.Close());
+            Assert.Contains("Do you really want to close the program?", _shell.AnswerDialog("No"));
+            Assert.True(_shell.Ui(() => _shell.Shell.Visible));
+            Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
+
+            _shell.Post(() => _shell.Shell.Close());
+            _shell.AnswerDialog("Yes");
+            Assert.True(_shell.WaitForExit());
+            Assert.False(ConnectionInterface.Instance.IsLocalServerConnected);
+        }
+
+        private void LogOut()
+        {
             _shell.Post(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible).PerformClick());
             _shell.WaitFor(() => Visible("ulWithNoServerConnectedText") != null, "the not-connected panel");
             Assert.False(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
+        }
+
+        /// <summary>The smart part the start screen shows in front.</summary>
+        private string StartScreen()
+        {
+            var workspace = (IWorkspace)_shell.Find<Control>("Workspace://StartContentFunctionWS");
+            return _shell.Ui(() => ((Control)workspace.ActiveSmartPart).Name);
+        }
+
+        private ToolStripButton RibbonButton(string text)
+        {
+            return _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).FirstOrDefault(b => b.Text == text && b.Available));
+        }
+
+        private void ClickRibbon(string text)
+        {
+            _shell.Ui(() => RibbonButton(text).PerformClick());
         }
 
         private RibbonTab[] RibbonTabs()

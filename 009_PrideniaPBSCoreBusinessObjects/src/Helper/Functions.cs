@@ -120,7 +120,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Helper
         /// </summary>
         /// <param name="value">The value.</param>
         /// <returns></returns>
-        public static string ConvertToHexString(ulong value)
+        public static string ConvertToHexString(this ulong value)
         {
             return value.ToString("X");
         }
@@ -130,7 +130,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Helper
         /// </summary>
         /// <param name="hardwareVersion">The hardware version.</param>
         /// <returns></returns>
-        public static string ConvertToLorrobexServerHardwareVersion(uint hardwareVersion)
+        public static string ConvertToLorrobexServerHardwareVersion(this uint hardwareVersion)
         {
             if (hardwareVersion == 0)
                 return "-";
@@ -158,7 +158,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Helper
         /// </summary>
         /// <param name="firmwareVersion">The firmware version.</param>
         /// <returns></returns>
-        public static string ConvertToLorrobexFirmwareVersion(uint firmwareVersion)
+        public static string ConvertToLorrobexFirmwareVersion(this uint firmwareVersion)
         {
             if (firmwareVersion == 0)
                 return "-";
@@ -304,7 +304,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Helper
         /// </summary>
         /// <param name="item">The item.</param>
         /// <returns></returns>
-        public static string GetFullName(ITreeObjectInfo item)
+        public static string GetFullName(this ITreeObjectInfo item)
         {
             // Items without a name show only Name, with no type prefix.
             if (!item.HasName)

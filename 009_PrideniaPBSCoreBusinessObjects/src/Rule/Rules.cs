@@ -4,17 +4,7 @@ using Csla.Validation;
 using System.Linq;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.ObjectModel;
-using Pridenia.PBS.Core.BusinessObjects.ViewSet;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
-using Pridenia.PBS.Core.BusinessObjects.PumpGroupElements;
-using Pridenia.PBS.Core.BusinessObjects.MasterComponents;
-using Pridenia.PBS.Core.BusinessObjects.Rooms;
-using Pridenia.PBS.Core.BusinessObjects.Schedules;
-using Pridenia.PBS.Core.BusinessObjects.RoomTemperatures;
-using Pridenia.PBS.Core.BusinessObjects.SystemTime;
-using Pridenia.PBS.Core.BusinessObjects.DayOrNightTime;
-using Pridenia.PBS.Core.BusinessObjects.PrideniaSolutionFile;
-using Pridenia.PBS.Core.BusinessObjects.UserManagement;
 using Pridenia.PBS.Core.BusinessObjects.Properties;
 
 namespace Pridenia.PBS.Core.BusinessObjects.Rule
@@ -165,10 +155,10 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
             {
                 // Only rooms in the same room group as this room are compared, so equal names in
                 // different groups are allowed.
-                var Location2 = Pridenia.PBS.Core.BusinessObjects.Rooms.Rooms.RoomList.GetByComponentId(Location.ComponentId);
+                var Location2 = Pridenia.PBS.Core.BusinessObjects.Rooms.RoomList.GetByComponentId(Location.ComponentId);
                 var pKey = Key.Get(DataObjectType.RoomGroup, Location2.RoomGroupRefId);
 
-                var rooms = Pridenia.PBS.Core.BusinessObjects.CslaBase.CslaBusinessListBase<Pridenia.PBS.Core.BusinessObjects.Rooms.Rooms, Pridenia.PBS.Core.BusinessObjects.Rooms.Room>.GetByParent(DataObjectType.S0_CO_GROUPOWNER, pKey);
+                var rooms = Pridenia.PBS.Core.BusinessObjects.CslaBase.CslaBusinessListBase<Pridenia.PBS.Core.BusinessObjects.Rooms, Pridenia.PBS.Core.BusinessObjects.Room>.GetByParent(DataObjectType.S0_CO_GROUPOWNER, pKey);
                 rooms.Dispose();
                 return IsNameUnique(Location, e, rooms);
             }

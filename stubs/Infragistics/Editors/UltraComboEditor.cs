@@ -75,7 +75,11 @@ namespace Infragistics.Win.UltraWinEditors
             get
             {
                 if (SelectedIndex >= 0) return DataSource != null ? SelectedValue : (base.SelectedItem as ValueListItem)?.DataValue;
-                return string.IsNullOrEmpty(Text) ? null : Text;
+                if (string.IsNullOrEmpty(Text)) return null;
+                // Typed text that names an item stands for that item's value.
+                foreach (ValueListItem item in _list.ValueListItems)
+                    if (item.DisplayText == Text) return item.DataValue;
+                return Text;
             }
             set
             {
