@@ -18,14 +18,21 @@ namespace Pridenia.PBS.Tests
     /// Runs the program's own shell application (ShellApplication, as Main runs it) on a UI
     /// thread of its own, and lets a test act on its controls the way a user would.
     /// </summary>
-    public sealed class ShellSession : IDisposable
+    public sealed class ShellSession
     {
+        private static readonly Lazy<ShellSession> _current = new Lazy<ShellSession>(() => new ShellSession());
         private readonly Thread _uiThread;
+
+        /// <summary>
+        /// The one shell of the test process: the program initializes the device connection once
+        /// per process, so every test class shares it, and S11, which closes it, runs last.
+        /// </summary>
+        public static ShellSession Current { get { return _current.Value; } }
 
         public WorkItem Root { get; private set; }
         public Form Shell { get; private set; }
 
-        public ShellSession()
+        private ShellSession()
         {
             FormShellApplication<WorkItem, ShellForm> app = null;
             Exception failure = null;
@@ -154,11 +161,5 @@ namespace Pridenia.PBS.Tests
             }
         }
 
-        public void Dispose()
-        {
-            if (IsRunning)
-                Post(() => Application.ExitThread());
-            _uiThread.Join(TimeSpan.FromSeconds(30));
-        }
     }
 }

@@ -27,10 +27,6 @@ namespace Pridenia.PBS.Tests
         }
     }
 
-    [CollectionDefinition("Shell")]
-    public class ShellCollection : ICollectionFixture<ShellSession>
-    {
-    }
 
     /// <summary>Listens for the series the start module asks for after a login.</summary>
     public class SeriesListener
@@ -46,18 +42,13 @@ namespace Pridenia.PBS.Tests
 
     /// <summary>
     /// The start screen jobs, run on the program's own shell and the device stand-in, in the
-    /// order of their numbers; S11 ends the program, so it comes last.
+    /// order of their numbers.
     /// </summary>
     [Collection("Shell")]
     [TestCaseOrderer("Pridenia.PBS.Tests.ByNumberOrderer", "Pridenia.PBS.Tests")]
     public class StartJobsTests
     {
-        private readonly ShellSession _shell;
-
-        public StartJobsTests(ShellSession shell)
-        {
-            _shell = shell;
-        }
+        private readonly ShellSession _shell = ShellSession.Current;
 
         private Control Visible(string name)
         {
@@ -138,28 +129,6 @@ namespace Pridenia.PBS.Tests
             Assert.Equal("Log in to a server in the local network.", Visible("ulInfoText").Text);
         }
 
-        [Fact]
-        public void S11_F1ShowsTheHelpMessageAndClosingAsksToConfirm()
-        {
-            _shell.FillLocalLogin("PBS-EAST", UserRole.ObjectManager, "object");
-            _shell.ClickConnect();
-            _shell.WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected, "the login");
-
-            // F1 goes through the message filter to the context help of the focused control.
-            _shell.Post(() => HelpUtility.ShowContextHelp(_shell.Shell.ActiveControl ?? _shell.Shell));
-            Assert.Contains("No help file is configured for role", _shell.AnswerDialog("OK"));
-
-            _shell.Post(() => _shell.Shell.Close());
-            Assert.Contains("Do you really want to close the program?", _shell.AnswerDialog("No"));
-            Assert.True(_shell.Ui(() => _shell.Shell.Visible));
-            Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
-
-            _shell.Post(() => _shell.Shell.Close());
-            _shell.AnswerDialog("Yes");
-            Assert.True(_shell.WaitForExit());
-            Assert.False(ConnectionInterface.Instance.IsLocalServerConnected);
-        }
-
         private void LogOut()
         {
             _shell.Post(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible).PerformClick());
@@ -188,6 +157,35 @@ namespace Pridenia.PBS.Tests
         {
             WorkItem startModule = _shell.Root.WorkItems.First().Value;
             return RibbonHelper.GetRibbonFromWI(startModule).Tabs.Cast<RibbonTab>().ToArray();
+        }
+    }
+
+    /// <summary>Closing the program ends the shell that every test shares, so it runs last.</summary>
+    [Collection("Shutdown")]
+    public class CloseJobTests
+    {
+        private readonly ShellSession _shell = ShellSession.Current;
+
+        [Fact]
+        public void S11_F1ShowsTheHelpMessageAndClosingAsksToConfirm()
+        {
+            _shell.FillLocalLogin("PBS-EAST", UserRole.ObjectManager, "object");
+            _shell.ClickConnect();
+            _shell.WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected, "the login");
+
+            // F1 goes through the message filter to the context help of the focused control.
+            _shell.Post(() => HelpUtility.ShowContextHelp(_shell.Shell.ActiveControl ?? _shell.Shell));
+            Assert.Contains("No help file is configured for role", _shell.AnswerDialog("OK"));
+
+            _shell.Post(() => _shell.Shell.Close());
+            Assert.Contains("Do you really want to close the program?", _shell.AnswerDialog("No"));
+            Assert.True(_shell.Ui(() => _shell.Shell.Visible));
+            Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
+
+            _shell.Post(() => _shell.Shell.Close());
+            _shell.AnswerDialog("Yes");
+            Assert.True(_shell.WaitForExit());
+            Assert.False(ConnectionInterface.Instance.IsLocalServerConnected);
         }
     }
 }
