@@ -120,11 +120,11 @@ namespace Pridenia.PBS.Tests
         /// </summary>
         public void FillLocalLogin(string serverName, UserRole role, string password)
         {
-            WaitFor(() => Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible).Rows.Count > 0, "the server list");
+            WaitFor(() => ServerNames().Contains(serverName), "the server list");
             WaitFor(() =>
             {
                 var grid = Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible);
-                grid.Rows.Cast<UltraGridRow>().First(r => ((Server)r.ListObject).ServerName == serverName).Selected = true;
+                grid.Rows.Cast<UltraGridRow>().First(r => (r.ListObject as Server)?.ServerName == serverName).Selected = true;
                 var roles = Find<UltraComboEditor>(Shell, c => c.Name == "uceUserRoles" && c.Visible);
                 if (!role.Equals(roles.Value))
                     roles.Value = role;
@@ -133,6 +133,13 @@ namespace Pridenia.PBS.Tests
                     passwordBox.Text = password;
                 return role.Equals(roles.Value);
             }, "the role to stay chosen");
+        }
+
+        /// <summary>The servers the local login lists (call on the UI thread).</summary>
+        public string[] ServerNames()
+        {
+            var grid = Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible);
+            return grid.Rows.Cast<UltraGridRow>().Select(r => (r.ListObject as Server)?.ServerName).Where(n => n != null).ToArray();
         }
 
         public void ClickConnect()

@@ -58,11 +58,9 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void S1_StartShowsStartTabServersAndInfoPanels()
         {
-            _shell.WaitFor(() => _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServer" && g.Visible).Rows.Count > 0, "the server list");
+            _shell.WaitFor(() => _shell.ServerNames().Length == 3, "the server list");
             Assert.Equal("Start", _shell.Ui(() => RibbonTabs().First().Caption));
-            string[] servers = _shell.Ui(() => _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServer" && g.Visible)
-                .Rows.Cast<UltraGridRow>().Select(r => ((Server)r.ListObject).ServerName).ToArray());
-            Assert.Equal(new[] { "PBS-EAST", "PBS-NORTH", "PBS-WEST" }, servers);
+            Assert.Equal(new[] { "PBS-EAST", "PBS-NORTH", "PBS-WEST" }, _shell.Ui(() => _shell.ServerNames()));
             Assert.Equal("Log in to a server in the local network.", Visible("ulInfoText").Text);
             Assert.NotNull(Visible("ulNoDongleFound"));
             Assert.NotNull(Visible("ulWithNoServerConnectedText"));
