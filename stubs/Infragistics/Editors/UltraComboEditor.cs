@@ -55,11 +55,19 @@ namespace Infragistics.Win.UltraWinEditors
             set { _style = value; base.DropDownStyle = value == DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
         }
 
+        /// <summary>Typed text that names an item stands for that item.</summary>
+        ValueListItem ItemForText()
+        {
+            foreach (ValueListItem item in _list.ValueListItems)
+                if (item.DisplayText == Text) return item;
+            return null;
+        }
+
         public new ValueListItem SelectedItem
         {
             get
             {
-                if (SelectedIndex < 0) return null;
+                if (SelectedIndex < 0) return DataSource == null ? ItemForText() : null;
                 return DataSource == null ? base.SelectedItem as ValueListItem : new ValueListItem(SelectedValue, Text) { Tag = base.SelectedItem };
             }
             set
@@ -76,10 +84,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 if (SelectedIndex >= 0) return DataSource != null ? SelectedValue : (base.SelectedItem as ValueListItem)?.DataValue;
                 if (string.IsNullOrEmpty(Text)) return null;
-                // Typed text that names an item stands for that item's value.
-                foreach (ValueListItem item in _list.ValueListItems)
-                    if (item.DisplayText == Text) return item.DataValue;
-                return Text;
+                return ItemForText()?.DataValue ?? Text;
             }
             set
             {

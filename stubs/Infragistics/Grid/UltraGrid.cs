@@ -161,6 +161,8 @@ namespace Infragistics.Win.UltraWinGrid
                 BuildColumns();
                 _view.DataMember = _dataMember;
                 _view.DataSource = _dataSource;
+                // Binding selects no row: the user (or the code) selects one.
+                _view.ClearSelection();
             }
             finally { _suppress--; }
             InitRowsLater();
