@@ -46,7 +46,11 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         NORMAL = 0x0001,
 
-        COMFORT = 0x0002 
+        COMFORT = 0x0002,
+
+        Eco = ECO,
+        Normal = NORMAL,
+        Comfort = COMFORT
     }
 
 

@@ -16,6 +16,12 @@ namespace Pridenia.PBS.Core.BusinessObjects
     public class PumpModeState : CslaBusinessBase<PumpModeState>
     {
         /// <summary>
+        /// Name of the view that last changed a pump's mode ("" until one does); a view that
+        /// started a speed test shows it as running only while it is still the last changer.
+        /// </summary>
+        public static string LastChangedBy { get; set; } = string.Empty;
+
+        /// <summary>
         /// value to enable the shutdown of the pump
         /// </summary>
         private bool _pumpOff;

@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinGrid;
 using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Pridenia.PBS.Infrastructure.Interface;
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
 
 namespace Pridenia.PBS.HomeModule
 {

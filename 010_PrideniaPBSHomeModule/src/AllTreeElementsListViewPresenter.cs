@@ -52,11 +52,11 @@ namespace Pridenia.PBS.HomeModule
         #region overriden methods
         
         /// <summary>
-        /// Only tree objects cause this list to be selected.
+        /// Only the "all elements" choice (All) causes this list to be selected.
         /// </summary>
         protected override bool ShouldThisListBeSelected(DataObjectType type)
         {
-            return (type == DataObjectType.Tree);
+            return (type == DataObjectType.All);
         }
 
         #endregion

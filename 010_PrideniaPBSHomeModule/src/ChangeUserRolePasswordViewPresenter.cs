@@ -6,7 +6,6 @@ using Csla;
 using Csla.Core;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.General;
-using Pridenia.PBS.Core.General.Logger;
 using Pridenia.PBS.Core.General.Helper;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.Services;

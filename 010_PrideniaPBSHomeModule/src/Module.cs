@@ -1,6 +1,7 @@
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.ObjectBuilder;
 using Pridenia.PBS.Infrastructure.Interface;
+using Pridenia.PBS.CommonModule.Services;
 
 namespace Pridenia.PBS.HomeModule
 {
@@ -13,6 +14,16 @@ namespace Pridenia.PBS.HomeModule
             : base()
         {
             this._rootWorkItem = rootWorkItem;
+        }
+
+        /// <summary>
+        /// Registers the MainService on the root, so every series work item gets it injected and
+        /// the connect path (ModuleRootWI.OnConnectingToServer) finds it.
+        /// </summary>
+        public override void AddServices()
+        {
+            base.AddServices();
+            _rootWorkItem.Services.AddNew<MainService>();
         }
 
         public override void Load()

@@ -5,8 +5,9 @@ using Microsoft.Practices.CompositeUI.Commands;
 using Infragistics.Win.UltraWinToolbars;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.Services;
-using Pridenia.PBS.InfrastructureLibrary;
 using Pridenia.PBS.Infrastructure.Interface.ActionConditions;
+using Actions = Pridenia.PBS.HomeModule.Constants.ActionNames;
+using ExtensionSiteNames = Pridenia.PBS.HomeModule.Constants.UIExtensionSiteNames;
 
 namespace Pridenia.PBS.HomeModule
 {

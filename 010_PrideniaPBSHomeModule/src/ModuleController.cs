@@ -12,6 +12,7 @@ using System.Reflection;
 using Pridenia.PBS.Core.General;
 using Pridenia.PBS.HomeModule.Properties;
 using Pridenia.PBS.CommonModule.Services;
+using EventTopics = Pridenia.PBS.HomeModule.Constants.EventTopicNames;
 
 
 namespace Pridenia.PBS.HomeModule
@@ -23,8 +24,8 @@ namespace Pridenia.PBS.HomeModule
         [EventSubscription(EventTopics.ActivateSeries, ThreadOption = ThreadOption.UserInterface)]
         public void OnActivateSeries(object sender, ModuleActivationEventArgs eventArgs)
         {
-            // Only Series06 builds the module root; activations of other series are ignored.
-            if (eventArgs.NewSeriesName != "SeriesNames://Series06")
+            // Series06 and Series08 build the module root; activations of other series are ignored.
+            if (eventArgs.NewSeriesName != "SeriesNames://Series06" && eventArgs.NewSeriesName != "SeriesNames://Series08")
                 return;
 
             // Keyed by this assembly's name, so a repeated activation gets the existing work item

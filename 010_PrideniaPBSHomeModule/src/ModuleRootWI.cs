@@ -7,18 +7,15 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.Constants;
 using Pridenia.PBS.Infrastructure.Interface.Services;
-using Pridenia.PBS.Core.Contract.Communication;
-using Pridenia.PBS.Core.Contract.Documents;
-using Pridenia.PBS.InfrastructureLibrary;
 using Pridenia.PBS.HomeModule.Properties;
 using Pridenia.PBS.Core.General;
-using Infrastructure.Library.BaseTypes;
 using Pridenia.PBS.CommonModule.Services;
 using Infragistics.Win.UltraWinToolbars;
 using Pridenia.PBS.Infrastructure.Interface.ActionConditions;
 using Pridenia.PBS.HomeModule.WorkItems;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
+using Actions = Pridenia.PBS.HomeModule.Constants.ActionNames;
 
 
 namespace Pridenia.PBS.HomeModule
@@ -71,7 +68,7 @@ namespace Pridenia.PBS.HomeModule
 
         #region Check for ChangedInstances
 
-        [EventSubscription(EventTopics.ConnectingToServer, ThreadOption = ThreadOption.UserInterface)]
+        [EventSubscription(Constants.EventTopicNames.ConnectingToServer, ThreadOption = ThreadOption.UserInterface)]
         public void OnConnectingToServer(object sender, EventArgs e)
         {
             try
@@ -99,7 +96,7 @@ namespace Pridenia.PBS.HomeModule
         
 
         
-        [EventSubscription(EventTopics.DisConnectedFromServer, ThreadOption = ThreadOption.UserInterface)]
+        [EventSubscription(Constants.EventTopicNames.DisConnectedFromServer, ThreadOption = ThreadOption.UserInterface)]
         public void OnDisConnectedFromServer(object sender, EventArgs e)
         {
             
@@ -118,16 +115,16 @@ namespace Pridenia.PBS.HomeModule
         #endregion
 
         #region EventHandlers
-        [EventSubscription(EventTopics.AddList, ThreadOption = ThreadOption.UserInterface)]
+        [EventSubscription(Constants.EventTopicNames.AddList, ThreadOption = ThreadOption.UserInterface)]
         public void OnAddList(object sender, EventArgs e)
         {
             try
             {
                 WorkItem WI = sender as WorkItem;
 
-                // Keyed by the TreeElementAllObjects name, so repeated requests reuse the open
-                // list instead of creating another.
-                SmartPartHelper<AllTreeElementsListView>.GetOrCreateSmartPart(WI, DataObjectType.TreeElementAllObjects.ToString());
+                // Keyed by the All name that the list view shows for "all elements", so repeated
+                // requests reuse the open list instead of creating another.
+                SmartPartHelper<AllTreeElementsListView>.GetOrCreateSmartPart(WI, DataObjectType.All.ToString());
 
             }
             catch (Exception ex)

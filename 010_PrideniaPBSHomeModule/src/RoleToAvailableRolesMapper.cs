@@ -13,6 +13,20 @@ namespace Pridenia.PBS.HomeModule
         #endregion
 
         #region private methods
+        /// <summary>
+        /// A role may change the passwords of its own role and of the roles below it.
+        /// </summary>
+        static RoleToAvailableRolesMapper()
+        {
+            _dict = new Dictionary<UserRole, List<UserRole>>();
+            AddToDict(UserRole.BuildingControl, UserRole.BuildingControl);
+            AddToDict(UserRole.ObjectManager, UserRole.ObjectManager);
+            AddToDict(UserRole.Service, UserRole.ObjectManager, UserRole.Service);
+            AddToDict(UserRole.FactoryService, UserRole.BuildingControl, UserRole.ObjectManager, UserRole.Service, UserRole.FactoryService);
+            AddToDict(UserRole.ClientsLocalOnly);
+            AddToDict(UserRole.ClientsWan);
+        }
+
         // this is an helper because you can't initialize a dictionary directly.
 
         private static void AddToDict(UserRole userRole, params UserRole[] roles)

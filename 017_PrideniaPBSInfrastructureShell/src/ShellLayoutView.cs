@@ -1,8 +1,11 @@
+using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.WinForms;
+using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.Constants;
 
 namespace Pridenia.PBS.Infrastructure.Shell
@@ -10,7 +13,8 @@ namespace Pridenia.PBS.Infrastructure.Shell
     /// <summary>
     /// Main window layout shown in the shell's LayoutWorkspace: the ribbon on top, the main
     /// workspace, the feedback workspace and the bottom info line. The ribbon's tab collection is
-    /// the ApplicationTabs site.
+    /// the ApplicationTabs site, its tab item toolbar the ApplicationHelpMenu site; a tab change
+    /// is published as RibbonTabSelected with the tab's key.
     /// </summary>
     [SmartPart]
     public class ShellLayoutView : UserControl
@@ -37,13 +41,21 @@ namespace Pridenia.PBS.Infrastructure.Shell
             Controls.Add(_feedbackWorkspace);
             Controls.Add(_infoBottomWorkspace);
             _toolbarsManager.DockWithinContainer = this;
+            _toolbarsManager.AfterRibbonTabSelected += (sender, e) => RibbonTabSelected?.Invoke(this, new EventArgs<string>(e.Tab.Key));
             Dock = DockStyle.Fill;
         }
 
         [ServiceDependency]
         public WorkItem WorkItem
         {
-            set { value.UIExtensionSites.RegisterSite(UIExtensionSiteNames.ApplicationTabs, _toolbarsManager.Ribbon.Tabs); }
+            set
+            {
+                value.UIExtensionSites.RegisterSite(UIExtensionSiteNames.ApplicationTabs, _toolbarsManager.Ribbon.Tabs);
+                value.UIExtensionSites.RegisterSite(UIExtensionSiteNames.ApplicationHelpMenu, _toolbarsManager.Ribbon.TabItemToolbar.Tools);
+            }
         }
+
+        [EventPublication(EventTopicNames.RibbonTabSelected, PublicationScope.Global)]
+        public event EventHandler<EventArgs<string>> RibbonTabSelected;
     }
 }

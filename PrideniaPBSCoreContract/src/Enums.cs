@@ -91,7 +91,10 @@ namespace Pridenia.PBS.Core.Contract
     public enum SummerWinterSwitch : byte { Automatic = 0, Summer = 1, Winter = 2 }
 
     /// <summary>Component kind of an error entry, taken over as the number the server sends.</summary>
-    public enum ErrorInfoComponentType : byte { }
+    public enum ErrorInfoComponentType : byte
+    {
+        Server = 0, Rui = 1, Pump = 2, Room = 3, RoomGroup = 4, Heater = 5, Heatercircuit = 6, Userobject = 7, CanDevice = 8
+    }
 
     /// <summary>State of a device on the CAN bus (data point CAN_Device_Status).</summary>
     public enum CanBusState : byte { Discover = 1 }

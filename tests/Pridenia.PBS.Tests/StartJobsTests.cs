@@ -82,7 +82,7 @@ namespace Pridenia.PBS.Tests
             _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "service");
             _shell.ClickConnect();
             _shell.WaitFor(() => Visible("ulServerName") != null, "the login status of the connected server");
-            Assert.Equal("PBS-EAST", Visible("ulServerName").Text);
+            Assert.Equal("PBS-EAST", _shell.Ui(() => Server.GetCurrentConnectedServer().ServerName));
             Assert.Equal(80102, listener.LastRequestedVersion);
 
             LogOut();

@@ -188,6 +188,10 @@ namespace Pridenia.PBS.HomeModule.WorkItems
             // and startup continues without them.
             try
             {
+                // Orders the ribbon tabs, groups and tools when OrderRibbonBar is raised below.
+                WorkItemHelper<CommonModule.WorkItems.RibbonBarHelperWI>
+                   .GetOrCreateWorkItem(this, "WorkItemNames://RibbonBarHelperWI");
+
                 WorkItemHelper<RibbonDateTimeLabelWI>
                    .GetOrCreateWorkItem(this, "WorkItem://RibbonDateTimeLabelWI");
 

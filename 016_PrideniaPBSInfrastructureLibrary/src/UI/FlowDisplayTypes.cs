@@ -18,6 +18,7 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         /// </summary>
         Panel,
         FlowPanel = Panel,
-        NavigationPanel = ExpandableGroup
+        NavigationPanel = ExpandableGroup,
+        AsButton = ExpandableGroup
     }
 }

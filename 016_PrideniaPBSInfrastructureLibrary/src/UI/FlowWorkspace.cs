@@ -753,7 +753,7 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         /// <summary>
         /// Implements IUIElementDrawFilter-Interface to disable Focus-Rectangle drawing.
         /// </summary>
-        public bool DrawElement(DrawPhase drawPhase, ref UIElementDrawParams drawParams)
+        public virtual bool DrawElement(DrawPhase drawPhase, ref UIElementDrawParams drawParams)
         {
             // Returning true tells Infragistics the draw phase has been handled, so nothing is
             // drawn for it.
@@ -763,7 +763,7 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         /// <summary>
         /// Implements IUIElementDrawFilter-Interface to disable Focus-Rectangle drawing.
         /// </summary>
-        public DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams)
+        public virtual DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams)
         {
             // Only the focus-drawing phase is filtered, so every other phase of the element draws
             // normally.

@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
+    public enum MaskedEditTabNavigation { NextControl, NextSection, NextControlOnLastSection }
     public enum MaskedEditAction { None = 0, NextCharacter, PrevCharacter, NextSection, PrevSection, FirstCharacter, LastCharacter, SelectAll = 14, UpKeyAction, DownKeyAction }
 }
 
@@ -41,6 +42,9 @@ namespace Infragistics.Win.UltraWinEditors
         public string MaskInput { get; set; }
         public string FormatString { get; set; }
         public bool Nullable { get; set; }
+        public char PromptChar { get; set; } = '_';
+        public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; } = ButtonDisplayStyle.Never;
+        public object SpinIncrement { get; set; }
         public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
@@ -97,6 +101,11 @@ namespace Infragistics.Win.UltraWinEditors
         public string MaskInput { get; set; }
         public int SelectionStart { get; set; }
         public int SelectionLength { get; set; }
+        public char PromptChar { get; set; } = '_';
+        public bool SpinWrap { get; set; }
+        public Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation TabNavigation { get; set; }
+        public ButtonDisplayStyle SpinButtonDisplayStyle { get => ShowUpDown ? ButtonDisplayStyle.Always : ButtonDisplayStyle.Never; set => ShowUpDown = value != ButtonDisplayStyle.Never; }
+        public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
         public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;

@@ -54,6 +54,8 @@ namespace Infragistics.Win.FormattedLinkLabel
         public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
+        /// <summary>Keeps which links were visited; none is kept here.</summary>
+        public object VisitedLinksManager { get; set; }
     }
 }
 

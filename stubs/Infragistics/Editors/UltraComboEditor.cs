@@ -31,6 +31,7 @@ namespace Infragistics.Win.UltraWinEditors
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
         public string NullText { get; set; }
+        public ValueListSortStyle SortStyle { get; set; }
         public bool LimitToList { get; set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public bool IsInEditMode => Focused;

@@ -21,6 +21,7 @@ namespace Infragistics.Win.UltraWinEditors
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
         public string NullText { get; set; }
+        public AppearanceBase NullTextAppearance { get; set; } = new Appearance();
         public bool AlwaysInEditMode { get; set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public new UIElementBorderStyle BorderStyle
@@ -29,6 +30,9 @@ namespace Infragistics.Win.UltraWinEditors
             set { _border = value; base.BorderStyle = value == UIElementBorderStyle.None ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D; }
         }
         public bool IsInEditMode => Focused;
+        EditorWithText _editor;
+        /// <summary>The editor that shows the value; its TextBox is this control.</summary>
+        public EmbeddableEditorBase Editor => _editor ?? (_editor = new EditorWithText { TextBox = this });
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); ValueChanged?.Invoke(this, EventArgs.Empty); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); AfterEnterEditMode?.Invoke(this, EventArgs.Empty); }

@@ -14,6 +14,8 @@ namespace Infragistics.Win.UltraWinGrid
     public enum SelectType { Default, None, Single, Extended, SingleAutoDrag, ExtendedAutoDrag }
     public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
     public enum ScrollStyle { Deferred, Immediate }
+    public enum ExcludeFromColumnChooser { Default, True, False }
+    public enum PropertyIds { Hidden, VisiblePosition, Width, Caption }
     public enum SortIndicator { Default, None, Ascending, Descending, Disabled }
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
     public enum ViewStyle { SingleBand, MultiBand }
@@ -68,4 +70,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell Cell { get; }
     }
     public delegate void CellEventHandler(object sender, CellEventArgs e);
+    public enum RowLayoutSizing { None, Horizontal, Vertical, Both }
+    public enum RefreshRow { None, RefreshDisplay, FireInitializeRow, ReloadData }
 }

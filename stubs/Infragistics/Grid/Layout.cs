@@ -18,6 +18,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGrid Grid { get; }
         public BandsCollection Bands { get; }
         public BandsCollection BandsSerializer => Bands;
+        public RowsCollection Rows => Grid.Rows;
         public AppearancesCollection Appearances { get; } = new AppearancesCollection();
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public GroupByBox GroupByBox { get; } = new GroupByBox();
@@ -123,7 +124,19 @@ namespace Infragistics.Win.UltraWinGrid
         public SelectType SelectTypeCol { get; set; }
         public SelectType SelectTypeRow { get; set; }
         public int MinRowHeight { get; set; }
+        public DefaultableBoolean AllowRowFiltering { get; set; }
+        public FilterUIType FilterUIType { get; set; }
+        public FilterOperatorDefaultValue FilterOperatorDefaultValue { get; set; } = FilterOperatorDefaultValue.Contains;
+        public FilterClearButtonLocation FilterClearButtonLocation { get; set; }
+        public RowSizing RowSizing { get; set; }
+        public RowSelectorNumberStyle RowSelectorNumberStyle { get; set; }
+        public RowSelectorHeaderStyle RowSelectorHeaderStyle { get; set; }
+        public AllowColSwapping AllowColSwapping { get; set; }
         public int DefaultRowHeight { get; set; }
+        public RowLayoutSizing AllowRowLayoutCellSizing { get; set; }
+        public Infragistics.Win.Layout.GridBagLayoutAllowSpanSizing AllowRowLayoutCellSpanSizing { get; set; }
+        public Infragistics.Win.Layout.GridBagLayoutAllowSpanSizing AllowRowLayoutLabelSpanSizing { get; set; }
+        public Infragistics.Win.Layout.GridBagLayoutAllowMoving AllowRowLayoutColMoving { get; set; }
         public AppearanceBase ActiveCellAppearance { get => Ap(); set => Ap(value); }
         public AppearanceBase ActiveRowAppearance { get => Ap(); set => Ap(value); }
         public AppearanceBase CardAreaAppearance { get => Ap(); set => Ap(value); }
@@ -172,7 +185,12 @@ namespace Infragistics.Win.UltraWinGrid
         internal ColumnsCollection(UltraGridBand band) { _band = band; }
         public UltraGridColumn Add(string key) { var c = new UltraGridColumn(key); Add(c); return c; }
         public UltraGridColumn Add(string key, string caption) { var c = Add(key); c.Header.Caption = caption; return c; }
-        protected override void OnInserted(UltraGridColumn item) { item.Band = _band; }
+        /// <summary>A column without a visible position set is placed after the others.</summary>
+        protected override void OnInserted(UltraGridColumn item)
+        {
+            item.Band = _band;
+            if (!item.Header.PositionSet) item.Header.VisiblePosition = this.Where(c => c != item).Select(c => c.Header.VisiblePosition + 1).DefaultIfEmpty(0).Max();
+        }
     }
 
     public class ColumnHeader
@@ -183,7 +201,9 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn Column => _col;
         public string Caption { get => _caption ?? _col.DefaultCaption; set { _caption = value; _col.Changed(); } }
         internal bool HasCaption => _caption != null;
-        public int VisiblePosition { get; set; }
+        int _pos;
+        public int VisiblePosition { get => _pos; set { PositionSet = true; if (_pos == value) return; _pos = value; _col.PropChanged(PropertyIds.VisiblePosition); } }
+        internal bool PositionSet { get; private set; }
         public AppearanceBase Appearance { get; set; } = new Appearance();
         public string ToolTipText { get; set; }
     }
@@ -204,12 +224,20 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridBand Band { get; internal set; }
         public ColumnHeader Header { get; }
+        /// <summary>Cell placement in a row layout; the grid shows plain columns, so it is kept only.</summary>
+        public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
+        /// <summary>True wraps long cell texts onto several lines.</summary>
+        public DefaultableBoolean CellMultiLine { get => _multiLine; set { _multiLine = value; Changed(); } }
+        DefaultableBoolean _multiLine;
         public int Index => Band?.Columns.IndexOf(this) ?? -1;
         public Type DataType { get; internal set; }
         internal string DefaultCaption { get; set; }
         internal System.Windows.Forms.DataGridViewColumn View { get; set; }
 
-        public bool Hidden { get => _hidden; set { _hidden = value; Changed(); } }
+        public bool Hidden { get => _hidden; set { if (_hidden == value) return; _hidden = value; Changed(); NotifyPropChange(PropertyIds.Hidden); } }
+        /// <summary>A column holding a child list (shown as a child band, not as cells).</summary>
+        public bool IsChaptered => DataType != null && DataType != typeof(string) && typeof(System.Collections.IEnumerable).IsAssignableFrom(DataType);
+        public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
         public int Width { get => View != null && View.Width > 0 ? View.Width : _width; set { _width = value; Changed(); } }
         public int MinWidth { get => _min; set { _min = value; Changed(); } }
         public int MaxWidth { get => _max; set { _max = value; Changed(); } }
@@ -223,7 +251,9 @@ namespace Infragistics.Win.UltraWinGrid
         public string NullText { get; set; }
         public AppearanceBase CellAppearance { get; set; } = new Appearance();
         public string MaskInput { get; set; }
+        public FilterOperandDropDownItems FilterOperandDropDownItems { get; set; }
 
+        internal void PropChanged(PropertyIds id) => NotifyPropChange(id);
         internal void Changed() { if (View != null) Band?.Layout?.Grid?.ApplyColumn(this); }
         public void PerformAutoResize() => View?.DataGridView?.AutoResizeColumn(View.Index);
     }
@@ -260,5 +290,14 @@ namespace Infragistics.Win.UltraWinGrid
         internal RowScrollRegionsCollection(UltraGrid grid) { _grid = grid; }
         public int Count => 1;
         public RowScrollRegion this[int index] => index == 0 ? new RowScrollRegion(_grid) : throw new ArgumentOutOfRangeException(nameof(index));
+    }
+
+    public class RowLayoutColumnInfo
+    {
+        public int OriginX { get; set; }
+        public int OriginY { get; set; }
+        public int SpanX { get; set; }
+        public int SpanY { get; set; }
+        public System.Drawing.Size PreferredCellSize { get; set; }
     }
 }

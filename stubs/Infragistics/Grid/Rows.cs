@@ -16,6 +16,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal DataGridViewRow ViewRow { get; }
         internal bool Initialized { get; set; }
         internal Dictionary<UltraGridColumn, AppearanceBase> CellAppearances { get; } = new Dictionary<UltraGridColumn, AppearanceBase>();
+        internal Dictionary<UltraGridColumn, AppearanceBase> CellActiveAppearances { get; } = new Dictionary<UltraGridColumn, AppearanceBase>();
+        internal Dictionary<UltraGridColumn, EmbeddableEditorBase> CellEditors { get; } = new Dictionary<UltraGridColumn, EmbeddableEditorBase>();
+        internal Dictionary<UltraGridColumn, ValueList> CellValueLists { get; } = new Dictionary<UltraGridColumn, ValueList>();
         public UltraGrid Grid => _grid;
         public object ListObject => ViewRow.DataBoundItem;
         public int Index => ViewRow.Index;
@@ -44,10 +47,20 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        bool _hidden, _filteredOut;
+        /// <summary>Hidden by code; a row the column filters leave out is not shown either.</summary>
         public bool Hidden
         {
-            get => !ViewRow.Visible;
-            set { try { ViewRow.Visible = !value; } catch (System.InvalidOperationException) { } }
+            get => _hidden;
+            set { _hidden = value; ShowOrHide(); }
+        }
+        public bool IsFilteredOut => _filteredOut;
+        internal bool FilteredOut { set { _filteredOut = value; ShowOrHide(); } }
+        void ShowOrHide()
+        {
+            bool visible = !_hidden && !_filteredOut;
+            if (ViewRow.Visible == visible) return;
+            try { ViewRow.Visible = visible; } catch (System.InvalidOperationException) { }
         }
 
         /// <summary>Makes this row the active (current) row; with row selection this also selects it.</summary>
@@ -77,7 +90,25 @@ namespace Infragistics.Win.UltraWinGrid
             get { if (!Row.CellAppearances.TryGetValue(Column, out var a)) Row.CellAppearances[Column] = a = new Appearance(); return a; }
             set { Row.CellAppearances[Column] = value; Row.Refresh(); }
         }
+        /// <summary>Appearance of this cell while its row is the active (selected) one.</summary>
+        public AppearanceBase ActiveAppearance
+        {
+            get { if (!Row.CellActiveAppearances.TryGetValue(Column, out var a)) Row.CellActiveAppearances[Column] = a = new Appearance(); return a; }
+            set { Row.CellActiveAppearances[Column] = value; Row.Refresh(); }
+        }
         public void Activate() { if (ViewCell != null && ViewCell.Visible) Row.Grid.View.CurrentCell = ViewCell; }
+        /// <summary>Editor of this cell only (the column's when not set).</summary>
+        public EmbeddableEditorBase Editor
+        {
+            get => Row.CellEditors.TryGetValue(Column, out var e) ? e : Column.Editor;
+            set { Row.CellEditors[Column] = value; Row.Refresh(); }
+        }
+        /// <summary>Value list of this cell only (the column's when not set).</summary>
+        public ValueList ValueList
+        {
+            get => Row.CellValueLists.TryGetValue(Column, out var v) ? v : Column.ValueList;
+            set { Row.CellValueLists[Column] = value; Row.Refresh(); }
+        }
     }
 
     public class CellsCollection : IEnumerable<UltraGridCell>
@@ -102,6 +133,9 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow this[int index] => _grid.Wrap(_grid.View.Rows[index]);
         public UltraGridRow GetRowWithListIndex(int listIndex) => listIndex >= 0 && listIndex < Count ? this[listIndex] : null;
         public void Refresh() { _grid.View.Refresh(); _grid.RaiseInitializeRows(true); }
+        /// <summary>RefreshDisplay only repaints; the other actions also raise InitializeRow again.</summary>
+        public void Refresh(RefreshRow action) { if (action == RefreshRow.RefreshDisplay) _grid.View.Refresh(); else Refresh(); }
+        public ColumnFiltersCollection ColumnFilters => _grid.ColumnFilters;
         public IEnumerator<UltraGridRow> GetEnumerator() => Data.Select(_grid.Wrap).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -123,5 +157,12 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal Selected(UltraGrid grid) { Rows = new SelectedRowsCollection(grid); }
         public SelectedRowsCollection Rows { get; }
+    }
+
+    /// <summary>The element of one grid cell, as draw filters see it.</summary>
+    public class CellUIElement : UIElement
+    {
+        public CellUIElement(Control control, UltraGridCell cell, System.Func<System.Drawing.Rectangle> rect) : base(control, cell, rect) { }
+        public UltraGridCell Cell => Context as UltraGridCell;
     }
 }

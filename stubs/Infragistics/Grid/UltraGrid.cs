@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class UltraGrid : Control, ISupportInitialize
+    public partial class UltraGrid : Control, ISupportInitialize
     {
         readonly DataGridView _view;
         object _dataSource;
@@ -40,6 +40,7 @@ namespace Infragistics.Win.UltraWinGrid
             _view.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn c) ClickCell?.Invoke(this, new ClickCellEventArgs(new UltraGridCell(Wrap(_view.Rows[e.RowIndex]), c))); };
             _view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(Wrap(_view.Rows[e.RowIndex]))); };
             _view.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn c) AfterCellUpdate?.Invoke(this, new CellEventArgs(new UltraGridCell(Wrap(_view.Rows[e.RowIndex]), c))); };
+            _view.ColumnHeaderMouseClick += (s, e) => OnHeaderClick(e);
             _view.MouseDown += (s, e) => OnMouseDown(e);
             _view.MouseUp += (s, e) => OnMouseUp(e);
             _view.MouseClick += (s, e) => OnMouseClick(e);
@@ -109,7 +110,7 @@ namespace Infragistics.Win.UltraWinGrid
             _view.BeginInvoke((MethodInvoker)(() => { _initPending = false; InitAllRows(); }));
         }
 
-        void InitAllRows() { for (int i = 0; i < _view.Rows.Count; i++) if (!_view.Rows[i].IsNewRow) Wrap(_view.Rows[i]); }
+        void InitAllRows() { for (int i = 0; i < _view.Rows.Count; i++) if (!_view.Rows[i].IsNewRow) Wrap(_view.Rows[i]); ApplyFilters(); }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); _view.Focus(); }
         protected override void OnContextMenuStripChanged(EventArgs e) { base.OnContextMenuStripChanged(e); _view.ContextMenuStrip = ContextMenuStrip; }
@@ -121,6 +122,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            if (_sorted != null && sender is System.Collections.IList src)
+            {
+                if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < src.Count)
+                {
+                    var item = src[e.NewIndex];
+                    _sorted.ItemChanged(item);
+                    RaiseInitializeRow(_sorted.IndexOf(item), true);
+                    return;
+                }
+                if (BoundList() == _boundList) { _sorted.Sync(); InitRowsLater(); return; }
+            }
             if (e.ListChangedType == ListChangedType.ItemChanged) { RaiseInitializeRow(e.NewIndex, true); return; }
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
             {
@@ -152,6 +164,7 @@ namespace Infragistics.Win.UltraWinGrid
             try
             {
                 _view.DataSource = null;
+                _sorted = null;
                 _view.Columns.Clear();
                 _lastActive = null;
                 if (_dataSource == null) return;
@@ -161,6 +174,7 @@ namespace Infragistics.Win.UltraWinGrid
                 BuildColumns();
                 _view.DataMember = _dataMember;
                 _view.DataSource = _dataSource;
+                BuildFilterRow();
                 // Binding selects no row: the user (or the code) selects one.
                 _view.ClearSelection();
             }
@@ -222,7 +236,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (_initializing || DisplayLayout.Bands.Count == 0 || _view.DataSource == null) return;
             _suppress++;
-            try { BuildColumns(); } finally { _suppress--; }
+            try { BuildColumns(); BuildFilterRow(); } finally { _suppress--; }
         }
 
         void BuildColumns()
@@ -248,7 +262,8 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var c in band.Columns.OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList())
             {
                 DataGridViewColumn v = c.DataType == typeof(bool) && c.ValueList == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
-                v.Name = c.Key; v.DataPropertyName = c.Key; v.Tag = c; v.SortMode = DataGridViewColumnSortMode.NotSortable;
+                v.Name = c.Key; v.DataPropertyName = c.Key; v.Tag = c;
+                v.SortMode = o.HeaderClickAction == HeaderClickAction.SortSingle || o.HeaderClickAction == HeaderClickAction.SortMulti ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                 c.View = v;
                 _view.Columns.Add(v);
                 ApplyColumn(c);
@@ -277,6 +292,7 @@ namespace Infragistics.Win.UltraWinGrid
             v.FillWeight = Math.Max(1, w);
             v.Width = Math.Max(v.MinimumWidth, w);
             v.ReadOnly = c.CellActivation != Activation.AllowEdit;
+            v.DefaultCellStyle.WrapMode = c.CellMultiLine == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
         }
 
         internal void RaiseInitializeRows(bool reinit)
@@ -304,17 +320,28 @@ namespace Infragistics.Win.UltraWinGrid
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(_view.Columns[e.ColumnIndex].Tag is UltraGridColumn c)) return;
-            if (c.ValueList != null)
+            var row = Wrap(_view.Rows[e.RowIndex]);
+            var cell = row.Cells[c];
+            var editor = cell.Editor;
+            var list = cell.ValueList;
+            if (editor?.DataFilter != null)
             {
-                var item = c.ValueList.FindByDataValue(e.Value);
-                e.Value = c.ValueList.DisplayStyle == ValueListDisplayStyle.Picture ? string.Empty : item?.DisplayText ?? e.Value?.ToString();
+                var args = new EditorDataFilterConvertArgs(ConversionDirection.EditorToDisplay, e.Value, cell);
+                var shown = editor.DataFilter.Convert(args);
+                if (args.Handled) { e.Value = shown ?? string.Empty; e.FormattingApplied = true; return; }
+            }
+            if (list != null)
+            {
+                var item = list.FindByDataValue(e.Value);
+                e.Value = list.DisplayStyle == ValueListDisplayStyle.Picture ? string.Empty : item?.DisplayText ?? e.Value?.ToString();
                 e.FormattingApplied = true;
             }
+            else if (editor is EditorWithText et && et.Owner != null) { e.Value = editor.GetText(e.Value); e.FormattingApplied = true; }
             else if (c.Format != null && e.Value is IFormattable f) { e.Value = f.ToString(c.Format, null); e.FormattingApplied = true; }
-            var row = Wrap(_view.Rows[e.RowIndex]);
             Apply(e.CellStyle, row.PeekAppearance, false);
             if (row.CellAppearances.TryGetValue(c, out var ca)) Apply(e.CellStyle, ca, false);
             if (row.IsActiveRow) Apply(e.CellStyle, DisplayLayout.Override.Peek("ActiveRowAppearance"), true);
+            if (row.IsActiveRow && row.CellActiveAppearances.TryGetValue(c, out var aa)) Apply(e.CellStyle, aa, true);
         }
 
         static void Apply(DataGridViewCellStyle s, AppearanceBase a, bool selection)
@@ -329,7 +356,7 @@ namespace Infragistics.Win.UltraWinGrid
         void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             var parts = DrawFilters.HidesFocus(DrawFilter) ? e.PaintParts & ~DataGridViewPaintParts.Focus : e.PaintParts;
-            var vl = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? (_view.Columns[e.ColumnIndex].Tag as UltraGridColumn)?.ValueList : null;
+            var vl = e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn pc ? Wrap(_view.Rows[e.RowIndex]).Cells[pc].ValueList : null;
             bool pic = vl != null && (vl.DisplayStyle == ValueListDisplayStyle.Picture || vl.DisplayStyle == ValueListDisplayStyle.DisplayTextAndPicture);
             if (!pic) { if (parts != e.PaintParts) { e.Paint(e.CellBounds, parts); e.Handled = true; } return; }
             var item = vl.FindByDataValue(e.Value);

@@ -29,6 +29,13 @@ namespace Infragistics.Win.Misc
             set { _border = value; base.BorderStyle = value == UIElementBorderStyle.None || value == UIElementBorderStyle.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
         UIElementBorderStyle _border;
+        public UIElementBorderStyle BorderStyleOuter { get => BorderStyle; set => BorderStyle = value; }
+        /// <summary>Space between the border and the text: Width left and right, Height top and bottom.</summary>
+        public new Size Padding
+        {
+            get => new Size(base.Padding.Left, base.Padding.Top);
+            set => base.Padding = new System.Windows.Forms.Padding(value.Width, value.Height, value.Width, value.Height);
+        }
     }
 
     public class UltraButton : Button
@@ -52,6 +59,7 @@ namespace Infragistics.Win.Misc
         public DefaultableBoolean UseOsThemes { get; set; }
         public Size ImageSize { get; set; }
         public bool WrapText { get; set; }
+        public UIElementButtonStyle ButtonStyle { get; set; }
     }
 
     public enum GroupBoxViewStyle { Default, Office2000, OfficeXP, Office2003, Office2007, VisualStudio2005, XP, Vista }

@@ -1,5 +1,6 @@
 // Stand-in for Infragistics.Shared: the resource customizer every control assembly of the suite
-// exposes through its static Resources.Customizer, and SubObjectBase, the base of appearances.
+// exposes through its static Resources.Customizer, and SubObjectBase, the base of appearances,
+// columns and other sub objects, which tells listeners which property changed.
 using System.Collections.Generic;
 
 namespace Infragistics.Shared
@@ -25,8 +26,19 @@ namespace Infragistics.Shared
         public static string GetString(string name) => Customizer.GetCustomizedString(name) ?? name;
     }
 
+    /// <summary>Which property of which sub object changed.</summary>
+    public class PropChangeInfo
+    {
+        public PropChangeInfo(object source, object propId) { Source = source; PropId = propId; }
+        public object Source { get; }
+        public object PropId { get; }
+    }
+    public delegate void SubObjectPropChangeEventHandler(PropChangeInfo propChange);
+
     public abstract class SubObjectBase
     {
+        public event SubObjectPropChangeEventHandler SubObjectPropChanged;
+        protected void NotifyPropChange(object propId) => SubObjectPropChanged?.Invoke(new PropChangeInfo(this, propId));
         public string Key { get; set; }
         public object Tag { get; set; }
         public string ForceApplyResources { get; set; }

@@ -19,7 +19,10 @@ namespace Infragistics.Win.UltraWinToolbars
         bool _visible = true;
         string _caption;
 
-        internal Ribbon(UltraToolbarsManager manager) { Manager = manager; Tabs = new RibbonTabCollection(this); }
+        internal Ribbon(UltraToolbarsManager manager) { Manager = manager; Tabs = new RibbonTabCollection(this); TabItemToolbar = new RibbonTabItemToolbar(manager); }
+
+        /// <summary>The tools shown at the right end of the tab row, on every tab.</summary>
+        public RibbonTabItemToolbar TabItemToolbar { get; }
 
         public UltraToolbarsManager Manager { get; }
         public UltraToolbarsManager ToolbarsManager => Manager;
@@ -46,6 +49,19 @@ namespace Infragistics.Win.UltraWinToolbars
             if (_selected != null && _selected.Ribbon == this && _selected.Visible) return;
             SelectedTab = Tabs.FirstOrDefault(t => t.Visible);
         }
+    }
+
+    public class RibbonTabItemToolbar
+    {
+        internal RibbonTabItemToolbar(UltraToolbarsManager manager) { Tools = new TabItemToolsCollection(manager); }
+        public ToolsCollection Tools { get; }
+    }
+
+    internal class TabItemToolsCollection : ToolsCollection
+    {
+        readonly UltraToolbarsManager _manager;
+        internal TabItemToolsCollection(UltraToolbarsManager manager) : base(null, manager) { _manager = manager; }
+        protected override void OnChanged() { base.OnChanged(); _manager.RequestRebuild(); }
     }
 
     public class RibbonTabCollection : KeyedList<RibbonTab>

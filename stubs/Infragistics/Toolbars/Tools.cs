@@ -98,11 +98,21 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>What a user click does: raise ToolClick (state tools toggle, which raises it).</summary>
         protected internal virtual void PerformClick() { if (SharedProps.Enabled) RaiseToolClick(); }
 
+        static bool _clicking;
+
+        /// <summary>Not raised again while a ToolClick is being handled: a handler that sets the
+        /// Checked state of state buttons does not start their commands as well.</summary>
         protected void RaiseToolClick()
         {
-            var e = new ToolClickEventArgs(this);
-            ToolClick?.Invoke(this, e);
-            ToolbarsManager?.OnToolClick(e);
+            if (_clicking) return;
+            _clicking = true;
+            try
+            {
+                var e = new ToolClickEventArgs(this);
+                ToolClick?.Invoke(this, e);
+                ToolbarsManager?.OnToolClick(e);
+            }
+            finally { _clicking = false; }
         }
 
         public override string ToString() => SharedProps.Caption ?? Key;
@@ -113,7 +123,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public ButtonTool(string key) : base(key) { }
     }
 
-    /// <summary>A button that stays pressed; changing Checked (by click or by code) raises ToolClick.</summary>
+    /// <summary>A button that stays pressed; changing Checked (by click or by code) raises ToolClick,
+    /// except from within a ToolClick handler.</summary>
     public class StateButtonTool : ButtonTool
     {
         bool _checked;

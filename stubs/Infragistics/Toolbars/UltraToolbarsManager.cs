@@ -1,6 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinToolbars.UltraToolbarsManager with its ribbon, shown on a
 // RibbonStrip control: a row of tab buttons (one per visible RibbonTab) above a ToolStrip with the
-// selected tab's groups and tools. Setting DockWithinContainer docks the strip at the top of that
+// selected tab's groups and tools; the tab item toolbar's tools sit at the right of the tab row.
+// Setting DockWithinContainer docks the strip at the top of that
 // container (a form may also add manager.RibbonStrip itself).
 using System;
 using System.Collections.Generic;
@@ -89,7 +90,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal void UpdateTool(ToolBase t)
         {
-            if (!(t.Item is ToolStripButton b) || b.Owner != ToolRow) return;
+            if (!(t.Item is ToolStripButton b) || b.Owner != ToolRow && b.Owner != TabRow) return;
             var sp = t.SharedProps;
             b.Text = sp.Caption ?? t.Key;
             b.Image = sp.AppearancesLarge.Image ?? sp.AppearancesSmall.Image;
@@ -123,7 +124,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     var ribbon = _m.Ribbon;
                     ribbon.EnsureSelection();
                     TabRow.SuspendLayout(); ToolRow.SuspendLayout();
-                    foreach (ToolStripItem i in ToolRow.Items) if (i.Tag is ToolBase old && old.Item == i) old.Item = null;
+                    foreach (ToolStripItem i in ToolRow.Items.Cast<ToolStripItem>().Concat(TabRow.Items.Cast<ToolStripItem>())) if (i.Tag is ToolBase old && old.Item == i) old.Item = null;
                     TabRow.Items.Clear(); ToolRow.Items.Clear(); _tabButtons.Clear();
                     foreach (var tab in ribbon.Tabs.Where(t => t.Visible))
                     {
@@ -132,6 +133,13 @@ namespace Infragistics.Win.UltraWinToolbars
                         tb.Click += (s, e) => ribbon.SelectedTab = target;
                         _tabButtons[tab] = tb;
                         TabRow.Items.Add(tb);
+                    }
+                    foreach (var t in ribbon.TabItemToolbar.Tools)
+                    {
+                        var item = MakeItem(t);
+                        item.Alignment = ToolStripItemAlignment.Right;
+                        TabRow.Items.Add(item);
+                        UpdateTool(t);
                     }
                     var sel = ribbon.SelectedTab;
                     if (sel != null)
@@ -149,6 +157,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         ToolStripItem MakeItem(ToolBase t)
         {
+            if (t is ControlContainerTool c && c.Control != null) return c.MakeItem(TabRow.BackColor);
             var b = new ToolStripButton { Tag = t, ImageScaling = ToolStripItemImageScaling.None, DisplayStyle = ToolStripItemDisplayStyle.ImageAndText, AutoToolTip = false };
             t.Item = b;
             b.Click += (s, e) => t.PerformClick();

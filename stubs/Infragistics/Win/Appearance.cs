@@ -23,6 +23,7 @@ namespace Infragistics.Win
         public Color BackColor2 { get => Get(Color.Empty); set => Set(value); }
         public Color ForeColor { get => Get(Color.Empty); set => Set(value); }
         public Color BorderColor { get => Get(Color.Empty); set => Set(value); }
+        public Color BorderColor2 { get => Get(Color.Empty); set => Set(value); }
         public Color BorderColor3DBase { get => Get(Color.Empty); set => Set(value); }
         public Color ForeColorDisabled { get => Get(Color.Empty); set => Set(value); }
         public Alpha BorderAlpha { get => Get(Alpha.Default); set => Set(value); }

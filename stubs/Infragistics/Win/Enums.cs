@@ -16,6 +16,9 @@ namespace Infragistics.Win
     public enum HAlign { Default, Left, Center, Right }
     public enum VAlign { Default, Top, Middle, Bottom }
     public enum ShowInkButton { Default, Always, Never, WhenInkAvailable }
+    public enum ValueListSortStyle { None, Ascending, Descending, AscendingByValue, DescendingByValue }
+    public enum UIElementButtonStyle { Default, Button, Button3D, Borderless, Flat, OfficeXPToolbarButton, Office2003ToolbarButton, Office2007RibbonButton, WindowsVistaButton }
+    public enum ButtonDisplayStyle { Always, Never, OnMouseEnter, OnMouseHover, OnMouseEnterOrHover }
     public enum ValueListDisplayStyle { Default, DisplayText, DataValue, Picture, DisplayTextAndPicture, DataValueAndPicture }
     public enum EmbeddableElementDisplayStyle { Default, Standard, Office2000, OfficeXP, Office2003, Office2007, VisualStudio2005, WindowsVista, ScenicRibbon }
 
@@ -24,6 +27,7 @@ namespace Infragistics.Win
     {
         None = 0, BeforeDrawElement = 1, BeforeDrawBackColor = 2, AfterDrawBackColor = 4, BeforeDrawImageBackground = 8,
         BeforeDrawBorders = 16, AfterDrawBorders = 32, BeforeDrawForeground = 64, BeforeDrawImage = 128, AfterDrawImage = 256,
-        BeforeDrawChildElements = 512, AfterDrawElement = 1024, BeforeDrawFocus = 2048, AfterDrawFocus = 4096, BeforeDrawTheme = 8192
+        BeforeDrawChildElements = 512, AfterDrawElement = 1024, BeforeDrawFocus = 2048, AfterDrawFocus = 4096, BeforeDrawTheme = 8192,
+        BeforeDrawForegroundUIElement = BeforeDrawForeground
     }
 }

@@ -71,6 +71,29 @@ namespace Infragistics.Win
     public abstract class EmbeddableEditorBase
     {
         public virtual string GetText(object value) => value?.ToString() ?? string.Empty;
+        /// <summary>Asked for the display value of each value the editor shows.</summary>
+        public IEditorDataFilter DataFilter { get; set; }
     }
-    public class EditorWithText : EmbeddableEditorBase { }
+    /// <summary>Settings an editor reads from its owner, e.g. the display format.</summary>
+    public class DefaultEditorOwnerSettings
+    {
+        public string Format { get; set; }
+    }
+
+    public class DefaultEditorOwner
+    {
+        public DefaultEditorOwner(DefaultEditorOwnerSettings settings) { Settings = settings; }
+        public DefaultEditorOwnerSettings Settings { get; }
+    }
+
+    public class EditorWithText : EmbeddableEditorBase
+    {
+        public EditorWithText() { }
+        public EditorWithText(DefaultEditorOwner owner) { Owner = owner; }
+        public DefaultEditorOwner Owner { get; }
+        public override string GetText(object value) =>
+            Owner?.Settings?.Format != null && value is System.IFormattable f ? f.ToString(Owner.Settings.Format, null) : base.GetText(value);
+        /// <summary>The text box of the editor's host control, if it has one.</summary>
+        public System.Windows.Forms.TextBox TextBox { get; internal set; }
+    }
 }

@@ -32,7 +32,7 @@ namespace Infragistics.Win
         public ValueListItem Add(ValueListItem item) { _items.Add(item); Changed?.Invoke(this, EventArgs.Empty); return item; }
         public ValueListItem Add(object dataValue) => Add(new ValueListItem(dataValue));
         public ValueListItem Add(object dataValue, string displayText) => Add(new ValueListItem(dataValue, displayText));
-        public void AddRange(ValueListItem[] items) { _items.AddRange(items); Changed?.Invoke(this, EventArgs.Empty); }
+        public void AddRange(params ValueListItem[] items) { _items.AddRange(items); Changed?.Invoke(this, EventArgs.Empty); }
         public void Insert(int index, ValueListItem item) { _items.Insert(index, item); Changed?.Invoke(this, EventArgs.Empty); }
         public void Remove(ValueListItem item) { if (_items.Remove(item)) Changed?.Invoke(this, EventArgs.Empty); }
         public void RemoveAt(int index) => Remove(_items[index]);

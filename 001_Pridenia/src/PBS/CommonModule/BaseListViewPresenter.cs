@@ -5,6 +5,7 @@ using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using System;
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
 
 namespace Pridenia.PBS.CommonModule
 {

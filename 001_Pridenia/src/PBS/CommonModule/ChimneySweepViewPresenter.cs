@@ -5,7 +5,6 @@ using Pridenia.PBS.Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI;
 using System;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
-using Pridenia.PBS.Infrastructure.Library.Global;
 using Csla;
 
 namespace Pridenia.PBS.CommonModule

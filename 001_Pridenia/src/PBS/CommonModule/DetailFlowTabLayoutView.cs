@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Library.UI;
-using Pridenia.PBS.Infrastructure.Library.Global;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;

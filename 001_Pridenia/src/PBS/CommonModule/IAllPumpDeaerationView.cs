@@ -13,8 +13,13 @@ namespace Pridenia.PBS.CommonModule
     void BanPumpDeaeration();
 
     /// <summary>
-    /// Shows how far the run has got: currentTime out of totalTime.
+    /// Shows how far the run has got: currentTime out of totalTime, or no time when not running.
     /// </summary>
-    void SetPumpDeaerationTime(TimeSpan currentTime, TimeSpan totalTime);
+    void SetPumpDeaerationTime(TimeSpan currentTime, TimeSpan totalTime, bool running);
+
+    /// <summary>
+    /// Shows that a started deaeration is still being prepared.
+    /// </summary>
+    void SetPumpDeaerationPrepare();
   }
 }

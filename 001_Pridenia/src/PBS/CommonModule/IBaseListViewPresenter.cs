@@ -1,7 +1,5 @@
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
-using Pridenia.PBS.Infrastructure.Constants;
-using Pridenia.PBS.Infrastructure.Contracts;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.Constants;
 using Microsoft.Practices.CompositeUI;

@@ -10,7 +10,10 @@ namespace Pridenia.PBS.CommonModule
     {
         MainContent,
         AssignmentProjected,
-        AssignmentNotTeached
+        AssignmentNotTeached,
+        Plant = MainContent,
+        ProjectedComponents = AssignmentProjected,
+        NotTeachedComponents = AssignmentNotTeached
     }
 
     public interface ITreeView : IBaseView

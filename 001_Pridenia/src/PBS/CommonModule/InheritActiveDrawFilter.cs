@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Shared;
 using Infragistics.Win.FormattedLinkLabel;
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
 
 namespace Pridenia.PBS.CommonModule
 {

@@ -3,7 +3,6 @@ using Pridenia.PBS.CommonModule.Constants;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.CommonModule.Properties;
-using Pridenia.PBS.Infrastructure.Library.Global;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.Infrastructure.Library.UI;
@@ -11,6 +10,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Shared;
 using Infragistics.Win.FormattedLinkLabel;
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
 
 namespace Pridenia.PBS.CommonModule
 {

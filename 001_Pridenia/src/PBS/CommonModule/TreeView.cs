@@ -12,6 +12,7 @@ using System.Drawing;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using System.ComponentModel;
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
 
 namespace Pridenia.PBS.CommonModule
 {
@@ -589,7 +590,8 @@ namespace Pridenia.PBS.CommonModule
             // componentTreeItemBindingSource
             // 
             this.componentTreeItemBindingSource.DataSource = typeof(ComponentTreeItem);
-            this.componentTreeItemBindingSource.Sort = "SortOrder";
+            // No Sort here: the item lists cannot sort (a BindingSource then throws); the tree sorts
+            // the nodes by the SortOrder column (SortType.Ascending) instead.
             // 
             // tree
             // 

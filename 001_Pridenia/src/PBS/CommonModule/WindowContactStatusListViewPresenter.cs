@@ -42,10 +42,7 @@ namespace Pridenia.PBS.CommonModule
         #region De-Initialisation
         protected override void Dispose(bool disposing)
         {
-            // base.Dispose runs both before and after the list is released, so it is called twice
-            // per dispose.
-            base.Dispose(disposing);
-
+            // The list is released first, then the base presenter.
             if (_windowContactList != null)
             {
                 _windowContactList.Dispose();

@@ -1,4 +1,4 @@
-namespace Pridenia.VELVATIX.CommonModule
+namespace Pridenia.PBS.CommonModule
 {
     partial class DetailInfoNameView
     {
@@ -33,7 +33,7 @@ namespace Pridenia.VELVATIX.CommonModule
             this.lblDetailInfoText.Name = "lblDetailInfoText";
             this.lblDetailInfoText.StyleSetName = "ContentItemArea";
 
-            this.bsNameInfo.DataSource = typeof(Pridenia.VELVATIX.Core.BusinessObjects.INameInfo);
+            this.bsNameInfo.DataSource = typeof(Pridenia.PBS.Core.BusinessObjects.INameInfo);
 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

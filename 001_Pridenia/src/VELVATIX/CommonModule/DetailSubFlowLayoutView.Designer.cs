@@ -1,4 +1,4 @@
-namespace Pridenia.VELVATIX.CommonModule
+namespace Pridenia.PBS.CommonModule
 {
     partial class DetailSubFlowLayoutView
     {
@@ -15,7 +15,7 @@ namespace Pridenia.VELVATIX.CommonModule
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DetailSubFlowLayoutView));
-            this.SubFlowWS = new Pridenia.VELVATIX.Infrastructure.Library.UI.FlowWorkspace();
+            this.SubFlowWS = new Pridenia.PBS.Infrastructure.Library.UI.FlowWorkspace();
             this.SuspendLayout();
 
             resources.ApplyResources(this.SubFlowWS, "SubFlowWS");
@@ -36,6 +36,6 @@ namespace Pridenia.VELVATIX.CommonModule
 
         #endregion
 
-        private Pridenia.VELVATIX.Infrastructure.Library.UI.FlowWorkspace SubFlowWS;
+        private Pridenia.PBS.Infrastructure.Library.UI.FlowWorkspace SubFlowWS;
     }
 }

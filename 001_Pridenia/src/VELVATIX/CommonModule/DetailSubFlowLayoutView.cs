@@ -1,18 +1,17 @@
 using System;
 using System.Windows.Forms;
-using Commonmodule.Properties;
-using Pridenia.VELVATIX.Core.BusinessObjects;
-using Pridenia.VELVATIX.Infrastructure.Library;
-using Pridenia.VELVATIX.Core.BusinessObjects.Properties;
-using Pridenia.VELVATIX.Infrastructure.Interface;
-using Pridenia.VELVATIX.Infrastructure.Library.UI;
+using Pridenia.PBS.CommonModule.Properties;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Infrastructure.Library;
+using Pridenia.PBS.Core.BusinessObjects.Properties;
+using Pridenia.PBS.Infrastructure.Interface;
+using Pridenia.PBS.Infrastructure.Library.UI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Infragistics.Win.Misc;
 
-namespace Pridenia.VELVATIX.CommonModule
+namespace Pridenia.PBS.CommonModule
 {
     [SmartPart]
     public partial class DetailSubFlowLayoutView : UserControl, IDetailSubFlowLayoutView

@@ -1,10 +1,9 @@
-using Pridenia.VELVATIX.Infrastructure.Interface;
-using Pridenia.VELVATIX.Core.BusinessObjects;
-using Pridenia.VELVATIX.Core.BusinessObjects.Imports;
+using Pridenia.PBS.Infrastructure.Interface;
+using Pridenia.PBS.Core.BusinessObjects;
 using System.Windows.Forms;
-using Pridenia.VELVATIX.Infrastructure.Interface;
+using Pridenia.PBS.Infrastructure.Interface;
 
-namespace Pridenia.VELVATIX.CommonModule
+namespace Pridenia.PBS.CommonModule
 {
     /// <summary>
     /// Does nothing beyond the base presenter; it exists to satisfy the smart part pattern and lets

@@ -1,4 +1,4 @@
-namespace Pridenia.VELVATIX.CommonModule
+namespace Pridenia.PBS.CommonModule
 {
     partial class EditDateTimeView
     {

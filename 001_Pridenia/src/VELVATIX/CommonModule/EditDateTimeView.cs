@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using Pridenia.VELVATIX.Infrastructure.Interface;
+using Pridenia.PBS.Infrastructure.Interface;
 using Microsoft.Practices.ObjectBuilder;
 using Infragistics.Win.UltraWinEditors;
-using Infrastructure.Library;
 
-namespace Pridenia.VELVATIX.CommonModule
+namespace Pridenia.PBS.CommonModule
 {
     [SmartPart]
     public partial class EditDateTimeView : FunctionBoxTypeU, IEditDateTimeView

@@ -1,24 +1,21 @@
 using System.Windows.Forms;
-using Pridenia.VELVATIX.Infrastructure.Interface;
+using Pridenia.PBS.Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI;
 using System;
-using Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Pridenia.VELVATIX.Infrastructure.Library.UI;
-using Pridenia.VELVATIX.Infrastructure.Library;
+using Pridenia.PBS.Infrastructure.Library.UI;
+using Pridenia.PBS.Infrastructure.Library;
 using Microsoft.Practices.ObjectBuilder;
-using Pridenia.VELVATIX.Core.BusinessObjects;
-using Pridenia.VELVATIX.Core.Contract.Server;
-using Pridenia.VELVATIX.Core.Contract;
-using Pridenia.VELVATIX.Core.BusinessObjects.Properties;
-using Pridenia.VELVATIX.Core.General.Properties;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Core.Contract;
+using Pridenia.PBS.Core.BusinessObjects.Properties;
+using Pridenia.PBS.Core.General.Properties;
 using Csla;
 using Csla.Config;
-using Commonmodule.Properties;
-using Pridenia.VELVATIX.Infrastructure.Interface.Attributes;
+using Pridenia.PBS.CommonModule.Properties;
 using System.ComponentModel;
 
-namespace Pridenia.VELVATIX.CommonModule
+namespace Pridenia.PBS.CommonModule
 {
     /// <summary>
     /// Edits the server date and time through the TimeOfDay object, which is fetched when the
@@ -27,7 +24,7 @@ namespace Pridenia.VELVATIX.CommonModule
     public class EditDateTimeViewPresenter : BasePresenter<IEditDateTimeView>
     {
         #region State Variables
-        TimeOfDay _timeOfDay = Pridenia.VELVATIX.Core.BusinessObjects.TimeOfDay.Get();
+        TimeOfDay _timeOfDay = Pridenia.PBS.Core.BusinessObjects.TimeOfDay.Get();
         public override void OnViewReady()
         {
 

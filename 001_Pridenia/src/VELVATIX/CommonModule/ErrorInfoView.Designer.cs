@@ -1,4 +1,4 @@
-namespace Pridenia.VELVATIX.CommonModule
+namespace Pridenia.PBS.CommonModule
 {
     partial class ErrorInfoView
     {
@@ -17,7 +17,7 @@ namespace Pridenia.VELVATIX.CommonModule
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ErrorInfoView));
             this.ulSeperator = new Infragistics.Win.Misc.UltraPanel();
-            this.errorTextPanel1 = new Pridenia.VELVATIX.CommonModule.Controls.ErrorTextPanel();
+            this.errorTextPanel1 = new Pridenia.PBS.CommonModule.Controls.ErrorTextPanel();
             this.errorDataBindingSource = new System.Windows.Forms.BindingSource(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.inboxControlStyler1)).BeginInit();
             this.ulSeperator.SuspendLayout();
@@ -33,7 +33,7 @@ namespace Pridenia.VELVATIX.CommonModule
             this.errorTextPanel1.MaximumSize = new System.Drawing.Size(250, 0);
             this.errorTextPanel1.Name = "errorTextPanel1";
 
-            this.errorDataBindingSource.DataSource = typeof(Pridenia.VELVATIX.Core.BusinessObjects.IErrorText);
+            this.errorDataBindingSource.DataSource = typeof(Pridenia.PBS.Core.BusinessObjects.IErrorText);
 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -52,7 +52,7 @@ namespace Pridenia.VELVATIX.CommonModule
         #endregion
 
         private Infragistics.Win.Misc.UltraPanel ulSeperator;
-        private Pridenia.VELVATIX.CommonModule.Controls.ErrorTextPanel errorTextPanel1;
+        private Pridenia.PBS.CommonModule.Controls.ErrorTextPanel errorTextPanel1;
         private System.Windows.Forms.BindingSource errorDataBindingSource;
     }
 }

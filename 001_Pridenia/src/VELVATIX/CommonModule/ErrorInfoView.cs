@@ -1,23 +1,20 @@
 using System;
 using System.Windows.Forms;
-using Commonmodule.Properties;
-using Pridenia.VELVATIX.Core.BusinessObjects;
-using Infrastructure.Library.Configuration;
-using Pridenia.VELVATIX.Infrastructure.Library;
-using Pridenia.VELVATIX.Core.BusinessObjects.Properties;
-using Pridenia.VELVATIX.Infrastructure.Interface;
-using Pridenia.VELVATIX.Core.BusinessObjects.CslaBase;
+using Pridenia.PBS.CommonModule.Properties;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Infrastructure.Library;
+using Pridenia.PBS.Core.BusinessObjects.Properties;
+using Pridenia.PBS.Infrastructure.Interface;
+using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Pridenia.VELVATIX.Core.Contract;
-using Pridenia.VELVATIX.Core.Contract.Server;
+using Pridenia.PBS.Core.Contract;
 using Csla;
-using Pridenia.VELVATIX.Infrastructure.Library.UI;
-using Pridenia.VELVATIX.CommonModule.Controls;
+using Pridenia.PBS.Infrastructure.Library.UI;
+using Pridenia.PBS.CommonModule.Controls;
 
-namespace Pridenia.VELVATIX.CommonModule
+namespace Pridenia.PBS.CommonModule
 {
     [SmartPart]
     public partial class ErrorInfoView : BaseView, IErrorInfoView

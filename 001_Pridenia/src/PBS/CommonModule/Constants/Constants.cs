@@ -137,6 +137,10 @@ namespace Pridenia.PBS.CommonModule.Constants
     {
     }
 
+    public class ServiceNames
+    {
+    }
+
     /// <summary>
     /// This class represents the built in Event Topic Names that are used in the UI Composition.
     /// CommonMoudle
@@ -270,4 +274,16 @@ namespace Pridenia.PBS.CommonModule.Constants
       public const string TabFunctionSW = "Workspace://TabFunctionSW";
     }
 
+    public class SmartPartWorkspaceNames
+    {
+      public const string DetailFlowLayoutWS = "Workspace://DetailFlowLayoutWS";
+    }
+
+    /// <summary>
+    /// State keys shared between the work items that fill a UI extension site and the views in it.
+    /// </summary>
+    public class UIExtensionSiteSharedStateKeys
+    {
+      public const string ComponentTree = StateNames.ComponentTree;
+    }
 }

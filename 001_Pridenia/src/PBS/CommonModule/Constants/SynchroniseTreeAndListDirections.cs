@@ -6,6 +6,7 @@ namespace Pridenia.PBS.CommonModule.Constants
     public enum SynchroniseTreeAndListDirections
     {
         ToList,
-        ToTree
+        ToTree,
+        TreeToList = ToList
     }
 }

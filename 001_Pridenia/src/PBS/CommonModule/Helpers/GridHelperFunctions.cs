@@ -4,6 +4,7 @@ using Pridenia.PBS.CommonModule.Properties;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Pridenia.PBS.Infrastructure.Library.UI;
+using ComponentType = Pridenia.PBS.Core.Contract.ErrorInfoComponentType;
 
 namespace Pridenia.PBS.CommonModule.Helpers
 {
@@ -348,6 +349,20 @@ namespace Pridenia.PBS.CommonModule.Helpers
             valueList.ValueListItems.AddRange(
                 GetValueListItem(false, Resources.InactiveName),
                 GetValueListItem(true, Resources.ActiveName)
+            );
+            return valueList;
+        }
+
+        /// <summary>
+        /// The value is a bool? of the gateway: true connected, false not connected, null unknown.
+        /// </summary>
+        public static ValueList CreateConnectedWhenTeachedValueList()
+        {
+            ValueList valueList = GetTextValueList(ValueListArrayIndex.ConnectedWhenTeached, "ConnectedWhenTeached");
+            valueList.ValueListItems.AddRange(
+                GetValueListItem(true, Resources.BusConnectedName),
+                GetValueListItem(false, Resources.BusNotConnectedName),
+                GetValueListItem(null, string.Empty)
             );
             return valueList;
         }

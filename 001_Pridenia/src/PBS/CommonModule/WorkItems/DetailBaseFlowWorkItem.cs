@@ -4,6 +4,7 @@ using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.Infrastructure.Library;
 using Pridenia.PBS.Infrastructure.Library.UI;
+using Pridenia.PBS.CommonModule.Constants;
 using Pridenia.PBS.CommonModule.Properties;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;

@@ -11,7 +11,6 @@ namespace Pridenia.PBS.CommonModule.WorkItems
     using Pridenia.PBS.Core.BusinessObjects;
     using Pridenia.PBS.Infrastructure.Interface;
     using Pridenia.PBS.Infrastructure.Interface.AppUtils;
-    using EventArgs = Infrastructure.Interface.EventArgs;
 
     /// <summary>
     /// Base for detail work items that show one object in tabs whose visibility depends on the UI
@@ -159,8 +158,20 @@ namespace Pridenia.PBS.CommonModule.WorkItems
             RoomAdminFunctions,
             RoomAdminNameDesc,
             ServiceFunctions,
-            ServiceDiagrams
-            
+            ServiceDiagrams,
+
+            // Spellings of the derived work items; each names the tab of the same title.
+            HeatFunctions = HeatingFunctions, Functions = HeatingFunctions, Tab1 = HeatingFunctions,
+            HeatWeekProfile = HeatingWeekprofile, HeatSchedule = HeatingWeekprofile, Tab2 = HeatingWeekprofile,
+            HeatSettings = HeatingSettings, Tab3 = HeatingSettings,
+            HeatCopy = HeatingCopy, Tab4 = HeatingCopy,
+            RoomAdminCentral = RoomAdminFunctions, Tab5 = RoomAdminFunctions,
+            Tab6 = RoomAdminNameDesc,
+            ServerFunctions = ServiceFunctions, Service = ServiceFunctions, TabServiceFunctionsWorkspace = ServiceFunctions,
+            TAB_DETAIL_SERVICE_FUNCTIONS = ServiceFunctions, ManualMode = ServiceFunctions, PluginComponents = ServiceFunctions,
+            Svct = ServiceFunctions, Tab7 = ServiceFunctions,
+            ServerDiagram = ServiceDiagrams, Diagram = ServiceDiagrams, Diagrams = ServiceDiagrams, TabServiceDiagramsWorkspace = ServiceDiagrams,
+            TAB_DETAIL_SERVICE_DIAGRAMS = ServiceDiagrams, Svcg = ServiceDiagrams, Tab8 = ServiceDiagrams
         }
 
         #endregion

@@ -5,7 +5,6 @@ namespace Pridenia.PBS.CommonModule.WorkItems
     using Microsoft.Practices.CompositeUI.EventBroker;
     using Pridenia.PBS.Core.Contract;
     using Pridenia.PBS.Infrastructure.Interface;
-    using EventArgs = Infrastructure.Interface.EventArgs;
     using Pridenia.PBS.CommonModule.Constants;
 
     /// <summary>

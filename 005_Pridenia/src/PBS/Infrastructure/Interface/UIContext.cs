@@ -13,6 +13,38 @@ namespace Pridenia.PBS.Infrastructure.Interface
         ServiceTab,
         RoomAssignment,
         ChangePassword,
-        StartContent = LogOnTab
+        StartContent = LogOnTab,
+        ContextStart = LogOnTab,
+        ContextHeating = Heating,
+        ContextRoomAdmin = ObjectManagement,
+        ContextHardware = TrendAnalyze,
+        ContextService = ServiceTab,
+        AssignmentNodeSlave = RoomAssignment,
+        Start = LogOnTab,
+        None = NoContext,
+        Default = NoContext,
+        Label = Heating,
+        Entity = ObjectManagement,
+        Object = TrendAnalyze,
+        TrendAnalyzeManagement = TrendAnalyze,
+        ComponentCommissioning = ServiceTab,
+        Using = ServiceTab,
+        /// <summary>
+        /// Contexts and phases the detail views check for but nothing here sets; kept distinct so
+        /// those checks never match a real context.
+        /// </summary>
+        Validating = 100,
+        Undefined,
+        AssignmentNodeAddressRtu,
+        AssignmentNodeAddressMbd,
+        ReportSlaveState,
+        StockUpdate,
+        Proxy,
+        Debtor,
+        Advocate,
+        Definition,
+        Test,
+        TestDetail,
+        View1
     }
 }

@@ -15,9 +15,11 @@ namespace Pridenia.PBS.Infrastructure.Interface.ActionConditions
 
         public bool CanExecute(string action, WorkItem context, object caller, object target)
         {
-            // The three roles are passed as one combined flag value.
-            return ConnectionInterface.Instance.LorrobexPrincipal.IsInRole(UserRole.Service
-                | UserRole.Admin | UserRole.Facilitymanager);
+            // Each role is checked on its own: the role values are not bit flags, so an OR of them
+            // would name no role at all.
+            var principal = ConnectionInterface.Instance.LorrobexPrincipal;
+            return principal.IsInRole(UserRole.Service) || principal.IsInRole(UserRole.Admin)
+                || principal.IsInRole(UserRole.Facilitymanager);
         }
         #endregion
     }

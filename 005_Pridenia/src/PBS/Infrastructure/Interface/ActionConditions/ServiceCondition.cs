@@ -14,7 +14,8 @@ namespace Pridenia.PBS.Infrastructure.Interface.ActionConditions
 
         public bool CanExecute(string action, WorkItem context, object caller, object target)
         {
-            return ConnectionInterface.Instance.LorrobexPrincipal.IsInRole(UserRole.Service | UserRole.Admin);
+            var principal = ConnectionInterface.Instance.LorrobexPrincipal;
+            return principal.IsInRole(UserRole.Service) || principal.IsInRole(UserRole.Admin);
         }
         #endregion
     }

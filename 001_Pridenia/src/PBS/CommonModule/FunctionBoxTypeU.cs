@@ -1,6 +1,6 @@
 namespace Pridenia.PBS.CommonModule
 {
-    public class FunctionBoxTypeU2 : FunctionBoxTypeBase
+    public class FunctionBoxTypeU : FunctionBoxTypeBase
     {
         /// <summary>
         /// Required designer variable.
@@ -11,9 +11,12 @@ namespace Pridenia.PBS.CommonModule
         protected Infragistics.Win.Misc.UltraButton ubAccept;
         protected Infragistics.Win.Misc.UltraPanel pnlContent;
 
-        public FunctionBoxTypeU2()
+        public FunctionBoxTypeU()
         {
             InitializeComponent();
+            // The designer code anchors the button strip at a fixed top; docked at the bottom it
+            // stays under the content of taller boxes.
+            pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
         }
 
         /// <summary> 
@@ -36,7 +39,7 @@ namespace Pridenia.PBS.CommonModule
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FunctionBoxTypeU2));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FunctionBoxTypeU));
             this.ubCancel = new Infragistics.Win.Misc.UltraButton();
             this.ubAccept = new Infragistics.Win.Misc.UltraButton();
             this.pnlContent = new Infragistics.Win.Misc.UltraPanel();
@@ -61,19 +64,17 @@ namespace Pridenia.PBS.CommonModule
             resources.ApplyResources(this.ubAccept, "ubAccept");
             this.ubAccept.Name = "ubAccept";
             // 
-            // FunctionBoxTypeU2
+            // FunctionBoxTypeU
             // 
             resources.ApplyResources(this, "$this");
             this.ubCancel.Location = new System.Drawing.Point(98, 4);
             this.ubCancel.Size = new System.Drawing.Size(140, 23);
             this.ubCancel.TabIndex = 16;
-            this.ubCancel.Text = "Änderungen verwerfen";
             this.ubCancel.Name = "ubCancel";
             this.ubCancel.Parent = this.pnlButtons.ClientArea;
             this.ubAccept.Location = new System.Drawing.Point(3, 4);
             this.ubAccept.Size = new System.Drawing.Size(89, 23);
             this.ubAccept.TabIndex = 15;
-            this.ubAccept.Text = "Übernehmen";
             this.ubAccept.Name = "ubAccept";
             this.ubAccept.Parent = this.pnlButtons.ClientArea;
             this.pnlButtons.ClientArea.Name = "pnlButtons.ClientArea";
@@ -89,7 +90,7 @@ namespace Pridenia.PBS.CommonModule
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.Size = new System.Drawing.Size(350, 100);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = "FunctionBoxTypeU2";
+            this.Name = "FunctionBoxTypeU";
             this.inboxControlStyler1.SetStyleSettings((System.Windows.Forms.Control)(this), new Infragistics.Win.AppStyling.Runtime.InboxControlStyleSettings(Infragistics.Win.DefaultableBoolean.Default));
             this.pnlButtons.ClientArea.ResumeLayout(false);
             this.pnlButtons.ResumeLayout(false);
