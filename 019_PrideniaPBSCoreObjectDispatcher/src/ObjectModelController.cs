@@ -24,6 +24,7 @@ namespace Pridenia.PBS.Core.UIController
         private DataExchange _exchange;
         private bool _running;
         private readonly HashSet<DataObjectID> _requested = new HashSet<DataObjectID>();
+        private readonly HashSet<DataObjectID> _updated = new HashSet<DataObjectID>();
 
         public event ModelEntryUpdate AfterUpdate;
         public event ModelEntryUpdate BeforeUpdate;
@@ -63,7 +64,7 @@ namespace Pridenia.PBS.Core.UIController
             _running = false;
             _exchange.EndRead();
             _exchange.DisconnectedFromServer();
-            lock (_requested) _requested.Clear();
+            lock (_requested) { _requested.Clear(); _updated.Clear(); }
         }
 
         public void Shutdown()
@@ -78,7 +79,11 @@ namespace Pridenia.PBS.Core.UIController
             _exchange.Shutdown();
         }
 
-        private void OnAfterUpdate(IDataObject updated) { AfterUpdate?.Invoke(updated); }
+        private void OnAfterUpdate(IDataObject updated)
+        {
+            lock (_requested) _updated.Add(updated.InstObjectType);
+            AfterUpdate?.Invoke(updated);
+        }
         private void OnBeforeUpdate(IDataObject updated) { BeforeUpdate?.Invoke(updated); }
         private void OnRefresh(IDataObject updated) { Refresh?.Invoke(updated); }
         private void OnTeachInResultChanged(TeachInResults result) { TeachInResultChanged?.Invoke(result); }
@@ -118,8 +123,9 @@ namespace Pridenia.PBS.Core.UIController
 
         /// <summary>
         /// The cached object, or a NoObject for an unknown id. An object that was just asked for
-        /// is waited for once (while the exchange runs) until it has its first values; never on
-        /// the exchange thread itself, which is the one that brings them.
+        /// is waited for once (while the exchange runs) until it has its first values (all of
+        /// them, or a first update: write-only points never report); never on the exchange
+        /// thread itself, which is the one that brings them.
         /// </summary>
         public IDataObject GetData(DataObjectID Data, bool getCloneForWrite)
         {
@@ -131,13 +137,18 @@ namespace Pridenia.PBS.Core.UIController
             if (requested)
             {
                 DateTime end = DateTime.Now.AddMilliseconds(AddWaitTimeout);
-                while (DateTime.Now < end && !(_cache.ContainsDataObject(Data) && _cache.GetObject(Data).FirstReadIn))
+                while (DateTime.Now < end && !(_cache.ContainsDataObject(Data) && (_cache.GetObject(Data).FirstReadIn || Updated(Data))))
                 {
                     Thread.Sleep(50);
                 }
             }
             IDataObject data = _cache.GetObject(Data);
             return getCloneForWrite ? data.Clone() : data;
+        }
+
+        private bool Updated(DataObjectID data)
+        {
+            lock (_requested) return _updated.Contains(data);
         }
 
         public List<IDataObject> GetDataRange(List<DataObjectID> Data)

@@ -146,17 +146,12 @@ namespace Pridenia.PBS.Tests
             Assert.True(holds(Api.GetDataPointValue(point).Value), name + " on the device is " + Api.GetDataPointValue(point).Value);
         }
 
-        /// <summary>Logs in as 003's local login does, then starts the data exchange as CommonModule's MainService does.</summary>
+        /// <summary>Logs in as 003's local login does; HomeModule then starts the data exchange through CommonModule's MainService.</summary>
         private void LogIn()
         {
             _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "service");
             _shell.ClickConnect();
-            _shell.WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected, "the login");
-            _shell.Ui(() =>
-            {
-                ServerInterface.Instance.Init(ConnectionInterface.Instance.MainForm);
-                ServerInterface.Instance.ConnectedToServer();
-            });
+            _shell.WaitForMainScreen();
         }
 
         private void LogOut()

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Globalization;
+using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -10,6 +13,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Pridenia.PBS.Core.General;
+using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.Infrastructure.Shell;
 
 namespace Pridenia.PBS.Tests
@@ -44,6 +48,10 @@ namespace Pridenia.PBS.Tests
                     // installs its own.
                     SynchronizationContext.SetSynchronizationContext(null);
                     Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+                    // The program reads its colours beside its own exe; this process's exe is the test host.
+                    var colors = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "garvotor", "Colors.xml") };
+                    typeof(Colors).GetField("_colorsConfig", BindingFlags.NonPublic | BindingFlags.Static)
+                        .SetValue(null, ConfigurationManager.OpenMappedExeConfiguration(colors, ConfigurationUserLevel.None));
                     Type type = typeof(ShellForm).Assembly.GetType("Pridenia.PBS.Infrastructure.Shell.ShellApplication");
                     app = (FormShellApplication<WorkItem, ShellForm>)Activator.CreateInstance(type, true);
                     app.Run();
@@ -96,7 +104,8 @@ namespace Pridenia.PBS.Tests
             while (!Ui(condition))
             {
                 if (DateTime.Now > end)
-                    throw new TimeoutException("Waited in vain for " + what);
+                    throw new TimeoutException("Waited in vain for " + what + "; open: " + Ui(() => string.Join(" | ",
+                        Application.OpenForms.Cast<Form>().Select(f => f.Text + ": " + string.Join(" ", All<Control>(f).Where(c => c.Visible && c is Label).Select(c => c.Text))))));
                 Thread.Sleep(50);
             }
         }
@@ -140,6 +149,28 @@ namespace Pridenia.PBS.Tests
         {
             var grid = Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible);
             return grid.Rows.Cast<UltraGridRow>().Select(r => (r.ListObject as Server)?.ServerName).Where(n => n != null).ToArray();
+        }
+
+        /// <summary>Waits until the login has connected and HomeModule has built its main screen.</summary>
+        public void WaitForMainScreen()
+        {
+            WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected && WorkItemOf("MainInstanceWI") != null, "the main screen");
+        }
+
+        /// <summary>The first work item of the type named, anywhere below the root.</summary>
+        public WorkItem WorkItemOf(string typeName)
+        {
+            return Descendants(Root).FirstOrDefault(w => w.GetType().Name == typeName);
+        }
+
+        private static IEnumerable<WorkItem> Descendants(WorkItem parent)
+        {
+            foreach (WorkItem child in parent.WorkItems.Select(p => p.Value).ToList())
+            {
+                yield return child;
+                foreach (WorkItem grandChild in Descendants(child))
+                    yield return grandChild;
+            }
         }
 
         public void ClickConnect()
