@@ -25,13 +25,13 @@ namespace Pridenia.PBS.Tests
 
         public CoreDataPathTests()
         {
-            LogIn();
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
         }
 
         public void Dispose()
         {
             if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                LogOut();
+                _shell.LogOut();
         }
 
         [Fact]
@@ -41,8 +41,8 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => { room.Description = "Main entrance"; room.Save(); });
             AssertDevice("Room_Description", 1, "Main entrance");
 
-            LogOut();
-            LogIn();
+            _shell.LogOut();
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
             Load(() => Room.Get(1u), r => r.Description == "Main entrance");
         }
 
@@ -108,7 +108,7 @@ namespace Pridenia.PBS.Tests
             // The connection ends while a room is being read: the read ends without an error,
             // and the room holds nothing but the device's values.
             Task<Room> read = Task.Run(() => Room.Get(4u));
-            LogOut();
+            _shell.LogOut();
             Assert.True(read.Wait(TimeSpan.FromSeconds(10)), "the read did not end");
             Assert.Contains(read.Result.Name, new[] { null, "Office 1.02" });
         }
@@ -144,23 +144,6 @@ namespace Pridenia.PBS.Tests
             while (!holds(Api.GetDataPointValue(point).Value) && DateTime.Now < end)
                 Thread.Sleep(50);
             Assert.True(holds(Api.GetDataPointValue(point).Value), name + " on the device is " + Api.GetDataPointValue(point).Value);
-        }
-
-        /// <summary>Logs in as 003's local login does; HomeModule then starts the data exchange through CommonModule's MainService.</summary>
-        private void LogIn()
-        {
-            _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "service");
-            _shell.ClickConnect();
-            _shell.WaitForMainScreen();
-        }
-
-        private void LogOut()
-        {
-            _shell.Post(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible).PerformClick());
-            // A server row counts as connected until the list is next refreshed, and until then
-            // the login to it stays disabled.
-            _shell.WaitFor(() => _shell.Find<Control>(_shell.Shell, c => c.Name == "ulWithNoServerConnectedText" && c.Visible && c.Parent.Visible) != null
-                && _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer != true), "the logout");
         }
     }
 }

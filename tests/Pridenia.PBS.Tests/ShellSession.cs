@@ -151,6 +151,24 @@ namespace Pridenia.PBS.Tests
             return grid.Rows.Cast<UltraGridRow>().Select(r => (r.ListObject as Server)?.ServerName).Where(n => n != null).ToArray();
         }
 
+        /// <summary>Logs in as a user does through 003's local login, and waits for HomeModule's main screen.</summary>
+        public void LogIn(string serverName, UserRole role, string password)
+        {
+            FillLocalLogin(serverName, role, password);
+            ClickConnect();
+            WaitForMainScreen();
+        }
+
+        /// <summary>Clicks Disconnect in the login status panel and waits for the start screen to list the servers as free.</summary>
+        public void LogOut()
+        {
+            Post(() => Find<UltraButton>(Shell, b => b.Name == "ubDisconnect" && b.Visible).PerformClick());
+            // A server row counts as connected until the list is next refreshed, and until then
+            // the login to it stays disabled.
+            WaitFor(() => Find<Control>(Shell, c => c.Name == "ulWithNoServerConnectedText" && c.Visible && c.Parent.Visible) != null
+                && Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer != true), "the logout");
+        }
+
         /// <summary>Waits until the login has connected and HomeModule has built its main screen.</summary>
         public void WaitForMainScreen()
         {

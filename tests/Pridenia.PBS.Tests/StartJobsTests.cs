@@ -129,8 +129,7 @@ namespace Pridenia.PBS.Tests
 
         private void LogOut()
         {
-            _shell.Post(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible).PerformClick());
-            _shell.WaitFor(() => Visible("ulWithNoServerConnectedText") != null, "the not-connected panel");
+            _shell.LogOut();
             Assert.False(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
         }
 

@@ -91,7 +91,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridRow Wrap(DataGridViewRow r)
         {
             var w = r.Tag as UltraGridRow;
-            if (w == null) r.Tag = w = new UltraGridRow(this, r);
+            if (w == null || w.ViewRow != r) r.Tag = w = new UltraGridRow(this, r); // a cloned row carries its template's Tag
             if (!w.Initialized && !r.IsNewRow && r.Index >= 0 && r.DataBoundItem != null)
             {
                 w.Initialized = true;
