@@ -48,7 +48,7 @@ namespace Pridenia.PBS.Core.ObjectModel
         /// <summary>
         /// Reference-counted add: an existing entry only gains a reference, a new one is created,
         /// stored and registered. Returns true only when a new object was created. A ComponentId of
-        /// zero is ignored.
+        /// zero, or one the device refuses to register, is ignored.
         /// </summary>
         public bool AddObject(DataObjectID Object)
         {
@@ -67,8 +67,17 @@ namespace Pridenia.PBS.Core.ObjectModel
 					{
 						var newObj = ObjectFactory.CreateObject(Object);
 						_Cache.Add(Object, newObj);
-						newObj.RegisterDataPoints(_modelCache.GdvApi, _modelCache.UpdateHandler);
-						result = true;
+						try
+						{
+							newObj.RegisterDataPoints(_modelCache.GdvApi, _modelCache.UpdateHandler);
+							result = true;
+						}
+						catch (Exception)
+						{
+							// The device has no such object: the id stays unknown (GetObject gives a NoObject).
+							newObj.UnRegisterDataPoints(_modelCache.GdvApi);
+							_Cache.Remove(Object);
+						}
 					}
 				}
             }

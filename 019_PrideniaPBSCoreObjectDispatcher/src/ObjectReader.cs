@@ -232,6 +232,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.RoomContainingTowelWarmer = pumps.Any(p => p.PumpIsTowelWarmer);
             Object.UsedHeaterCircuits = pumps.Select(p => (uint)p.HeaterCircuitRef).Where(h => h != 0).Distinct().ToList();
             SetComponentFigures(Object, pumps, ruis);
+            Object.ComponentCount = pumps.Count + ruis.Count;
             Inherit(Object, parent);
             SetHeatingMode(Object, parent);
         }

@@ -58,7 +58,8 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void C3_ARoomGroupLoadsOnlyItsOwnRoomsAndSavesThemWithItself()
         {
-            RoomGroup group = Load(() => RoomGroup.Get(2u), g => g.Name == "First floor" && g.Rooms.Select(r => r.Name).SequenceEqual(new[] { "Office 1.01", "Office 1.02" }));
+            RoomGroup group = Load(() => RoomGroup.Get(2u), g => g.Name == "First floor" && g.Rooms.Select(r => r.Name).SequenceEqual(new[] { "Office 1.01", "Office 1.02" })
+                && g.Rooms.All(r => r.ComponentCount == 2));
             _shell.Ui(() => { group.Rooms.GetByComponentId(3).Description = "Open space"; group.Save(); });
             AssertDevice("Room_Description", 3, "Open space");
             Load(() => RoomGroup.Get(2u), g => g.Rooms.GetByComponentId(3)?.Description == "Open space");
@@ -87,6 +88,13 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void C6_AnUnknownIdARefusedWriteAndADisconnectDuringAReadLeaveNoWrongValue()
         {
+            // A room the device lacks comes without values, opened once or again, and the exchange goes on.
+            for (int i = 0; i < 2; i++)
+                Assert.Null(_shell.Ui(() => Room.Get(200u)).Name);
+            Room room = Load(() => Room.Get(2u), r => r.Name == "Meeting room");
+            Api.WriteDataPointValue(new DataPoint("Room_Description", 2), "Still exchanged");
+            _shell.WaitFor(() => room.Description == "Still exchanged", "a value after the unknown id");
+
             var entry = DataPointEntry.GetNewEntry();
             entry.Name = "Room_Name";
             entry.Index = 200;
