@@ -232,7 +232,6 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.RoomContainingTowelWarmer = pumps.Any(p => p.PumpIsTowelWarmer);
             Object.UsedHeaterCircuits = pumps.Select(p => (uint)p.HeaterCircuitRef).Where(h => h != 0).Distinct().ToList();
             SetComponentFigures(Object, pumps, ruis);
-            Object.ComponentCount = pumps.Count + ruis.Count;
             Inherit(Object, parent);
             SetHeatingMode(Object, parent);
         }
@@ -251,6 +250,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             location.TeachedPumps = pumps.Count(p => p.IsTeachedIn);
             location.PlannedRUIs = ruis.Count;
             location.TeachedRUIs = ruis.Count(r => r.IsTeachedIn);
+            location.ComponentCount = pumps.Count + ruis.Count;
         }
 
         /// <summary>The inherited values are the values in force one level up.</summary>
