@@ -656,9 +656,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
             PowerTestState = status.PowerTestStatus;
             ServerView = status.ServerView;
-            // Chimney sweep is not a flag in the status; it is true only while the operation mode
-            // equals the chimney sweep index.
-            ChimneySweepActive = status.OperationMode == (ushort)DataItemIndexes.BASICSETTINGS_OPERATIONMODE_CHIMNEYSWEEP;
+            ChimneySweepActive = status.ChimneySweepActive;
             ManualModeActive = status.ManualModeActive;
             // Any nonzero deaeration run mode counts as active.
             AnyPumpDeaerationActive = status.RunmodePumpDeaeration > 0;

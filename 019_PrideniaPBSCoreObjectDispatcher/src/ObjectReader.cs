@@ -444,6 +444,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             var objectInfo = Get<ObjectInfo>(DataObjectType.Object, 1);
             Object.ParentName = objectInfo == null ? string.Empty : objectInfo.Name;
             Object.PumpsManualModeActiveCount = Items<Pump>(DataObjectType.Pumps).Count(p => p.ManualMode);
+            Object.ManualModeActive = Object.PumpsManualModeActiveCount > 0;
             Object.ActiveHeaterCircuitControlCount = Items<HeaterCircuitControl>(DataObjectType.HeaterCircuitControls).Count;
         }
 

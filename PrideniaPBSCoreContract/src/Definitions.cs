@@ -27,9 +27,6 @@ namespace Pridenia.PBS.Core.Contract
     /// <summary>Device variant of a room temperature sensor; C is the one made by the maker itself.</summary>
     public enum LorrobexDeviceType : byte { C = 1 }
 
-    /// <summary>Values of the operation mode data point GLB_OperationMode.</summary>
-    public enum DataItemIndexes : ushort { BASICSETTINGS_OPERATIONMODE_CHIMNEYSWEEP = 5104 }
-
     /// <summary>The date range the server keeps; the first day also stands for "no date".</summary>
     public static class DateTimeDefinitions
     {

@@ -138,6 +138,7 @@ namespace Pridenia.Gdv
     // From the controller (under Device.Sync): a value of a point, delivered if subscribed.
     internal void DeviceValue(PlantPoint p, uint id, object value)
     {
+      if (Device.Paused) return;
       string key = p.Key(id);
       Subscription sub;
       lock (_subscriptions) if (!_subscriptions.TryGetValue(key, out sub)) return;

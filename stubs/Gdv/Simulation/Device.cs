@@ -10,6 +10,8 @@ using System.Text;
 using Pridenia.Gdv.Core;
 using Pridenia.Gdv.Security;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Pridenia.PBS.Tests")]
+
 namespace Pridenia.Gdv.Simulation
 {
   public static class Device
@@ -17,6 +19,8 @@ namespace Pridenia.Gdv.Simulation
     private class Lockout { public int Failures; public DateTime Until; }
 
     internal static readonly object Sync = new object();
+    // Set by a test: the controllers send no value updates (events) until it is cleared.
+    internal static bool Paused;
     private static Plant _plant;
     private static readonly Dictionary<string, Lockout> Locks = new Dictionary<string, Lockout>();
 

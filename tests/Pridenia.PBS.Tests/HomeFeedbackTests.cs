@@ -1,0 +1,111 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinGrid;
+using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Interface;
+using Pridenia.Gdv.Simulation;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Core.General;
+using Pridenia.PBS.Core.ObjectDispatcher;
+using Xunit;
+using UserRole = Pridenia.PBS.Core.General.UserRole;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// HomeModule's feedback window and its warnings about the device's state, after a login as
+    /// the program makes it.
+    /// </summary>
+    [Collection("Shell home feedback")]
+    public class HomeFeedbackTests : IDisposable
+    {
+        private readonly ShellSession _shell = ShellSession.Current;
+
+        public HomeFeedbackTests()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        public void Dispose()
+        {
+            Device.Paused = false;
+            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                _shell.LogOut();
+        }
+
+        [Fact]
+        public void H8_TheFeedbackWindowShowsTheDevicesErrorsAndRunningModes()
+        {
+            _shell.WaitFor(() => Feedback("FeedbackErrorView") == "2 planned components are not taught in!", "the error entries");
+            Assert.Equal("", _shell.Ui(() => Feedback("FeedbackProgressView")));
+
+            // The chimney sweep is switched on as its view saves it; the deaeration runs on the device.
+            _shell.Ui(() => { ChimneySweep sweep = ChimneySweep.Get(); sweep.ChimneySweepActive = true; sweep.Save(); });
+            Api.WriteDataPointValue(new DataPoint("GLB_FKT_RunmodePumpDeaeration", 1), (byte)1);
+            _shell.WaitFor(() => Feedback("FeedbackProgressView") == "Chimney sweeper - active" + Environment.NewLine + "Pump deaeration running!", "the running modes");
+
+            Api.WriteDataPointValue(new DataPoint("GLB_FKT_RunmodeChimneySweep", 1), (byte)0);
+            Api.WriteDataPointValue(new DataPoint("GLB_FKT_RunmodePumpDeaeration", 1), (byte)0);
+            _shell.WaitFor(() => Feedback("FeedbackProgressView") == "", "the running modes to end");
+        }
+
+        [Fact]
+        public void H10_APumpInManualModeIsWarnedOfAfterLoginAndOnLogout()
+        {
+            ManualMode(1);
+            Assert.Contains("The system is in manual mode.", _shell.AnswerDialog("OK"));
+            _shell.WaitFor(() => Feedback("FeedbackProgressView") == "System is in manual mode (Service function)!", "the manual mode notice");
+
+            ClickDisconnect();
+            Assert.Contains("still in manual mode", _shell.AnswerDialog("Cancel"));
+            Thread.Sleep(500);
+            Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected && _shell.WorkItemOf("MainInstanceWI") != null));
+
+            ClickDisconnect();
+            _shell.AnswerDialog("OK");
+            _shell.WaitFor(() => _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer == false), "the logout");
+
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+            Assert.Contains("The system is in manual mode.", _shell.AnswerDialog("OK"));
+            ManualMode(0);
+            _shell.WaitFor(() => !SystemState.Instance.ManualModeActive, "the automatic mode");
+        }
+
+        [Fact]
+        public void H11_TheWatchdogWarnsWhenTheDeviceStopsSendingEvents()
+        {
+            Device.Paused = true;
+            // The watchdog looks every 5 minutes; here every 12 s, still longer than the device's
+            // 10 s clock updates, so only the silence makes it warn.
+            var timer = (System.Threading.Timer)typeof(GDVEventWatchdog).GetField("_watchdog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GDVEventWatchdog.Instance);
+            timer.Change(0, 12000);
+            Assert.Contains("has not sent any events", _shell.AnswerDialog("OK"));
+        }
+
+        private static IGdvApi Api
+        {
+            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
+        }
+
+        private static void ManualMode(byte mode)
+        {
+            Api.WriteDataPointValue(new DataPoint("Pump_SpeedRef_ManualCtrl", 1), mode);
+        }
+
+        private void ClickDisconnect()
+        {
+            _shell.Post(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible).PerformClick());
+        }
+
+        /// <summary>The text a feedback view shows (call on the UI thread).</summary>
+        private string Feedback(string view)
+        {
+            Control part = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == view && c.Visible);
+            return part == null ? null : ShellSession.All<TextBox>(part).Single().Text;
+        }
+    }
+}
