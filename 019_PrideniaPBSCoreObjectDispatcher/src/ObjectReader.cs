@@ -310,6 +310,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.RoomGroupName = room == null ? string.Empty : room.RoomGroupName;
             var circuit = Object.HeaterCircuitRef == 0 ? null : Find<HCIRC>(DataObjectType.HCIRCs, Object.HeaterCircuitRef);
             Object.HeaterCircuitName = circuit == null ? string.Empty : circuit.Name;
+            Object.ErrorText = ErrorText(ErrorInfoComponentType.Pump, Object.ComponentId);
             SetRoomInfos(Object, room);
         }
 
@@ -317,6 +318,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         {
             var room = Find<Room>(DataObjectType.ListRoom, Object.RoomRefId);
             Object.IsTeachedIn = Object.SerialNumber.GetValueOrDefault() != 0;
+            Object.ErrorText = ErrorText(ErrorInfoComponentType.Rui, Object.ComponentId);
             Object.RoomName = room == null ? string.Empty : room.Name;
             Object.RoomGroupName = room == null ? string.Empty : room.RoomGroupName;
             if (room != null)
@@ -471,7 +473,30 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         public void Browse(HeaterCircuitControl Object) { }
         public void Browse(GSD Object) { }
         public void Browse(ServerIO Object) { }
-        public void Browse(ErrorInfos Object) { }
+        /// <summary>The device's current events as a list, each named after its component.</summary>
+        public void Browse(ErrorInfos Object)
+        {
+            Object.Clear();
+            foreach (ErrorInfo info in Object.CreateErrorInfoList())
+            {
+                ErrorInfo entry = info;
+                var type = (ErrorInfoComponentType)entry.ComponentType;
+                var component = type == ErrorInfoComponentType.Pump ? Find<ITreeObjectInfo>(DataObjectType.Pumps, entry.ComponentID)
+                    : type == ErrorInfoComponentType.Rui ? Find<ITreeObjectInfo>(DataObjectType.ListRUI, entry.ComponentID) : null;
+                entry.InstanceName = component == null ? string.Empty : component.Name;
+                entry.ComponentTypeText = type.ToString();
+                entry.EventText = entry.EventID.ToString();
+                Object.Add(entry);
+            }
+        }
+
+        /// <summary>The current events of one component, one per line; empty when it has none.</summary>
+        private string ErrorText(ErrorInfoComponentType type, uint id)
+        {
+            var errors = Get<ErrorInfos>(DataObjectType.Errors, 1);
+            return errors == null ? string.Empty : string.Join(Environment.NewLine,
+                errors.Where(e => e.ComponentType == (byte)type && e.ComponentID == id).Select(e => e.EventText));
+        }
         public void Browse(User Object) { }
 
         #endregion

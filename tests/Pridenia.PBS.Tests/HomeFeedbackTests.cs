@@ -40,7 +40,9 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void H8_TheFeedbackWindowShowsTheDevicesErrorsAndRunningModes()
         {
-            _shell.WaitFor(() => Feedback("FeedbackErrorView") == "2 planned components are not taught in!", "the error entries");
+            // The plant's current events name pump 4.
+            _shell.WaitFor(() => new[] { "Error in Component (1)", "2 planned components are not taught in!" }
+                .OrderBy(l => l).SequenceEqual((Feedback("FeedbackErrorView") ?? "").Split(new[] { Environment.NewLine }, StringSplitOptions.None).OrderBy(l => l)), "the error entries");
             Assert.Equal("", _shell.Ui(() => Feedback("FeedbackProgressView")));
 
             // The chimney sweep is switched on as its view saves it; the deaeration runs on the device.

@@ -105,7 +105,7 @@ namespace Pridenia.PBS.Tests
             {
                 if (DateTime.Now > end)
                     throw new TimeoutException("Waited in vain for " + what + "; open: " + Ui(() => string.Join(" | ",
-                        Application.OpenForms.Cast<Form>().Select(f => f.Text + ": " + string.Join(" ", All<Control>(f).Where(c => c.Visible && c is Label).Select(c => c.Text))))));
+                        Application.OpenForms.Cast<Form>().ToList().Select(f => f.Text + ": " + string.Join(" ", All<Control>(f).ToList().Where(c => c.Visible && (c is Label || c is TextBox)).Select(c => c.Text))))));
                 Thread.Sleep(50);
             }
         }
@@ -208,7 +208,7 @@ namespace Pridenia.PBS.Tests
 
         public static IEnumerable<T> All<T>(Control parent) where T : Control
         {
-            foreach (Control child in parent.Controls)
+            foreach (Control child in parent.Controls.Cast<Control>().ToList())
             {
                 if (child is T)
                     yield return (T)child;
