@@ -25,6 +25,7 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         void FitSize(object sender, EventArgs e) { if (_control.AutoSize) _control.Size = _control.PreferredSize; }
+        internal void Fit() => FitSize(this, EventArgs.Empty);
 
         /// <summary>A strip item hosting the control. Its finalizer is off: a dropped host must not
         /// dispose the control it shared. A see-through control gets the strip's colour, as a

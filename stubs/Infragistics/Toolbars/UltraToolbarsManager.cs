@@ -149,6 +149,8 @@ namespace Infragistics.Win.UltraWinToolbars
                             foreach (var t in g.Tools) { ToolRow.Items.Add(MakeItem(t)); UpdateTool(t); }
                         }
                     TabRow.ResumeLayout(); ToolRow.ResumeLayout();
+                    // A hosted control takes its size only once it sits on the strip.
+                    foreach (var h in TabRow.Items.OfType<ToolStripControlHost>().Concat(ToolRow.Items.OfType<ToolStripControlHost>())) (h.Tag as ControlContainerTool)?.Fit();
                 } while (_again);
             }
             finally { _building = false; }
