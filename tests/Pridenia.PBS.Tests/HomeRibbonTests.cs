@@ -161,8 +161,10 @@ namespace Pridenia.PBS.Tests
         public void H12_TheServiceTabAndItsGroupsAppearForTheServiceRoleOnly()
         {
             Assert.Equal(new[] { "Start", "Object management", "Service" }, Tabs());
-            RibbonTab service = _shell.Ui(() => RibbonStrip().TabRow.Items.Cast<ToolStripItem>().Select(i => i.Tag).OfType<RibbonTab>().Single(t => t.Caption == "Service"));
-            Assert.Equal(new[] { "Services", "Commissioning", "Test", "Monitoring", "Documentation" }, _shell.Ui(() => service.Groups.Select(g => g.Caption).ToArray()));
+            ClickTab("Service");
+            Assert.Equal(new[] { "Services", "Commissioning", "Test", "Monitoring", "Documentation" },
+                _shell.Ui(() => RibbonStrip().ToolRow.Items.OfType<ToolStripLabel>().Where(l => l.Tag is RibbonGroup).Select(l => l.Text).ToArray()));
+            ClickTab("Start");
 
             _shell.LogOut();
             _shell.LogIn("PBS-EAST", UserRole.ObjectManager, "object");

@@ -1,6 +1,6 @@
 // Stand-in for Infragistics.Win.UltraWinToolbars.UltraToolbarsManager with its ribbon, shown on a
 // RibbonStrip control: a row of tab buttons (one per visible RibbonTab) above a ToolStrip with the
-// selected tab's groups and tools; the tab item toolbar's tools sit at the right of the tab row.
+// selected tab's groups (their tools, then the caption); the tab item toolbar's tools sit at the right of the tab row.
 // Setting DockWithinContainer docks the strip at the top of that
 // container (a form may also add manager.RibbonStrip itself).
 using System;
@@ -147,6 +147,7 @@ namespace Infragistics.Win.UltraWinToolbars
                         {
                             if (ToolRow.Items.Count > 0) ToolRow.Items.Add(new ToolStripSeparator());
                             foreach (var t in g.Tools) { ToolRow.Items.Add(MakeItem(t)); UpdateTool(t); }
+                            ToolRow.Items.Add(new ToolStripLabel(g.Caption) { Tag = g, ForeColor = SystemColors.GrayText });
                         }
                     TabRow.ResumeLayout(); ToolRow.ResumeLayout();
                     // A hosted control takes its size only once it sits on the strip.
