@@ -104,7 +104,7 @@ namespace Pridenia.PBS.Tests
             UltraTree tree = null;
             _shell.WaitFor(() => (tree = _shell.Find<UltraTree>(_shell.Shell, t => t.Visible && Node(t.Nodes, "Room: Reception") != null)) != null, "the tree");
             _shell.Ui(() => Node(tree.Nodes, "Room: Reception").Selected = true);
-            _shell.WaitFor(() => Breadcrumb() == "Object: Office building East > Room group: Ground floor > Room: Reception", "the breadcrumb, now " + _shell.Ui(Breadcrumb));
+            _shell.WaitFor(() => Breadcrumb() == "Object: Office building East > Room group: Ground floor > Room: Reception", "the breadcrumb");
             _shell.Ui(() => Node(tree.Nodes, "Room group: Ground floor").Selected = true);
             _shell.WaitFor(() => Breadcrumb() == "Object: Office building East > Room group: Ground floor", "the shorter breadcrumb");
         }
