@@ -11,7 +11,7 @@ namespace Pridenia.PBS.Core.Contract
     public enum DataObjectType
     {
         NoObject = 0, UNDEFINED = NoObject, UndefinedDataObjectType = NoObject, Undef = NoObject,
-        None = NoObject, NotSet = NoObject, Invalid = NoObject,
+        None = NoObject, NotSet = NoObject, Invalid = NoObject, TreeNode = NoObject,
 
         Object = 1, ObjectInfo = Object, MBI = Object, Ext = Object, Building = Object, Root = Object, Plant = Object,
         Project = Object, GsdMaster = Object, InstallationSite = Object,
@@ -53,7 +53,7 @@ namespace Pridenia.PBS.Core.Contract
         RoomAssignment = 39, LocationRuntimeObject = 40, Location_Overdrive = 41, LocationObject = 42,
         CentralContractPartner = 43, Optional = 44, SiteInfo = 45, ZoneInfo = 46, Cascade = 47, Zone = 48,
         DayNightEnds = 49, Heatcircle = 50, PrimaryLoop = 51, HeatingCircuitGroup = 52, WindowArea = 53,
-        RemoteTeleswitchUnit = 54, BusDevice = 55, ServerDevice = 56, TreeNode = 57, All = 58,
+        RemoteTeleswitchUnit = 54, BusDevice = 55, ServerDevice = 56, All = 58,
         Composite = 59, EndDevice = 60, LocationDevice = 61, Group = 62, HKIOSYS = 63,
         AllComponents = 64, ConfigurableComponents = 65, MdtRtsRuiComponents = 66, DataObjectMainHub = 67,
         GAT = 68, MISC = 69, FurnishingElement = 70, AssetModernClim = 71, CanProduct = 72, MixedModule = 73, Overdrive = 74,

@@ -105,7 +105,8 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 base.Items.Clear();
                 foreach (var i in _list.ValueListItems) base.Items.Add(i);
-                if (keep != null && base.Items.Contains(keep)) base.SelectedItem = keep;
+                // An item taken out takes its text along, as the text would name it again.
+                if (keep != null && base.Items.Contains(keep)) base.SelectedItem = keep; else if (keep != null) Text = string.Empty;
             }
             finally { _rebuilding = false; }
             RaiseValueChanged();

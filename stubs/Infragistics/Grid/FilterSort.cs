@@ -153,13 +153,23 @@ namespace Infragistics.Win.UltraWinGrid
         internal void ApplyFilters()
         {
             if (_columnFilters == null) return;
-            var cur = _view.CurrentRow;
-            foreach (var row in Rows)
-            {
-                bool outFiltered = !_columnFilters.Matches(row);
-                if (outFiltered && row.ViewRow == cur) { _view.CurrentCell = null; cur = null; }
-                row.FilteredOut = outFiltered;
-            }
+            foreach (var row in Rows) row.FilteredOut = !_columnFilters.Matches(row);
+        }
+
+        /// <summary>
+        /// The view cannot hide the row at its list position: the position moves to a row that stays
+        /// shown, without raising the grid's events or changing the selection.
+        /// </summary>
+        internal bool MoveCurrentOff(DataGridViewRow row)
+        {
+            var to = Rows.FirstOrDefault(r => r.ViewRow != row && r.ViewRow.Visible && !r.Hidden && (_columnFilters == null || _columnFilters.Matches(r)));
+            var cell = to?.ViewRow.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+            if (cell == null) return false;
+            var selected = _view.SelectedRows.Cast<DataGridViewRow>().ToList();
+            _suppress++;
+            try { _view.CurrentCell = cell; _view.ClearSelection(); selected.ForEach(r => r.Selected = true); }
+            finally { _suppress--; }
+            return true;
         }
 
         /// <summary>Builds the text boxes of the filter row, one under each visible column.</summary>
@@ -233,11 +243,19 @@ namespace Infragistics.Win.UltraWinGrid
             var prop = props[c.Key];
             if (prop == null) return;
             var dir = v.HeaderCell.SortGlyphDirection == SortOrder.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            var active = _view.CurrentRow?.DataBoundItem;
+            var chosen = _view.SelectedRows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).ToList();
             _suppress++;
             try
             {
                 if (_sorted == null) { _sorted = new SortedListView(list, props); _view.DataSource = _sorted; }
                 ((IBindingList)_sorted).ApplySort(prop, dir);
+                // The active and the selected rows stay so.
+                var rows = _view.Rows.Cast<DataGridViewRow>().ToList();
+                var cell = rows.FirstOrDefault(r => r.DataBoundItem == active)?.Cells.Cast<DataGridViewCell>().FirstOrDefault(x => x.Visible);
+                if (cell != null) _view.CurrentCell = cell;
+                _view.ClearSelection();
+                rows.Where(r => chosen.Contains(r.DataBoundItem)).ToList().ForEach(r => r.Selected = true);
                 foreach (DataGridViewColumn col in _view.Columns) col.HeaderCell.SortGlyphDirection = SortOrder.None;
                 v.HeaderCell.SortGlyphDirection = dir == ListSortDirection.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                 c.SortIndicator = dir == ListSortDirection.Ascending ? SortIndicator.Ascending : SortIndicator.Descending;

@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinTree;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Microsoft.Practices.CompositeUI.SmartParts;
+using Pridenia.PBS.CommonModule;
+using Pridenia.PBS.CommonModule.WorkItems;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Core.Contract;
+using Pridenia.PBS.Core.General;
+using Pridenia.PBS.HomeModule;
+using Pridenia.PBS.Infrastructure.Interface;
+using Xunit;
+using UserRole = Pridenia.PBS.Core.General.UserRole;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// HomeModule's object management screen: the component tree, the Lists tab and the
+    /// all-elements grid, each opening the detail panels. No location module is in the build yet:
+    /// each test gives the detail work item a pair of room panels the way such a module does (work
+    /// items named by the type, and by the type plus "Middle").
+    /// </summary>
+    [Collection("Shell home tree")]
+    public class HomeTreeTests : IDisposable
+    {
+        private const string MiddleWS = "Workspace://SubContentInformationWS", RightWS = "Workspace://MainContentFunctionWS", ListWS = "WorkspaceNames://TabListWS";
+        private readonly ShellSession _shell = ShellSession.Current;
+        private readonly WorkItem _detail, _roomMiddle, _roomRight;
+
+        public HomeTreeTests()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+            ClickRibbon("Object management");
+            _shell.WaitFor(() => Tree().Visible && Node("Room unit: Room unit 1.02") != null, "the plant in the tree");
+            _detail = _shell.WorkItemOf("DetailWI");
+            _roomMiddle = _shell.Ui(() => WorkItemHelper<EmptyChildWI>.GetOrCreateWorkItem(_detail, DataObjectType.Room + "Middle"));
+            _roomRight = _shell.Ui(() => WorkItemHelper<EmptyChildWI>.GetOrCreateWorkItem(_detail, DataObjectType.Room.ToString()));
+        }
+
+        public void Dispose()
+        {
+            if (!_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                return;
+            ClickRibbon("Start");
+            _shell.LogOut();
+        }
+
+        [Fact]
+        public void H3_TheTreeShowsThePlantAndASelectedNodeOpensItsDetailPanels()
+        {
+            _shell.Ui(() =>
+            {
+                TreeNodesCollection roots = Tree().Nodes, groups = roots[0].Nodes;
+                Assert.Equal(new[] { "Object: Office building East", "Teach-in" }, Texts(roots));
+                Assert.Equal(new[] { "Room group: Ground floor", "Room group: First floor" }, Texts(groups));
+                Assert.Equal(new[] { "Room: Reception", "Room: Meeting room" }, Texts(groups[0].Nodes));
+                Assert.Equal(new[] { "Pump: Office 1.01 floor", "Room unit: Room unit 1.01" }, Texts(groups[1].Nodes[0].Nodes));
+                Assert.Equal(new[] { "Pumps", "Room units", "Room temperature sensors", "Radiator niches", "Gateways" }, Texts(roots[1].Nodes));
+            });
+
+            Click("Room: Office 1.01");
+            AssertDetail("Room: Office 1.01", View(_roomMiddle), View(_roomRight));
+            Click("Pump: Office 1.01 floor");
+            AssertDetail("Room: Office 1.01", View(_detail.WorkItems.Get("WorkItem://EmptyDetailWIMiddle")), View(_detail.WorkItems.Get("WorkItem://EmptyDetailWI")));
+        }
+
+        [Fact]
+        public void H3_APointedAtNodeShowsInTheMiddleUntilThePointerLeavesTheTree()
+        {
+            Click("Room: Office 1.01");
+            _shell.Ui(() =>
+            {
+                Node("Room: Office 1.01").Expanded = true;
+                Rectangle text = FormsNode(Inner().Nodes, "Pump: Office 1.01 floor").Bounds;
+                Raise("OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, text.X + text.Width / 2, text.Y + text.Height / 2, 0));
+            });
+            Assert.Same(View(_detail.WorkItems.Get("WorkItem://EmptyDetailWIMiddle")), Shown(MiddleWS));
+            _shell.Ui(() => Raise("OnMouseLeave", EventArgs.Empty));
+            Assert.Same(View(_roomMiddle), Shown(MiddleWS));
+        }
+
+        [Fact]
+        public void H4_TheListsTabOffersTheListsTheModulesAddAndARowOpensTheSameDetailAsTheTree()
+        {
+            // A module adds its list as LocationModule does: its view under the type's name, then
+            // the combo entry; the combo takes it in at the next context change.
+            WorkItem listTab = _shell.WorkItemOf("ListTabMainWI");
+            object rooms = _shell.Ui(() => SmartPartHelper<AllTreeElementsListView>.GetOrCreateSmartPart(listTab, DataObjectType.Room.ToString()));
+            _shell.Ui(() => _shell.Root.EventTopics["EventTopic://AddListToCombo"].Fire(listTab, new EventArgs<DataObjectType, string, int>(DataObjectType.Room, "Rooms", 3), null, PublicationScope.Global));
+            ClickRibbon("Start");
+            ClickRibbon("Object management");
+            OpenLists();
+            var combo = _shell.Find<UltraComboEditor>("uceDataObjectType");
+            var options = _shell.Find<UltraOptionSet>("uloAllOrSpecialListSelect");
+            Assert.Equal(new[] { "Rooms" }, _shell.Ui(() => combo.Items.Cast<ValueListItem>().Select(i => i.DisplayText).ToArray()));
+            Assert.Same(AllView(), Shown(ListWS));
+
+            Assert.Equal("Rooms", _shell.Ui(() => combo.Text));
+            _shell.Ui(() => options.Value = 1);
+            Assert.Same(rooms, Shown(ListWS));
+            _shell.Ui(() => options.Value = 0);
+            Assert.Same(AllView(), Shown(ListWS));
+
+            ClickRow("Office 1.01");
+            AssertDetail("Room: Office 1.01", View(_roomMiddle), View(_roomRight));
+            Assert.Same(Node("Room: Office 1.01"), _shell.Ui(() => Tree().SelectedNodes[0]));
+        }
+
+        [Fact]
+        public void H5_TheAllElementsGridListsEveryTreeElementFiltersAndSortsAndKeepsTheSelectedRow()
+        {
+            OpenLists();
+            List<string> treeKeys = _shell.Ui(() => All(Tree().Nodes).Select(n => ((ComponentTreeItem)n.ListObject).Key).ToList());
+            Assert.Empty(treeKeys.Except(_shell.Ui(() => Grid().Rows.Cast<DataGridViewRow>().Select(r => ((TreeElement)r.DataBoundItem).Key).ToList())));
+            int all = Names().Length;
+
+            ClickRow("Office 1.01");
+            _shell.Ui(() => ShellSession.All<TextBox>(AllView()).First(b => ((b.Tag as DataGridViewColumn)?.Tag as Infragistics.Win.UltraWinGrid.UltraGridColumn)?.Key == "TypeName").Text = "Pump");
+            Assert.Equal(new[] { "Reception radiator", "Meeting room radiator", "Office 1.01 floor", "Office 1.02 floor" }, Names());
+            _shell.Ui(() => ShellSession.All<Button>(AllView()).First(b => b.Text == "x").PerformClick());
+            Assert.Equal(all, Names().Length);
+
+            _shell.Ui(() =>
+            {
+                int name = Grid().Columns.Cast<DataGridViewColumn>().First(c => (c.Tag as Infragistics.Win.UltraWinGrid.UltraGridColumn)?.Key == "Name").Index;
+                typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Grid(), new object[] { new DataGridViewCellMouseEventArgs(name, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+            });
+            Assert.Equal(Names().OrderBy(n => n, StringComparer.Create(new CultureInfo("en-US"), false)), Names());
+            Assert.Equal(new[] { "Office 1.01" }, _shell.Ui(() => Grid().SelectedRows.Cast<DataGridViewRow>().Select(r => ((TreeElement)r.DataBoundItem).Name).ToArray()));
+            AssertDetail("Room: Office 1.01", View(_roomMiddle), View(_roomRight));
+        }
+
+        private void ClickRibbon(string text)
+        {
+            _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == text && b.Available).PerformClick());
+        }
+
+        private void OpenLists()
+        {
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Tag is UltraTab).PerformClick());
+            _shell.WaitFor(() => AllView().Visible && Grid().Rows.Count > 0, "the all-elements grid");
+        }
+
+        /// <summary>Selects a node as a click on it does (call off the UI thread).</summary>
+        private void Click(string text)
+        {
+            _shell.Ui(() => Inner().SelectedNode = FormsNode(Inner().Nodes, text));
+        }
+
+        /// <summary>Selects the row of the element named as a click on it does.</summary>
+        private void ClickRow(string name)
+        {
+            _shell.Ui(() => Grid().CurrentCell = Grid().Rows.Cast<DataGridViewRow>().First(r => ((TreeElement)r.DataBoundItem).Name == name).Cells.Cast<DataGridViewCell>().First(c => c.Visible));
+        }
+
+        /// <summary>Both panels show the views given; the room panels hold the key of the room named.</summary>
+        private void AssertDetail(string room, object middle, object right)
+        {
+            Assert.Same(middle, Shown(MiddleWS));
+            Assert.Same(right, Shown(RightWS));
+            string key = _shell.Ui(() => ((ComponentTreeItem)Node(room).ListObject).Key);
+            Assert.Equal(key, _shell.Ui(() => _roomMiddle.State["StateName://ObjectKey"]));
+            Assert.Equal(key, _shell.Ui(() => _roomRight.State["StateName://ObjectKey"]));
+        }
+
+        private object Shown(string workspace)
+        {
+            return _shell.Ui(() => ((IWorkspace)_shell.Find<Control>(_shell.Shell, c => c.Name == workspace)).ActiveSmartPart);
+        }
+
+        private object View(WorkItem detailPanel)
+        {
+            return _shell.Ui(() => detailPanel.SmartParts.Get<EmptyView>("SmartPartName://EmptyView"));
+        }
+
+        // The members below run on the UI thread.
+        private UltraTree Tree()
+        {
+            return _shell.Find<UltraTree>(_shell.Shell, t => t.Name == "tree");
+        }
+
+        private System.Windows.Forms.TreeView Inner()
+        {
+            return Tree().Controls.OfType<System.Windows.Forms.TreeView>().Single();
+        }
+
+        private void Raise(string handler, EventArgs e)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Inner(), new object[] { e });
+        }
+
+        private UltraTreeNode Node(string text)
+        {
+            return All(Tree().Nodes).FirstOrDefault(n => n.Text == text);
+        }
+
+        private static IEnumerable<UltraTreeNode> All(TreeNodesCollection nodes)
+        {
+            return nodes.SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
+        }
+
+        private static TreeNode FormsNode(TreeNodeCollection nodes, string text)
+        {
+            return nodes.Cast<TreeNode>().Select(n => n.Text == text ? n : FormsNode(n.Nodes, text)).FirstOrDefault(n => n != null);
+        }
+
+        private static string[] Texts(TreeNodesCollection nodes)
+        {
+            return nodes.Select(n => n.Text).ToArray();
+        }
+
+        private AllTreeElementsListView AllView()
+        {
+            return _shell.WorkItemOf("ListTabMainWI").SmartParts.Get<AllTreeElementsListView>(DataObjectType.All.ToString());
+        }
+
+        private DataGridView Grid()
+        {
+            return ShellSession.All<DataGridView>(AllView()).Single();
+        }
+
+        /// <summary>The names the grid shows, top to bottom (call off the UI thread).</summary>
+        private string[] Names()
+        {
+            return _shell.Ui(() => Grid().Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => ((TreeElement)r.DataBoundItem).Name).ToArray());
+        }
+    }
+}
