@@ -38,6 +38,8 @@ namespace Pridenia.PBS.Core.Contract
         Standard = 20, Teachin = 21, Teach = Teachin, Flywire = 22, Antenna = 23, AntennaError = 24, DeviceCheck = 25,
         RuiAvailable = 26, Model = 27, Monitoring = 28, Pump = 29, RemoteError = 30, ServerIcon = 31,
         WarningRed = 32, WarningYellow = 33, WindowOpen = 34,
+        Schedule = WeekProfile, Present = Presence, Absent = Absence, Exception = ManualOperation, CentralSchedule = WeekProfileCentral,
+        CentralPresent = PresenceCentral, CentralAbsent = AbsenceCentral, CentralException = ManualOperationCentral, ComponentBlinks = RemoteError,
     }
 
     /// <summary>Manual mode of a pump as written to the pump data points (byte).</summary>

@@ -123,6 +123,8 @@ namespace Pridenia.PBS.Tests
             List<string> treeKeys = _shell.Ui(() => All(Tree().Nodes).Select(n => ((ComponentTreeItem)n.ListObject).Key).ToList());
             Assert.Empty(treeKeys.Except(_shell.Ui(() => Grid().Rows.Cast<DataGridViewRow>().Select(r => ((TreeElement)r.DataBoundItem).Key).ToList())));
             int all = Names().Length;
+            // The mode column shows the object's week profile, and nothing for a room without a mode.
+            Assert.Equal(new object[] { "Schedule", "None" }, _shell.Ui(() => new[] { "Office building East", "Office 1.01" }.Select(Mode).ToArray()));
 
             ClickRow("Office 1.01");
             _shell.Ui(() => ShellSession.All<TextBox>(AllView()).First(b => ((b.Tag as DataGridViewColumn)?.Tag as Infragistics.Win.UltraWinGrid.UltraGridColumn)?.Key == "TypeName").Text = "Pump");
@@ -228,6 +230,12 @@ namespace Pridenia.PBS.Tests
         private DataGridView Grid()
         {
             return ShellSession.All<DataGridView>(AllView()).Single();
+        }
+
+        private object Mode(string name)
+        {
+            var cell = ShellSession.All<Infragistics.Win.UltraWinGrid.UltraGrid>(AllView()).Single().Rows.First(r => ((TreeElement)r.ListObject).Name == name).Cells["ModeIcon"];
+            return cell.ValueList.FindByDataValue(cell.Value)?.DataValue;
         }
 
         /// <summary>The names the grid shows, top to bottom (call off the UI thread).</summary>

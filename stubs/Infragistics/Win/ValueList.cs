@@ -41,10 +41,11 @@ namespace Infragistics.Win
         public IEnumerator<ValueListItem> GetEnumerator() => _items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => _items.GetEnumerator();
 
-        /// <summary>Item whose DataValue equals the value (or, for enum/string mixes, has the same text).</summary>
+        /// <summary>Item whose DataValue equals the value (or, for enum/string mixes, names it or has the same text).</summary>
         public ValueListItem FindByDataValue(object value)
         {
             foreach (var i in _items) if (Equals(i.DataValue, value)) return i;
+            if (value is Enum) foreach (var i in _items) if (i.DataValue is string d && Enum.IsDefined(value.GetType(), d) && Equals(Enum.Parse(value.GetType(), d), value)) return i;
             var s = value?.ToString();
             if (s == null) return null;
             foreach (var i in _items) if (i.DataValue != null && i.DataValue.ToString() == s) return i;
