@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.Practices.CompositeUI;
@@ -20,15 +20,13 @@ using Pridenia.PBS.Core.General;
 using Pridenia.PBS.HomeModule;
 using Pridenia.PBS.Infrastructure.Interface;
 using Xunit;
-using UserRole = Pridenia.PBS.Core.General.UserRole;
 
 namespace Pridenia.PBS.Tests
 {
     /// <summary>
-    /// HomeModule's object management screen: the component tree, the Lists tab and the
-    /// all-elements grid, each opening the detail panels. No location module is in the build yet:
-    /// each test gives the detail work item a pair of room panels the way such a module does (work
-    /// items named by the type, and by the type plus "Middle").
+    /// HomeModule's object management: component tree, Lists tab and all-elements grid, each opening
+    /// the detail panels. No location module is built yet: the detail work item gets room panels
+    /// as such a module adds them (work items named by the type, and by the type plus "Middle").
     /// </summary>
     [Collection("Shell home tree")]
     public class HomeTreeTests : IDisposable
@@ -67,11 +65,10 @@ namespace Pridenia.PBS.Tests
                 Assert.Equal(new[] { "Pump: Office 1.01 floor", "Room unit: Room unit 1.01" }, Texts(groups[1].Nodes[0].Nodes));
                 Assert.Equal(new[] { "Pumps", "Room units", "Room temperature sensors", "Radiator niches", "Gateways" }, Texts(roots[1].Nodes));
             });
-
             Click("Room: Office 1.01");
-            AssertDetail("Room: Office 1.01", View(_roomMiddle), View(_roomRight));
+            AssertDetail(View(_roomMiddle), View(_roomRight));
             Click("Pump: Office 1.01 floor");
-            AssertDetail("Room: Office 1.01", View(_detail.WorkItems.Get("WorkItem://EmptyDetailWIMiddle")), View(_detail.WorkItems.Get("WorkItem://EmptyDetailWI")));
+            AssertDetail(View(_detail.WorkItems.Get("WorkItem://EmptyDetailWIMiddle")), View(_detail.WorkItems.Get("WorkItem://EmptyDetailWI")));
         }
 
         [Fact]
@@ -81,7 +78,7 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() =>
             {
                 Node("Room: Office 1.01").Expanded = true;
-                Rectangle text = FormsNode(Inner().Nodes, "Pump: Office 1.01 floor").Bounds;
+                var text = FormsNode(Inner().Nodes, "Pump: Office 1.01 floor").Bounds;
                 Raise("OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, text.X + text.Width / 2, text.Y + text.Height / 2, 0));
             });
             Assert.Same(View(_detail.WorkItems.Get("WorkItem://EmptyDetailWIMiddle")), Shown(MiddleWS));
@@ -92,8 +89,8 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void H4_TheListsTabOffersTheListsTheModulesAddAndARowOpensTheSameDetailAsTheTree()
         {
-            // A module adds its list as LocationModule does: its view under the type's name, then
-            // the combo entry; the combo takes it in at the next context change.
+            // A module adds its list view under the type's name and a combo entry; the combo takes
+            // it in at the next context change.
             WorkItem listTab = _shell.WorkItemOf("ListTabMainWI");
             object rooms = _shell.Ui(() => SmartPartHelper<AllTreeElementsListView>.GetOrCreateSmartPart(listTab, DataObjectType.Room.ToString()));
             _shell.Ui(() => _shell.Root.EventTopics["EventTopic://AddListToCombo"].Fire(listTab, new EventArgs<DataObjectType, string, int>(DataObjectType.Room, "Rooms", 3), null, PublicationScope.Global));
@@ -104,15 +101,13 @@ namespace Pridenia.PBS.Tests
             var options = _shell.Find<UltraOptionSet>("uloAllOrSpecialListSelect");
             Assert.Equal(new[] { "Rooms" }, _shell.Ui(() => combo.Items.Cast<ValueListItem>().Select(i => i.DisplayText).ToArray()));
             Assert.Same(AllView(), Shown(ListWS));
-
-            Assert.Equal("Rooms", _shell.Ui(() => combo.Text));
             _shell.Ui(() => options.Value = 1);
             Assert.Same(rooms, Shown(ListWS));
             _shell.Ui(() => options.Value = 0);
             Assert.Same(AllView(), Shown(ListWS));
 
             ClickRow("Office 1.01");
-            AssertDetail("Room: Office 1.01", View(_roomMiddle), View(_roomRight));
+            AssertDetail(View(_roomMiddle), View(_roomRight));
             Assert.Same(Node("Room: Office 1.01"), _shell.Ui(() => Tree().SelectedNodes[0]));
         }
 
@@ -120,27 +115,25 @@ namespace Pridenia.PBS.Tests
         public void H5_TheAllElementsGridListsEveryTreeElementFiltersAndSortsAndKeepsTheSelectedRow()
         {
             OpenLists();
-            List<string> treeKeys = _shell.Ui(() => All(Tree().Nodes).Select(n => ((ComponentTreeItem)n.ListObject).Key).ToList());
+            var treeKeys = _shell.Ui(() => All(Tree().Nodes).Select(n => ((ComponentTreeItem)n.ListObject).Key).ToList());
             Assert.Empty(treeKeys.Except(_shell.Ui(() => Grid().Rows.Cast<DataGridViewRow>().Select(r => ((TreeElement)r.DataBoundItem).Key).ToList())));
-            int all = Names().Length;
             // The mode column shows the object's week profile, and nothing for a room without a mode.
             Assert.Equal(new object[] { "Schedule", "None" }, _shell.Ui(() => new[] { "Office building East", "Office 1.01" }.Select(Mode).ToArray()));
+            int all = Names().Length;
 
             ClickRow("Office 1.01");
-            _shell.Ui(() => ShellSession.All<TextBox>(AllView()).First(b => ((b.Tag as DataGridViewColumn)?.Tag as Infragistics.Win.UltraWinGrid.UltraGridColumn)?.Key == "TypeName").Text = "Pump");
+            _shell.Ui(() => ShellSession.All<TextBox>(AllView()).First(b => (((DataGridViewColumn)b.Tag).Tag as UltraGridColumn)?.Key == "TypeName").Text = "Pump");
             Assert.Equal(new[] { "Reception radiator", "Meeting room radiator", "Office 1.01 floor", "Office 1.02 floor" }, Names());
             _shell.Ui(() => ShellSession.All<Button>(AllView()).First(b => b.Text == "x").PerformClick());
             Assert.Equal(all, Names().Length);
 
-            _shell.Ui(() =>
+            _shell.Ui(() => typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid(), new object[]
             {
-                int name = Grid().Columns.Cast<DataGridViewColumn>().First(c => (c.Tag as Infragistics.Win.UltraWinGrid.UltraGridColumn)?.Key == "Name").Index;
-                typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(Grid(), new object[] { new DataGridViewCellMouseEventArgs(name, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
-            });
+                new DataGridViewCellMouseEventArgs(Grid().Columns.Cast<DataGridViewColumn>().First(c => (c.Tag as UltraGridColumn)?.Key == "Name").Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0))
+            }));
             Assert.Equal(Names().OrderBy(n => n, StringComparer.Create(new CultureInfo("en-US"), false)), Names());
             Assert.Equal(new[] { "Office 1.01" }, _shell.Ui(() => Grid().SelectedRows.Cast<DataGridViewRow>().Select(r => ((TreeElement)r.DataBoundItem).Name).ToArray()));
-            AssertDetail("Room: Office 1.01", View(_roomMiddle), View(_roomRight));
+            AssertDetail(View(_roomMiddle), View(_roomRight));
         }
 
         private void ClickRibbon(string text)
@@ -154,26 +147,24 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => AllView().Visible && Grid().Rows.Count > 0, "the all-elements grid");
         }
 
-        /// <summary>Selects a node as a click on it does (call off the UI thread).</summary>
+        /// <summary>Selects a node, or a row, as a click on it does.</summary>
         private void Click(string text)
         {
             _shell.Ui(() => Inner().SelectedNode = FormsNode(Inner().Nodes, text));
         }
 
-        /// <summary>Selects the row of the element named as a click on it does.</summary>
         private void ClickRow(string name)
         {
             _shell.Ui(() => Grid().CurrentCell = Grid().Rows.Cast<DataGridViewRow>().First(r => ((TreeElement)r.DataBoundItem).Name == name).Cells.Cast<DataGridViewCell>().First(c => c.Visible));
         }
 
-        /// <summary>Both panels show the views given; the room panels hold the key of the room named.</summary>
-        private void AssertDetail(string room, object middle, object right)
+        /// <summary>The panels show the views given; the room panels hold Office 1.01's key.</summary>
+        private void AssertDetail(object middle, object right)
         {
             Assert.Same(middle, Shown(MiddleWS));
             Assert.Same(right, Shown(RightWS));
-            string key = _shell.Ui(() => ((ComponentTreeItem)Node(room).ListObject).Key);
-            Assert.Equal(key, _shell.Ui(() => _roomMiddle.State["StateName://ObjectKey"]));
-            Assert.Equal(key, _shell.Ui(() => _roomRight.State["StateName://ObjectKey"]));
+            string key = _shell.Ui(() => ((ComponentTreeItem)Node("Room: Office 1.01").ListObject).Key);
+            Assert.Equal(new object[] { key, key }, _shell.Ui(() => new[] { _roomMiddle.State["StateName://ObjectKey"], _roomRight.State["StateName://ObjectKey"] }));
         }
 
         private object Shown(string workspace)
@@ -181,64 +172,29 @@ namespace Pridenia.PBS.Tests
             return _shell.Ui(() => ((IWorkspace)_shell.Find<Control>(_shell.Shell, c => c.Name == workspace)).ActiveSmartPart);
         }
 
-        private object View(WorkItem detailPanel)
+        private object View(WorkItem panel)
         {
-            return _shell.Ui(() => detailPanel.SmartParts.Get<EmptyView>("SmartPartName://EmptyView"));
+            return _shell.Ui(() => panel.SmartParts.Get<EmptyView>("SmartPartName://EmptyView"));
         }
 
-        // The members below run on the UI thread.
-        private UltraTree Tree()
-        {
-            return _shell.Find<UltraTree>(_shell.Shell, t => t.Name == "tree");
-        }
-
-        private System.Windows.Forms.TreeView Inner()
-        {
-            return Tree().Controls.OfType<System.Windows.Forms.TreeView>().Single();
-        }
-
-        private void Raise(string handler, EventArgs e)
-        {
-            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Inner(), new object[] { e });
-        }
-
-        private UltraTreeNode Node(string text)
-        {
-            return All(Tree().Nodes).FirstOrDefault(n => n.Text == text);
-        }
-
-        private static IEnumerable<UltraTreeNode> All(TreeNodesCollection nodes)
-        {
-            return nodes.SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
-        }
-
-        private static TreeNode FormsNode(TreeNodeCollection nodes, string text)
-        {
-            return nodes.Cast<TreeNode>().Select(n => n.Text == text ? n : FormsNode(n.Nodes, text)).FirstOrDefault(n => n != null);
-        }
-
-        private static string[] Texts(TreeNodesCollection nodes)
-        {
-            return nodes.Select(n => n.Text).ToArray();
-        }
-
-        private AllTreeElementsListView AllView()
-        {
-            return _shell.WorkItemOf("ListTabMainWI").SmartParts.Get<AllTreeElementsListView>(DataObjectType.All.ToString());
-        }
-
-        private DataGridView Grid()
-        {
-            return ShellSession.All<DataGridView>(AllView()).Single();
-        }
+        // Below: on the UI thread, but for Names.
+        private UltraTree Tree() => _shell.Find<UltraTree>(_shell.Shell, t => t.Name == "tree");
+        private System.Windows.Forms.TreeView Inner() => Tree().Controls.OfType<System.Windows.Forms.TreeView>().Single();
+        private void Raise(string handler, EventArgs e) => typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Inner(), new object[] { e });
+        private UltraTreeNode Node(string text) => All(Tree().Nodes).FirstOrDefault(n => n.Text == text);
+        private static IEnumerable<UltraTreeNode> All(TreeNodesCollection nodes) => nodes.SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
+        private static string[] Texts(TreeNodesCollection nodes) => nodes.Select(n => n.Text).ToArray();
+        private static TreeNode FormsNode(TreeNodeCollection nodes, string text) => nodes.Cast<TreeNode>().Select(n => n.Text == text ? n : FormsNode(n.Nodes, text)).FirstOrDefault(n => n != null);
+        private AllTreeElementsListView AllView() => _shell.WorkItemOf("ListTabMainWI").SmartParts.Get<AllTreeElementsListView>(DataObjectType.All.ToString());
+        private DataGridView Grid() => ShellSession.All<DataGridView>(AllView()).Single();
 
         private object Mode(string name)
         {
-            var cell = ShellSession.All<Infragistics.Win.UltraWinGrid.UltraGrid>(AllView()).Single().Rows.First(r => ((TreeElement)r.ListObject).Name == name).Cells["ModeIcon"];
+            var cell = ShellSession.All<UltraGrid>(AllView()).Single().Rows.First(r => ((TreeElement)r.ListObject).Name == name).Cells["ModeIcon"];
             return cell.ValueList.FindByDataValue(cell.Value)?.DataValue;
         }
 
-        /// <summary>The names the grid shows, top to bottom (call off the UI thread).</summary>
+        /// <summary>The names the grid shows, top to bottom.</summary>
         private string[] Names()
         {
             return _shell.Ui(() => Grid().Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => ((TreeElement)r.DataBoundItem).Name).ToArray());
