@@ -214,7 +214,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                 Items<Pump>(DataObjectType.Pumps).Where(p => roomIds.Contains(p.Room_Ref_ID)).ToList(),
                 Items<RUI>(DataObjectType.ListRUI).Where(r => roomIds.Contains(r.RoomRefId)).ToList());
             Inherit(Object, objectInfo);
-            SetHeatingMode(Object, null);
+            SetHeatingMode(Object, objectInfo);
         }
 
         public void Browse(Room Object)
@@ -283,8 +283,8 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         }
 
         /// <summary>
-        /// The mode set on this level; a room without one of its own shows the mode of the level
-        /// above as the central mode.
+        /// The mode set on this level; a room or room group without one of its own shows the mode
+        /// of the level above (or the central mode that level shows) as the central mode.
         /// </summary>
         private static void SetHeatingMode<T>(LocationBase<T> location, ILocation parent) where T : ObjectBase, new()
         {
@@ -292,9 +292,10 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                 : location.AbsentActive ? HeatingModes.PermanentOff
                 : location.PresentActive ? HeatingModes.PermanentOn
                 : location.ScheduleActive ? HeatingModes.TimeProgram : HeatingModes.Off;
-            if (mode == HeatingModes.Off && parent != null && parent.HeatingMode >= HeatingModes.TimeProgram && parent.HeatingMode <= HeatingModes.PermanentOverride)
+            if (mode == HeatingModes.Off && parent != null && parent.HeatingMode >= HeatingModes.TimeProgram && parent.HeatingMode <= HeatingModes.PermanentOverrideCentral)
             {
-                mode = parent.HeatingMode + (HeatingModes.TimeProgramCentral - HeatingModes.TimeProgram);
+                mode = parent.HeatingMode > HeatingModes.PermanentOverride ? parent.HeatingMode
+                    : parent.HeatingMode + (HeatingModes.TimeProgramCentral - HeatingModes.TimeProgram);
             }
             location.HeatingMode = mode;
         }

@@ -117,8 +117,8 @@ namespace Pridenia.PBS.Tests
             OpenLists();
             var treeKeys = _shell.Ui(() => All(Tree().Nodes).Select(n => ((ComponentTreeItem)n.ListObject).Key).ToList());
             Assert.Empty(treeKeys.Except(_shell.Ui(() => Grid().Rows.Cast<DataGridViewRow>().Select(r => ((TreeElement)r.DataBoundItem).Key).ToList())));
-            // The mode column shows the object's week profile, and nothing for a room without a mode.
-            Assert.Equal(new object[] { "Schedule", "None" }, _shell.Ui(() => new[] { "Office building East", "Office 1.01" }.Select(Mode).ToArray()));
+            // The mode column shows the object's week profile, and a room without a mode of its own shows it as the central one.
+            Assert.Equal(new object[] { "Schedule", "CentralSchedule" }, _shell.Ui(() => new[] { "Office building East", "Office 1.01" }.Select(Mode).ToArray()));
             int all = Names().Length;
 
             ClickRow("Office 1.01");
