@@ -18,6 +18,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
     [Serializable]
     public class CanPump : CslaBusinessBase<CanPump>, IErrorText, ICslaBase, IBODataReader, IDisposable, INameInfo, ICanComponentAssignmentInfo
     {
+        /// <summary>LED modes as the device reports them (GreenLedMode/RedLedMode).</summary>
+        public enum LedModeType { OFF, ON, BLINK }
+
         #region fields
 
         private string _errorText = string.Empty;

@@ -5,7 +5,6 @@ using Microsoft.Practices.CompositeUI.UIElements;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Library.Services;
-using Pridenia.PBS.Core.Contract.CslaBase;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 

@@ -110,7 +110,7 @@ namespace Pridenia.PBS.ComponentModule
                 // writes the same suffix.
                 string setting = String.Format("{0}.CanPumpListGridLayout", settingKey);
 
-                LoadStoreUISetting.LoadGridSetting(ugCanPumpList, ConfigService.Load<XmlDocument>(setting, Context.UpDown), LoadStoreUISetting.DefaultSavePropertyCategories);
+                LoadStoreUISetting.LoadGridSetting(ugCanPumpList, ConfigService.Load<XmlDocument>(setting, Context.AppUser), LoadStoreUISetting.DefaultSavePropertyCategories);
 
                 // new Filters
                 HideColumnsIfNotFactoryService(ugCanPumpList.DisplayLayout);
@@ -125,7 +125,7 @@ namespace Pridenia.PBS.ComponentModule
             if (ConfigService != null && ugCanPumpList != null && ugCanPumpList.DisplayLayout != null)
             {
                 string setting = String.Format("{0}.CanPumpListGridLayout", _presenter.SettingKey);
-                ConfigService.Store(setting, Context.UpDown, LoadStoreUISetting.StoreGridSetting(ugCanPumpList, LoadStoreUISetting.DefaultSavePropertyCategories));
+                ConfigService.Store(setting, Context.AppUser, LoadStoreUISetting.StoreGridSetting(ugCanPumpList, LoadStoreUISetting.DefaultSavePropertyCategories));
             }
         }
 

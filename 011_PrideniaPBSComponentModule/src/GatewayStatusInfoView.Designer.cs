@@ -138,8 +138,7 @@ namespace Pridenia.PBS.ComponentModule
             resources.ApplyResources(appearance3.FontData, "appearance3.FontData");
             appearance3.ForceApplyResources = "FontData|";
             this.ulHardwareVersionText.Appearance = appearance3;
-            this.ulHardwareVersionText.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "HardwareVersionNumberFormatted", true)});
+            this.ulHardwareVersionText.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "HardwareVersionNumberFormatted", true));
             this.ulHardwareVersionText.Name = "ulHardwareVersionText";
             // 
             // bscrGateway
@@ -162,8 +161,7 @@ namespace Pridenia.PBS.ComponentModule
             resources.ApplyResources(appearance1.FontData, "appearance1.FontData");
             appearance1.ForceApplyResources = "FontData|";
             this.ulSoftwareversion.Appearance = appearance1;
-            this.ulSoftwareversion.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "SoftwareVersionFormatted", true)});
+            this.ulSoftwareversion.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "SoftwareVersionFormatted", true));
             this.ulSoftwareversion.Name = "ulSoftwareversion";
             // 
             // ulSerialNo
@@ -173,8 +171,7 @@ namespace Pridenia.PBS.ComponentModule
             resources.ApplyResources(appearance33.FontData, "appearance33.FontData");
             appearance33.ForceApplyResources = "FontData|";
             this.ulSerialNo.Appearance = appearance33;
-            this.ulSerialNo.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "SerialNumberHex", true)});
+            this.ulSerialNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "SerialNumberHex", true));
             this.ulSerialNo.Name = "ulSerialNo";
             // 
             // ulSoftwareversionText
@@ -202,8 +199,7 @@ namespace Pridenia.PBS.ComponentModule
             resources.ApplyResources(appearance32.FontData, "appearance32.FontData");
             appearance32.ForceApplyResources = "FontData|";
             this.ulBootloaderversionText.Appearance = appearance32;
-            this.ulBootloaderversionText.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "BootloaderVersionFormatted", true)});
+            this.ulBootloaderversionText.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "BootloaderVersionFormatted", true));
             this.ulBootloaderversionText.Name = "ulBootloaderversionText";
             // 
             // ulBootloaderversion
@@ -332,52 +328,44 @@ namespace Pridenia.PBS.ComponentModule
             //
             // PhysicalAddressText
             //
-            this.ulPhysicalAddressText.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "PhysicalAddressFormatted", true)});
+            this.ulPhysicalAddressText.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "PhysicalAddressFormatted", true));
 
             //
             // Type
             //
-            this.ulTypeText.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "TypeFormatted", true)});
+            this.ulTypeText.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "TypeFormatted", true));
 
             //
             // MessageCounttext
             //
-            this.ulMessageCounterText.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "MessageCounterFormatted", true)});
+            this.ulMessageCounterText.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "MessageCounterFormatted", true));
 
             //
             // outdoortemp group address
             //
-            this.ulOutdoorTemperatureGroupaddressText.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "OutdoorTemperatureGroupAddressFormatted", true)});
+            this.ulOutdoorTemperatureGroupaddressText.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "OutdoorTemperatureGroupAddressFormatted", true));
 
             //
             // OutdoorTempvalue
             //
-            this.ulOutdoorTemperatureValueText.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "OutdoorTemperatureValueFormatted", true)});
+            this.ulOutdoorTemperatureValueText.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "OutdoorTemperatureValueFormatted", true));
 
 
             //
             // Errorsignalgroup 
             //
-            this.ulErrorSignalGroupaddressText.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "ErrorSignalGroupAddressFormatted", true)});
+            this.ulErrorSignalGroupaddressText.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "ErrorSignalGroupAddressFormatted", true));
 
 
             //
             // Error signal
             //
-            this.ulErrorSignalValueText.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bscrGateway, "ErrorSignalValueFormatted", true)});
+            this.ulErrorSignalValueText.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bscrGateway, "ErrorSignalValueFormatted", true));
 
             //
             // BusconnectedVale
             //
-            this.slBusConnectedValue.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Value", this.bscrGateway, "ConnectedWhenTeached", true)});
+            this.slBusConnectedValue.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bscrGateway, "ConnectedWhenTeached", true));
 
 
             

@@ -6,6 +6,7 @@ using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.ComponentModule.Properties;
 using Microsoft.Practices.CompositeUI;
+using ActionConditions = Pridenia.PBS.Infrastructure.Interface.ActionConditions;
 
 namespace Pridenia.PBS.ComponentModule
 {

@@ -125,7 +125,7 @@ namespace Pridenia.PBS.ComponentModule {
             decimal num = Math.Abs((decimal)(pumpItem.MotorActualSpeed - pumpItem.MotorReferenceSpeed));
             // Equal speeds, or no visible actual speed, always show the OK colour.
             if ((num == decimal.Zero) || !pumpItem.MotorActualSpeedVisible.HasValue) {
-                this.ulMotorSpeed.Appearance.ForeColor = AppUtils.Colors.RotaionOkColor();
+                this.ulMotorSpeed.Appearance.ForeColor = Infrastructure.Interface.AppUtils.Colors.RotaionOkColor();
             }
             else {
                 // This is the deviation as a percentage of the reference speed. A reference of
@@ -133,7 +133,7 @@ namespace Pridenia.PBS.ComponentModule {
                 // reference 1000 gives 60/1000*100 = 6%, which is over 5 and shows the error
                 // colour. An actual of 1050 gives exactly 5% and still shows OK.
                 decimal num2 = (num / ((decimal)((pumpItem.MotorReferenceSpeed <= 0) ? 1 : pumpItem.MotorReferenceSpeed))) * 100M;
-                this.ulMotorSpeed.Appearance.ForeColor = (num2 > (Decimal)5) ? AppUtils.Colors.RotaionErrorBackColor() : AppUtils.Colors.RotaionOkColor();
+                this.ulMotorSpeed.Appearance.ForeColor = (num2 > (Decimal)5) ? Infrastructure.Interface.AppUtils.Colors.RotaionErrorBackColor() : Infrastructure.Interface.AppUtils.Colors.RotaionOkColor();
             }
         }
 
@@ -191,8 +191,8 @@ namespace Pridenia.PBS.ComponentModule {
         /// </summary>
         private bool testVentDetectorAvailable() {
             bool flag = false;
-            IDatapointInfo[] datapointList = ServerInterface.Instance.GetDatapointList();
-            for (int i = 0; i < datapointList.Length; i++) {
+            var datapointList = ServerInterface.Instance.GetDatapointList();
+            for (int i = 0; i < datapointList.Count; i++) {
                 flag = flag || (datapointList[i].DatapointName == "Pump_VentDetector_Active");
                 if (flag) {
                     return flag;
@@ -202,12 +202,12 @@ namespace Pridenia.PBS.ComponentModule {
         }
 
         private void SetWindowContact(Pump item) {
-            ((Infragistics.Win.UltraControlBase)this.ulWindowContact).UseAppStyling = true;
+            this.ulWindowContact.UseAppStyling = true;
             if (item.IsWindowOpen.HasValue) {
                 // When the vent-detector datapoint exists but is inactive, the contact is shown as
                 // deactivated in red. This takes priority over open or closed.
                 if (this.testVentDetectorAvailable() && !item.VentDetectorActive) {
-                    ((Infragistics.Win.UltraControlBase)this.ulWindowContact).UseAppStyling = false;
+                    this.ulWindowContact.UseAppStyling = false;
                     this.ulWindowContact.Appearance.ForeColor = System.Drawing.Color.Red;
                     ((Control)this.ulWindowContact).Text = Properties.Resources.StatusInfoViewWindowContactDeactivated;
                 }
@@ -517,7 +517,7 @@ namespace Pridenia.PBS.ComponentModule {
             this.ulMotorSpeed.Appearance = appearance23;
             this.ulMotorSpeed.DataBindings.Add(new Binding("Text", this.pumpBindingSource, "MotorActualSpeedVisible", true, DataSourceUpdateMode.OnPropertyChanged, "-", "0 U/min"));
             ((Control)this.ulMotorSpeed).Name = "ulMotorSpeed";
-            ((Infragistics.Win.UltraControlBase)this.ulMotorSpeed).UseAppStyling = false;
+            this.ulMotorSpeed.UseAppStyling = false;
             resources.ApplyResources(this.ulMotorRefSpeed, "ulMotorRefSpeed");
             resources.ApplyResources(appearance24, "appearance24");
             resources.ApplyResources(appearance24.FontData, "appearance24.FontData");

@@ -1,11 +1,9 @@
 using System;
-using Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface;
 using System.ComponentModel;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.CommonModule;
 using Microsoft.Practices.CompositeUI;
-using Pridenia.PBS.Core.Contract.Common;
 using Pridenia.PBS.ComponentModule;
 using Pridenia.PBS.Core.Contract;
 

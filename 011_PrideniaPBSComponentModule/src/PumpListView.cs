@@ -242,6 +242,12 @@ namespace Pridenia.PBS.ComponentModule
             base.Dispose(disposing);
         }
 
+        void IBaseListView.InitGrid() { base.InitGrid(); }
+
+        void IBaseListView.Select(string key, DataObjectType dataObjectType) { base.Select(key, dataObjectType); }
+
+        void IBaseListView.AfterBindToList() { base.AfterBindToList(); }
+
         #region Component Designer generated code
 
         /// <summary>

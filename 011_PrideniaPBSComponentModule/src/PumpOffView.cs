@@ -33,7 +33,7 @@ namespace Pridenia.PBS.ComponentModule
         /// This holds the value last shown in the option set. It is the target when a mouse switch
         /// to persistent off is reverted.
         /// </summary>
-        Pumpstate laststate = Pumpstate.undefined;
+        Pumpstate laststate = Pumpstate.Undef;
  
         public PumpOffView()
         {
@@ -58,7 +58,7 @@ namespace Pridenia.PBS.ComponentModule
             if (!changed)
             {
                 uloAutomatikOffSetting.Value = (int)state;
-                SetActive(state == Pumpstate.automatic);
+                SetActive(state == Pumpstate.Automatic);
             }
             SetChanged(changed);
 
@@ -69,7 +69,7 @@ namespace Pridenia.PBS.ComponentModule
         private void ubAccept_Click(object sender, System.EventArgs e)
         {
             // The pending choice is shown as active before the save runs.
-            SetActive((Pumpstate)uloAutomatikOffSetting.Value == Pumpstate.automatic);
+            SetActive((Pumpstate)uloAutomatikOffSetting.Value == Pumpstate.Automatic);
             _presenter.ClickSave();
         }
 
@@ -81,13 +81,13 @@ namespace Pridenia.PBS.ComponentModule
 
         private void uloAutomatikOffSetting_ValueChanged(object sender, System.EventArgs e)
         {
-            Pumpstate state = Pumpstate.undefined;
+            Pumpstate state = Pumpstate.Undef;
             // A null value, with no item selected, counts as undefined.
             if (uloAutomatikOffSetting.Value != null)
             {
                 state = (Pumpstate)(int)uloAutomatikOffSetting.Value;
             }
-            if (state == Pumpstate.undefined)
+            if (state == Pumpstate.Undef)
             {
                 // undefined is not allowed, so revert to automatik
                 uloAutomatikOffSetting.ValueChanged -= new System.EventHandler(
@@ -95,12 +95,12 @@ namespace Pridenia.PBS.ComponentModule
 
                 // The handler is detached around this reset so it does not run again. The reset
                 // value is not passed to the presenter.
-                uloAutomatikOffSetting.Value = (int)Pumpstate.automatic;
+                uloAutomatikOffSetting.Value = (int)Pumpstate.Automatic;
 
                 uloAutomatikOffSetting.ValueChanged += new System.EventHandler(
                     this.uloAutomatikOffSetting_ValueChanged);
             }
-            else if (mousedown && ((Pumpstate)uloAutomatikOffSetting.Value == Pumpstate.persistentOff))
+            else if (mousedown && ((Pumpstate)uloAutomatikOffSetting.Value == Pumpstate.Off))
             {
                 // if user tries to switch with the mouse to persistentOff, 
                 // this may cause wrong deactivation mode, so revert back to the last mode

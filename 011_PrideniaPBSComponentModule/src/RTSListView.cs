@@ -15,7 +15,6 @@ using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Library;
-using Pridenia.PBS.Infrastructure.Library.Logger;
 
 using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.CommonModule.Helpers;

@@ -75,7 +75,7 @@ namespace Pridenia.PBS.ComponentModule
         private bool testVentDetectorAvailable()
         {
             bool ret = false;
-            DatapointList dpl = ServerInterface.Instance.GetDatapointList();
+            var dpl = ServerInterface.Instance.GetDatapointList();
             foreach (IDatapointInfo item in dpl)
             {
                 ret |= item.DatapointName == "RUI_VentDetector_Active";

@@ -67,9 +67,9 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
     protected override void AddAllContextInformation()
     {
       // Function labels get only the foreground context, unlike the name and status parts.
-      AddContextInformation(_detailInfoNameView,UIContext.InBackgroundEds, UIContext.InForegroundEds);
-      AddContextInformation(_gatewayIbnStatusInfoWI, UIContext.InBackgroundEds, UIContext.InForegroundEds);
-      AddContextInformation(_functionLabelWI,UIContext.InForegroundEds);
+      AddContextInformation(_detailInfoNameView,UIContext.RoomAssignment, UIContext.ComponentCommissioning);
+      AddContextInformation(_gatewayIbnStatusInfoWI, UIContext.RoomAssignment, UIContext.ComponentCommissioning);
+      AddContextInformation(_functionLabelWI,UIContext.ComponentCommissioning);
     }
 
     protected override void LoadData()

@@ -29,7 +29,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             // this key.
             AddTabWorkspace(TabWorkspace.ServiceFunctions, Resources.TabServiceFunctionsTitle);
 
-            FlowSmartPartInfo smartInfoPumpLed = new FlowSmartPartInfo(FlowDisplayTypes.LeftRight, SmartPartSize.Normal);
+            FlowSmartPartInfo smartInfoPumpLed = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Small);
             smartInfoPumpLed.Title = Resources.PumpModuleWILEDTitle;
             smartInfoPumpLed.Image = Resources._091005_LED_aus_16t;
 
@@ -37,7 +37,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             TabWorkspaces[TabWorkspace.ServiceFunctions].Show(_pumpLed, smartInfoPumpLed);
 
 
-            FlowSmartPartInfo smartInfoManualPumpMode = new FlowSmartPartInfo(FlowDisplayTypes.LeftRight, SmartPartSize.Normal);
+            FlowSmartPartInfo smartInfoManualPumpMode = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Small);
             smartInfoManualPumpMode.Title = Resources.PumpModuleWIManualPumpModeTitle;
             smartInfoManualPumpMode.Image = Resources.I068_Drehzahl_PBS_16;
             _manualPumpModeView =
@@ -52,7 +52,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             if (!CoreService.IsOfflineMode)
             {
                 FlowSmartPartInfo smartInfoSinglePumpDeaeration =
-                    new FlowSmartPartInfo(FlowDisplayTypes.LeftRight, SmartPartSize.Normal);
+                    new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Small);
                 smartInfoSinglePumpDeaeration.Title = Resources.PumpModuleSinglePumpDeaerationViewTitle;
                 smartInfoSinglePumpDeaeration.Image =
                     Resources.I069_Pumpenentlueftung_PBS_16;
@@ -68,7 +68,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 
             // Shown last and without an image, so it always ends up after the optional venting
             // panel in the flow.
-            FlowSmartPartInfo smartInfoPumpOff = new FlowSmartPartInfo(FlowDisplayTypes.LeftRight, SmartPartSize.Normal);
+            FlowSmartPartInfo smartInfoPumpOff = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Small);
             smartInfoPumpOff.Title = Resources.PumpModulePumpOffViewTitle;
             _pumpOffView = SmartPartHelper<PumpOffView>.GetOrCreateSmartPart(this, "SmartPart://PumpOffView");
             TabWorkspaces[TabWorkspace.ServiceFunctions].Show(_pumpOffView, smartInfoPumpOff);

@@ -31,8 +31,8 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             _functionLabelWI = WorkItemHelper<FunctionLabelWI>.GetOrCreateWorkItem(this, "WorkItemNames://FunctionLabelWI");
             _functionLabelWI.Show(Workspaces["Workspace://DetailFlowLayoutWS"]);
 
-            // A fixed width of 400 is used here instead of SmartPartSize.Normal as on the tab.
-            FlowSmartPartInfo smartInfoPumpLed = new FlowSmartPartInfo(FlowDisplayTypes.LeftRight, 400);
+            // A fixed width of 400 is used here instead of SmartPartSize.Small as on the tab.
+            FlowSmartPartInfo smartInfoPumpLed = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, (SmartPartSize)400);
             smartInfoPumpLed.Title = Properties.Resources.PumpModuleWILEDTitle;
             smartInfoPumpLed.Image = Properties.Resources._091005_LED_aus_16t;
             _pumpLed = SmartPartHelper<LEDStatusView>.GetOrCreateSmartPart(this, "SmartPart://PumpLedStatusDetailView");
@@ -43,10 +43,10 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         {
             // Name and status show in both modes; the function label and LED show only in service
             // mode.
-            AddContextInformation(_detailInfoNameView, UIContext.OperationMode, UIContext.ServiceMode);
-            AddContextInformation(_canPumpIbnStatusInfoMIddleWI, UIContext.OperationMode, UIContext.ServiceMode);
-            AddContextInformation(_functionLabelWI, UIContext.ServiceMode);
-            AddContextInformation(_pumpLed, UIContext.ServiceMode);
+            AddContextInformation(_detailInfoNameView, UIContext.RoomAssignment, UIContext.ComponentCommissioning);
+            AddContextInformation(_canPumpIbnStatusInfoMIddleWI, UIContext.RoomAssignment, UIContext.ComponentCommissioning);
+            AddContextInformation(_functionLabelWI, UIContext.ComponentCommissioning);
+            AddContextInformation(_pumpLed, UIContext.ComponentCommissioning);
         }
 
 

@@ -51,14 +51,14 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             AddTabWorkspace(TabWorkspace.ServiceFunctions, Resources.TabServiceFunctionsTitle);
 
             FlowSmartPartInfo smartInfoRUIBackLight =
-                new FlowSmartPartInfo(FlowDisplayTypes.LeftRight, SmartPartSize.Normal);
+                new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Small);
             smartInfoRUIBackLight.Title = Resources.RUIModuleWIRTSBackLightTitle;
             smartInfoRUIBackLight.Image = Resources.I077_Komponmente_blinkt_PBS_16;
             _ruiBackLight =
                 SmartPartHelper<BackLightStatusView>.GetOrCreateSmartPart(this, "SmartPartName://BackLightStatusView");
             TabWorkspaces[TabWorkspace.ServiceFunctions].Show(_ruiBackLight, smartInfoRUIBackLight);
 
-            FlowSmartPartInfo smartInfoRtsLed = new FlowSmartPartInfo(FlowDisplayTypes.LeftRight, SmartPartSize.Normal);
+            FlowSmartPartInfo smartInfoRtsLed = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Small);
             smartInfoRtsLed.Title = Resources.RUIModuleWIRTSLedTitle;
             _rtsLed =
                 SmartPartHelper<BackLightStatusView>.GetOrCreateSmartPart(this,

@@ -57,13 +57,13 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             _functionLabelWI = WorkItemHelper<FunctionLabelWI>.GetOrCreateWorkItem(this, "WorkItemNames://FunctionLabelWI");
             _functionLabelWI.Show(Workspaces["Workspace://DetailFlowLayoutWS"]);
 
-            FlowSmartPartInfo smartInfoRUIBackLight = new FlowSmartPartInfo(FlowDisplayTypes.LeftRight, 400);
+            FlowSmartPartInfo smartInfoRUIBackLight = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, (SmartPartSize)400);
             smartInfoRUIBackLight.Title = Properties.Resources.RUIModuleWIRTSBackLightTitle;
             smartInfoRUIBackLight.Image = Properties.Resources.I077_Komponmente_blinkt_PBS_16;
             _ruiBackLight = SmartPartHelper<BackLightStatusView>.GetOrCreateSmartPart(this, "SmartPartName://BackLightStatusView");
             Workspaces["Workspace://DetailFlowLayoutWS"].Show(_ruiBackLight, smartInfoRUIBackLight);
 
-            FlowSmartPartInfo smartInfoRtsLed = new FlowSmartPartInfo(FlowDisplayTypes.LeftRight, 400);
+            FlowSmartPartInfo smartInfoRtsLed = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, (SmartPartSize)400);
             smartInfoRtsLed.Title = Properties.Resources.RUIModuleWIRTSLedTitle;
             _rtsLed = SmartPartHelper<BackLightStatusView>.GetOrCreateSmartPart(this, "SmartPartName://RtsLedStatusView");
             // The same view type as the backlight panel, switched to the RTS variant by this flag.
@@ -73,14 +73,14 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 
         protected override void AddAllContextInformation()
         {
-            AddContextInformation(_detailInfoNameView, UIContext.OperationMode, UIContext.ServiceMode);
-            AddContextInformation(_ruiIbnStatusInfoWI, UIContext.OperationMode, UIContext.ServiceMode);
-            AddContextInformation(_functionLabelWI, UIContext.ServiceMode);
+            AddContextInformation(_detailInfoNameView, UIContext.RoomAssignment, UIContext.ComponentCommissioning);
+            AddContextInformation(_ruiIbnStatusInfoWI, UIContext.RoomAssignment, UIContext.ComponentCommissioning);
+            AddContextInformation(_functionLabelWI, UIContext.ComponentCommissioning);
        
             // Visible only in service mode and only when the condition holds; while the type is
             // NotSet both LED panels stay hidden.
-            AddContextInformation(_rtsLed, IsRtsObject, UIContext.ServiceMode);
-            AddContextInformation(_ruiBackLight, IsNoRtsObject, UIContext.ServiceMode);
+            AddContextInformation(_rtsLed, IsRtsObject, UIContext.ComponentCommissioning);
+            AddContextInformation(_ruiBackLight, IsNoRtsObject, UIContext.ComponentCommissioning);
         }
 
 

@@ -64,7 +64,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
       // ShowItems.
       State.StateChanged += State_StateChanged;
 
-      _smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.Vertical);
+      _smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
 
       #region add main info to layout
       // Width 250 fixes the sub-layout column; views appear in the order they are shown below.
@@ -75,13 +75,13 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
       Workspaces["Workspace://DetailSubFlowLayoutWS"].Show(_canComponentAssignmentInfoView);
       #endregion
       #region error
-      new FlowSmartPartInfo(FlowDisplayTypes.Vertical);
+      new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
       _errorInfoView = SmartPartHelper<ErrorInfoView>.GetOrCreateSmartPart(this, "SmartPart://ErrorInfoView");
       Workspaces["Workspace://DetailSubFlowLayoutWS"].Show(_errorInfoView);
       #endregion
 
       #region statusInfo
-      new FlowSmartPartInfo(FlowDisplayTypes.Vertical);
+      new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
       _gatewayIbnStatusInfoView = SmartPartHelper<CanGatewayStatusInfoView>.GetOrCreateSmartPart(this, "SmartPart://CanGatewayStatusInfoView");
       Workspaces["Workspace://DetailSubFlowLayoutWS"].Show(_gatewayIbnStatusInfoView);
       #endregion

@@ -54,7 +54,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             // loading.
             State.StateChanged += State_StateChanged;
 
-            _smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.TopBottom);
+            _smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
 
             _detailSubFlowLayout = SmartPartHelper<DetailSubFlowLayoutView>.GetOrCreateSmartPart(this, "SmartPartName://DetailSubFlowLayoutView");
             // The sub-layout is fixed to a width of 250.

@@ -64,7 +64,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
       // LoadData and ShowItems from then on.
       State.StateChanged += State_StateChanged;
 
-      _smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.Vertical);
+      _smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
 
       #region add main info to layout
       // Width 250 fixes the column width of this sub-layout; the three views below are added to
@@ -77,13 +77,13 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
       #endregion
 
       #region error
-      new FlowSmartPartInfo(FlowDisplayTypes.Vertical);
+      new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
       _errorInfoView = SmartPartHelper<ErrorInfoView>.GetOrCreateSmartPart(this, "SmartPart://ErrorInfoView");
       Workspaces["Workspace://DetailSubFlowLayoutWS"].Show(_errorInfoView);
       #endregion
 
       #region statusInfo
-      new FlowSmartPartInfo(FlowDisplayTypes.Vertical);
+      new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
       _ruiIbnStatusInfoView = SmartPartHelper<CanRUIStatusInfoView>.GetOrCreateSmartPart(this, "SmartPart://CanRuiStatusInfoView");
       Workspaces["Workspace://DetailSubFlowLayoutWS"].Show(_ruiIbnStatusInfoView);
       #endregion

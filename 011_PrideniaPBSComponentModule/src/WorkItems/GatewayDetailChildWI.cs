@@ -49,7 +49,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
       AddTabWorkspace(TabWorkspace.ServiceFunctions, Resources.TabServiceFunctionsTitle);
       
       #region add table
-      FlowSmartPartInfo gatewayContentInfo = new FlowSmartPartInfo(FlowDisplayTypes.Flow, SmartPartSize.Middle);
+      FlowSmartPartInfo gatewayContentInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Small);
       gatewayContentInfo.Title = Resources.GatewayModuleRoomdataTableTitle; 
       _gatewayTable = SmartPartHelper<GatewayGroupAddressTableStatusView>.GetOrCreateSmartPart(this, "SmartPartName://GatewayGroupAddressTableStatusView");
       TabWorkspaces[TabWorkspace.ServiceFunctions].Show(_gatewayTable, gatewayContentInfo);

@@ -68,7 +68,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
       #endregion
 
       #region add table
-      FlowSmartPartInfo gatewayContentInfo = new FlowSmartPartInfo(FlowDisplayTypes.Flow, SmartPartSize.Middle);
+      FlowSmartPartInfo gatewayContentInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Small);
       gatewayContentInfo.Title = Resources.GatewayModuleRoomdataTableTitle;
       _gatewayTable = SmartPartHelper<GatewayGroupAddressTableStatusView>.GetOrCreateSmartPart(this, "SmartPartName://GatewayGroupAddressTableStatusView");
       Workspaces["Workspace://DetailFlowLayoutWS"].Show(_gatewayTable, gatewayContentInfo);
@@ -77,7 +77,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
       #region add untaughtcomponents
       // The untaught component view is shown here but made visible through the IsTeachedIn
       // condition below.
-      FlowSmartPartInfo componentContentInfo = new FlowSmartPartInfo(FlowDisplayTypes.Flow, SmartPartSize.Middle);
+      FlowSmartPartInfo componentContentInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Small);
       componentContentInfo.Title = Resources.UnTeachGatewayComponentViewTitle;
       _unTeachGatewayComponentView = SmartPartHelper<UnTeachGatewayComponentView>.GetOrCreateSmartPart(this, "SmartPart://UnTeachGatewayComponentView");
       Workspaces["Workspace://DetailFlowLayoutWS"].Show(_unTeachGatewayComponentView, componentContentInfo);
@@ -86,12 +86,12 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 
     protected override void AddAllContextInformation()
     {
-      AddContextInformation(_detailInfoNameView,UIContext.InBackgroundEds, UIContext.InForegroundEds);
-      AddContextInformation(_gatewayIbnStatusInfoWI, UIContext.InBackgroundEds, UIContext.InForegroundEds);
-      AddContextInformation(_functionLabelWI,UIContext.InForegroundEds);
-      AddContextInformation(_gatewayTable, UIContext.InForegroundEds);
+      AddContextInformation(_detailInfoNameView,UIContext.RoomAssignment, UIContext.ComponentCommissioning);
+      AddContextInformation(_gatewayIbnStatusInfoWI, UIContext.RoomAssignment, UIContext.ComponentCommissioning);
+      AddContextInformation(_functionLabelWI,UIContext.ComponentCommissioning);
+      AddContextInformation(_gatewayTable, UIContext.ComponentCommissioning);
       // This view is conditioned on IsTeachedIn, which is false while no gateway is loaded.
-      AddContextInformation(_unTeachGatewayComponentView, IsTeachedIn, UIContext.InForegroundEds);
+      AddContextInformation(_unTeachGatewayComponentView, IsTeachedIn, UIContext.ComponentCommissioning);
     }
 
     protected override void LoadData()

@@ -6,7 +6,6 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.ComponentModule.Properties;
 using Pridenia.PBS.Core.BusinessObjects;
-using Pridenia.PBS.Core.ObjectModel;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Library.UI;
 
@@ -75,26 +74,26 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             // gateway and re-evaluates the error panel.
             State.StateChanged += new EventHandler<StateChangedEventArgs>(State_StateChanged);
 
-            _smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OpenSubFlow);
+            _smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
             
 			//
 			// DetailSubFlowLayoutView (DetailSubFlowLayoutWS)
 			//
-            _detailSubFlowLayout = GetOrCreateSmartPart<DetailSubFlowLayoutView>("SmartPartName://DetailSubFlowLayoutView");
+            _detailSubFlowLayout = SmartPartHelper<DetailSubFlowLayoutView>.GetOrCreateSmartPart(this, "SmartPartName://DetailSubFlowLayoutView");
             _detailSubFlowLayout.SmartPartWidth = 250;
 
 
 			//
 			// ErrorInfoView (DetailSubFlowLayoutWS)
 			//
-			FlowSmartPartInfo _flowSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OpenSubFlow);
-			_errorInfoView = GetOrCreateSmartPart<ErrorInfoView>("SmartPart://ErrorInfoView");
+			FlowSmartPartInfo _flowSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
+			_errorInfoView = SmartPartHelper<ErrorInfoView>.GetOrCreateSmartPart(this, "SmartPart://ErrorInfoView");
 			// The error view is added to the workspace here but stays hidden or shown only through
 			// ShowItems, depending on the gateway's error text.
 			Workspaces["Workspace://DetailSubFlowLayoutWS"].Show(_errorInfoView);
 
-			FlowSmartPartInfo _flowSmartPartInfo2 = new FlowSmartPartInfo(FlowDisplayTypes.OpenSubFlow);
-			_gatewayIbnStatusInfoView = GetOrCreateSmartPart<GatewayStatusInfoView>("SmartPart://GatewayStatusInfoView");
+			FlowSmartPartInfo _flowSmartPartInfo2 = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
+			_gatewayIbnStatusInfoView = SmartPartHelper<GatewayStatusInfoView>.GetOrCreateSmartPart(this, "SmartPart://GatewayStatusInfoView");
 			Workspaces["Workspace://DetailSubFlowLayoutWS"].Show(_gatewayIbnStatusInfoView);        
         }
 

@@ -108,7 +108,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 
             if (RibbonButtonChanged != null)
             {
-                RibbonButtonChanged(this, new Infrastructure.Interface.EventArgs<UIContext>(UIContext.Service));
+                RibbonButtonChanged(this, new Infrastructure.Interface.EventArgs<UIContext>(UIContext.RoomAssignment));
             }
 
             // Checked is always true at this point, so the info text depends only on there being
@@ -127,7 +127,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         public void OnRibbonButtonChanged(object sender, Infrastructure.Interface.EventArgs<UIContext> eventArgs)
         {
             // If someone changes the UI-Context, the following actions should be executed
-            if (!_active && eventArgs.Data == UIContext.Service)
+            if (!_active && eventArgs.Data == UIContext.RoomAssignment)
             {
                 // Another ribbon button moved the UI to Service, so power input mode is switched
                 // off and the list is hidden.
@@ -145,7 +145,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
                 ShowCanPumpList();
                 // Overwrites the value ShowCanPumpList just saved: visibility also requires the
                 // Service context here, while ShowCanPumpList uses the button state alone.
-                SetSystemState(_currentContext == UIContext.Service && _powerInputModeButton.Checked);
+                SetSystemState(_currentContext == UIContext.RoomAssignment && _powerInputModeButton.Checked);
             }
             catch (Exception ex)
             {
@@ -158,7 +158,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         private void ShowCanPumpList()
         {
             // Show symbols only, if Powerinputmode is active and only in Service- or Ibn-Context
-            if (_powerInputModeButton.Checked && (_currentContext == UIContext.Service || _currentContext == UIContext.Ibn))
+            if (_powerInputModeButton.Checked && (_currentContext == UIContext.RoomAssignment || _currentContext == UIContext.ComponentCommissioning))
             {
                 // The state item is refreshed before the view is fetched, so the view binds to
                 // current data.

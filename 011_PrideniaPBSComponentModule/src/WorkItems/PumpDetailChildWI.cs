@@ -56,7 +56,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             AddTabWorkspace(TabWorkspace.ServiceDiagrams, Properties.Resources.TabServiceDiagramsTitle);
 
             #region ManualPumpMode
-            FlowSmartPartInfo runPumpModeContext = new FlowSmartPartInfo(FlowDisplayTypes.Content, SmartPartSize.L);
+            FlowSmartPartInfo runPumpModeContext = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Big);
             runPumpModeContext.Title = Properties.Resources.PumpModuleWIManualPumpModeTitle;
             runPumpModeContext.Image = Properties.Resources.I068_Drehzahl_PBS_16;
 
@@ -69,7 +69,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             #endregion
 
             #region LED-Status
-            FlowSmartPartInfo ledInfo = new FlowSmartPartInfo(FlowDisplayTypes.Content, SmartPartSize.L);
+            FlowSmartPartInfo ledInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Big);
             ledInfo.Title = Properties.Resources.PumpModuleWILEDTitle;
             ledInfo.Image = Properties.Resources._091005_LED_aus_16t;
 
@@ -87,7 +87,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             // not in Offline Mode
             if (!CoreService.IsOfflineMode)
             {
-                FlowSmartPartInfo singlePumpDeaerationViewInfo = new FlowSmartPartInfo(FlowDisplayTypes.Content, SmartPartSize.L);
+                FlowSmartPartInfo singlePumpDeaerationViewInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Big);
                 singlePumpDeaerationViewInfo.Title = Properties.Resources.PumpModuleSinglePumpDeaerationViewTitle;
                 singlePumpDeaerationViewInfo.Image = Properties.Resources.I069_Pumpenentlueftung_PBS_16;
 
@@ -99,7 +99,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             #endregion
 
             #region PumpOffView
-            FlowSmartPartInfo pumpOffViewInfo = new FlowSmartPartInfo(FlowDisplayTypes.Content, SmartPartSize.L);
+            FlowSmartPartInfo pumpOffViewInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Big);
             pumpOffViewInfo.Title = Properties.Resources.PumpModulePumpOffViewTitle;
 
             _pumpOffView = SmartPartHelper<PumpOffView>.GetOrCreateSmartPart(this, "SmartPart://PumpOffView");
@@ -107,7 +107,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             #endregion            
 
             #region DiagramView
-            FlowSmartPartInfo ShowRoomDiagramViewInfo = new FlowSmartPartInfo(FlowDisplayTypes.Full);
+            FlowSmartPartInfo ShowRoomDiagramViewInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup);
             ShowRoomDiagramViewInfo.Title = Properties.Resources.PumpModuleWIDiagramTitle;
             ShowRoomDiagramViewInfo.Image = Properties.Resources._091005_Diagramme_ansehen_16t;
 
@@ -215,7 +215,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             // work item.
             PumpDetailChildWI pumpDetailChildWI = (PumpDetailChildWI)sender;
 
-            FlowSmartPartInfo pumpDesignSpeedInfo = new FlowSmartPartInfo(FlowDisplayTypes.Content, SmartPartSize.L);
+            FlowSmartPartInfo pumpDesignSpeedInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Big);
             pumpDesignSpeedInfo.Title = Properties.Resources.PumpModuleWIPumpDesignSpeedTitle;
 
             pumpDetailChildWI._pumpDesignSpeedView = SmartPartHelper<PumpDesignSpeedView>.GetOrCreateSmartPart(pumpDetailChildWI, "SmartPart://PumpDesignSpeedView");

@@ -67,7 +67,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             _functionLabelWI.Show(Workspaces[@"Workspace://DetailFlowLayoutWS"]);
 
             #region LED
-            FlowSmartPartInfo ledInfo = new FlowSmartPartInfo(FlowDisplayTypes.Content, (int)SmartPartSize.L);
+            FlowSmartPartInfo ledInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Big);
             ledInfo.Title = Properties.Resources.PumpModuleWILEDTitle;
             ledInfo.Image = Properties.Resources._091005_LED_aus_16t;
 
@@ -76,7 +76,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             #endregion
 
             #region Faulty or Untaught Comonents
-            FlowSmartPartInfo untaughtInfo = new FlowSmartPartInfo(FlowDisplayTypes.Content, (int)SmartPartSize.L);
+            FlowSmartPartInfo untaughtInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, SmartPartSize.Big);
             untaughtInfo.Title = Properties.Resources.UnTeachComponentViewTitle;
 
             _unTeachComponentView = SmartPartHelper<UnTeachComponentView>.GetOrCreateSmartPart(this, "SmartPart://UnTeachComponentView");
@@ -91,12 +91,12 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         {
             // Name and Ibn status appear in both the Service and Ibn contexts. The remaining
             // entries appear in the Ibn context only.
-            AddContextInformation(_detailInfoNameView, IsTeachedIn, UIContext.Service, UIContext.Ibn);
-            AddContextInformation(_pumpIbnStatusInfoMiddleWI, IsTeachedIn, UIContext.Service, UIContext.Ibn);
+            AddContextInformation(_detailInfoNameView, IsTeachedIn, UIContext.RoomAssignment, UIContext.ComponentCommissioning);
+            AddContextInformation(_pumpIbnStatusInfoMiddleWI, IsTeachedIn, UIContext.RoomAssignment, UIContext.ComponentCommissioning);
 
-            AddContextInformation(_functionLabelWI, IsTeachedIn, UIContext.Ibn);
-            AddContextInformation(_pumpLed, IsTeachedIn, UIContext.Ibn);
-            AddContextInformation(_unTeachComponentView, IsTeachedIn, UIContext.Ibn);
+            AddContextInformation(_functionLabelWI, IsTeachedIn, UIContext.ComponentCommissioning);
+            AddContextInformation(_pumpLed, IsTeachedIn, UIContext.ComponentCommissioning);
+            AddContextInformation(_unTeachComponentView, IsTeachedIn, UIContext.ComponentCommissioning);
         }
 
         /// <summary>

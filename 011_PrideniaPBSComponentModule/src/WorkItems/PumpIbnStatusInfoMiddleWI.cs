@@ -5,7 +5,6 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Infrastructure.Interface;
-using Pridenia.PBS.Infrastructure.Library.Commands;
 using Pridenia.PBS.Infrastructure.Library.UI;
 using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.ComponentModule.Properties;
@@ -73,7 +72,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 			// ShowItems, which rely on the views created below.
 			State.StateChanged += State_StateChanged;
 
-			_smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.SetSize);
+			_smartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
 
 			_detailSubFlowLayout = SmartPartHelper<DetailSubFlowLayoutView>.GetOrCreateSmartPart(this, "SmartPartName://DetailSubFlowLayoutView");
 			// Fixed width for the sub flow layout that hosts both views.
@@ -177,7 +176,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 		internal void ShowItems()
 		{
 			// A missing pump counts as no fault, so the error view stays hidden.
-			if ( (PumpItem != null) && (PumpItem.ErrorState != PumpError.NoFault))
+			if ( (PumpItem != null) && (PumpItem.ErrorState != 0))
 			{
 				Workspaces["Workspace://DetailSubFlowLayoutWS"].Activate(_errorInfoView);
 			}

@@ -57,11 +57,11 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             //
             // DetailFlowLayoutWS
             //
-            _detailInfoNameView = GetOrCreateSmartPart<DetailInfoNameView>("SmartPart://DetailInfoNameView");
+            _detailInfoNameView = SmartPartHelper<DetailInfoNameView>.GetOrCreateSmartPart(this, "SmartPart://DetailInfoNameView");
             Workspaces["Workspace://DetailFlowLayoutWS"].Show(_detailInfoNameView);
 
-            FlowSmartPartInfo flowSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OpenSubFlow);
-            _ntcSencorIbnStatusInfoView = GetOrCreateSmartPart<NTCSencorIbnStatusInfoView>("SmartPart://NTCSencorIbnStatusInfoView");
+            FlowSmartPartInfo flowSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
+            _ntcSencorIbnStatusInfoView = SmartPartHelper<NTCSencorIbnStatusInfoView>.GetOrCreateSmartPart(this, "SmartPart://NTCSencorIbnStatusInfoView");
             // Both views share the flow workspace; whether they are visible is decided by the
             // context bindings in AddAllContextInformation.
             Workspaces["Workspace://DetailFlowLayoutWS"].Show(_ntcSencorIbnStatusInfoView, flowSmartPartInfo);
@@ -75,11 +75,11 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         {
             // bind _detailInfoNameView MenueAUS im Learning-Modus nicht anzeigen
             AddContextInformation(_detailInfoNameView, IsTeachedInAndVisible,
-                                  UIContext.MAC);
+                                  UIContext.ComponentCommissioning);
 
             // Bindung des ibnStatusInfoViewes an den Betriebsmodus MAC
             AddContextInformation(_ntcSencorIbnStatusInfoView, IsTeachedInAndVisible,
-                                  UIContext.MAC);
+                                  UIContext.ComponentCommissioning);
         }
         /// <summary>
         /// Retrieves the new object (BusinessObject)

@@ -66,7 +66,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 
 			// The backlight and LED views share one view type and differ only by smart part name,
 			// title and image.
-			FlowSmartPartInfo _backLightSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OneThird, (SmartPartSize)400);
+			FlowSmartPartInfo _backLightSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, (SmartPartSize)400);
 			_backLightSmartPartInfo.Title = Properties.Resources.RUIModuleWIRTSBackLightTitle;
 			_backLightSmartPartInfo.Image = Properties.Resources.I077_Komponmente_blinkt_PBS_16;
 
@@ -74,7 +74,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 			TabWorkspaces[TabWorkspace.TAB_DETAIL_SERVICE_FUNCTIONS].Show(_ruiBackLight,
 				                                                            _backLightSmartPartInfo);
 
-			FlowSmartPartInfo _ledSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OneThird, (SmartPartSize)400);
+			FlowSmartPartInfo _ledSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, (SmartPartSize)400);
 			_ledSmartPartInfo.Title = Properties.Resources.RUIModuleWIRTSLedTitle;
 
 			_rtsLed = SmartPartHelper<BackLightStatusView>.GetOrCreateSmartPart(this, "SmartPartName://RtsLedStatusView");
@@ -84,14 +84,14 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 			// _tempCompensationOffset stays null there and is still passed to AddShowCondition.
 			if (!CoreService.IsOfflineMode)
 			{
-				FlowSmartPartInfo _tempCompensationSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OneThird, (SmartPartSize)400);
+				FlowSmartPartInfo _tempCompensationSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, (SmartPartSize)400);
 				_tempCompensationSmartPartInfo.Title = Properties.Resources.RUIModuleWIRUITempCompensationOffsetTitle;
 
 				_tempCompensationOffset = SmartPartHelper<RUITempCompensationOffsetView>.GetOrCreateSmartPart(this, "SmartPart://RUITempCompensationOffsetView");
 				TabWorkspaces[TabWorkspace.TAB_DETAIL_SERVICE_FUNCTIONS].Show(_tempCompensationOffset, _tempCompensationSmartPartInfo);
 			}
 
-			FlowSmartPartInfo _smartPartInfoShowDiagram = new FlowSmartPartInfo(FlowDisplayTypes.SetSize);
+			FlowSmartPartInfo _smartPartInfoShowDiagram = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
 			_smartPartInfoShowDiagram.Title = Properties.Resources.PumpModuleWIDiagramTitle;
 			_smartPartInfoShowDiagram.Image = Properties.Resources._091005_Diagramme_ansehen_16t;
 

@@ -74,7 +74,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 			_functionLabelWI = WorkItemHelper<FunctionLabelWI>.GetOrCreateWorkItem(this, "WorkItemNames://FunctionLabelWI");
 			_functionLabelWI.Show(Workspaces["Workspace://DetailFlowLayoutWS"]);
 
-			FlowSmartPartInfo _backLightSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OneThird, 400);
+			FlowSmartPartInfo _backLightSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, (SmartPartSize)400);
 			_backLightSmartPartInfo.Title = Properties.Resources.RUIModuleWIRTSBackLightTitle;
 			_backLightSmartPartInfo.Image = Properties.Resources.I077_Komponmente_blinkt_PBS_16;
 
@@ -84,7 +84,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 
 
 			// The LED view is given 350 while the other views use 400.
-			FlowSmartPartInfo _ledSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OneThird, 350);
+			FlowSmartPartInfo _ledSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, (SmartPartSize)350);
 			_ledSmartPartInfo.Title = Properties.Resources.RUIModuleWIRTSLedTitle;
 
 			_rtsLed = SmartPartHelper<BackLightStatusView>.GetOrCreateSmartPart(this, "SmartPartName://RtsLedStatusView");
@@ -92,7 +92,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 				                                                             _ledSmartPartInfo);
 
 
-			FlowSmartPartInfo _unTeachedComponentSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OneThird, 400);
+			FlowSmartPartInfo _unTeachedComponentSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup, (SmartPartSize)400);
 			_unTeachedComponentSmartPartInfo.Title = Properties.Resources.UnTeachComponentViewTitle;
 
 			_unTeachComponentView = SmartPartHelper<UnTeachComponentView>.GetOrCreateSmartPart(this, "SmartPart://UnTeachComponentView");
@@ -106,18 +106,18 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 			// Name and status are visible in both service and detail contexts; the remaining views
 			// only in the device detail context.
 			AddContextInformation(_detailInfoNameView, IsTeachedIn,
-				                      UIContext.DeviceDetailService,
-				                      UIContext.DeviceDetail);
+				                      UIContext.RoomAssignment,
+				                      UIContext.ComponentCommissioning);
 
-			AddContextInformation(_ruiIbnStatusInfoMiddleWI, IsTeachedIn, UIContext.DeviceDetailService, UIContext.DeviceDetail);
+			AddContextInformation(_ruiIbnStatusInfoMiddleWI, IsTeachedIn, UIContext.RoomAssignment, UIContext.ComponentCommissioning);
 
-			AddContextInformation(_functionLabelWI, IsTeachedIn, UIContext.DeviceDetail);
+			AddContextInformation(_functionLabelWI, IsTeachedIn, UIContext.ComponentCommissioning);
 
 			// Backlight and LED exclude each other by RUI type, as in the tabbed variant.
-			AddContextInformation(_ruiBackLight, IsNoRtsObject, UIContext.DeviceDetail);
-			AddContextInformation(_rtsLed, IsRtsObject, UIContext.DeviceDetail);
+			AddContextInformation(_ruiBackLight, IsNoRtsObject, UIContext.ComponentCommissioning);
+			AddContextInformation(_rtsLed, IsRtsObject, UIContext.ComponentCommissioning);
 
-			AddContextInformation(_unTeachComponentView, IsTeachedIn, UIContext.DeviceDetail);
+			AddContextInformation(_unTeachComponentView, IsTeachedIn, UIContext.ComponentCommissioning);
 		}
 
 		protected override void LoadData()

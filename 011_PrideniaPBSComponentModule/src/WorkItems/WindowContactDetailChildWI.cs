@@ -37,11 +37,11 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 			// view is shown in it.
 			AddTabWorkspace(TabWorkspace.TabServiceDiagramsWorkspace, Properties.Resources.TabServiceDiagramsTitle);
 
-			FlowSmartPartInfo diagramsSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OpenSubFlow);
+			FlowSmartPartInfo diagramsSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
 			diagramsSmartPartInfo.Title = Properties.Resources.PumpModuleWIDiagramTitle;
 			diagramsSmartPartInfo.Image = Properties.Resources._091005_Diagramme_ansehen_16t;
 
-			_showDiagramView = GetOrCreateSmartPart<ShowDiagramView>("SmartPart://ShowPumpDiagramView");
+			_showDiagramView = SmartPartHelper<ShowDiagramView>.GetOrCreateSmartPart(this, "SmartPart://ShowPumpDiagramView");
 			_showDiagramView.ToolTipText = Properties.Resources.ShowRoomDiagramToolTipText;
 			TabWorkspaces[TabWorkspace.TabServiceDiagramsWorkspace].Show(_showDiagramView, diagramsSmartPartInfo);
 

@@ -57,11 +57,11 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             //
             // DetailFlowLayoutWS
             //
-            _detailInfoNameView = GetOrCreateSmartPart<DetailInfoNameView>("SmartPart://DetailInfoNameView");
+            _detailInfoNameView = SmartPartHelper<DetailInfoNameView>.GetOrCreateSmartPart(this, "SmartPart://DetailInfoNameView");
             Workspaces["Workspace://DetailFlowLayoutWS"].Show(_detailInfoNameView);
 
-            FlowSmartPartInfo flowSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.OpenSubFlow);
-            _ibnStatusInfoView = GetOrCreateSmartPart<WindowContactIbnStatusInfoView>("SmartPart://WindowContactIbnStatusInfoView");
+            FlowSmartPartInfo flowSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
+            _ibnStatusInfoView = SmartPartHelper<WindowContactIbnStatusInfoView>.GetOrCreateSmartPart(this, "SmartPart://WindowContactIbnStatusInfoView");
             // Both views share the flow workspace; whether they are visible is decided by the
             // context bindings in AddAllContextInformation.
             Workspaces["Workspace://DetailFlowLayoutWS"].Show(_ibnStatusInfoView, flowSmartPartInfo);
@@ -75,11 +75,11 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         {
             // bind _detailInfoNameView MenueAUS im Learning-Modus nicht anzeigen
             AddContextInformation(_detailInfoNameView, IsTeachedIn,
-                                  UIContext.MAC, UIContext.SIM);
+                                  UIContext.ComponentCommissioning, UIContext.RoomAssignment);
 
             // Bindung des ibnStatusInfoViewes an den Betriebsmodus MAC oder SIM
             AddContextInformation(_ibnStatusInfoView, IsTeachedIn,
-                                  UIContext.MAC, UIContext.SIM);
+                                  UIContext.ComponentCommissioning, UIContext.RoomAssignment);
         }
 
 

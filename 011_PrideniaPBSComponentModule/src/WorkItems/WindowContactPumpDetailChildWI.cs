@@ -84,7 +84,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 			// not added.
 			if (testVentDetectorAvailable())
 			{
-				FlowSmartPartInfo _smartPartInfoOnOff = new FlowSmartPartInfo(FlowDisplayTypes.OneThird);
+				FlowSmartPartInfo _smartPartInfoOnOff = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup);
 				_smartPartInfoOnOff.Title = Properties.Resources.WindowContactOnOffWITitle;
 
 				_windowContactOnOffView = SmartPartHelper<WindowContactOnOffView>.GetOrCreateSmartPart(this, "SmartPart://WindowContactOnOffView");
@@ -92,7 +92,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 				TabWorkspaces[TabWorkspace.TAB_DETAIL_SERVICE_FUNCTIONS].Show(_windowContactOnOffView,
 																																		_smartPartInfoOnOff);
 			}
-			FlowSmartPartInfo _smartPartInfoShowDiagram = new FlowSmartPartInfo(FlowDisplayTypes.SetSize);
+			FlowSmartPartInfo _smartPartInfoShowDiagram = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
 			_smartPartInfoShowDiagram.Title = Properties.Resources.PumpModuleWIDiagramTitle;
 			_smartPartInfoShowDiagram.Image = Properties.Resources._091005_Diagramme_ansehen_16t;
 

@@ -2,10 +2,8 @@ using System;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Pridenia.PBS.CommonModule;
 using GE = Pridenia.PBS.Core.BusinessObjects;
-using Pridenia.PBS.Infrastructure.Library.UI.UltraWinTree;
 using Pridenia.PBS.Infrastructure.Library.UI;
 using Pridenia.PBS.Infrastructure.Interface;
-using Pridenia.PBS.Core.ObjectModel.Base;
 using Pridenia.PBS.Infrastructure.Library;
 using Pridenia.PBS.ComponentModule.Properties;
 using Pridenia.PBS.Core.Contract;
@@ -94,7 +92,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             // otherwise the service tab is added but stays empty.
             if (this.testVentDetectorAvailable())
             {
-                FlowSmartPartInfo serviceSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.AddToBottomToolbarInTopCell);
+                FlowSmartPartInfo serviceSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup);
                 serviceSmartPartInfo.Title = Resources.WindowContactOnOffWITitle;
 
                 this._windowContactOnOffView = SmartPartHelper<WindowContactOnOffView>.GetOrCreateSmartPart(this, "SmartPart://WindowContactOnOffView");
@@ -102,7 +100,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             }
 
             // Create Diagram View
-            flowSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.AddNextToSelectorInOtherFlowControl);
+            flowSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.ExpandableGroup);
             flowSmartPartInfo.Title = Resources.PumpModuleWIDiagramTitle;
             flowSmartPartInfo.Image = Resources._091005_Diagramme_ansehen_16t;
 

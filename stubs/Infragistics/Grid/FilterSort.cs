@@ -18,7 +18,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, Match, NotLike, DoesNotMatch, StartsWith, DoesNotStartWith, EndsWith, DoesNotEndWith, Contains, DoesNotContain }
     public enum FilterClearButtonLocation { Default, Row, Cell, RowAndCell, Hidden }
     public enum RowSelectorNumberStyle { Default, None, RowIndex, VisibleIndex, ListIndex }
-    public enum RowSelectorHeaderStyle { Default, SeparateElement, ExtendFirstColumn, ColumnChooserButton, ColumnChooserButtonFixedSize }
+    public enum RowSelectorHeaderStyle { Default, SeparateElement, ExtendFirstColumn, ColumnChooserButton, ColumnChooserButtonFixedSize, WindowsXPCommand }
     public enum AllowColSwapping { Default, NotAllowed, WithinBand, WithinGroup }
     [Flags] public enum FilterOperandDropDownItems { Default = 0, None = 1, All = 2, Blanks = 4, NonBlanks = 8, Errors = 16, NonErrors = 32, Custom = 64, CellValues = 128, ShowAll = All | Blanks | NonBlanks | CellValues }
 

@@ -126,6 +126,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int MinRowHeight { get; set; }
         public DefaultableBoolean AllowRowFiltering { get; set; }
         public FilterUIType FilterUIType { get; set; }
+        public Infragistics.Win.SupportDialogs.FilterUIProvider.UltraGridFilterUIProvider FilterUIProvider { get; set; }
         public FilterOperatorDefaultValue FilterOperatorDefaultValue { get; set; } = FilterOperatorDefaultValue.Contains;
         public FilterClearButtonLocation FilterClearButtonLocation { get; set; }
         public RowSizing RowSizing { get; set; }
