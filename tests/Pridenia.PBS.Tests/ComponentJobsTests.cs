@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTree;
+using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Interface;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Core.Contract;
+using Pridenia.PBS.Core.General;
+using Xunit;
+using UserRole = Pridenia.PBS.Core.General.UserRole;
+
+namespace Pridenia.PBS.Tests
+{
+    [Collection("Shell component")]
+    public class ComponentJobsTests : IDisposable
+    {
+        private readonly ShellSession _shell = ShellSession.Current;
+
+        public ComponentJobsTests()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        public void Dispose()
+        {
+            Tab("Start");
+            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                _shell.LogOut();
+        }
+
+        [Fact]
+        public void P1_ManualPumpModeRunsThePumpAtTheSetSpeedAndStopsIt()
+        {
+            Control view = Open("Pump: Reception radiator", "ManualPumpModeView");
+            _shell.Ui(() =>
+            {
+                Find<UltraComboEditor>(view, "uceMode").Value = PumpManualModes.Speed;
+                Find<UltraNumericEditor>(view, "uneSpeed").Value = 1500;
+            });
+            _shell.Post(() => Find<UltraButton>(view, "ubStart").PerformClick());
+            _shell.AnswerDialog("OK");
+            AssertDevice("Pump_SpeedRef_ManualValue", 1, 1500f);
+            AssertDevice("Pump_SpeedRef_ManualCtrl", 1, (byte)PumpManualModes.Speed);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled, "Stop");
+            PumpManualMode read = _shell.Ui(() => PumpManualMode.Get("11.1"));
+            _shell.WaitFor(() => read.ManualMode == PumpManualModes.Speed && read.ManualModeSpeed == 1500f, "the speed read back");
+
+            _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
+            AssertDevice("Pump_SpeedRef_ManualCtrl", 1, (byte)PumpManualModes.Auto);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start again");
+        }
+
+        /// <summary>
+        /// Opens the Service tab, selects the tree node as a user does, opens the function box of
+        /// the view type named and returns the view.
+        /// </summary>
+        private Control Open(string node, string viewType)
+        {
+            Tab("Service");
+            _shell.WaitFor(() => Nodes().Any(n => n.Text == node), "the node " + node);
+            _shell.Ui(() => Nodes().First(n => n.Text == node).Selected = true);
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
+            _shell.Ui(() => { for (Control c = view; c != null; c = c.Parent) if (c is UltraExpandableGroupBox box) box.Expanded = true; });
+            return view;
+        }
+
+        private T Find<T>(Control parent, string name) where T : Control
+        {
+            return _shell.Find<T>(parent, c => c.Name == name);
+        }
+
+        private static IGdvApi Api
+        {
+            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
+        }
+
+        private static void Ignore(ValueUpdateData data)
+        {
+        }
+
+        /// <summary>Waits until the value the device holds is the one expected, as the Gdv API receives it.</summary>
+        private static void AssertDevice(string name, uint id, object expected)
+        {
+            var point = new DataPoint(name, (int)id);
+            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(point, UpdateRate.Event, Ignore));
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!Equals(Api.GetDataPointValue(point).Value, expected) && DateTime.Now < end)
+                Thread.Sleep(50);
+            Assert.Equal(expected, Api.GetDataPointValue(point).Value);
+        }
+
+        /// <summary>Clicks a ribbon tab as a user does.</summary>
+        private void Tab(string text)
+        {
+            _shell.Ui(() => ShellSession.All<Infragistics.Win.UltraWinToolbars.RibbonStrip>(_shell.Shell).SelectMany(r => r.TabRow.Items.OfType<ToolStripButton>()).First(b => b.Text == text).PerformClick());
+        }
+
+        private IEnumerable<UltraTreeNode> Nodes()
+        {
+            var tree = _shell.Find<UltraTree>(_shell.Shell, t => t.Name == "tree" && t.Nodes.Count > 0);
+            return Walk(tree.Nodes);
+        }
+
+        private static IEnumerable<UltraTreeNode> Walk(TreeNodesCollection nodes)
+        {
+            foreach (UltraTreeNode n in nodes)
+            {
+                yield return n;
+                foreach (var c in Walk(n.Nodes))
+                    yield return c;
+            }
+        }
+    }
+}
