@@ -5,12 +5,15 @@ using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Pridenia.Gdv.Core;
 using Pridenia.Gdv.Interface;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.General;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Pridenia.PBS.Infrastructure.Interface;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
 
@@ -36,7 +39,7 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void P1_ManualPumpModeRunsThePumpAtTheSetSpeedAndStopsIt()
         {
-            Control view = Open("Pump: Reception radiator", "ManualPumpModeView");
+            Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "ManualPumpModeView", "Functions");
             _shell.Ui(() =>
             {
                 Find<UltraComboEditor>(view, "uceMode").Value = PumpManualModes.Speed;
@@ -55,18 +58,52 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start again");
         }
 
+        [Fact]
+        public void D1_ShowDiagramAsksForThePumpsDiagramWhenTheDeviceReportsAnSdCard()
+        {
+            Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "ShowDiagramView", "Diagrams");
+            UltraButton show = Find<UltraButton>(view, "ubShow");
+            _shell.WaitFor(() => show.Enabled, "the show button");
+            EventTopic topic = _shell.Root.EventTopics["Eventtopic://ShowDiagram"];
+            topic.AddSubscription(this, nameof(OnShowDiagram), _shell.Root, ThreadOption.Publisher);
+            try
+            {
+                _shell.Ui(() => show.PerformClick());
+                Assert.Equal("11.1 " + DataObjectType.Pump, _diagram);
+            }
+            finally
+            {
+                topic.RemoveSubscription(this, nameof(OnShowDiagram));
+            }
+
+        }
+
+        private string _diagram;
+
+        public void OnShowDiagram(object sender, EventArgs<string, DataObjectType> e)
+        {
+            _diagram = e.FirstData + " " + e.SecondData;
+        }
+
         /// <summary>
-        /// Opens the Service tab, selects the tree node as a user does, opens the function box of
-        /// the view type named and returns the view.
+        /// Opens the Service tab, selects the tree node as a user does, and returns the view of
+        /// the type named that the detail work item shows for it, with its function box opened.
         /// </summary>
-        private Control Open(string node, string viewType)
+        private Control Open(string node, string workItem, string viewType, string tab = null)
         {
             Tab("Service");
             _shell.WaitFor(() => Nodes().Any(n => n.Text == node), "the node " + node);
             _shell.Ui(() => Nodes().First(n => n.Text == node).Selected = true);
             Control view = null;
-            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
-            _shell.Ui(() => { for (Control c = view; c != null; c = c.Parent) if (c is UltraExpandableGroupBox box) box.Expanded = true; });
+            _shell.WaitFor(() => (view = _shell.WorkItemOf(workItem)?.SmartParts.Select(p => p.Value).OfType<Control>().FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
+            _shell.Ui(() =>
+            {
+                for (Control c = view; c != null; c = c.Parent)
+                {
+                    if (c is UltraExpandableGroupBox box) box.Expanded = true;
+                    if (tab != null && c is UltraTabControlBase tabs) tabs.Tabs.First(t => t.Text == tab).Selected = true;
+                }
+            });
             return view;
         }
 

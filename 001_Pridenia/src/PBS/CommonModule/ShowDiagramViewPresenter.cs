@@ -116,9 +116,8 @@ namespace Pridenia.PBS.CommonModule
                 ShowInfoLabel = true;
             }
 
-            // The show button is enabled only when the controller status is Stopped; any other
-            // status, including unknown ones, disables it.
-            View.EnableUI(this.CoreService.IsOfflineMode, MainService.CurrentGSDStatus == GSDStatus.Stopped, ShowInfoLabel);
+            // The diagrams are read from the SD card, so the show button needs a usable (online) card.
+            View.EnableUI(this.CoreService.IsOfflineMode, MainService.CurrentGSDStatus == GSDStatus.Online, ShowInfoLabel);
 
         }
 
