@@ -150,7 +150,21 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                 else if (source is ITreeObjectInfo)
                     items.Add(source.Clone());
             }
+            // The NTC sensors a pump reports active hang below it (they share its id).
+            foreach (Pump pump in Items<Pump>(DataObjectType.Pumps))
+            {
+                if (pump.TempFluidFPExtActive) items.Add(Sensor(ObjectBase<PumpNTCSensorFP>.Create(pump.ComponentId), pump));
+                if (pump.TempFluidRPExtActive) items.Add(Sensor(ObjectBase<PumpNTCSensorRP>.Create(pump.ComponentId), pump));
+            }
             SetChildren(Object, items);
+        }
+
+        private static IDataObject Sensor<T>(PumpNTCSensor<T> sensor, Pump pump) where T : ObjectBase, new()
+        {
+            sensor.ParentName = pump.Name;
+            sensor.IsTeachedIn = pump.IsTeachedIn;
+            sensor.FirstReadIn = pump.FirstReadIn;
+            return sensor;
         }
 
         /// <summary>A window contact for each pump and each RUI that has a vent detector.</summary>

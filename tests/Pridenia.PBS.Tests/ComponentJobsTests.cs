@@ -85,6 +85,14 @@ namespace Pridenia.PBS.Tests
             _diagram = e.FirstData + " " + e.SecondData;
         }
 
+        [Fact]
+        public void N1_TheNtcSensorOfAPumpShowsTheTemperatureTheDeviceMeasures()
+        {
+            Control view = Open("NTC flow", "PumpNTCSensorDetailMiddleChildWI", "NTCSencorIbnStatusInfoView");
+            AssertDevice("Pump_TEMP_FLUID_FP_EXT", 3, 34.5f);
+            _shell.WaitFor(() => Find<Control>(view, "ulTemperatur").Text == "34.5 °C", "the measured temperature");
+        }
+
         /// <summary>
         /// Opens the Service tab, selects the tree node as a user does, and returns the view of
         /// the type named that the detail work item shows for it, with its function box opened.
@@ -92,8 +100,8 @@ namespace Pridenia.PBS.Tests
         private Control Open(string node, string workItem, string viewType, string tab = null)
         {
             Tab("Service");
-            _shell.WaitFor(() => Nodes().Any(n => n.Text == node), "the node " + node);
-            _shell.Ui(() => Nodes().First(n => n.Text == node).Selected = true);
+            _shell.WaitFor(() => Nodes().Any(n => n.Text.EndsWith(node)), "the node " + node);
+            _shell.Ui(() => Nodes().First(n => n.Text.EndsWith(node)).Selected = true);
             Control view = null;
             _shell.WaitFor(() => (view = _shell.WorkItemOf(workItem)?.SmartParts.Select(p => p.Value).OfType<Control>().FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
             _shell.Ui(() =>
