@@ -12,6 +12,7 @@ using Pridenia.Gdv.Interface;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.General;
+using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Pridenia.PBS.Infrastructure.Interface;
 using Xunit;
@@ -90,7 +91,51 @@ namespace Pridenia.PBS.Tests
         {
             Control view = Open("NTC flow", "PumpNTCSensorDetailMiddleChildWI", "NTCSencorIbnStatusInfoView");
             AssertDevice("Pump_TEMP_FLUID_FP_EXT", 3, 34.5f);
-            _shell.WaitFor(() => Find<Control>(view, "ulTemperatur").Text == "34.5 °C", "the measured temperature");
+            _shell.WaitFor(() => view.Visible && Find<Control>(view, "ulTemperatur").Text == "34.5 °C", "the measured temperature");
+        }
+
+        [Fact]
+        public void F1_APercentalSpeedGoesOutAsAFractionAndReadsBackInPercent()
+        {
+            Control view = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "ManualPumpModeView", "Functions");
+            _shell.Ui(() =>
+            {
+                Find<UltraComboEditor>(view, "uceMode").Value = PumpManualModes.Percental;
+                Find<UltraNumericEditor>(view, "unePercentalSpeed").Value = 45;
+            });
+            _shell.Post(() => Find<UltraButton>(view, "ubStart").PerformClick());
+            _shell.AnswerDialog("OK");
+            AssertDevice("Pump_SpeedRef_ManualValue", 2, 0.45f);
+            AssertDevice("Pump_SpeedRef_ManualCtrl", 2, (byte)PumpManualModes.Percental);
+            PumpManualMode read = _shell.Ui(() => PumpManualMode.Get("11.2"));
+            _shell.WaitFor(() => read.ManualMode == PumpManualModes.Percental && read.ManualModeSpeedPercental == 45f, "45 % read back");
+
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled, "Stop");
+            _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
+            AssertDevice("Pump_SpeedRef_ManualCtrl", 2, (byte)PumpManualModes.Auto);
+        }
+
+        [Fact]
+        public void F2_DiscardingAnEditedSpeedWritesNothingAndShowsTheFormerSpeed()
+        {
+            Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "ManualPumpModeView", "Functions");
+            var speed = Find<UltraNumericEditor>(view, "uneSpeed");
+            object before = _shell.Ui(() => speed.Value);
+            object onDevice = Api.GetDataPointValue(new DataPoint("Pump_SpeedRef_ManualValue", 1)).Value;
+            _shell.Ui(() => speed.Value = 3000);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubCancel").Enabled, "Discard changes");
+            _shell.Ui(() => Find<UltraButton>(view, "ubCancel").PerformClick());
+            _shell.WaitFor(() => Equals(speed.Value, before), "the former speed");
+            AssertDevice("Pump_SpeedRef_ManualValue", 1, onDevice);
+        }
+
+        [Fact]
+        public void N2_TheNtcSensorOfAPumpNotTaughtInShowsNoStatus()
+        {
+            Control view = Open("NTC return", "PumpNTCSensorDetailMiddleChildWI", "NTCSencorIbnStatusInfoView");
+            _shell.WaitFor(() => Node("NTC return").Parent.Text == "Pump: Office 1.02 floor", "the sensor below its pump");
+            Thread.Sleep(500);
+            Assert.False(_shell.Ui(() => view.Visible));
         }
 
         /// <summary>
@@ -100,10 +145,13 @@ namespace Pridenia.PBS.Tests
         private Control Open(string node, string workItem, string viewType, string tab = null)
         {
             Tab("Service");
-            _shell.WaitFor(() => Nodes().Any(n => n.Text.EndsWith(node)), "the node " + node);
-            _shell.Ui(() => Nodes().First(n => n.Text.EndsWith(node)).Selected = true);
+            UltraTreeNode found = null;
+            _shell.WaitFor(() => (found = Node(node)) != null, "the node " + node);
+            _shell.Ui(() => found.Selected = true);
+            string key = _shell.Ui(() => ((ComponentTreeItem)found.ListObject).Key);
             Control view = null;
-            _shell.WaitFor(() => (view = _shell.WorkItemOf(workItem)?.SmartParts.Select(p => p.Value).OfType<Control>().FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
+            _shell.WaitFor(() => (view = WorkItems(_shell.Root).Where(w => w.GetType().Name == workItem && Equals(w.State["StateName://ObjectKey"], key))
+                .SelectMany(w => w.SmartParts.Select(p => p.Value)).OfType<Control>().FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
             _shell.Ui(() =>
             {
                 for (Control c = view; c != null; c = c.Parent)
@@ -144,6 +192,26 @@ namespace Pridenia.PBS.Tests
         private void Tab(string text)
         {
             _shell.Ui(() => ShellSession.All<Infragistics.Win.UltraWinToolbars.RibbonStrip>(_shell.Shell).SelectMany(r => r.TabRow.Items.OfType<ToolStripButton>()).First(b => b.Text == text).PerformClick());
+        }
+
+        private static IEnumerable<WorkItem> WorkItems(WorkItem parent)
+        {
+            foreach (WorkItem child in parent.WorkItems.Select(p => p.Value).ToList())
+                foreach (WorkItem w in new[] { child }.Concat(WorkItems(child)))
+                    yield return w;
+        }
+
+        /// <summary>The tree node whose text ends so; null while the tree is being rebuilt.</summary>
+        private UltraTreeNode Node(string text)
+        {
+            try
+            {
+                return Nodes().FirstOrDefault(n => n.Text.EndsWith(text));
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
         }
 
         private IEnumerable<UltraTreeNode> Nodes()
