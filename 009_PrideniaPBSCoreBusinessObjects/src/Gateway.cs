@@ -15,7 +15,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
     /// properties return "-" for values that are meaningless before teach-in.
     /// </summary>
     [Serializable]
-    public class Gateway : CslaBusinessBase<Gateway>, ITeachedInInfo, IErrorText
+    public class Gateway : CslaBusinessBase<Gateway>, ITeachedInInfo, IErrorText, INameInfo
     {
         #region Fields
 

@@ -13,7 +13,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
     /// are derived when it is filled.
     /// </summary>
     [Serializable]
-    public class RUI : CslaBusinessBase<RUI>, ITeachedInInfo, IErrorText
+    public class RUI : CslaBusinessBase<RUI>, ITeachedInInfo, IErrorText, INameInfo
     {
         #region attributes
         private String _name;

@@ -16,7 +16,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
     /// Business layer object for Windows contact controller component
     /// </summary>
     [Serializable()]
-    public class WindowContact : CslaBusinessBase<WindowContact>, ITeachedInInfo
+    public class WindowContact : CslaBusinessBase<WindowContact>, ITeachedInInfo, INameInfo
     {
         // Backing fields that represent properties
         private string _fullName;
