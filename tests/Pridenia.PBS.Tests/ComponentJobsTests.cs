@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
@@ -12,14 +14,16 @@ using Pridenia.Gdv.Interface;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Core.General;
-using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using Pridenia.PBS.Infrastructure.Interface;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
 
 namespace Pridenia.PBS.Tests
 {
+    /// <summary>
+    /// ComponentModule's jobs as a user does them: log in as Service on PBS-EAST, open the Service
+    /// tab, select the component in Home's tree and work the detail panel the module shows for it.
+    /// </summary>
     [Collection("Shell component")]
     public class ComponentJobsTests : IDisposable
     {
