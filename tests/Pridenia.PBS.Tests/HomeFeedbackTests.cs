@@ -41,14 +41,13 @@ namespace Pridenia.PBS.Tests
         public void H8_TheFeedbackWindowShowsTheDevicesErrorsAndRunningModes()
         {
             // The plant's current events name pump 4.
-            _shell.WaitFor(() => new[] { "Error in Component (1)", "2 planned components are not taught in!" }
-                .OrderBy(l => l).SequenceEqual((Feedback("FeedbackErrorView") ?? "").Split(new[] { Environment.NewLine }, StringSplitOptions.None).OrderBy(l => l)), "the error entries");
+            _shell.WaitFor(() => Lines("FeedbackErrorView").SequenceEqual(new[] { "2 planned components are not taught in!", "Error in Component (1)" }), "the error entries");
             Assert.Equal("", _shell.Ui(() => Feedback("FeedbackProgressView")));
 
             // The chimney sweep is switched on as its view saves it; the deaeration runs on the device.
             _shell.Ui(() => { ChimneySweep sweep = ChimneySweep.Get(); sweep.ChimneySweepActive = true; sweep.Save(); });
             Api.WriteDataPointValue(new DataPoint("GLB_FKT_RunmodePumpDeaeration", 1), (byte)1);
-            _shell.WaitFor(() => Feedback("FeedbackProgressView") == "Chimney sweeper - active" + Environment.NewLine + "Pump deaeration running!", "the running modes");
+            _shell.WaitFor(() => Lines("FeedbackProgressView").SequenceEqual(new[] { "Chimney sweeper - active", "Pump deaeration running!" }), "the running modes");
 
             Api.WriteDataPointValue(new DataPoint("GLB_FKT_RunmodeChimneySweep", 1), (byte)0);
             Api.WriteDataPointValue(new DataPoint("GLB_FKT_RunmodePumpDeaeration", 1), (byte)0);
@@ -104,6 +103,12 @@ namespace Pridenia.PBS.Tests
         }
 
         /// <summary>The text a feedback view shows (call on the UI thread).</summary>
+        /// <summary>The entries of a feedback view, in order of their text: they come in as the device's values arrive.</summary>
+        private string[] Lines(string view)
+        {
+            return (Feedback(view) ?? "").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).OrderBy(l => l, StringComparer.Ordinal).ToArray();
+        }
+
         private string Feedback(string view)
         {
             Control part = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == view && c.Visible);
