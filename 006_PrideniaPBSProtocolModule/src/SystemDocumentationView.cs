@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Pridenia.PBS.CommonModule.Helper;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.Services;
 using Infragistics.Win.UltraWinToolbars;

@@ -272,7 +272,7 @@ namespace Pridenia.PBS.ProtocolModule.CommandQueueLogic
             // a file is reported as New.
             if (File.Exists(_protocolFile))
             {
-                return ProtocolInit.Existing;
+                return ProtocolInit.Exists;
             }
             return ProtocolInit.New;
         }

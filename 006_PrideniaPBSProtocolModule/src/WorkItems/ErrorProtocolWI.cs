@@ -49,7 +49,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                 _protocolHeader = ProtocolHeader.Instance;
 
                 // Die Tabelle des ProtocolService initialisieren.
-                if (ProtocolService.Init<ErrorProtocol>(_protocolHeader.ServerKey) != ProtocolInit.Created) return;
+                if (ProtocolService.Init<ErrorProtocol>(_protocolHeader.ServerKey) != ProtocolInit.New) return;
 
                 ProtocolService.DeleteFile<ErrorProtocol>();
             }

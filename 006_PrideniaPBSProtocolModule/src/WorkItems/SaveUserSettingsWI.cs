@@ -53,7 +53,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
             _protocolHeader = ProtocolHeader.Instance;
  
             // Die Tabelle des ProtocolService initialisieren.
-            if (ProtocolService.Init<SaveUserSettings>(_protocolHeader.ServerKey) != ProtocolInit.Created) return;
+            if (ProtocolService.Init<SaveUserSettings>(_protocolHeader.ServerKey) != ProtocolInit.New) return;
 
             ProtocolService.DeleteFile<SaveUserSettings>();
         }

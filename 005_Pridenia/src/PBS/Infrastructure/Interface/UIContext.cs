@@ -29,6 +29,20 @@ namespace Pridenia.PBS.Infrastructure.Interface
         TrendAnalyzeManagement = TrendAnalyze,
         ComponentCommissioning = ServiceTab,
         Using = ServiceTab,
+        // The Service tab's buttons (protocol and server modules) share the tab's context.
+        Service = ServiceTab,
+        ServiceDetail = ServiceTab,
+        Device = ServiceTab,
+        ServiceProtocol = ServiceTab,
+        ServiceProtocolSystemDocumentation = ServiceTab,
+        Main_SystemSettings = ServiceTab,
+        Main_Diagnostics = ServiceTab,
+        ServerLog = ServiceTab,
+        ServerIoTest = ServiceTab,
+        ServerCommissioning = ServiceTab,
+        Commissioning = ServiceTab,
+        CommissioningContext = ServiceTab,
+        Commisioning = RoomAssignment,
         /// <summary>
         /// Contexts and phases the detail views check for but nothing here sets; kept distinct so
         /// those checks never match a real context.
@@ -45,6 +59,9 @@ namespace Pridenia.PBS.Infrastructure.Interface
         Definition,
         Test,
         TestDetail,
-        View1
+        View1,
+        CommissioningWizardContext,
+        Set,
+        Unknown
     }
 }

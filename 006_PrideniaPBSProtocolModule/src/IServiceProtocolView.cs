@@ -1,0 +1,6 @@
+namespace Pridenia.PBS.ProtocolModule
+{
+    public interface IServiceProtocolView
+    {
+    }
+}
