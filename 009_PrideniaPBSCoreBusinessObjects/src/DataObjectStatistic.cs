@@ -50,7 +50,10 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         Eco = ECO,
         Normal = NORMAL,
-        Comfort = COMFORT
+        Comfort = COMFORT,
+        EcomodeType = ECO,
+        HotwatermodusType = NORMAL,
+        RoomcomfortType = COMFORT
     }
 
 

@@ -93,7 +93,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// <summary>
         /// Mixing Valve
         /// </summary>
-        Mixer = 0x02   // Heizkreis ist an einen Mischer angebunden
+        Mixer = 0x02,   // Heizkreis ist an einen Mischer angebunden
+        PimaryFlowControl = PrimaryFlowControlValve,
+        NONE = InActive
     }
     #endregion
 
@@ -127,7 +129,10 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// <summary>
         /// Ventilhub mit Timeout vorgeben
         /// </summary>
-        VALVE_STROKE_WITH_TIMEOUT = 0x04
+        VALVE_STROKE_WITH_TIMEOUT = 0x04,
+        SetTemperature = SET_TEMPERATUR,
+        ValveStroke = VALVE_STROKE,
+        AnalogOut = VALVE_STROKE
     }
     #endregion
 
@@ -212,7 +217,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// <summary>
         /// Teach In abgebrochen
         /// </summary>
-        Aborted
+        Aborted,
+        Success = Successfull,
+        Failed = Error
     }
 
     #endregion
@@ -237,7 +244,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// <summary>
         /// Der Test ist fehlgeschlagen
         /// </summary>
-        Failed
+        Failed,
+        Ok = Successful
     }
     #endregion
 

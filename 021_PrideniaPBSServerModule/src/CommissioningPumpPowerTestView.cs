@@ -8,6 +8,8 @@ using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.ServerModule.Properties;
 
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
+
 namespace Pridenia.PBS.ServerModule
 {
     [SmartPart]

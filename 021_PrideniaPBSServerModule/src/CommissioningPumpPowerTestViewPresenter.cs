@@ -6,8 +6,10 @@ using Csla.Core;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Infrastructure.Helpers;
 using Pridenia.PBS.Infrastructure.Interface;
-using Pridenia.PBS.Infrastructure.Interface.EventTopics;
+using Pridenia.PBS.Infrastructure.Interface.Services;
 using Microsoft.Practices.CompositeUI.EventBroker;
+
+using Pridenia.PBS.ServerModule.Constants;
 
 namespace Pridenia.PBS.ServerModule
 {

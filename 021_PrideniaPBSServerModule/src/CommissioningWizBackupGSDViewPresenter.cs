@@ -4,8 +4,8 @@ using Csla.Core;
 using Pridenia.PBS.CommonModule.Helpers;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.BusinessObjects.Interface;
+using Pridenia.PBS.Infrastructure.Helpers;
 using Pridenia.PBS.Infrastructure.Interface;
-using Pridenia.PBS.Infrastructure.Interface.EventTopics;
 using Pridenia.PBS.Infrastructure.Interface.Services;
 using Pridenia.PBS.ProtocolModule.Command;
 using Pridenia.PBS.ProtocolModule.Decorator;
@@ -13,6 +13,8 @@ using Pridenia.PBS.ProtocolModule.DataSets;
 using Pridenia.PBS.ServerModule.Interfaces;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
+
+using Pridenia.PBS.ServerModule.Constants;
 
 namespace Pridenia.PBS.ServerModule
 {

@@ -9,7 +9,6 @@ using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.ProtocolModule.Command;
 using Pridenia.PBS.ProtocolModule.Decorator;
 using Pridenia.PBS.ServerModule.Interfaces;
-using Pridenia.PBS.Core.Contract.DataSets;
 using System.Windows.Forms;
 using Microsoft.Practices.ObjectBuilder;
 using Pridenia.PBS.ProtocolModule.DataSets;

@@ -1,12 +1,10 @@
 using Pridenia.PBS.ServerModule.Interfaces;
 using Pridenia.PBS.Core.BusinessObjects;
-using Pridenia.PBS.Core.Contract.DataRequestRegistration;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.Services;
 using Pridenia.PBS.ProtocolModule.Command;
 using Pridenia.PBS.ProtocolModule.Decorator;
 using Pridenia.PBS.ProtocolModule.DataSets;
-using Pridenia.PBS.Session;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using Pridenia.PBS.Infrastructure.Interface.Services;
 using Pridenia.PBS.ProtocolModule.Command;
 using Pridenia.PBS.ProtocolModule.DataSets;
 using Pridenia.PBS.ServerModule.Properties;
-using Pridenia.PBS.Session;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using System;

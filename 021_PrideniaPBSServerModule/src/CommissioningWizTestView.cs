@@ -8,6 +8,8 @@ using Pridenia.PBS.ServerModule.Interfaces;
 using Pridenia.PBS.ServerModule.Properties;
 using Infragistics.Win;
 
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
+
 namespace Pridenia.PBS.ServerModule
 {
     [SmartPart]

@@ -12,10 +12,7 @@ using Pridenia.PBS.Infrastructure.Interface.Command;
 using Pridenia.PBS.ProtocolModule.Command;
 using Pridenia.PBS.ProtocolModule.Decorator;
 using Pridenia.PBS.ProtocolModule.DataSets;
-using Pridenia.PBS.ProtocolModule.PCDataModel;
 using Pridenia.PBS.ServerModule.Interfaces;
-using Pridenia.PBS.ServerModule.Editors.CommissioningWiz;
-using Pridenia.PBS.ServerModule.Editors;
 
 namespace Pridenia.PBS.ServerModule
 {
@@ -173,7 +170,7 @@ namespace Pridenia.PBS.ServerModule
                         Properties.Resources.CommissioningWizTestInfo, ictv.TestResultValue);
                 }
 
-                list.Add(new TestResultData(ictv.TestName, resultInfo, ictv.TestResult));
+                list.Add(new TestResultData(ictv.TestName, resultInfo, (TestResultState)ictv.TestResult));
             }
 
             return list;

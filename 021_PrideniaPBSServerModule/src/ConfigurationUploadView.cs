@@ -8,7 +8,6 @@ using Pridenia.PBS.Infrastructure.Interface.Services;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Csla.Core;
-using Pridenia.PBS.Core.Contract.Interface.CoreService;
 using Pridenia.PBS.ServerModule.Properties;
 using Infragistics.Win.Misc;
 using LoggingStrings = Pridenia.PBS.ServerModule.Properties.LoggingStrings;

@@ -10,7 +10,6 @@ using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.BusinessObjects.Interface;
 using Pridenia.PBS.Core.Contract;
-using Pridenia.PBS.Core.Contract.Interface.CoreService;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.Services;
 using Pridenia.PBS.ServerModule.Properties;

@@ -14,6 +14,8 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using EventArgs=System.EventArgs;
 
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
+
 namespace Pridenia.PBS.ServerModule
 {
 	/// <summary>

@@ -9,7 +9,6 @@ using Pridenia.PBS.Core.BusinessObjects.Interface;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Infrastructure.Interface;
-using Pridenia.PBS.Infrastructure.Interface.Enums;
 using Pridenia.PBS.Infrastructure.Interface.Services;
 using Pridenia.PBS.Infrastructure.Interface.SpecialControls;
 using Pridenia.PBS.ServerModule.Properties;

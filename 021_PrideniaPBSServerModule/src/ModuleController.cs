@@ -7,7 +7,6 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.CommonModule;
-using Pridenia.PBS.Infrastructure.Contract.AppStart;
 
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.ActionConditions;

@@ -5,6 +5,8 @@ using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.Services;
 using Microsoft.Practices.CompositeUI;
 
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
+
 namespace Pridenia.PBS.ServerModule
 {
     /// <summary>

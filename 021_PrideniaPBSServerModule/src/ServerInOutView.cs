@@ -14,6 +14,7 @@ namespace Pridenia.PBS.ServerModule
     using Infragistics.Win;
     using Infragistics.Win.SupportDialogs.FilterUIProvider;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     using Microsoft.Practices.CompositeUI.SmartParts;
     using Microsoft.Practices.ObjectBuilder;
 

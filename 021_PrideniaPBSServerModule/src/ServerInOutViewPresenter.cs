@@ -8,6 +8,8 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.BusinessObjects.Interface;
 
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
+
 namespace Pridenia.PBS.ServerModule
 {
     public class ServerInOutViewPresenter : BasePresenter<IServerInOutView>

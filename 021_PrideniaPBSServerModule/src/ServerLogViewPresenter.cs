@@ -12,6 +12,8 @@ using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.CommonModule.Helpers;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
+
 namespace Pridenia.PBS.ServerModule
 {
     public class ServerLogViewPresenter : BasePresenter<IServerLogView>

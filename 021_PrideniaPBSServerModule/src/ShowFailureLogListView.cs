@@ -12,8 +12,6 @@ using Pridenia.PBS.Core.BusinessObjects.Log;
 using ErrorLogDataSet = Pridenia.PBS.Core.BusinessObjects.Log.ErrorLogDataSet;
 using Infragistics.Win.UltraWinGrid;
 using Pridenia.PBS.CommonModule.Helpers;
-using Pridenia.PBS.Core.BusinessObjects._Operational;
-using Pridenia.PBS.Core.BusinessObjects.DataExchange;
 using Infragistics.Win;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 

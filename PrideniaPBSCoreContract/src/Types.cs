@@ -11,6 +11,7 @@ namespace Pridenia.PBS.Core.Contract
     {
         string DatapointName { get; }
         string DatapointTypeName { get; }
+        Type DatapointType { get; }
         bool IsArray { get; }
         int Cardinality { get; }
     }

@@ -12,6 +12,7 @@ namespace Pridenia.PBS.Core.GdvApi
 
         public string DatapointName { get { return _info.Name; } }
         public string DatapointTypeName { get { return _info.TypeName; } }
+        public System.Type DatapointType { get { return _info.DataType; } }
         public bool IsArray { get { return _info.IsArray; } }
         public int Cardinality { get { return (int)_info.Cardinality; } }
 

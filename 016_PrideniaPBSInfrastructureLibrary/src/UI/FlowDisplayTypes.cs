@@ -19,6 +19,16 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         Panel,
         FlowPanel = Panel,
         NavigationPanel = ExpandableGroup,
-        AsButton = ExpandableGroup
+        AsButton = ExpandableGroup,
+        // Names the server module uses: titled function boxes are groups, layouts are panels.
+        NoHeaders = ExpandableGroup,
+        Compact = ExpandableGroup,
+        FixedSize = ExpandableGroup,
+        FullSize = ExpandableGroup,
+        Row = ExpandableGroup,
+        OneColumn = ExpandableGroup,
+        Custom = ExpandableGroup,
+        FlowLayout = Panel,
+        Size50Percent = Panel
     }
 }

@@ -19,6 +19,7 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         /// Big smart part.
         /// </summary>
         Big = 400,
-        MediumSmall = Small
+        MediumSmall = Small,
+        Large = Big
     }
 }

@@ -4,7 +4,7 @@ namespace Pridenia.PBS.ServerModule.Constants
   /// Command names are matched by string. A renamed value must change wherever the command is
   /// registered or invoked.
   /// </summary>
-  public class CommandNames
+  public partial class CommandNames
   {
     public const string ServerLog = "Command://ServerLog";
     public const string ErrorInfoList = "Command://ErrorInfoList";

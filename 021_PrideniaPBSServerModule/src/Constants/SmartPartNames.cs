@@ -3,7 +3,7 @@ namespace Pridenia.PBS.ServerModule.Constants
   /// <summary>
   /// Smart part names are lookup keys, so views are found by the exact string value.
   /// </summary>
-  public class SmartPartNames : Pridenia.PBS.CommonModule.Constants.SmartPartNames
+  public partial class SmartPartNames : Pridenia.PBS.CommonModule.Constants.SmartPartNames
   {
     #region EditDatapointView
     public const string EditDatapointEntryView = "SmartPart://EditDatapointEntryView";

@@ -3,7 +3,7 @@ namespace Pridenia.PBS.ServerModule.Constants
   /// <summary>
   /// State names key shared work item state. Reader and writer must use the same constant.
   /// </summary>
-  public class StateNames : Pridenia.PBS.CommonModule.Constants.StateNames
+  public partial class StateNames : Pridenia.PBS.CommonModule.Constants.StateNames
   {
     #region current datapointitem context state
     public const string DataPointItem = "State://DataPointItem";

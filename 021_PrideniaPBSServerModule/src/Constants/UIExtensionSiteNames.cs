@@ -3,7 +3,7 @@ namespace Pridenia.PBS.ServerModule.Constants
   /// <summary>
   /// Adds no names of its own; it exposes the common names under the server module's namespace.
   /// </summary>
-  public class UIExtensionSiteNames : Pridenia.PBS.CommonModule.Constants.UIExtensionSiteNames
+  public partial class UIExtensionSiteNames : Pridenia.PBS.CommonModule.Constants.UIExtensionSiteNames
   {
     #region ctor
 

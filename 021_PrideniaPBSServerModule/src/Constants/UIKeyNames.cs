@@ -4,7 +4,7 @@ namespace Pridenia.PBS.ServerModule.Constants
   /// <summary>
   /// Adds no names of its own; it exposes the common key names under the server module's namespace.
   /// </summary>
-  public class UIKeyNames : Pridenia.PBS.CommonModule.Constants.UIKeyNames
+  public partial class UIKeyNames : Pridenia.PBS.CommonModule.Constants.UIKeyNames
   {
     #region ctor
 

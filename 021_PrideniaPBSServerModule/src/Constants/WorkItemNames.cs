@@ -1,6 +1,6 @@
 namespace Pridenia.PBS.ServerModule.Constants
 {
-  public class WorkItemNames : Pridenia.PBS.CommonModule.Constants.WorkItemNames
+  public partial class WorkItemNames : Pridenia.PBS.CommonModule.Constants.WorkItemNames
   {
     #region ServerLog
 

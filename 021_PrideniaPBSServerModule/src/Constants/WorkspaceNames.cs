@@ -3,7 +3,7 @@ namespace Pridenia.PBS.ServerModule.Constants
   /// <summary>
   /// Workspace names; views are shown into workspaces found by these exact strings.
   /// </summary>
-  public class WorkspaceNames : Pridenia.PBS.CommonModule.Constants.WorkspaceNames
+  public partial class WorkspaceNames : Pridenia.PBS.CommonModule.Constants.WorkspaceNames
   {
     #region Commissioning
     /// <summary>

@@ -9,5 +9,6 @@ namespace Pridenia.PBS.ServerModule.Interfaces
         Successful,
         Unsuccessful,
         Cancelled,
+        NotTested = NotDone
     }
 }

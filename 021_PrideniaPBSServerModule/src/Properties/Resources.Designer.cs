@@ -217,6 +217,54 @@ namespace Pridenia.PBS.ServerModule.Properties {
             }
         }
         
+        internal static string GpfAnalyzeOpenFile {
+            get {
+                return ResourceManager.GetString("GpfAnalyzeOpenFile", resourceCulture);
+            }
+        }
+        
+        internal static string GpfAnalyzeFromServer {
+            get {
+                return ResourceManager.GetString("GpfAnalyzeFromServer", resourceCulture);
+            }
+        }
+        
+        internal static string GsdBrowseUpload {
+            get {
+                return ResourceManager.GetString("GsdBrowseUpload", resourceCulture);
+            }
+        }
+        
+        internal static string GsdBrowseDownload {
+            get {
+                return ResourceManager.GetString("GsdBrowseDownload", resourceCulture);
+            }
+        }
+        
+        internal static string GsdBrowseDelete {
+            get {
+                return ResourceManager.GetString("GsdBrowseDelete", resourceCulture);
+            }
+        }
+        
+        internal static string GsdBrowseCreateDirectory {
+            get {
+                return ResourceManager.GetString("GsdBrowseCreateDirectory", resourceCulture);
+            }
+        }
+        
+        internal static string ServerModuleErrorListSaveToGsd {
+            get {
+                return ResourceManager.GetString("ServerModuleErrorListSaveToGsd", resourceCulture);
+            }
+        }
+        
+        internal static string ServerModuleErrorListSaveToDisk {
+            get {
+                return ResourceManager.GetString("ServerModuleErrorListSaveToDisk", resourceCulture);
+            }
+        }
+        
         internal static string BottomInfoErrorInfo {
             get {
                 return ResourceManager.GetString("BottomInfoErrorInfo", resourceCulture);

@@ -2,7 +2,6 @@ using System;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.ServerModule.Properties;
-using Pridenia.PBS.CommonModule.Extensions;
 using Pridenia.PBS.ServerModule.Interfaces;
 using Pridenia.PBS.CommonModule.Controls;
 using Microsoft.Practices.ObjectBuilder;

@@ -11,6 +11,8 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.EventBroker;
 
+using Pridenia.PBS.ServerModule.Constants;
+
 namespace Pridenia.PBS.ServerModule.WorkItems
 {
     /// <summary>
@@ -28,7 +30,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
 
         #region Event
 
-        [EventPublication(EventTopicNames.ShowButtomInfoText)]
+        [EventPublication(EventTopicNames.ShowBottonInfoText)]
         public event EventHandler<EventArgs<string>> ShowBottonInfoText;
 
         #endregion
@@ -58,7 +60,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
                 Resources.ServerModuleWIErrorInfoShow,
                 Resources.ServerModuleWIErrorInfoToolTip,
                 UIExtensionSiteNames.Monitoring_Functions_GroupTools,
-                Commands.ShowErrorInfokKey,
+                CommandNames.ErrorInfoList,
                 Resources._091005_Fehler_Server_32t, false, addSdInfo, addComRunningInfo);
 
             SettingKey = "ErrorInfoSettings";
@@ -77,7 +79,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
         #endregion
 
         #region OnErrorInfoListShow
-        [CommandHandler(Commands.ShowErrorInfokKey)]
+        [CommandHandler(CommandNames.ErrorInfoList)]
         public void OnErrorInfoListShow(object sender, EventArgs e)
         {
             // This flag suppresses the reaction to its own RibbonButtonChanged publication during

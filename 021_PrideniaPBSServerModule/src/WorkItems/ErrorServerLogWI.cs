@@ -11,6 +11,8 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.EventBroker;
 
+using Pridenia.PBS.ServerModule.Constants;
+
 namespace Pridenia.PBS.ServerModule.WorkItems
 {
     /// <summary>
@@ -29,7 +31,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
 
         #region Event
 
-        [EventPublication(EventTopicNames.ShowButtomInfoText)]
+        [EventPublication(EventTopicNames.ShowBottonInfoText)]
         public event EventHandler<EventArgs<string>> ShowBottonInfoText;
 
         #endregion
@@ -71,7 +73,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
                 Resources.ServerModuleWIErrorLogShow,
                 Resources.ServerModuleWIErrorLogToolTip,
                 UIExtensionSiteNames.Monitoring_Functions_GroupTools,
-                Commands.ShowErrorLog,
+                CommandNames.ErrorLog,
                 Resources._091005_Fehlerlogbuch_32t, false, addSdInfo, addComRunningInfo);
         }
 
@@ -101,7 +103,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
         #endregion
 
         #region OnShowErrorLogError
-        [CommandHandler(Commands.ShowErrorLog)]
+        [CommandHandler(CommandNames.ErrorLog)]
         public void ShowErrorServerLogHandler(object sender, EventArgs e)
         {
             // While _active is true, this work item ignores its own RibbonButtonChanged

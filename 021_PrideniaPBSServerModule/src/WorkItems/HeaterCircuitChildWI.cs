@@ -2,12 +2,14 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using Pridenia.PBS.CommonModule;
+using Pridenia.PBS.Core.Contract;
+using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.CommonModule.WorkItems;
 using Pridenia.PBS.Core.BusinessObjects;
-using Pridenia.PBS.Core.Contract.Interface;
-using Pridenia.PBS.Infrastructure.Interface.ViewInterfaces;
 using Pridenia.PBS.Infrastructure.Library.UI;
 using Pridenia.PBS.ServerModule.Properties;
+
+using Pridenia.PBS.ServerModule.Constants;
 
 namespace Pridenia.PBS.ServerModule.WorkItems
 {

@@ -3,8 +3,9 @@ using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.CommonModule.WorkItems;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Infrastructure.Interface;
-using Pridenia.PBS.Infrastructure.Interface.ViewInterfaces;
 using Pridenia.PBS.ServerModule.Properties;
+
+using Pridenia.PBS.ServerModule.Constants;
 
 namespace Pridenia.PBS.ServerModule.WorkItems
 {

@@ -2,18 +2,16 @@ using System.Windows.Forms;
 using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.CommonModule.WorkItems;
 using Pridenia.PBS.Core.BusinessObjects;
-using Pridenia.PBS.Core.Contract.Security;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.Infrastructure.Interface.Services;
 using Pridenia.PBS.Infrastructure.Library.UI;
-using Pridenia.PBS.LocationModule.WorkItems;
 using Pridenia.PBS.ProtocolModule.WorkItems;
 using Pridenia.PBS.ServerModule.Properties;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using ISmartPartInfo = Pridenia.PBS.Infrastructure.Library.UI.ISmartPartInfo;
-using SmartPartInfo = Pridenia.PBS.Infrastructure.Library.UI.SmartPartInfo;
+
+using Pridenia.PBS.ServerModule.Constants;
 
 namespace Pridenia.PBS.ServerModule.WorkItems
 {
@@ -54,7 +52,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             TabWorkspaces[TabWorkspace.PluginComponents].Show(_firmwareUpdateView, info);
 
             //Gpf Analyze
-            ActionCatalogService.Execute(Actions.AddGpfAnalyze, this, this, this);
+            ActionCatalogService.Execute(ActionNames.AddGpfAnalyze, this, this, this);
 
             // Update Configuration
             var info2 = new FlowSmartPartInfo(FlowDisplayTypes.Compact, SmartPartSize.Large)
@@ -77,7 +75,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             }
 
             //DataPoint Form
-            ActionCatalogService.Execute(Actions.AddDataPointEditor, this, this, this);
+            ActionCatalogService.Execute(ActionNames.AddDataPointEditor, this, this, this);
 
             //Serverreboot
             if (!CoreService.IsOfflineMode)
@@ -124,7 +122,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             }
         }
 
-        [Action(Actions.AddDataPointEditor)]
+        [Action(ActionNames.AddDataPointEditor)]
         public void OnAddDataPointEditor(object sender, object target)
         {
             // The cast throws InvalidCastException if the action is executed with a sender that is
@@ -141,7 +139,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             wi.TabWorkspaces[TabWorkspace.PluginComponents].Show(wi._editDatapointEntryView, info);
         }
 
-        [Action(Actions.AddGpfAnalyze)]
+        [Action(ActionNames.AddGpfAnalyze)]
         public void OnAddGpfAnalyze(object sender, object target)
         {
             // The sender must be a ServerChildDetailWI, as in OnAddDataPointEditor.

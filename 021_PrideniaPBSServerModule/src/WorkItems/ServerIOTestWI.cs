@@ -15,6 +15,8 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using System;
 using System.Linq;
 
+using Pridenia.PBS.ServerModule.Constants;
+
 namespace Pridenia.PBS.ServerModule.WorkItems
 {
     /// <summary>
@@ -83,9 +85,9 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             var commissioningInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForCommissioning(MainService.ShowCommissioningRunningInfo);
 
             // Add a state button in the ribbon
-            _serverIOButton = RibbonHelper.AddStateButtonTool(this, UIKeys.ServiceHideServerIO, Resources.ServerModuleWIServerHide,
+            _serverIOButton = RibbonHelper.AddStateButtonTool(this, "UIKey://ServiceHideServerIO", Resources.ServerModuleWIServerHide,
                                                              Resources.ServerModuleWIServerToolTip,
-                                                             UIExtensionSites.MonitoringFunctionsGroupTools, Commands.ServerIO,
+                                                             "UIExtensionSite://MonitoringFunctionsGroupTools", CommandNames.ServerIO,
                                                               Resources._091005_Server_Eingaenge_Testen_32t, false, commissioningInfo);
 
             ////Set the setting key for this WorkItem. Like this, add-on settings have a unique name
@@ -115,7 +117,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             _serverIOButton.Checked = false;
 
             // Remove Button from Ribbon
-            RibbonHelper.RemoveButtonTool(this, _serverIOButton, UIExtensionSites.MonitoringFunctionsGroupTools);
+            RibbonHelper.RemoveButtonTool(this, _serverIOButton, "UIExtensionSite://MonitoringFunctionsGroupTools");
 
             base.OnTerminating();
         }
@@ -141,7 +143,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
 
         #region Command Handlers
 
-        [CommandHandler(Commands.ServerIO)]
+        [CommandHandler(CommandNames.ServerIO)]
         public void ShowServerIOHandler(object sender, EventArgs e)
         {
             // Set so the RibbonButtonChanged event published below does not uncheck this button

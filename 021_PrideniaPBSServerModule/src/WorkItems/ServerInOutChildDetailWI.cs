@@ -9,8 +9,8 @@ using Pridenia.PBS.ServerModule.Properties;
 using Pridenia.PBS.Infrastructure.Library;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using ISmartPartInfo = Pridenia.PBS.Infrastructure.Library.UI.ISmartPartInfo;
-using SmartPartInfo = Pridenia.PBS.Infrastructure.Library.UI.SmartPartInfo;
+
+using Pridenia.PBS.ServerModule.Constants;
 
 namespace Pridenia.PBS.ServerModule.WorkItems
 {

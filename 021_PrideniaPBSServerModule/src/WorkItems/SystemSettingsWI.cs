@@ -12,6 +12,8 @@ using Pridenia.PBS.CommonModule.Helpers;
 using Pridenia.PBS.Infrastructure.Library;
 using Pridenia.PBS.Infrastructure.Library.UI;
 
+using Pridenia.PBS.ServerModule.Constants;
+
 namespace Pridenia.PBS.ServerModule.WorkItems
 {
   /// <summary>

@@ -28,6 +28,20 @@ namespace Infragistics.Win.UltraWinEditors
         public event EventHandler AfterExitEditMode;
 
         public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
+        /// <summary>Suggest/append completion from the items, on the combo box's own completion.</summary>
+        public new Infragistics.Win.AutoCompleteMode AutoCompleteMode
+        {
+            get => _auto;
+            set
+            {
+                _auto = value;
+                base.AutoCompleteMode = value == Infragistics.Win.AutoCompleteMode.Suggest ? System.Windows.Forms.AutoCompleteMode.Suggest : value == Infragistics.Win.AutoCompleteMode.Append ? System.Windows.Forms.AutoCompleteMode.Append : value == Infragistics.Win.AutoCompleteMode.SuggestAppend ? System.Windows.Forms.AutoCompleteMode.SuggestAppend : System.Windows.Forms.AutoCompleteMode.None;
+                base.AutoCompleteSource = value > Infragistics.Win.AutoCompleteMode.None ? AutoCompleteSource.ListItems : AutoCompleteSource.None;
+            }
+        }
+        Infragistics.Win.AutoCompleteMode _auto;
+        /// <summary>Width of the drop-down list; 0 or less: as wide as the editor.</summary>
+        public int DropDownListWidth { get => DropDownWidth; set { if (value > 0) DropDownWidth = value; } }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
         public string NullText { get; set; }

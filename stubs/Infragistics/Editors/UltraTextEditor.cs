@@ -32,7 +32,7 @@ namespace Infragistics.Win.UltraWinEditors
         public bool IsInEditMode => Focused;
         EditorWithText _editor;
         /// <summary>The editor that shows the value; its TextBox is this control.</summary>
-        public EmbeddableEditorBase Editor => _editor ?? (_editor = new EditorWithText { TextBox = this });
+        public EditorWithText Editor => _editor ?? (_editor = new EditorWithText { TextBox = this });
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); ValueChanged?.Invoke(this, EventArgs.Empty); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); AfterEnterEditMode?.Invoke(this, EventArgs.Empty); }

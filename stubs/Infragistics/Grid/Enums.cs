@@ -72,4 +72,14 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void CellEventHandler(object sender, CellEventArgs e);
     public enum RowLayoutSizing { None, Horizontal, Vertical, Both }
     public enum RefreshRow { None, RefreshDisplay, FireInitializeRow, ReloadData }
+    /// <summary>How a cell edits its value (a check box, a drop-down list, a number).</summary>
+    public enum ColumnStyle { Default, Edit, CheckBox, DropDownList, DropDown, Double, Integer }
+    public enum FilterOperandStyle { Default, None, Edit, Combo, DropDownList, UseColumnEditor }
+
+    /// <summary>A horizontal scroll region of the grid; the grid stand-in has one, so only the widths are kept.</summary>
+    public class ColScrollRegion
+    {
+        public ColScrollRegion(int width) { Width = width; }
+        public int Width { get; set; }
+    }
 }

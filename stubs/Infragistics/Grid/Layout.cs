@@ -36,6 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ViewStyle ViewStyle { get; set; }
         public ViewStyleBand ViewStyleBand { get; set; }
         public int InterBandSpacing { get; set; }
+        public List<ColScrollRegion> ColScrollRegions { get; } = new List<ColScrollRegion>();
         public RowScrollRegionsCollection RowScrollRegions => new RowScrollRegionsCollection(Grid);
 
         AppearanceBase Ap(AppearanceBase set = null, [System.Runtime.CompilerServices.CallerMemberName] string n = null)
@@ -126,6 +127,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int MinRowHeight { get; set; }
         public DefaultableBoolean AllowRowFiltering { get; set; }
         public FilterUIType FilterUIType { get; set; }
+        public Infragistics.Win.SupportDialogs.FilterUIProvider.UltraGridFilterUIProvider FilterUIProvider { get; set; }
         public FilterOperatorDefaultValue FilterOperatorDefaultValue { get; set; } = FilterOperatorDefaultValue.Contains;
         public FilterClearButtonLocation FilterClearButtonLocation { get; set; }
         public RowSizing RowSizing { get; set; }
@@ -216,6 +218,7 @@ namespace Infragistics.Win.UltraWinGrid
         string _format;
 
         public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(this); }
+        public UltraGridColumn(string key, int index) : this(key) { }
         public UltraGridColumn(string key, int index, int valueListHandle) : this(key) { }
         public UltraGridColumn(string key, int index, object valueList, int sortPriority, SortIndicator sortIndicator, bool hidden) : this(key)
         {
@@ -252,6 +255,9 @@ namespace Infragistics.Win.UltraWinGrid
         public AppearanceBase CellAppearance { get; set; } = new Appearance();
         public string MaskInput { get; set; }
         public FilterOperandDropDownItems FilterOperandDropDownItems { get; set; }
+        public FilterOperandStyle FilterOperandStyle { get; set; }
+        public DefaultableBoolean FilterClearButtonVisible { get; set; }
+        public DefaultableBoolean AllowRowFiltering { get; set; }
 
         internal void PropChanged(PropertyIds id) => NotifyPropChange(id);
         internal void Changed() { if (View != null) Band?.Layout?.Grid?.ApplyColumn(this); }

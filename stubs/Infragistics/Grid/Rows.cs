@@ -85,6 +85,18 @@ namespace Infragistics.Win.UltraWinGrid
         public object Value { get => ViewCell?.Value; set { if (ViewCell != null) ViewCell.Value = value; } }
         public string Text => ViewCell?.FormattedValue?.ToString() ?? string.Empty;
         public Activation Activation { get; set; }
+        /// <summary>How this cell edits: a check box style shows a check box cell.</summary>
+        public ColumnStyle Style
+        {
+            get => _style;
+            set
+            {
+                _style = value;
+                if (value == ColumnStyle.CheckBox && ViewCell != null && !(ViewCell is DataGridViewCheckBoxCell))
+                    Row.ViewRow.Cells[Column.View.Index] = new DataGridViewCheckBoxCell { Value = Value is bool ? Value : false };
+            }
+        }
+        ColumnStyle _style;
         public AppearanceBase Appearance
         {
             get { if (!Row.CellAppearances.TryGetValue(Column, out var a)) Row.CellAppearances[Column] = a = new Appearance(); return a; }

@@ -60,6 +60,17 @@ namespace Infragistics.Win.Misc
         public Size ImageSize { get; set; }
         public bool WrapText { get; set; }
         public UIElementButtonStyle ButtonStyle { get; set; }
+        /// <summary>Asked before the button background is drawn; a filter may paint it itself.</summary>
+        public IUIElementDrawFilter DrawFilter { get => _drawFilter; set { _drawFilter = value; Invalidate(); } }
+        IUIElementDrawFilter _drawFilter;
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (_drawFilter == null) return;
+            var p = new UIElementDrawParams { Element = new ImageAndTextUIElementEx(this), Graphics = e.Graphics, AppearanceData = Appearance };
+            if ((_drawFilter.GetPhasesToFilter(ref p) & DrawPhase.BeforeDrawImageBackground) != 0 && _drawFilter.DrawElement(DrawPhase.BeforeDrawImageBackground, ref p))
+            { TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor); }
+        }
     }
 
     public enum GroupBoxViewStyle { Default, Office2000, OfficeXP, Office2003, Office2007, VisualStudio2005, XP, Vista }

@@ -71,6 +71,10 @@ namespace Infragistics.Win
         public DefaultableBoolean Bold { get => _bold; set { _bold = value; _owner.OnChanged(); } }
         public DefaultableBoolean Italic { get => _italic; set { _italic = value; _owner.OnChanged(); } }
         public DefaultableBoolean Underline { get => _underline; set { _underline = value; _owner.OnChanged(); } }
+        /// <summary>Bold/Italic as the designer writes them into resources ("True", "False", "Default").</summary>
+        public string BoldAsString { get => _bold.ToString(); set => Bold = Parse(value); }
+        public string ItalicAsString { get => _italic.ToString(); set => Italic = Parse(value); }
+        static DefaultableBoolean Parse(string s) => Enum.TryParse(s, true, out DefaultableBoolean b) ? b : DefaultableBoolean.Default;
         public DefaultableBoolean Strikeout { get => _strikeout; set { _strikeout = value; _owner.OnChanged(); } }
 
         internal Font ToFont(Font f)

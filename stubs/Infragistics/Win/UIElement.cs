@@ -51,6 +51,12 @@ namespace Infragistics.Win
         public AppearanceBase AppearanceData;
     }
 
+    /// <summary>The image-and-text element of a button (what a button draw filter is asked about).</summary>
+    public class ImageAndTextUIElementEx : UIElement
+    {
+        public ImageAndTextUIElementEx(Control control) : base(control, control, () => control.ClientRectangle) { }
+    }
+
     public interface IUIElementDrawFilter
     {
         DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams);

@@ -26,6 +26,7 @@ namespace Pridenia.PBS.CommonModule
     {
         protected UltraGrid ugList;
         private readonly Dictionary<string, KeyValuePair<ColumnWidthType, int>> _widths = new Dictionary<string, KeyValuePair<ColumnWidthType, int>>();
+        private readonly Dictionary<Tuple<int, string>, string> _bandCaptions = new Dictionary<Tuple<int, string>, string>();
         private XmlDocument _defaultLayout;
         private ToolStripDropDown _optionsPopup;
         private LorrobexGridOptions _options;
@@ -53,6 +54,23 @@ namespace Pridenia.PBS.CommonModule
         }
 
         #region Columns
+        /// <summary>
+        /// Captions a column of another band (e.g. a child band); applied again after each binding,
+        /// since such a band only exists once rows are bound.
+        /// </summary>
+        protected void SetCaptionTextToColumn(int band, string key, string caption)
+        {
+            _bandCaptions[Tuple.Create(band, key)] = caption;
+            ApplyBandCaptions();
+        }
+
+        private void ApplyBandCaptions()
+        {
+            foreach (KeyValuePair<Tuple<int, string>, string> entry in _bandCaptions)
+                if (ugList.DisplayLayout.Bands.Count > entry.Key.Item1 && ugList.DisplayLayout.Bands[entry.Key.Item1].Columns.Exists(entry.Key.Item2))
+                    ugList.DisplayLayout.Bands[entry.Key.Item1].Columns[entry.Key.Item2].Header.Caption = entry.Value;
+        }
+
         protected void SetupColumn(string key, string caption)
         {
             SetupColumn(key, caption, ColumnWidthType.Fixed, 0, null);
@@ -166,6 +184,7 @@ namespace Pridenia.PBS.CommonModule
         protected void AfterBindToList()
         {
             ApplyColumnWidths();
+            ApplyBandCaptions();
         }
         #endregion
 

@@ -1,4 +1,4 @@
-namespace Pridenia.PBS.ServerModule.Views.CommissioningWizSystemUpdateView
+namespace Pridenia.PBS.ServerModule.Views
 {
     partial class ProgressInfoControl
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace Pridenia.PBS.ServerModule.Views.CommissioningWizSystemUpdateView
+namespace Pridenia.PBS.ServerModule.Views
 {
   public partial class ProgressInfoControl : UserControl
   {

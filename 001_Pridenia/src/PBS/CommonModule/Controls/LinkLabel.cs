@@ -21,6 +21,7 @@ namespace Pridenia.PBS.CommonModule.Controls
 
         private string _displayText = string.Empty;
         private string _linkText = string.Empty;
+        private string _baseUrl = string.Empty;
 
         #endregion Private Vars
 
@@ -54,6 +55,20 @@ namespace Pridenia.PBS.CommonModule.Controls
             set
             {
                 _linkText = value;
+                UpdateText();
+            }
+        }
+
+        /// <summary>
+        /// Prefix of the link; the commissioning steps point their document links at a folder.
+        /// </summary>
+        [DefaultValue("")]
+        public string BaseURL
+        {
+            get { return _baseUrl; }
+            set
+            {
+                _baseUrl = value;
                 UpdateText();
             }
         }
@@ -140,10 +155,10 @@ namespace Pridenia.PBS.CommonModule.Controls
 
         private void UpdateText()
         {
-            // Placeholder {1} is the href and {0} the shown text, e.g. "Help" and "x" give <a
+            // Placeholder {1} is the href (base plus link) and {0} the shown text, e.g. "Help" and "x" give <a
             // href="x">Help</a>; neither string is escaped, so quotes or markup in them end up in
             // the formatted text.
-            Value = string.Format("<a href=\"{1}\">{0}</a>", DisplayText, LinkText);
+            Value = string.Format("<a href=\"{1}\">{0}</a>", DisplayText, _baseUrl + LinkText);
         }
 
     }

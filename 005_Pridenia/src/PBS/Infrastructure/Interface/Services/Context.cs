@@ -12,6 +12,8 @@ namespace Pridenia.PBS.Infrastructure.Interface.Services
         AllUser,
         WinUserSeries,
         Roaming = WinUser,
-        Machine = AllUser
+        Machine = AllUser,
+        UserLocal = WinUser,
+        DomainApplicationSharedSpace = AllUser
     }
 }

@@ -14,6 +14,7 @@ namespace Pridenia.PBS.Infrastructure.Interface.Services
         Exclamation,
         Warning,
         Information,
-        Asterisk
+        Asterisk,
+        FormFeed = Information
     }
 }

@@ -10,24 +10,24 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using Pridenia.VELVATIX.Core.Contract;
-using Pridenia.VELVATIX.Core.BusinessObjects;
-using Pridenia.VELVATIX.ServerModule.Interfaces;
-using Pridenia.VELVATIX.Infrastructure.Interface;
-using Pridenia.VELVATIX.Infrastructure.Interface.Command;
-using Pridenia.VELVATIX.Infrastructure.Interface.Services;
-using Pridenia.VELVATIX.Infrastructure.Interface.SpecialControls;
-using Pridenia.VELVATIX.Infrastructure.Interface.UITrafficControl;
-using Pridenia.VELVATIX.Infrastructure.Library.UI;
-using Pridenia.VELVATIX.ProtocolModule.Decorator;
-using Pridenia.VELVATIX.ProtocolModule.Command;
-using Pridenia.VELVATIX.ProtocolModule.DataSets;
-using Pridenia.VELVATIX.CommonModule;
-using Pridenia.VELVATIX.ServerModule.Properties;
-using Pridenia.VELVATIX.ServerModule.WorkItems;
-using Pridenia.VELVATIX.ServerModule.UI;
+using Pridenia.PBS.Core.Contract;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.ServerModule.Interfaces;
+using Pridenia.PBS.Infrastructure.Interface;
+using Pridenia.PBS.Infrastructure.Interface.Command;
+using Pridenia.PBS.Infrastructure.Interface.Services;
+using Pridenia.PBS.Infrastructure.Interface.SpecialControls;
+using Pridenia.PBS.Infrastructure.Library.UI;
+using Pridenia.PBS.ProtocolModule.Decorator;
+using Pridenia.PBS.ProtocolModule.Command;
+using Pridenia.PBS.ProtocolModule.DataSets;
+using Pridenia.PBS.CommonModule;
+using Pridenia.PBS.ServerModule.Properties;
+using Pridenia.PBS.ServerModule.WorkItems;
 
-namespace Pridenia.VELVATIX.ServerModule.WorkItems
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
+
+namespace Pridenia.PBS.ServerModule.WorkItems
 {
     /// <summary>
     /// Wizard work item: owns the commissioning ribbon button and views, and drives a fixed

@@ -1,0 +1,52 @@
+using System;
+using System.Windows.Forms;
+using Pridenia.PBS.Core.Contract;
+
+namespace Pridenia.PBS.ServerModule
+{
+    /// <summary>
+    /// Shows the elements of an array data point, one row each; opened for writing, the rows can be
+    /// edited and OK hands the new array back.
+    /// </summary>
+    public class EditDatapointArrayDialog : Form
+    {
+        private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
+        private readonly Type _elementType;
+
+        public EditDatapointArrayDialog(IDatapointInfo info, object value, bool write)
+        {
+            Text = info.DatapointName;
+            Size = new System.Drawing.Size(320, 400);
+            StartPosition = FormStartPosition.CenterParent;
+            Array array = value as Array;
+            _elementType = array?.GetType().GetElementType() ?? typeof(string);
+            _grid.Columns.Add("Index", "#");
+            _grid.Columns.Add("Value", info.DatapointTypeName);
+            _grid.Columns[0].ReadOnly = true;
+            _grid.Columns[1].ReadOnly = !write;
+            if (array != null)
+                for (int i = 0; i < array.Length; i++)
+                    _grid.Rows.Add(i, array.GetValue(i));
+            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 32 };
+            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right, Enabled = write };
+            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
+            buttons.Controls.Add(ok);
+            buttons.Controls.Add(cancel);
+            Controls.Add(_grid);
+            Controls.Add(buttons);
+            AcceptButton = ok;
+            CancelButton = cancel;
+        }
+
+        public object ResultArray
+        {
+            get
+            {
+                Array result = Array.CreateInstance(_elementType, _grid.Rows.Count);
+                for (int i = 0; i < result.Length; i++)
+                    result.SetValue(Convert.ChangeType(_grid.Rows[i].Cells[1].Value, _elementType), i);
+                return result;
+            }
+        }
+    }
+}

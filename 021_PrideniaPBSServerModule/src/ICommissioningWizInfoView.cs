@@ -1,0 +1,6 @@
+namespace Pridenia.PBS.ServerModule
+{
+    public interface ICommissioningWizInfoView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Pridenia.PBS.Infrastructure.Interface;
+
+namespace Pridenia.PBS.ServerModule
+{
+    public interface IRoomAssignView : IBaseView
+    {
+        void Show();
+    }
+}
