@@ -65,6 +65,12 @@ namespace Microsoft.Practices.CompositeUI.WinForms
             _hidden.Remove(smartPart);
             Controls.Remove(smartPart);
             ActivateTopmost(null);
+            // As the deck shows its topmost part: when only hidden parts remain, the topmost comes back.
+            if (ActiveSmartPart == null || !_composer.SmartParts.Contains(ActiveSmartPart))
+            {
+                Control next = Controls.Cast<Control>().FirstOrDefault(c => _composer.SmartParts.Contains(c));
+                if (next != null) _composer.Activate(next);
+            }
         }
 
         protected virtual void OnApplySmartPartInfo(Control smartPart, SmartPartInfo smartPartInfo) { }

@@ -50,8 +50,19 @@ namespace Infragistics.Win.UltraWinEditors
         public void EndInit() { BuildButtons(); }
     }
 
-    public class UltraCheckEditor : CheckBox
+    public class UltraCheckEditor : CheckBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+        /// <summary>The check state as a value for binding: true, false, or null when indeterminate.</summary>
+        [System.ComponentModel.Bindable(true)]
+        public object CheckedValue
+        {
+            get => CheckState == CheckState.Indeterminate ? null : (object)Checked;
+            set { if (value == null || value is DBNull) CheckState = CheckState.Indeterminate; else Checked = Convert.ToBoolean(value); }
+        }
+        public event EventHandler CheckedValueChanged;
+        protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); CheckedValueChanged?.Invoke(this, e); }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
     }

@@ -200,6 +200,13 @@ namespace Infragistics.Win.UltraWinGrid
             PlaceFilterBoxes();
         }
 
+        /// <summary>Empty while the view is still adding its columns and does not lay this one out yet.</summary>
+        Rectangle DisplayRectangle(DataGridViewColumn v)
+        {
+            try { return _view.GetColumnDisplayRectangle(v.Index, false); }
+            catch (ArgumentOutOfRangeException) { return Rectangle.Empty; }
+        }
+
         void PlaceFilterBoxes()
         {
             if (_filterRow == null) return;
@@ -208,7 +215,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (Equals(box.Tag, "clear")) { box.Bounds = new Rectangle(0, 0, Math.Max(left, 20), _filterRow.Height); continue; }
                 var v = (DataGridViewColumn)box.Tag;
-                var r = v.Visible && v.DataGridView != null ? _view.GetColumnDisplayRectangle(v.Index, false) : Rectangle.Empty;
+                var r = v.Visible && v.DataGridView == _view ? DisplayRectangle(v) : Rectangle.Empty;
                 box.Visible = r.Width > 0;
                 if (box.Visible) box.Bounds = new Rectangle(r.X, 0, r.Width, _filterRow.Height);
             }
