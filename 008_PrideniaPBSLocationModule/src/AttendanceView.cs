@@ -6,7 +6,6 @@ using Pridenia.PBS.Core.Contract;
 using Infragistics.Win.UltraWinEditors;
 using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using Pridenia.PBS.InfrastructureUserInterface;
 
 namespace Pridenia.PBS.LocationModule
 {

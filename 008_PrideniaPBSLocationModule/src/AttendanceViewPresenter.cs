@@ -5,7 +5,6 @@ using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.BusinessObjects.CslaBase;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.LocationModule.Properties;
-using InfrastructureLibrary.Logging;
 
 namespace Pridenia.PBS.LocationModule
 {

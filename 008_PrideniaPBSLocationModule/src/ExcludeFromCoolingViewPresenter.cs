@@ -1,6 +1,5 @@
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Infrastructure.Interface;
-using InfrastructureLibrary.Logging;
 using Microsoft.Practices.CompositeUI;
 using System;
 using System.ComponentModel;

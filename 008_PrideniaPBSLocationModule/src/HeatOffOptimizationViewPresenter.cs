@@ -4,7 +4,6 @@ using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Infrastructure.Interface;
-using Pridenia.PBS.Infrastructure.Interface.Extension;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Pridenia.PBS.LocationModule.Properties;

@@ -1,4 +1,3 @@
-using Infrastructure.Library;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.ObjectBuilder;
 using Pridenia.PBS.Infrastructure.Interface;

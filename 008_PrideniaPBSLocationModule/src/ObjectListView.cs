@@ -10,6 +10,7 @@ using Pridenia.PBS.CommonModule.Helpers;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Infrastructure.Interface;
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.LocationModule.Properties;
 
 namespace Pridenia.PBS.LocationModule

@@ -6,7 +6,6 @@ namespace Pridenia.PBS.LocationModule
     using System.Windows.Forms;
     using Pridenia.PBS.CommonModule;
     using Pridenia.PBS.CommonModule.Controls;
-    using Pridenia.PBS.CommonModule.Controls.CorporateDesign;
     using Pridenia.PBS.Core.BusinessObjects;
     using Pridenia.PBS.Core.Contract;
     using Pridenia.PBS.Infrastructure.Interface;

@@ -6,7 +6,6 @@ using Pridenia.PBS.CommonModule.Helpers;
 using Pridenia.PBS.CommonModule.Properties;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
-using Pridenia.PBS.Core.Contract.BusinessObjects;
 using System.ComponentModel;
 
 namespace Pridenia.PBS.LocationModule

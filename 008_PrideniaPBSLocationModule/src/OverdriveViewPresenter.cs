@@ -5,7 +5,6 @@ using Pridenia.PBS.CommonModule.Controls;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Infrastructure.Interface;
-using Pridenia.PBS.Infrastructure.Interface.ApplicationLayer;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Pridenia.PBS.LocationModule.Properties;
@@ -201,9 +200,9 @@ namespace Pridenia.PBS.LocationModule
 		/// </summary>    
 		private void UpdateUI()
 		{
-			// Only HotWaterCooling counts as cooling; every other operation mode shows the heating
-			// icon and labels.
-			bool coolingModeActive = SystemState.CurrentOperationMode == OperationModes.HotWaterCooling;
+			// Only Cooling counts as cooling; every other operation mode shows the heating icon and
+			// labels.
+			bool coolingModeActive = SystemState.CurrentOperationMode == OperationModes.Cooling;
 			View.UpdateUI(coolingModeActive, Overdrive.QuickHeatingUpPossible, Overdrive.IsOverdriveRelative);
 		}
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.CommonModule.Helpers;
 using Pridenia.PBS.Infrastructure.Interface;
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Infragistics.Win;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
@@ -184,11 +185,11 @@ namespace Pridenia.PBS.LocationModule
             // 14:30 only, while tomorrow 06:00 shows date and time.
             if (((DateTime) nextScheduleTimeCell.Value).Date == Core.BusinessObjects.TimeOfDay.ServerTime.CurrentTime.Date)
             {
-                nextScheduleTimeCell.Style = ColumnStyle.Time;
+                nextScheduleTimeCell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Time;
             }
             else
             {
-                nextScheduleTimeCell.Style = ColumnStyle.DateTime;
+                nextScheduleTimeCell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;
             }
         }
 

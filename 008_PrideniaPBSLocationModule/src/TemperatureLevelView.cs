@@ -4,7 +4,6 @@ using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
-using Pridenia.PBS.Infrastructure.Interface.BindingValidation;
 using Pridenia.PBS.LocationModule.Controls;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;

@@ -1,6 +1,5 @@
 using System;
 using Pridenia.PBS.CommonModule;
-using Pridenia.PBS.CommonModule.Utilities;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Infrastructure.Interface;

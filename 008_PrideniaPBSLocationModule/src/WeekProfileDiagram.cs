@@ -1,5 +1,4 @@
 using Pridenia.PBS.Core.BusinessObjects;
-using Pridenia.PBS.Infrastructure.Interface.Presentationhelpers;
 using Pridenia.PBS.Infrastructure.Interface.SpecialControls;
 using System;
 using System.Collections.Generic;

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using Pridenia.PBS.CommonModule.Controls;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Infrastructure.Interface;
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
 
 namespace Pridenia.PBS.LocationModule.Controls
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.Infrastructure.Interface;
+using AppUtils = Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.Infrastructure.Library.UI;
 
 using Infragistics.Win.FormattedLinkLabel;

@@ -1,6 +1,5 @@
 using System;
 using Pridenia.PBS.Core.BusinessObjects;
-using Pridenia.PBS.Core.Contract.Interfaces;
 using Pridenia.PBS.CommonModule.WorkItems;
 using Microsoft.Practices.CompositeUI;
 using Pridenia.PBS.Infrastructure.Library;
@@ -19,11 +18,11 @@ namespace Pridenia.PBS.LocationModule.WorkItems
         protected override void InitDetails()
         {
             SmartPartWidth = 350;
-            _detailInfoNameView = SmartPartHelper<DetailInfoNameView>.GetOrCreateSmartPart(this, DetailInfoNameView.SMARTPART_ID);
-            Workspaces[GridConstants.DetailFlowLayoutWSID].Show(_detailInfoNameView);
+            _detailInfoNameView = SmartPartHelper<DetailInfoNameView>.GetOrCreateSmartPart(this, CommonModule.Constants.SmartPartNames.DetailInfoNameView);
+            Workspaces[CommonModule.Constants.SmartPartWorkspaceNames.DetailFlowLayoutWS].Show(_detailInfoNameView);
             _locationIbnStatusInfoView = SmartPartHelper<LocationIbnStatusInfoView>.GetOrCreateSmartPart(this, "SmartPart://GatewayGroupIbnStatusInfoView");
             // The status view is shown as a section header, unlike the name view above.
-            Workspaces[GridConstants.DetailFlowLayoutWSID].Show(_locationIbnStatusInfoView, new FlowSmartPartInfo(FlowDisplayTypes.SectionHeader));
+            Workspaces[CommonModule.Constants.SmartPartWorkspaceNames.DetailFlowLayoutWS].Show(_locationIbnStatusInfoView, new FlowSmartPartInfo(FlowDisplayTypes.SectionHeader));
         }
         protected override void AddAllContextInformation()
         {
@@ -34,12 +33,12 @@ namespace Pridenia.PBS.LocationModule.WorkItems
             {
                 // Throws into the catch below if the state holds no key, since ToString is called
                 // on the stored value.
-                ObjectKey = State[StateConstants.StateName.ObjectKey].ToString();
+                ObjectKey = State[Constants.StateNames.ObjectKey].ToString();
                 GatewayGroup wantedEntity = GatewayGroup.Get(ObjectKey);
                 // The same loaded group goes to both the location and name state slots, so both
                 // sections show one object.
-                AssignObjectToState(StateConstants.State.LocationInfoItem, wantedEntity);
-                AssignObjectToState(StateConstants.State.NameInfoItem, wantedEntity);
+                AssignObjectToState(Constants.StateNames.LocationInfoItem, wantedEntity);
+                AssignObjectToState(Constants.StateNames.NameInfoItem, wantedEntity);
             }
             catch (Exception ex)
             {

@@ -13,7 +13,6 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.Collections;
 using Pridenia.PBS.Infrastructure.Interface;
 using System.Drawing;
-using Pridenia.PBS.StartModule.Framework;
 
 namespace Pridenia.PBS.LocationModule.WorkItems
 {

@@ -2,17 +2,13 @@ using System;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.CommonModule.WorkItems;
-using Pridenia.PBS.CommonModule.WorkItems.ChildWorkItems.ComponentBlinkSchedule;
-using Pridenia.PBS.CommonModule.WorkItems.ChildWorkItems.PumpManualMode;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.Infrastructure.Library.UI;
 using Pridenia.PBS.LocationModule.Properties;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.PBS.LocationModule.Views;
-using Pridenia.PBS.LocationModule.WorkItems.ChildWorkItems;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Pridenia.PBS.LocationModule.WorkItems.ChildWorkItems.NameDescription;
 
 namespace Pridenia.PBS.LocationModule.WorkItems
 {

@@ -19,6 +19,9 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         Panel,
         FlowPanel = Panel,
         NavigationPanel = ExpandableGroup,
-        AsButton = ExpandableGroup
+        AsButton = ExpandableGroup,
+        Normal = ExpandableGroup, WholeRow = ExpandableGroup, FixedSize = ExpandableGroup, ComplexFunction = ExpandableGroup,
+        OnlyculDevice = ExpandableGroup, OnlyWeb = ExpandableGroup, Window = ExpandableGroup, InNewTab = ExpandableGroup,
+        WithIcon = UserControl, Fill = UserControl, SectionHeader = UserControl, Free = UserControl
     }
 }

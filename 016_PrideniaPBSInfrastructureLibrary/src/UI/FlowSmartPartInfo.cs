@@ -20,6 +20,11 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         {
         }
 
+        public FlowSmartPartInfo(FlowDisplayTypes displayStyle, int width)
+            : this(displayStyle, (SmartPartSize)width)
+        {
+        }
+
         public FlowSmartPartInfo(FlowDisplayTypes displayStyle, SmartPartSize size)
         {
             DisplayStyle = displayStyle;

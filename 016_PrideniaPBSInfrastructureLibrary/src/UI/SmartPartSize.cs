@@ -19,6 +19,8 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         /// Big smart part.
         /// </summary>
         Big = 400,
-        MediumSmall = Small
+        MediumSmall = Small,
+        Normal = NoResize,
+        Tiny = Small
     }
 }

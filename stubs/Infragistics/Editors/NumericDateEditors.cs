@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
-    public enum MaskedEditTabNavigation { NextControl, NextSection, NextControlOnLastSection }
+    public enum MaskedEditTabNavigation { NextControl, NextSection, NextControlOnLastSection, EndToNext = NextControlOnLastSection }
     public enum MaskedEditAction { None = 0, NextCharacter, PrevCharacter, NextSection, PrevSection, FirstCharacter, LastCharacter, SelectAll = 14, UpKeyAction, DownKeyAction }
 }
 
@@ -85,7 +85,10 @@ namespace Infragistics.Win.UltraWinEditors
         public void EndInit() { }
     }
 
-    public class UltraNumericEditor : UltraNumericEditorBase { }
+    public class UltraNumericEditor : UltraNumericEditorBase
+    {
+        public string NullText { get; set; }
+    }
 
     public class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
     {
@@ -98,6 +101,11 @@ namespace Infragistics.Win.UltraWinEditors
 
         public bool Nullable { get; set; } = true;
         public string NullText { get; set; }
+        /// <summary>How a partly typed date is completed; the picker always holds whole dates here.</summary>
+        public Infragistics.Win.UltraWinMaskedEdit.AutoFillDate AutoFillDate { get; set; }
+        public IFormatProvider FormatProvider { get; set; }
+        /// <summary>The editor's element (no sub-elements: a point always gives the editor itself).</summary>
+        public EditorUIElement UIElement => new EditorUIElement(this);
         public string MaskInput { get; set; }
         public int SelectionStart { get; set; }
         public int SelectionLength { get; set; }
@@ -142,5 +150,19 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); AfterEnterEditMode?.Invoke(this, EventArgs.Empty); }
         public void BeginInit() { }
         public void EndInit() { }
+    }
+}
+
+namespace Infragistics.Win.UltraWinMaskedEdit
+{
+    public enum AutoFillDate { None, Year, MonthAndYear, Reject }
+}
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public class EditorUIElement : Infragistics.Win.UIElement
+    {
+        internal EditorUIElement(Control c) : base(c, c, () => c.ClientRectangle) { }
+        public Infragistics.Win.UIElement ElementFromPoint(System.Drawing.Point point) => this;
     }
 }

@@ -52,6 +52,14 @@ namespace Infragistics.Win.UltraWinEditors
 
     public class UltraCheckEditor : CheckBox
     {
+        /// <summary>Raised before a click changes the check state; Cancel keeps the old state.</summary>
+        public event Infragistics.Win.CheckEditor.BeforeCheckStateChangedHandler BeforeCheckStateChanged;
+        protected override void OnClick(EventArgs e)
+        {
+            var c = new CancelEventArgs();
+            BeforeCheckStateChanged?.Invoke(this, c);
+            if (c.Cancel) { AutoCheck = false; base.OnClick(e); AutoCheck = true; } else base.OnClick(e);
+        }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
     }
@@ -76,7 +84,7 @@ namespace Infragistics.Win.UltraActivityIndicator
 
 namespace Infragistics.Win
 {
-    public enum ConversionDirection { EditorToOwner, OwnerToEditor, EditorToDisplay, DisplayToEditor }
+    public enum ConversionDirection { EditorToOwner, OwnerToEditor, EditorToDisplay, DisplayToEditor, EditorToData = EditorToOwner }
 
     public class EditorDataFilterConvertArgs
     {
@@ -99,4 +107,9 @@ namespace Infragistics.Win.Design
 {
     /// <summary>Design-time editor for multi-line string properties.</summary>
     public class MultiLineTextEditor : System.Drawing.Design.UITypeEditor { }
+}
+
+namespace Infragistics.Win.CheckEditor
+{
+    public delegate void BeforeCheckStateChangedHandler(object sender, System.ComponentModel.CancelEventArgs e);
 }

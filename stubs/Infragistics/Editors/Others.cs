@@ -1,6 +1,6 @@
 // Stand-in for Infragistics.Win.UltraWinProgressBar.UltraProgressBar (on ProgressBar),
 // Infragistics.Win.FormattedLinkLabel.UltraFormattedLinkLabel (a Label showing its formatted Value
-// as plain text in the colour its markup names) and the AppStyling inbox styler.
+// as plain text in the colour its markup names; a click on a label holding a link raises LinkClicked) and the AppStyling inbox styler.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -56,7 +56,29 @@ namespace Infragistics.Win.FormattedLinkLabel
         public bool UseAppStyling { get; set; } = true;
         /// <summary>Keeps which links were visited; none is kept here.</summary>
         public object VisitedLinksManager { get; set; }
+        /// <summary>True breaks long texts onto more lines within the label's width.</summary>
+        public bool WrapText { get => !AutoSize; set => AutoSize = !value; }
+        public TreatValueAs TreatValueAs { get; set; }
+        public UnderlineLink UnderlineLinks { get; set; }
+        /// <summary>Raised when a click lands on a label whose Value holds a link (an a-tag).</summary>
+        public event LinkClickedEventHandler LinkClicked;
+        protected override void OnClick(System.EventArgs e)
+        {
+            var m = Regex.Match(_value?.ToString() ?? string.Empty, @"<a\s[^>]*href\s*=\s*[""']?([^""'>\s]*)", RegexOptions.IgnoreCase);
+            if (m.Success) LinkClicked?.Invoke(this, new LinkClickedEventArgs(m.Groups[1].Value));
+            base.OnClick(e);
+        }
     }
+
+    public class LinkClickedEventArgs : System.EventArgs
+    {
+        public LinkClickedEventArgs(string linkRef) { LinkRef = linkRef; }
+        public string LinkRef { get; }
+        public bool OpenLink { get; set; } = true;
+    }
+    public delegate void LinkClickedEventHandler(object sender, LinkClickedEventArgs e);
+    public enum TreatValueAs { Auto, Text, FormattedText, URL }
+    public enum UnderlineLink { Always, Never, WhenHovered }
 }
 
 namespace Infragistics.Win.AppStyling.Runtime

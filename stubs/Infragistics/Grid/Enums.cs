@@ -72,4 +72,9 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void CellEventHandler(object sender, CellEventArgs e);
     public enum RowLayoutSizing { None, Horizontal, Vertical, Both }
     public enum RefreshRow { None, RefreshDisplay, FireInitializeRow, ReloadData }
+    public enum ColumnStyle { Default, Edit, CheckBox, DateTime, Time, DropDown, DropDownList }
+    public enum LabelPosition { Default, None, Top, Bottom, Left, Right, LabelOnly }
+    public enum ShowExpansionIndicator { Default, Always, Never, CheckOnExpand, CheckOnDisplay }
+    public enum RowConnectorStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised }
+    public enum UltraGridAction { EnterEditMode, ExitEditMode, ToggleCheckbox }
 }

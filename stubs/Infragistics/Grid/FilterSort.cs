@@ -17,8 +17,8 @@ namespace Infragistics.Win.UltraWinGrid
     public enum FilterOperatorDefaultValue { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, Match, NotLike, DoesNotMatch, StartsWith, DoesNotStartWith, EndsWith, DoesNotEndWith, Contains, DoesNotContain }
     public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, Match, NotLike, DoesNotMatch, StartsWith, DoesNotStartWith, EndsWith, DoesNotEndWith, Contains, DoesNotContain }
     public enum FilterClearButtonLocation { Default, Row, Cell, RowAndCell, Hidden }
-    public enum RowSelectorNumberStyle { Default, None, RowIndex, VisibleIndex, ListIndex }
-    public enum RowSelectorHeaderStyle { Default, SeparateElement, ExtendFirstColumn, ColumnChooserButton, ColumnChooserButtonFixedSize }
+    public enum RowSelectorNumberStyle { Default, None, RowIndex, VisibleIndex, ListIndex, SequenceNumber }
+    public enum RowSelectorHeaderStyle { Default, None, SeparateElement, ExtendFirstColumn, ColumnChooserButton, ColumnChooserButtonFixedSize }
     public enum AllowColSwapping { Default, NotAllowed, WithinBand, WithinGroup }
     [Flags] public enum FilterOperandDropDownItems { Default = 0, None = 1, All = 2, Blanks = 4, NonBlanks = 8, Errors = 16, NonErrors = 32, Custom = 64, CellValues = 128, ShowAll = All | Blanks | NonBlanks | CellValues }
 

@@ -36,6 +36,8 @@ namespace Infragistics.Win.UltraWinGrid
         public ViewStyle ViewStyle { get; set; }
         public ViewStyleBand ViewStyleBand { get; set; }
         public int InterBandSpacing { get; set; }
+        public RowConnectorStyle RowConnectorStyle { get; set; }
+        public KeyedList<ValueList> ValueLists { get; } = new KeyedList<ValueList>();
         public RowScrollRegionsCollection RowScrollRegions => new RowScrollRegionsCollection(Grid);
 
         AppearanceBase Ap(AppearanceBase set = null, [System.Runtime.CompilerServices.CallerMemberName] string n = null)
@@ -131,6 +133,7 @@ namespace Infragistics.Win.UltraWinGrid
         public RowSizing RowSizing { get; set; }
         public RowSelectorNumberStyle RowSelectorNumberStyle { get; set; }
         public RowSelectorHeaderStyle RowSelectorHeaderStyle { get; set; }
+        public ShowExpansionIndicator ExpansionIndicator { get; set; }
         public AllowColSwapping AllowColSwapping { get; set; }
         public int DefaultRowHeight { get; set; }
         public RowLayoutSizing AllowRowLayoutCellSizing { get; set; }
@@ -177,6 +180,12 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden { get; set; }
         public bool ColHeadersVisible { get; set; } = true;
         public UltraGridOverride Override { get; } = new UltraGridOverride();
+        public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
+        /// <summary>Child bands are not shown as nested rows here; these only keep the designed values.</summary>
+        public bool Expandable { get; set; } = true;
+        public int Indentation { get; set; }
+        public int IndentationGroupByRow { get; set; }
+        public int IndentationGroupByRowExpansionIndicator { get; set; }
     }
 
     public class ColumnsCollection : KeyedList<UltraGridColumn>
@@ -216,6 +225,7 @@ namespace Infragistics.Win.UltraWinGrid
         string _format;
 
         public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(this); }
+        public UltraGridColumn(string key, int index) : this(key) { }
         public UltraGridColumn(string key, int index, int valueListHandle) : this(key) { }
         public UltraGridColumn(string key, int index, object valueList, int sortPriority, SortIndicator sortIndicator, bool hidden) : this(key)
         {
@@ -230,7 +240,7 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean CellMultiLine { get => _multiLine; set { _multiLine = value; Changed(); } }
         DefaultableBoolean _multiLine;
         public int Index => Band?.Columns.IndexOf(this) ?? -1;
-        public Type DataType { get; internal set; }
+        public Type DataType { get; set; }
         internal string DefaultCaption { get; set; }
         internal System.Windows.Forms.DataGridViewColumn View { get; set; }
 
@@ -252,6 +262,10 @@ namespace Infragistics.Win.UltraWinGrid
         public AppearanceBase CellAppearance { get; set; } = new Appearance();
         public string MaskInput { get; set; }
         public FilterOperandDropDownItems FilterOperandDropDownItems { get; set; }
+        public ColumnStyle Style { get; set; }
+        /// <summary>Value a cell of this (unbound) column starts with.</summary>
+        public object DefaultCellValue { get; set; }
+        public object EditorComponent { get; set; }
 
         internal void PropChanged(PropertyIds id) => NotifyPropChange(id);
         internal void Changed() { if (View != null) Band?.Layout?.Grid?.ApplyColumn(this); }
@@ -299,5 +313,8 @@ namespace Infragistics.Win.UltraWinGrid
         public int SpanX { get; set; }
         public int SpanY { get; set; }
         public System.Drawing.Size PreferredCellSize { get; set; }
+        public LabelPosition LabelPosition { get; set; }
+        public RowLayoutSizing AllowCellSizing { get; set; }
+        public RowLayoutSizing AllowLabelSizing { get; set; }
     }
 }

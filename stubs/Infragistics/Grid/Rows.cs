@@ -19,6 +19,10 @@ namespace Infragistics.Win.UltraWinGrid
         internal Dictionary<UltraGridColumn, AppearanceBase> CellActiveAppearances { get; } = new Dictionary<UltraGridColumn, AppearanceBase>();
         internal Dictionary<UltraGridColumn, EmbeddableEditorBase> CellEditors { get; } = new Dictionary<UltraGridColumn, EmbeddableEditorBase>();
         internal Dictionary<UltraGridColumn, ValueList> CellValueLists { get; } = new Dictionary<UltraGridColumn, ValueList>();
+        internal Dictionary<UltraGridColumn, ColumnStyle> CellStyles { get; } = new Dictionary<UltraGridColumn, ColumnStyle>();
+        ChildBandsCollection _childBands;
+        /// <summary>The child lists of the bound item, each as a hidden grid of its own (not shown nested).</summary>
+        public ChildBandsCollection ChildBands => _childBands ?? (_childBands = new ChildBandsCollection(this));
         public UltraGrid Grid => _grid;
         public object ListObject => ViewRow.DataBoundItem;
         public int Index => ViewRow.Index;
@@ -36,6 +40,8 @@ namespace Infragistics.Win.UltraWinGrid
             set { _appearance = value; _grid.View.InvalidateRow(ViewRow.Index); }
         }
         internal AppearanceBase PeekAppearance => _appearance;
+        /// <summary>Appearance of every cell of the row.</summary>
+        public AppearanceBase CellAppearance { get => Appearance; set => Appearance = value; }
 
         public bool Selected
         {
@@ -85,6 +91,13 @@ namespace Infragistics.Win.UltraWinGrid
         public object Value { get => ViewCell?.Value; set { if (ViewCell != null) ViewCell.Value = value; } }
         public string Text => ViewCell?.FormattedValue?.ToString() ?? string.Empty;
         public Activation Activation { get; set; }
+        public bool Selected { get => ViewCell?.Selected ?? false; set { if (ViewCell != null) ViewCell.Selected = value; } }
+        /// <summary>Time shows a DateTime value as its time only, DateTime as date and time.</summary>
+        public ColumnStyle Style
+        {
+            get => Row.CellStyles.TryGetValue(Column, out var s) ? s : Column.Style;
+            set { Row.CellStyles[Column] = value; Row.Refresh(); }
+        }
         public AppearanceBase Appearance
         {
             get { if (!Row.CellAppearances.TryGetValue(Column, out var a)) Row.CellAppearances[Column] = a = new Appearance(); return a; }
@@ -136,6 +149,8 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>RefreshDisplay only repaints; the other actions also raise InitializeRow again.</summary>
         public void Refresh(RefreshRow action) { if (action == RefreshRow.RefreshDisplay) _grid.View.Refresh(); else Refresh(); }
         public ColumnFiltersCollection ColumnFilters => _grid.ColumnFilters;
+        /// <summary>Child rows are not shown nested here, so there is nothing to expand.</summary>
+        public void ExpandAll(bool recursive) { }
         public IEnumerator<UltraGridRow> GetEnumerator() => Data.Select(_grid.Wrap).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -164,5 +179,32 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public CellUIElement(Control control, UltraGridCell cell, System.Func<System.Drawing.Rectangle> rect) : base(control, cell, rect) { }
         public UltraGridCell Cell => Context as UltraGridCell;
+    }
+
+    public class ChildBandsCollection
+    {
+        readonly UltraGridRow _row;
+        readonly Dictionary<string, UltraGridChildBand> _bands = new Dictionary<string, UltraGridChildBand>();
+        internal ChildBandsCollection(UltraGridRow row) { _row = row; }
+        public UltraGridChildBand this[string key] => _bands.TryGetValue(key, out var b) ? b : _bands[key] = new UltraGridChildBand(_row, key);
+    }
+
+    /// <summary>The rows of one child list of a row: a hidden grid bound to that list, with the
+    /// columns the designer gave the band of the same key.</summary>
+    public class UltraGridChildBand
+    {
+        readonly UltraGrid _grid = new UltraGrid { BindingContext = new BindingContext() };
+        internal UltraGridChildBand(UltraGridRow row, string key)
+        {
+            var designed = row.Grid.DisplayLayout.Bands.FirstOrDefault(b => b.Key == key);
+            var band = new UltraGridBand(key, 0);
+            _grid.DisplayLayout.Bands.Add(band);
+            if (designed != null) foreach (var c in designed.Columns) band.Columns.Add(new UltraGridColumn(c.Key) { DataType = c.DataType, Hidden = c.Hidden, DefaultCellValue = c.DefaultCellValue ?? (c.DataType == typeof(bool) ? (object)false : null) });
+            _grid.CreateControl();
+            _grid.DataSource = System.ComponentModel.TypeDescriptor.GetProperties(row.ListObject)[key]?.GetValue(row.ListObject);
+            foreach (var c in band.Columns.Where(c => c.DefaultCellValue != null))
+                foreach (var r in Rows) if (r.Cells[c].Value == null) r.Cells[c].Value = c.DefaultCellValue;
+        }
+        public RowsCollection Rows => _grid.Rows;
     }
 }

@@ -40,6 +40,8 @@ namespace Infragistics.Win.UltraWinGrid
             _view.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn c) ClickCell?.Invoke(this, new ClickCellEventArgs(new UltraGridCell(Wrap(_view.Rows[e.RowIndex]), c))); };
             _view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(Wrap(_view.Rows[e.RowIndex]))); };
             _view.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn c) AfterCellUpdate?.Invoke(this, new CellEventArgs(new UltraGridCell(Wrap(_view.Rows[e.RowIndex]), c))); };
+            _view.CurrentCellDirtyStateChanged += (s, e) => { if (_view.IsCurrentCellDirty && ActiveCell != null) CellChange?.Invoke(this, new CellEventArgs(ActiveCell)); };
+            _view.CellEndEdit += (s, e) => AfterExitEditMode?.Invoke(this, EventArgs.Empty);
             _view.ColumnHeaderMouseClick += (s, e) => OnHeaderClick(e);
             _view.MouseDown += (s, e) => OnMouseDown(e);
             _view.MouseUp += (s, e) => OnMouseUp(e);
@@ -59,6 +61,26 @@ namespace Infragistics.Win.UltraWinGrid
         public event ClickCellEventHandler ClickCell;
         public event DoubleClickRowEventHandler DoubleClickRow;
         public event CellEventHandler AfterCellUpdate;
+        /// <summary>Raised while the user edits the active cell (before the value is committed).</summary>
+        public event CellEventHandler CellChange;
+        public event EventHandler AfterExitEditMode;
+        public DefaultableBoolean UseFlatMode { get; set; }
+
+        /// <summary>EnterEditMode / ExitEditMode on the active cell; ToggleCheckbox flips a yes/no active cell.</summary>
+        public bool PerformAction(UltraGridAction action)
+        {
+            var cell = _view.CurrentCell;
+            if (cell == null) return false;
+            switch (action)
+            {
+                case UltraGridAction.EnterEditMode: return _view.BeginEdit(true);
+                case UltraGridAction.ExitEditMode: return _view.EndEdit();
+                default:
+                    if (!(cell.Value is bool b) && cell.Value != null) return false;
+                    cell.Value = !(cell.Value is bool v && v);
+                    return true;
+            }
+        }
 
         internal DataGridView View => _view;
         public UltraGridLayout DisplayLayout { get; }
@@ -337,6 +359,7 @@ namespace Infragistics.Win.UltraWinGrid
                 e.FormattingApplied = true;
             }
             else if (editor is EditorWithText et && et.Owner != null) { e.Value = editor.GetText(e.Value); e.FormattingApplied = true; }
+            else if (e.Value is DateTime dt && (cell.Style == ColumnStyle.Time || cell.Style == ColumnStyle.DateTime)) { e.Value = cell.Style == ColumnStyle.Time ? dt.ToShortTimeString() : dt.ToString("g"); e.FormattingApplied = true; }
             else if (c.Format != null && e.Value is IFormattable f) { e.Value = f.ToString(c.Format, null); e.FormattingApplied = true; }
             Apply(e.CellStyle, row.PeekAppearance, false);
             if (row.CellAppearances.TryGetValue(c, out var ca)) Apply(e.CellStyle, ca, false);

@@ -64,7 +64,7 @@ namespace Infragistics.Win.Misc
 
     public enum GroupBoxViewStyle { Default, Office2000, OfficeXP, Office2003, Office2007, VisualStudio2005, XP, Vista }
     public enum GroupBoxHeaderPosition { Default, TopInsideBorder, TopOnBorder, TopOutsideBorder, LeftInsideBorder, LeftOnBorder, LeftOutsideBorder, RightInsideBorder, RightOnBorder, RightOutsideBorder, BottomInsideBorder, BottomOnBorder, BottomOutsideBorder }
-    public enum GroupBoxBorderStyle { Default, None, Rectangular3D, RectangularSolid, RectangularInset, RectangularDoubleSolid, RectangularDoubleInset, Rounded, HeaderDoubleSolid, HeaderSolid, HeaderDoubleInset, HeaderInset, Header3D }
+    public enum GroupBoxBorderStyle { Default, None, Rectangular3D, RectangularSolid, RectangularInset, RectangularDoubleSolid, RectangularDoubleInset, Rounded, HeaderDoubleSolid, HeaderSolid, HeaderDoubleInset, HeaderInset, Header3D, RoundedSolid = Rounded }
 
     public class UltraGroupBox : GroupBox, ISupportInitialize
     {

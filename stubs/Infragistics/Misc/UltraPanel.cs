@@ -1,5 +1,6 @@
 // Stand-in for Infragistics.Win.Misc.UltraPanel: a Panel with a border style, an Appearance and a
-// ClientArea child panel that holds the content (and sizes the outer panel when AutoSize is on).
+// ClientArea child panel that holds the content (and sizes the outer panel when AutoSize is on);
+// Infragistics.Win.IGPanel, a plain Panel.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -36,10 +37,14 @@ namespace Infragistics.Win.Misc
                 if (AutoSize && p != Size) { Size = p; Parent?.PerformLayout(); }
             };
             Controls.Add(ClientArea);
+            ClientArea.Click += (s, e) => ClickClient?.Invoke(this, e);
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
         public UltraPanelClientArea ClientArea { get; }
+        /// <summary>Raised on a click on the client area (not on a child control).</summary>
+        public event System.EventHandler ClickClient;
+        public DefaultableBoolean UseOsThemes { get; set; }
         public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
@@ -75,4 +80,9 @@ namespace Infragistics.Win.Misc
             }
         }
     }
+}
+
+namespace Infragistics.Win
+{
+    public class IGPanel : Panel { }
 }

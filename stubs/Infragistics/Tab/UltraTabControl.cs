@@ -22,6 +22,11 @@ namespace Infragistics.Win
     }
 }
 
+namespace Infragistics.Win.UltraWinTabs
+{
+    public enum TabLayoutStyle { SingleRowAutoSize, SingleRowFixed, SingleRowSizeToFit, MultiRowAutoSize, MultiRowSizeToFit }
+}
+
 namespace Infragistics.Win.UltraWinTabControl
 {
     public class UltraTabPageControl : Panel
@@ -34,21 +39,30 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public class UltraTab : SubObjectBase
     {
-        readonly UltraTabControlBase _owner;
+        UltraTabControlBase _owner;
+        UltraTabPageControl _page;
         bool _visible = true;
         string _text;
+
+        /// <summary>A tab not yet in a control (added later through Tabs.Add/AddRange).</summary>
+        public UltraTab() : this(null, null, string.Empty) { }
 
         internal UltraTab(UltraTabControlBase owner, string key, string text)
         {
             _owner = owner; Key = key; _text = text;
-            TabPage = new UltraTabPageControl { Tab = this, TabControl = owner, Dock = DockStyle.Fill, Visible = false };
+            TabPage = new UltraTabPageControl();
             Header = new RadioButton { Appearance = System.Windows.Forms.Appearance.Button, AutoSize = true, Text = text, Tag = this, AutoCheck = false };
             Header.Click += (s, e) => Active = true;
         }
 
         internal RadioButton Header { get; }
-        public UltraTabPageControl TabPage { get; }
-        public int Index => _owner.Tabs.IndexOf(this);
+        internal UltraTabControlBase Owner { set { _owner = value; _page.TabControl = value; } }
+        public UltraTabPageControl TabPage
+        {
+            get => _page;
+            set { _page = value; value.Tab = this; value.TabControl = _owner; value.Dock = DockStyle.Fill; value.Visible = _owner != null && Active; }
+        }
+        public int Index => _owner?.Tabs.IndexOf(this) ?? -1;
         public string Text { get => _text; set { _text = value; Header.Text = value; } }
 
         public bool Visible
@@ -65,13 +79,13 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public bool Active
         {
-            get => _owner.ActiveTab == this;
+            get => _owner?.ActiveTab == this;
             set { if (value) _owner.ActiveTab = this; }
         }
 
         public bool Selected
         {
-            get => _owner.SelectedTab == this;
+            get => _owner?.SelectedTab == this;
             set { if (value) _owner.ActiveTab = this; }
         }
     }
@@ -82,7 +96,7 @@ namespace Infragistics.Win.UltraWinTabControl
         internal UltraTabsCollection(UltraTabControlBase owner) { _owner = owner; }
         public UltraTab Add(string key, string text) { var t = new UltraTab(_owner, key, text); Add(t); return t; }
         public UltraTab Add() => Add(null, string.Empty);
-        protected override void OnInserted(UltraTab item) => _owner.TabAdded(item);
+        protected override void OnInserted(UltraTab item) { item.Owner = _owner; _owner.TabAdded(item); }
         protected override void OnRemoved(UltraTab item) => _owner.TabRemoved(item);
     }
 
@@ -101,6 +115,12 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTab Tab { get; }
     }
     public delegate void ActiveTabChangedEventHandler(object sender, ActiveTabChangedEventArgs e);
+    public class SelectedTabChangingEventArgs : System.ComponentModel.CancelEventArgs
+    {
+        public SelectedTabChangingEventArgs(UltraTab tab) { Tab = tab; }
+        public UltraTab Tab { get; }
+    }
+    public delegate void SelectedTabChangingEventHandler(object sender, SelectedTabChangingEventArgs e);
 
     /// <summary>A strip of tab buttons over the page of the active tab.</summary>
     public class UltraTabControlBase : Control, ISupportInitialize
@@ -117,12 +137,16 @@ namespace Infragistics.Win.UltraWinTabControl
         }
 
         public event ActiveTabChangedEventHandler ActiveTabChanged;
+        /// <summary>Raised before another tab becomes active; Cancel keeps the current one.</summary>
+        public event SelectedTabChangingEventHandler SelectedTabChanging;
 
         public UltraTabsCollection Tabs { get; }
         UltraTabSharedControlsPage _shared;
         /// <summary>Controls shown on every tab in the original; kept hidden here.</summary>
         public UltraTabSharedControlsPage SharedControlsPage { get => _shared; set { _shared = value; if (value != null) { value.Visible = false; value.TabControl = this; } } }
         public bool ShowToolTips { get; set; }
+        public string StyleSetName { get; set; }
+        public Infragistics.Win.UltraWinTabs.TabLayoutStyle TabLayoutStyle { get; set; }
         public DefaultableInteger SpaceBeforeTabs { get => new DefaultableInteger(_strip.Padding.Left); set => _strip.Padding = new Padding(value.Value, 0, 0, 0); }
         public Size TabPadding { get; set; }
         public Size TabSize { get; set; }
@@ -135,6 +159,8 @@ namespace Infragistics.Win.UltraWinTabControl
             set
             {
                 if (_active == value) return;
+                var ch = new SelectedTabChangingEventArgs(value);
+                if (value != null && _active != null) { SelectedTabChanging?.Invoke(this, ch); if (ch.Cancel) return; }
                 if (_active != null) { _active.TabPage.Visible = false; _active.Header.Checked = false; }
                 _active = value;
                 if (_active != null) { _active.TabPage.Visible = true; _active.TabPage.BringToFront(); _active.Header.Checked = true; }

@@ -29,6 +29,9 @@ namespace Pridenia.PBS.Infrastructure.Interface
         TrendAnalyzeManagement = TrendAnalyze,
         ComponentCommissioning = ServiceTab,
         Using = ServiceTab,
+        ServicePanel = ServiceTab,
+        Diagnosis = ServiceTab,
+        Room = ServiceTab,
         /// <summary>
         /// Contexts and phases the detail views check for but nothing here sets; kept distinct so
         /// those checks never match a real context.

@@ -1,0 +1,8 @@
+using Pridenia.PBS.Infrastructure.Interface;
+
+namespace Pridenia.PBS.LocationModule
+{
+    public interface IComponentBlinkView : IFunctionBox, IBaseView
+    {
+    }
+}
