@@ -23,12 +23,14 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         // Names the server module uses: titled function boxes are groups, layouts are panels.
         NoHeaders = ExpandableGroup,
         Compact = ExpandableGroup,
-        FixedSize = ExpandableGroup,
         FullSize = ExpandableGroup,
         Row = ExpandableGroup,
         OneColumn = ExpandableGroup,
         Custom = ExpandableGroup,
         FlowLayout = Panel,
-        Size50Percent = Panel
+        Size50Percent = Panel,
+        Normal = ExpandableGroup, WholeRow = ExpandableGroup, FixedSize = ExpandableGroup, ComplexFunction = ExpandableGroup,
+        OnlyculDevice = ExpandableGroup, OnlyWeb = ExpandableGroup, Window = ExpandableGroup, InNewTab = ExpandableGroup,
+        WithIcon = UserControl, Fill = UserControl, SectionHeader = UserControl, Free = UserControl
     }
 }

@@ -20,6 +20,8 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         /// </summary>
         Big = 400,
         MediumSmall = Small,
-        Large = Big
+        Large = Big,
+        Normal = NoResize,
+        Tiny = Small
     }
 }

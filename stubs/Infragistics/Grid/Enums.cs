@@ -73,7 +73,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum RowLayoutSizing { None, Horizontal, Vertical, Both }
     public enum RefreshRow { None, RefreshDisplay, FireInitializeRow, ReloadData }
     /// <summary>How a cell edits its value (a check box, a drop-down list, a number).</summary>
-    public enum ColumnStyle { Default, Edit, CheckBox, DropDownList, DropDown, Double, Integer }
     public enum FilterOperandStyle { Default, None, Edit, Combo, DropDownList, UseColumnEditor }
 
     /// <summary>A horizontal scroll region of the grid; the grid stand-in has one, so only the widths are kept.</summary>
@@ -82,4 +81,9 @@ namespace Infragistics.Win.UltraWinGrid
         public ColScrollRegion(int width) { Width = width; }
         public int Width { get; set; }
     }
+    public enum ColumnStyle { Default, Edit, CheckBox, DateTime, Time, DropDown, DropDownList, Double, Integer }
+    public enum LabelPosition { Default, None, Top, Bottom, Left, Right, LabelOnly }
+    public enum ShowExpansionIndicator { Default, Always, Never, CheckOnExpand, CheckOnDisplay }
+    public enum RowConnectorStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised }
+    public enum UltraGridAction { EnterEditMode, ExitEditMode, ToggleCheckbox }
 }

@@ -43,6 +43,9 @@ namespace Pridenia.PBS.Infrastructure.Interface
         Commissioning = ServiceTab,
         CommissioningContext = ServiceTab,
         Commisioning = RoomAssignment,
+        ServicePanel = ServiceTab,
+        Diagnosis = ServiceTab,
+        Room = ServiceTab,
         /// <summary>
         /// Contexts and phases the detail views check for but nothing here sets; kept distinct so
         /// those checks never match a real context.
