@@ -81,7 +81,8 @@ namespace Pridenia.PBS.Tests
             ClickRibbon("Service");
             ClickRibbon("System settings");
             Control view = null;
-            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).Where(c => c.GetType().Name == "SystemSettingsLayoutView" && c.Visible)
+                .SelectMany(l => ShellSession.All<Control>(l)).FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
             // Each function is a collapsed group, opened by its header as a user does.
             _shell.Ui(() =>
             {
