@@ -19,6 +19,18 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         Panel,
         FlowPanel = Panel,
         NavigationPanel = ExpandableGroup,
-        AsButton = ExpandableGroup
+        AsButton = ExpandableGroup,
+        // Names the server module uses: titled function boxes are groups, layouts are panels.
+        NoHeaders = ExpandableGroup,
+        Compact = ExpandableGroup,
+        FullSize = ExpandableGroup,
+        Row = ExpandableGroup,
+        OneColumn = ExpandableGroup,
+        Custom = ExpandableGroup,
+        FlowLayout = Panel,
+        Size50Percent = Panel,
+        Normal = ExpandableGroup, WholeRow = ExpandableGroup, FixedSize = ExpandableGroup, ComplexFunction = ExpandableGroup,
+        OnlyculDevice = ExpandableGroup, OnlyWeb = ExpandableGroup, Window = ExpandableGroup, InNewTab = ExpandableGroup,
+        WithIcon = UserControl, Fill = UserControl, SectionHeader = UserControl, Free = UserControl
     }
 }

@@ -50,8 +50,27 @@ namespace Infragistics.Win.UltraWinEditors
         public void EndInit() { BuildButtons(); }
     }
 
-    public class UltraCheckEditor : CheckBox
+    public class UltraCheckEditor : CheckBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+        /// <summary>The check state as a value for binding: true, false, or null when indeterminate.</summary>
+        [System.ComponentModel.Bindable(true)]
+        public object CheckedValue
+        {
+            get => CheckState == CheckState.Indeterminate ? null : (object)Checked;
+            set { if (value == null || value is DBNull) CheckState = CheckState.Indeterminate; else Checked = Convert.ToBoolean(value); }
+        }
+        public event EventHandler CheckedValueChanged;
+        protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); CheckedValueChanged?.Invoke(this, e); }
+        /// <summary>Raised before a click changes the check state; Cancel keeps the old state.</summary>
+        public event Infragistics.Win.CheckEditor.BeforeCheckStateChangedHandler BeforeCheckStateChanged;
+        protected override void OnClick(EventArgs e)
+        {
+            var c = new CancelEventArgs();
+            BeforeCheckStateChanged?.Invoke(this, c);
+            if (c.Cancel) { AutoCheck = false; base.OnClick(e); AutoCheck = true; } else base.OnClick(e);
+        }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
     }
@@ -76,7 +95,7 @@ namespace Infragistics.Win.UltraActivityIndicator
 
 namespace Infragistics.Win
 {
-    public enum ConversionDirection { EditorToOwner, OwnerToEditor, EditorToDisplay, DisplayToEditor }
+    public enum ConversionDirection { EditorToOwner, OwnerToEditor, EditorToDisplay, DisplayToEditor, EditorToData = EditorToOwner }
 
     public class EditorDataFilterConvertArgs
     {
@@ -99,4 +118,9 @@ namespace Infragistics.Win.Design
 {
     /// <summary>Design-time editor for multi-line string properties.</summary>
     public class MultiLineTextEditor : System.Drawing.Design.UITypeEditor { }
+}
+
+namespace Infragistics.Win.CheckEditor
+{
+    public delegate void BeforeCheckStateChangedHandler(object sender, System.ComponentModel.CancelEventArgs e);
 }

@@ -17,8 +17,8 @@ namespace Infragistics.Win.UltraWinGrid
     public enum FilterOperatorDefaultValue { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, Match, NotLike, DoesNotMatch, StartsWith, DoesNotStartWith, EndsWith, DoesNotEndWith, Contains, DoesNotContain }
     public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, Match, NotLike, DoesNotMatch, StartsWith, DoesNotStartWith, EndsWith, DoesNotEndWith, Contains, DoesNotContain }
     public enum FilterClearButtonLocation { Default, Row, Cell, RowAndCell, Hidden }
-    public enum RowSelectorNumberStyle { Default, None, RowIndex, VisibleIndex, ListIndex }
-    public enum RowSelectorHeaderStyle { Default, SeparateElement, ExtendFirstColumn, ColumnChooserButton, ColumnChooserButtonFixedSize, WindowsXPCommand }
+    public enum RowSelectorNumberStyle { Default, None, RowIndex, VisibleIndex, ListIndex, SequenceNumber }
+    public enum RowSelectorHeaderStyle { Default, None, SeparateElement, ExtendFirstColumn, ColumnChooserButton, ColumnChooserButtonFixedSize, WindowsXPCommand }
     public enum AllowColSwapping { Default, NotAllowed, WithinBand, WithinGroup }
     [Flags] public enum FilterOperandDropDownItems { Default = 0, None = 1, All = 2, Blanks = 4, NonBlanks = 8, Errors = 16, NonErrors = 32, Custom = 64, CellValues = 128, ShowAll = All | Blanks | NonBlanks | CellValues }
 
@@ -210,6 +210,13 @@ namespace Infragistics.Win.UltraWinGrid
             PlaceFilterBoxes();
         }
 
+        /// <summary>Empty while the view is still adding its columns and does not lay this one out yet.</summary>
+        Rectangle DisplayRectangle(DataGridViewColumn v)
+        {
+            try { return _view.GetColumnDisplayRectangle(v.Index, false); }
+            catch (ArgumentOutOfRangeException) { return Rectangle.Empty; }
+        }
+
         void PlaceFilterBoxes()
         {
             if (_filterRow == null) return;
@@ -218,7 +225,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (Equals(box.Tag, "clear")) { box.Bounds = new Rectangle(0, 0, Math.Max(left, 20), _filterRow.Height); continue; }
                 var v = (DataGridViewColumn)box.Tag;
-                var r = v.Visible && v.DataGridView != null ? _view.GetColumnDisplayRectangle(v.Index, false) : Rectangle.Empty;
+                var r = v.Visible && v.DataGridView == _view ? DisplayRectangle(v) : Rectangle.Empty;
                 box.Visible = r.Width > 0;
                 if (box.Visible) box.Bounds = new Rectangle(r.X, 0, r.Width, _filterRow.Height);
             }

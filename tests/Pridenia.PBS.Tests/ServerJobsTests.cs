@@ -1,0 +1,134 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Interface;
+using Pridenia.PBS.Core.General;
+using Xunit;
+using UserRole = Pridenia.PBS.Core.General.UserRole;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// The server module's jobs on the Service tab, after a Service login to PBS-EAST, checked on
+    /// the device stand-in.
+    /// </summary>
+    [Collection("Shell server")]
+    public class ServerJobsTests : IDisposable
+    {
+        private readonly ShellSession _shell = ShellSession.Current;
+
+        public ServerJobsTests()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        public void Dispose()
+        {
+            ClickRibbon("Start");
+            // The Start tab shows its login status (with Disconnect) once the tab change is through.
+            _shell.WaitFor(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible) != null, "the Start tab");
+            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                _shell.LogOut();
+        }
+
+        [Fact]
+        public void V1_TheServerClockIsSetFromTheSystemSettings()
+        {
+            Control view = OpenSystemSettings("EditDateTimeView");
+            var time = new DateTime(2031, 3, 4, 5, 6, 0);
+            _shell.Ui(() =>
+            {
+                Child<UltraDateTimeEditor>(view, "udtDate").DateTime = time.Date;
+                Child<UltraDateTimeEditor>(view, "udtTime").DateTime = time;
+            });
+            Click(view, "ubAccept");
+            AssertDevice("GLB_SetTime_TimeOfDay", 1, time);
+            AssertDevice("GLB_CurrentTime_TimeOfDay", 1, v => v is DateTime && ((DateTime)v - time).Duration() < TimeSpan.FromMinutes(1));
+        }
+
+        [Fact]
+        public void V2_SummerModeIsSavedToTheHeatingCircuitsAndReadBack()
+        {
+            Control view = OpenSystemSettings("SummerWinterModeView");
+            UltraComboEditor mode = Child<UltraComboEditor>(view, "ceMode");
+            object summer = _shell.Ui(() => mode.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "Summer").DataValue);
+            _shell.Ui(() => mode.Value = summer);
+            Click(view, "ubAccept");
+            AssertDevice("HC_CtrlHeatingCoolingMode", 1, Convert.ToUInt16(summer));
+            Api.WriteDataPointValue(new DataPoint("HC_CtrlHeatingCoolingMode", 1), (ushort)0);
+            _shell.WaitFor(() => Convert.ToUInt16(mode.Value) == 0, "the device's mode in the view");
+        }
+
+        [Fact]
+        public void V3_AllPumpsRunAtMaxSpeedUntilStopped()
+        {
+            Control view = OpenSystemSettings("PumpsMaxSpeedView");
+            Click(view, "ubStart");
+            AssertDevice("GLB_OperationMode", 1, (ushort)5102);
+            AssertDevice("GLB_OutputSignal_Pumps_On", 1, (byte)1);
+            _shell.WaitFor(() => Child<UltraButton>(view, "ubStop").Enabled, "the stop button");
+            Click(view, "ubStop");
+            AssertDevice("GLB_OperationMode", 1, (ushort)5101);
+            _shell.WaitFor(() => Child<UltraButton>(view, "ubStart").Enabled, "the start button");
+        }
+
+        /// <summary>Opens the system settings from the Service tab and returns the shown view of the type named.</summary>
+        private Control OpenSystemSettings(string viewType)
+        {
+            ClickRibbon("Service");
+            ClickRibbon("System settings");
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).Where(c => c.GetType().Name == "SystemSettingsLayoutView" && c.Visible)
+                .SelectMany(l => ShellSession.All<Control>(l)).FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
+            // Each function is a collapsed group, opened by its header as a user does.
+            _shell.Ui(() =>
+            {
+                for (Control c = view; c != null; c = c.Parent)
+                    if (c is UltraExpandableGroupBox)
+                        ((UltraExpandableGroupBox)c).Expanded = true;
+            });
+            _shell.WaitFor(() => view.Visible, viewType + " open");
+            return view;
+        }
+
+        /// <summary>Clicks a tab or a tool of the ribbon.</summary>
+        private void ClickRibbon(string text)
+        {
+            _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == text && b.Available).PerformClick());
+        }
+
+        private T Child<T>(Control parent, string name) where T : Control
+        {
+            return _shell.Ui(() => _shell.Find<T>(parent, c => c.Name == name));
+        }
+
+        private void Click(Control view, string button)
+        {
+            _shell.Ui(() => Child<UltraButton>(view, button).PerformClick());
+        }
+
+        private static IGdvApi Api
+        {
+            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
+        }
+
+        private static void AssertDevice(string name, uint id, object expected)
+        {
+            AssertDevice(name, id, v => Equals(v, expected));
+        }
+
+        /// <summary>Waits until the value the device holds fulfils the condition, as the Gdv API receives it.</summary>
+        private static void AssertDevice(string name, uint id, Func<object, bool> holds)
+        {
+            var point = new DataPoint(name, (int)id);
+            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(point, UpdateRate.Event, data => { }));
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!holds(Api.GetDataPointValue(point).Value) && DateTime.Now < end)
+                System.Threading.Thread.Sleep(50);
+            Assert.True(holds(Api.GetDataPointValue(point).Value), name + " on the device is " + Api.GetDataPointValue(point).Value);
+        }
+    }
+}
