@@ -256,7 +256,7 @@ namespace Pridenia.PBS.Tests
 
         private string InfoText()
         {
-            return _shell.Find<Control>(_shell.Shell, c => c.Name == "ulInfoText").Text;
+            return _shell.Find<Control>(_shell.Shell, c => c.Name == "ulInfoText" && c.Visible).Text;
         }
 
         private Control SystemView()

@@ -25,15 +25,15 @@ namespace Pridenia.PBS.Tests
 {
     /// <summary>
     /// HomeModule's object management: component tree, Lists tab and all-elements grid, each opening
-    /// the detail panels. No location module is built yet: the detail work item gets room panels
-    /// as such a module adds them (work items named by the type, and by the type plus "Middle").
+    /// the detail panels: LocationModule's room work items (named by the type, and by the type plus
+    /// "Middle") for a room, the empty ones for a node no module in the Object management context shows.
     /// </summary>
     [Collection("Shell home tree")]
     public class HomeTreeTests : IDisposable
     {
         private const string MiddleWS = "Workspace://SubContentInformationWS", RightWS = "Workspace://MainContentFunctionWS", ListWS = "WorkspaceNames://TabListWS";
         private readonly ShellSession _shell = ShellSession.Current;
-        private readonly WorkItem _detail, _roomMiddle, _roomRight;
+        private readonly WorkItem _detail;
 
         public HomeTreeTests()
         {
@@ -41,8 +41,6 @@ namespace Pridenia.PBS.Tests
             ClickRibbon("Object management");
             _shell.WaitFor(() => Tree().Visible && Node("Room unit: Room unit 1.02") != null, "the plant in the tree");
             _detail = _shell.WorkItemOf("DetailWI");
-            _roomMiddle = _shell.Ui(() => WorkItemHelper<EmptyChildWI>.GetOrCreateWorkItem(_detail, DataObjectType.Room + "Middle"));
-            _roomRight = _shell.Ui(() => WorkItemHelper<EmptyChildWI>.GetOrCreateWorkItem(_detail, DataObjectType.Room.ToString()));
         }
 
         public void Dispose()
@@ -66,9 +64,9 @@ namespace Pridenia.PBS.Tests
                 Assert.Equal(new[] { "Pumps", "Room units", "Room temperature sensors", "Radiator niches", "Gateways" }, Texts(roots[1].Nodes));
             });
             Click("Room: Office 1.01");
-            AssertDetail(View(_roomMiddle), View(_roomRight));
+            AssertRoomDetail();
             Click("Pump: Office 1.01 floor");
-            AssertDetail(View(_detail.WorkItems.Get("WorkItem://EmptyDetailWIMiddle")), View(_detail.WorkItems.Get("WorkItem://EmptyDetailWI")));
+            _shell.WaitFor(() => Shown(MiddleWS) != null && !Parts(Room("Middle")).Contains(Shown(MiddleWS)) && !Parts(Room("")).Contains(Shown(RightWS)), "the pump's panels");
         }
 
         [Fact]
@@ -81,33 +79,27 @@ namespace Pridenia.PBS.Tests
                 var text = FormsNode(Inner().Nodes, "Pump: Office 1.01 floor").Bounds;
                 Raise("OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, text.X + text.Width / 2, text.Y + text.Height / 2, 0));
             });
-            Assert.Same(View(_detail.WorkItems.Get("WorkItem://EmptyDetailWIMiddle")), Shown(MiddleWS));
+            Assert.DoesNotContain(Shown(MiddleWS), Parts(Room("Middle")));
             _shell.Ui(() => Raise("OnMouseLeave", EventArgs.Empty));
-            Assert.Same(View(_roomMiddle), Shown(MiddleWS));
+            Assert.Contains(Shown(MiddleWS), Parts(Room("Middle")));
         }
 
         [Fact]
         public void H4_TheListsTabOffersTheListsTheModulesAddAndARowOpensTheSameDetailAsTheTree()
         {
-            // A module adds its list view under the type's name and a combo entry; the combo takes
-            // it in at the next context change.
-            WorkItem listTab = _shell.WorkItemOf("ListTabMainWI");
-            object rooms = _shell.Ui(() => SmartPartHelper<AllTreeElementsListView>.GetOrCreateSmartPart(listTab, DataObjectType.Room.ToString()));
-            _shell.Ui(() => _shell.Root.EventTopics["EventTopic://AddListToCombo"].Fire(listTab, new EventArgs<DataObjectType, string, int>(DataObjectType.Room, "Rooms", 3), null, PublicationScope.Global));
-            ClickRibbon("Start");
-            ClickRibbon("Object management");
+            // LocationModule and ComponentModule add their lists to the combo.
             OpenLists();
             var combo = _shell.Find<UltraComboEditor>("uceDataObjectType");
             var options = _shell.Find<UltraOptionSet>("uloAllOrSpecialListSelect");
-            Assert.Equal(new[] { "Rooms" }, _shell.Ui(() => combo.Items.Cast<ValueListItem>().Select(i => i.DisplayText).ToArray()));
+            Assert.NotEmpty(_shell.Ui(() => combo.Items.Cast<ValueListItem>().ToArray()));
             Assert.Same(AllView(), Shown(ListWS));
             _shell.Ui(() => options.Value = 1);
-            Assert.Same(rooms, Shown(ListWS));
+            _shell.WaitFor(() => Shown(ListWS) != null && Shown(ListWS) != AllView(), "the module's list");
             _shell.Ui(() => options.Value = 0);
             Assert.Same(AllView(), Shown(ListWS));
 
             ClickRow("Office 1.01");
-            AssertDetail(View(_roomMiddle), View(_roomRight));
+            AssertRoomDetail();
             Assert.Same(Node("Room: Office 1.01"), _shell.Ui(() => Tree().SelectedNodes[0]));
         }
 
@@ -133,7 +125,7 @@ namespace Pridenia.PBS.Tests
             }));
             Assert.Equal(Names().OrderBy(n => n, StringComparer.Create(new CultureInfo("en-US"), false)), Names());
             Assert.Equal(new[] { "Office 1.01" }, _shell.Ui(() => Grid().SelectedRows.Cast<DataGridViewRow>().Select(r => ((TreeElement)r.DataBoundItem).Name).ToArray()));
-            AssertDetail(View(_roomMiddle), View(_roomRight));
+            AssertRoomDetail();
         }
 
         private void ClickRibbon(string text)
@@ -159,22 +151,29 @@ namespace Pridenia.PBS.Tests
         }
 
         /// <summary>The panels show the views given; the room panels hold Office 1.01's key.</summary>
-        private void AssertDetail(object middle, object right)
+        /// <summary>The room panels show, each holding the key of the selected room.</summary>
+        private void AssertRoomDetail()
         {
-            Assert.Same(middle, Shown(MiddleWS));
-            Assert.Same(right, Shown(RightWS));
+            WorkItem middle = Room("Middle"), right = Room("");
+            Assert.Contains(Shown(MiddleWS), Parts(middle));
+            Assert.Contains(Shown(RightWS), Parts(right));
             string key = _shell.Ui(() => ((ComponentTreeItem)Node("Room: Office 1.01").ListObject).Key);
-            Assert.Equal(new object[] { key, key }, _shell.Ui(() => new[] { _roomMiddle.State["StateName://ObjectKey"], _roomRight.State["StateName://ObjectKey"] }));
+            Assert.Equal(new object[] { key, key }, _shell.Ui(() => new[] { middle.State["StateName://ObjectKey"], right.State["StateName://ObjectKey"] }));
+        }
+
+        private WorkItem Room(string suffix)
+        {
+            return _shell.Ui(() => _detail.WorkItems.Get(DataObjectType.Room + suffix));
+        }
+
+        private object[] Parts(WorkItem panel)
+        {
+            return _shell.Ui(() => panel.SmartParts.Select(p => p.Value).ToArray());
         }
 
         private object Shown(string workspace)
         {
             return _shell.Ui(() => ((IWorkspace)_shell.Find<Control>(_shell.Shell, c => c.Name == workspace)).ActiveSmartPart);
-        }
-
-        private object View(WorkItem panel)
-        {
-            return _shell.Ui(() => panel.SmartParts.Get<EmptyView>("SmartPartName://EmptyView"));
         }
 
         // Below: on the UI thread, but for Names.
