@@ -20,8 +20,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         public static HeaterCircuitHeatingCurves Get()
         {
-            // Fetches every object of type HCIRC.
-            return Csla.DataPortal.Fetch<HeaterCircuitHeatingCurves>(new Pridenia.PBS.Core.BusinessObjects.CslaBase.Criteria(Pridenia.PBS.Core.Contract.DataObjectType.HCIRC));
+            // Fetches the list of all HCIRC objects.
+            return Csla.DataPortal.Fetch<HeaterCircuitHeatingCurves>(new Pridenia.PBS.Core.BusinessObjects.CslaBase.Criteria(Pridenia.PBS.Core.Contract.DataObjectType.HCIRCs));
         }
         #endregion
     }

@@ -50,8 +50,19 @@ namespace Infragistics.Win.UltraWinEditors
         public void EndInit() { BuildButtons(); }
     }
 
-    public class UltraCheckEditor : CheckBox
+    public class UltraCheckEditor : CheckBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+        /// <summary>The check state as a value: true, false, or null while indeterminate.</summary>
+        [Bindable(true)]
+        public object CheckedValue
+        {
+            get => CheckState == CheckState.Indeterminate ? null : (object)Checked;
+            set { if (value == null || value == DBNull.Value) CheckState = CheckState.Indeterminate; else Checked = Convert.ToBoolean(value); }
+        }
+        public event EventHandler CheckedValueChanged;
+        protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); CheckedValueChanged?.Invoke(this, e); }
         /// <summary>Raised before a click changes the check state; Cancel keeps the old state.</summary>
         public event Infragistics.Win.CheckEditor.BeforeCheckStateChangedHandler BeforeCheckStateChanged;
         protected override void OnClick(EventArgs e)

@@ -116,9 +116,9 @@ namespace Pridenia.PBS.CommonModule
                 ShowInfoLabel = true;
             }
 
-            // The show button is enabled only when the controller status is Stopped; any other
-            // status, including unknown ones, disables it.
-            View.EnableUI(this.CoreService.IsOfflineMode, MainService.CurrentGSDStatus == GSDStatus.Stopped, ShowInfoLabel);
+            // The show button is enabled only while the SD card is usable (online, read-write); any
+            // other status, including unknown ones, disables it.
+            View.EnableUI(this.CoreService.IsOfflineMode, MainService.CurrentGSDStatus == GSDStatus.Online, ShowInfoLabel);
 
         }
 

@@ -1,0 +1,320 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTree;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Core.Contract;
+using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Interface;
+using Pridenia.PBS.Core.General;
+using Xunit;
+using UserRole = Pridenia.PBS.Core.General.UserRole;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// LocationModule's detail panels, opened by selecting the object, a room group and a room in
+    /// HomeModule's tree after a Service login on PBS-EAST; their function boxes act on the device.
+    /// </summary>
+    [Collection("Shell location")]
+    public class LocationJobsTests : IDisposable
+    {
+        private readonly ShellSession _shell = ShellSession.Current;
+
+        public LocationJobsTests()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        public void Dispose()
+        {
+            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+            {
+                ClickRibbonTab("Start");
+                _shell.LogOut();
+            }
+        }
+
+        [Fact]
+        public void L1_SelectingObjectRoomGroupAndRoomOpensLocationsDetailPanels()
+        {
+            // The middle shows the object's status, the right its function tabs.
+            OpenObject("Heating");
+            WaitForText("ObjectStatusInformationView", "Boiler room");
+            Assert.NotNull(View("OverdriveView"));
+            Select("First floor");
+            WaitForText("DetailInfoNameView", "First floor");
+            WaitForText("RoomGroupStatusInformationView", "Offices");
+            Assert.NotNull(View("AttendanceView"));
+            Select("Office 1.01");
+            WaitForText("DetailInfoNameView", "Office 1.01");
+            WaitForText("RoomStatusInformationView", "19.8");
+            Assert.NotNull(View("AbsentView"));
+        }
+
+        [Fact]
+        public void L2_ManualPumpModeRunsAllPumpsOfTheObjectAtTheSetSpeedUntilStopped()
+        {
+            OpenObject("Service");
+            var view = View("ManualPumpModeView");
+            _shell.Ui(() => Control<UltraNumericEditor>(view, "uneSpeed").Value = 1500);
+            _shell.Post(() => Control<UltraButton>(view, "ubStart").PerformClick());
+            _shell.AnswerDialog("OK");
+            for (uint pump = 1; pump <= 4; pump++)
+            {
+                AssertDevice("Pump_SpeedRef_ManualValue", pump, v => Equals(v, 1500f));
+                AssertDevice("Pump_SpeedRef_ManualCtrl", pump, v => Equals(v, (byte)PumpManualModes.Speed));
+            }
+            // Read back: a pump's manual mode as loaded afresh.
+            Load(() => PumpManualMode.Get("11.3"), m => m.ManualModeActive && m.ManualModeSpeed == 1500f);
+
+            _shell.Ui(() => Control<UltraButton>(view, "ubStop").PerformClick());
+            AssertDevice("Pump_SpeedRef_ManualCtrl", 3, v => Equals(v, (byte)PumpManualModes.Off));
+            Load(() => PumpManualMode.Get("11.3"), m => !m.ManualModeActive);
+        }
+
+        [Fact]
+        public void L3_SummerWinterModeIsSavedForEveryHeaterCircuit()
+        {
+            OpenObject("Service");
+            var view = View("SummerWinterModeView");
+            var combo = Control<UltraComboEditor>(view, "ceMode");
+            object summer = _shell.Ui(() => combo.Items.Cast<ValueListItem>().Select(i => i.DataValue).First(v => !Equals(v, combo.Value)));
+            _shell.Ui(() => combo.Value = summer);
+            _shell.Ui(() => Control<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("HC_CtrlHeatingCoolingMode", 1, v => Equals(Convert.ToInt32(v), Convert.ToInt32(summer)));
+            AssertDevice("HC_CtrlHeatingCoolingMode", 2, v => Equals(Convert.ToInt32(v), Convert.ToInt32(summer)));
+            Load(() => SummerWinterDetection.Get(), d => Equals(Convert.ToInt32(d.SummerWinterSwitch), Convert.ToInt32(summer)));
+        }
+
+        [Fact]
+        public void L4_AllPumpDeaerationStartsWithClearedRunTimeAndStops()
+        {
+            OpenObject("Service");
+            var view = View("AllPumpDeaerationView");
+            _shell.Ui(() => Control<UltraButton>(view, "ubStart").PerformClick());
+            AssertDevice("GLB_FKT_RunmodePumpDeaeration", 1, v => Convert.ToInt32(v) != 0);
+            AssertDevice("GLB_PumpDeaerationCurrentRuntime", 1, v => Equals(v, 0u));
+            Load(() => AllPumpDeaeration.Get(), d => d.AllPumpDeaerationActive);
+            _shell.Ui(() => Control<UltraButton>(view, "ubStop").PerformClick());
+            AssertDevice("GLB_FKT_RunmodePumpDeaeration", 1, v => Convert.ToInt32(v) == 0);
+            Load(() => AllPumpDeaeration.Get(), d => !d.AllPumpDeaerationActive);
+        }
+
+        [Fact]
+        public void L5_AllPumpsOffAndAutomaticPressTheServersButtons()
+        {
+            OpenObject("Service");
+            var view = View("AllPumpsOffView");
+            _shell.Ui(() => Control<UltraButton>(view, "btnAllPumpsOff").PerformClick());
+            AssertDevice("GLB_OperationMode", 1, v => Convert.ToInt32(v) == (int)Core.ObjectModel.ServerOperationMode.EventPumpOff);
+            Load(() => ServerState.Get(), st => st.LedPumpsOff == 1);
+            _shell.Ui(() => Control<UltraButton>(view, "btnAllPumpsAutomatic").PerformClick());
+            AssertDevice("GLB_OperationMode", 1, v => Convert.ToInt32(v) == (int)Core.ObjectModel.ServerOperationMode.EventAutomatic);
+            Load(() => ServerState.Get(), st => st.LedPumpsOff == 0);
+        }
+
+        [Fact]
+        public void L6_AllPumpsMaxSpeedPressesTheServersButtonAndReleasesIt()
+        {
+            OpenObject("Service");
+            var view = View("PumpsMaxSpeedView");
+            _shell.Ui(() => Control<UltraButton>(view, "ubStart").PerformClick());
+            AssertDevice("GLB_OperationMode", 1, v => Convert.ToInt32(v) == (int)Core.ObjectModel.ServerOperationMode.EventPumpOn);
+            // Stop is offered once the server's LED shows the pumps at full speed.
+            var stop = Control<UltraButton>(view, "ubStop");
+            _shell.WaitFor(() => stop.Enabled, "Stop to be offered");
+            _shell.Ui(() => stop.PerformClick());
+            AssertDevice("GLB_OperationMode", 1, v => Convert.ToInt32(v) == (int)Core.ObjectModel.ServerOperationMode.EventAutomatic);
+        }
+
+        [Fact]
+        public void L7_ShowDiagramIsOfferedOnlineWithAUsableCardAndPublishesShowDiagram()
+        {
+            OpenObject("Service", "Diagrams");
+            var view = View("ShowDiagramView");
+            var button = Control<UltraButton>(view, "ubShow");
+            _shell.WaitFor(() => button.Enabled, "the show button enabled");
+            var listener = new DiagramListener();
+            _shell.Ui(() => _shell.Root.Items.Add(listener));
+            _shell.Ui(() => button.PerformClick());
+            _shell.Ui(() => _shell.Root.Items.Remove(listener));
+            Assert.Equal("1.1", listener.Key);
+        }
+
+        [Fact]
+        public void L8_TheParallelShiftOfTheHeatingCurveIsSavedPerHeaterCircuit()
+        {
+            OpenObject("Heating", "Settings");
+            var view = View("HeatingCurveView");
+            _shell.WaitFor(() => ShellSession.All<UltraComboEditor>(view).Count() == 2, "both heater circuits");
+            var first = _shell.Ui(() => ShellSession.All<UltraComboEditor>(view).First());
+            _shell.Ui(() => first.Value = HeatingCurveParallelShift.COMFORT);
+            _shell.Ui(() => Control<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("HC_CtrlHeatCurveScalingSwitch", 1, v => Convert.ToInt32(v) == (int)HeatingCurveParallelShift.COMFORT);
+            Load(() => HeaterCircuitHeatingCurves.Get(), l => l.Count == 2 && l.Any(c => c.ParallelShift == HeatingCurveParallelShift.COMFORT));
+        }
+
+        [Fact]
+        public void L9_TheServersDateAndTimeAreSetFromTheEnteredValues()
+        {
+            OpenObject("Service");
+            var view = View("EditDateTimeView");
+            var time = new DateTime(2031, 3, 4, 5, 6, 0);
+            _shell.Ui(() =>
+            {
+                Control<UltraDateTimeEditor>(view, "udtDate").Value = time.Date;
+                Control<UltraDateTimeEditor>(view, "udtTime").Value = time;
+            });
+            _shell.Ui(() => Control<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("GLB_SetTime_TimeOfDay", 1, v => Equals(v, time));
+            AssertDevice("GLB_CurrentTime_TimeOfDay", 1, v => v is DateTime && ((DateTime)v - time).Duration() < TimeSpan.FromMinutes(1));
+        }
+
+        /// <summary>Receives ShowDiagram as the diagram screen does.</summary>
+        public class DiagramListener
+        {
+            public string Key;
+
+            [EventSubscription("Eventtopic://ShowDiagram")]
+            public void OnShowDiagram(object sender, Infrastructure.Interface.EventArgs<string, DataObjectType> e)
+            {
+                Key = e.FirstData;
+            }
+        }
+
+        /// <summary>Selects the object in the tree and shows the ribbon context named.</summary>
+        private void OpenObject(string context, string tab = "Functions")
+        {
+            ClickRibbonTab("Object management");
+            Select("Office building East");
+            WaitForText("ObjectStatusInformationView", "4.5");
+            if (context == "Service")
+                ClickRibbonTab("Service");
+            ClickTab(tab);
+        }
+
+        /// <summary>The shown view of this type, its group expanded as a click on its header does.</summary>
+        private Control View(string type)
+        {
+            Control view = null;
+            try { _shell.WaitFor(() => (view = Views(type).FirstOrDefault(v => Shown(v))) != null, "the view " + type); }
+            catch (TimeoutException e) { throw new TimeoutException(_shell.Ui(() => string.Join(" || ", Views(type).Select(v => { var l = new List<string>(); for (Control c = v; c != null; c = c.Parent) l.Add(c.GetType().Name + ":" + c.Visible); return string.Join(" ", l); }))), e); }
+            _shell.Ui(() =>
+            {
+                for (Control c = view; c != null; c = c.Parent)
+                    if (c is UltraExpandableGroupBox)
+                        ((UltraExpandableGroupBox)c).Expanded = true;
+            });
+            return view;
+        }
+
+        /// <summary>Shown, or in a group that a click on its header expands.</summary>
+        private static bool Shown(Control c)
+        {
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is UltraExpandableGroupBox)
+                    c = p;
+            for (; c != null; c = c.Parent)
+                if (!c.Visible)
+                    return false;
+            return true;
+        }
+
+        private T Control<T>(Control view, string name) where T : Control
+        {
+            return _shell.Ui(() => _shell.Find<T>(view, c => c.Name == name));
+        }
+
+        private void WaitForText(string type, string text)
+        {
+            _shell.WaitFor(() => Views(type).Any(v => Shown(v) && ShellSession.All<Control>(v).Any(c => c.Visible && c.Text.Contains(text))), text + " in " + type);
+        }
+
+        private IEnumerable<Control> Views(string type)
+        {
+            return ShellSession.All<Control>(_shell.Shell).Where(c => c.GetType().Name == type);
+        }
+
+        /// <summary>Clicks the header of the detail tab with this title.</summary>
+        private void ClickTab(string title)
+        {
+            RadioButton header = null;
+            _shell.WaitFor(() => (header = _shell.Find<RadioButton>(_shell.Shell, b => b.Text == title && Shown(b))) != null, "the tab " + title);
+            _shell.Ui(() => header.PerformClick());
+        }
+
+        /// <summary>Loads on the UI thread, as a screen does, and waits until the device's values have arrived.</summary>
+        private T Load<T>(Func<T> get, Func<T, bool> shows)
+        {
+            T item = _shell.Ui(get);
+            _shell.WaitFor(() => shows(item), "the device's values in " + item);
+            return item;
+        }
+
+        /// <summary>Clicks the ribbon tab with this caption.</summary>
+        private void ClickRibbonTab(string caption)
+        {
+            ToolStripItem tab = null;
+            _shell.WaitFor(() => (tab = ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == caption && i.Visible)) != null, "the ribbon tab " + caption);
+            _shell.Ui(() => tab.PerformClick());
+        }
+
+        /// <summary>Selects the tree node with this text, as a click on it does.</summary>
+        private void Select(string text)
+        {
+            UltraTreeNode node = null;
+            try
+            {
+                _shell.WaitFor(() => (node = Nodes().FirstOrDefault(n => n.Text.EndsWith(": " + text))) != null, "the tree node " + text);
+            }
+            catch (TimeoutException e)
+            {
+                throw new TimeoutException(string.Join(",", _shell.Ui(() => ShellSession.All<UltraTree>(_shell.Shell).Select(t => t.Name + t.Visible + ":" + string.Join("/", Flatten(t.Nodes).Select(n => n.Text))).ToList())), e);
+            }
+            _shell.Ui(() => node.Selected = true);
+        }
+
+        private IEnumerable<UltraTreeNode> Nodes()
+        {
+            return ShellSession.All<UltraTree>(_shell.Shell).Where(t => t.Visible).SelectMany(t => Flatten(t.Nodes));
+        }
+
+        private static IEnumerable<UltraTreeNode> Flatten(IEnumerable<UltraTreeNode> nodes)
+        {
+            foreach (UltraTreeNode n in nodes)
+            {
+                yield return n;
+                foreach (UltraTreeNode c in Flatten(n.Nodes))
+                    yield return c;
+            }
+        }
+
+        private static IGdvApi Api
+        {
+            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
+        }
+
+        private static void Ignore(ValueUpdateData data)
+        {
+        }
+
+        /// <summary>Waits until the value the device holds fulfils the condition, as the Gdv API receives it.</summary>
+        private static void AssertDevice(string name, uint id, Func<object, bool> holds)
+        {
+            var point = new DataPoint(name, (int)id);
+            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(point, UpdateRate.Event, Ignore));
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!holds(Api.GetDataPointValue(point).Value) && DateTime.Now < end)
+                Thread.Sleep(50);
+            Assert.True(holds(Api.GetDataPointValue(point).Value), name + " on the device is " + Api.GetDataPointValue(point).Value);
+        }
+    }
+}
