@@ -72,6 +72,8 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
+            // Only what the user typed is checked; a value set by code (or none) is not.
+            if (!Modified) return;
             bool empty = string.IsNullOrEmpty(Text);
             if (empty ? Nullable : Parse(Text, out var v) && InRange(v)) return;
             var args = new ValidationErrorEventArgs(empty ? "A value is required." : "The value is not valid.", Text);

@@ -151,7 +151,8 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnFiltersCollection ColumnFilters => _grid.ColumnFilters;
         /// <summary>Child rows are not shown nested here, so there is nothing to expand.</summary>
         public void ExpandAll(bool recursive) { }
-        public IEnumerator<UltraGridRow> GetEnumerator() => Data.Select(_grid.Wrap).GetEnumerator();
+        /// <summary>Over the rows as they stand now: a row's first InitializeRow may change the grid's rows.</summary>
+        public IEnumerator<UltraGridRow> GetEnumerator() => Data.ToList().Select(_grid.Wrap).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
