@@ -178,6 +178,24 @@ namespace Pridenia.PBS.Tests
             AssertDevice("GLB_CurrentTime_TimeOfDay", 1, v => v is DateTime && ((DateTime)v - time).Duration() < TimeSpan.FromMinutes(1));
         }
 
+        [Fact]
+        public void L10_APercentalManualSpeedIsSentAsAFractionAndReadBackAsPercent()
+        {
+            OpenObject("Service");
+            var view = View("ManualPumpModeView");
+            var percent = Control<UltraNumericEditor>(view, "unePercentalSpeed");
+            _shell.Ui(() => Control<UltraComboEditor>(view, "uceMode").Value = PumpManualModes.Percental);
+            _shell.WaitFor(() => percent.Visible, "the percental speed editor");
+            _shell.Ui(() => percent.Value = 45);
+            _shell.Post(() => Control<UltraButton>(view, "ubStart").PerformClick());
+            _shell.AnswerDialog("OK");
+            AssertDevice("Pump_SpeedRef_ManualCtrl", 3, v => Equals(v, (byte)PumpManualModes.Percental));
+            AssertDevice("Pump_SpeedRef_ManualValue", 3, v => Equals(v, 45 / 100.0f));
+            Load(() => PumpManualMode.Get("11.3"), m => m.ManualMode == PumpManualModes.Percental && m.ManualModeSpeedPercental == 45f);
+            _shell.Ui(() => Control<UltraButton>(view, "ubStop").PerformClick());
+            AssertDevice("Pump_SpeedRef_ManualCtrl", 3, v => Equals(v, (byte)PumpManualModes.Off));
+        }
+
         /// <summary>Receives ShowDiagram as the diagram screen does.</summary>
         public class DiagramListener
         {
