@@ -196,6 +196,25 @@ namespace Pridenia.PBS.Tests
             AssertDevice("Pump_SpeedRef_ManualCtrl", 3, v => Equals(v, (byte)PumpManualModes.Off));
         }
 
+        [Fact]
+        public void L11_AfterHoveringAnotherNodeTheMiddleShowsTheSelectedObjectAgain()
+        {
+            OpenObject("Heating");
+            UltraTreeNode group = _shell.Ui(() => Nodes().First(n => n.Text.EndsWith(": First floor")));
+            object type = _shell.Ui(() => group.ListObject.GetType().GetProperty("DataObjectType").GetValue(group.ListObject, null));
+            // The tree tells of the node under the mouse, then of none when the mouse leaves it.
+            Hover(group.Key, (DataObjectType)type);
+            WaitForText("RoomGroupStatusInformationView", "Offices");
+            Hover(string.Empty, DataObjectType.None);
+            WaitForText("ObjectStatusInformationView", "4.5");
+        }
+
+        private void Hover(string key, DataObjectType type)
+        {
+            _shell.Ui(() => _shell.Root.EventTopics["EventTopic://TreeItemMouseOver"].Fire(this,
+                new Infrastructure.Interface.EventArgs<string, DataObjectType>(key, type), null, PublicationScope.Global));
+        }
+
         /// <summary>Receives ShowDiagram as the diagram screen does.</summary>
         public class DiagramListener
         {
@@ -234,14 +253,14 @@ namespace Pridenia.PBS.Tests
             return view;
         }
 
-        /// <summary>Shown, or in a group that a click on its header expands.</summary>
+        /// <summary>Shown (in front in its deck), or in a group that a click on its header expands.</summary>
         private static bool Shown(Control c)
         {
             for (Control p = c; p != null; p = p.Parent)
                 if (p is UltraExpandableGroupBox)
                     c = p;
             for (; c != null; c = c.Parent)
-                if (!c.Visible)
+                if (!c.Visible || c.Parent is Microsoft.Practices.CompositeUI.WinForms.DeckWorkspace && c.Parent.Controls.Cast<Control>().First(x => x.Visible) != c)
                     return false;
             return true;
         }

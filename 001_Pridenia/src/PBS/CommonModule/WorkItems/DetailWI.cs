@@ -66,7 +66,7 @@ namespace Pridenia.PBS.CommonModule.WorkItems
             try
             {
                 //// if mouse moves away from node, there is no node under mouse (string empty)
-                if (eventArgs.SecondData == DataObjectType.TreeNode)
+                if (eventArgs.SecondData == DataObjectType.None)
                 {
                     //// show inforamtion of last item selected
                     if (_lastItemSelectedEvent != null)
