@@ -242,8 +242,7 @@ namespace Pridenia.PBS.Tests
         private Control View(string type)
         {
             Control view = null;
-            try { _shell.WaitFor(() => (view = Views(type).FirstOrDefault(v => Shown(v))) != null, "the view " + type); }
-            catch (TimeoutException e) { throw new TimeoutException(_shell.Ui(() => string.Join(" || ", Views(type).Select(v => { var l = new List<string>(); for (Control c = v; c != null; c = c.Parent) l.Add(c.GetType().Name + ":" + c.Visible); return string.Join(" ", l); }))), e); }
+            _shell.WaitFor(() => (view = Views(type).FirstOrDefault(v => Shown(v))) != null, "the view " + type);
             _shell.Ui(() =>
             {
                 for (Control c = view; c != null; c = c.Parent)
@@ -308,14 +307,7 @@ namespace Pridenia.PBS.Tests
         private void Select(string text)
         {
             UltraTreeNode node = null;
-            try
-            {
-                _shell.WaitFor(() => (node = Nodes().FirstOrDefault(n => n.Text.EndsWith(": " + text))) != null, "the tree node " + text);
-            }
-            catch (TimeoutException e)
-            {
-                throw new TimeoutException(string.Join(",", _shell.Ui(() => ShellSession.All<UltraTree>(_shell.Shell).Select(t => t.Name + t.Visible + ":" + string.Join("/", Flatten(t.Nodes).Select(n => n.Text))).ToList())), e);
-            }
+            _shell.WaitFor(() => (node = Nodes().FirstOrDefault(n => n.Text.EndsWith(": " + text))) != null, "the tree node " + text);
             _shell.Ui(() => node.Selected = true);
         }
 
