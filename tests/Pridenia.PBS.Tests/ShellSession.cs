@@ -159,10 +159,18 @@ namespace Pridenia.PBS.Tests
             WaitForMainScreen();
         }
 
-        /// <summary>Clicks Disconnect in the login status panel and waits for the start screen to list the servers as free.</summary>
+        /// <summary>Clicks Disconnect in the login status panel of the Start tab and waits for the start screen to list the servers as free.</summary>
         public void LogOut()
         {
-            Post(() => Find<UltraButton>(Shell, b => b.Name == "ubDisconnect" && b.Visible).PerformClick());
+            UltraButton disconnect = null;
+            WaitFor(() =>
+            {
+                disconnect = Find<UltraButton>(Shell, b => b.Name == "ubDisconnect" && b.Visible);
+                if (disconnect == null)
+                    All<ToolStrip>(Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == "Start" && i.Visible)?.PerformClick();
+                return disconnect != null;
+            }, "the Disconnect button on the Start tab");
+            Post(() => disconnect.PerformClick());
             // A server row counts as connected until the list is next refreshed, and until then
             // the login to it stays disabled.
             WaitFor(() => Find<Control>(Shell, c => c.Name == "ulWithNoServerConnectedText" && c.Visible && c.Parent.Visible) != null
