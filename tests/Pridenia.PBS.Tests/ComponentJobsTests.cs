@@ -61,6 +61,7 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
             AssertDevice("Pump_SpeedRef_ManualCtrl", 1, (byte)PumpManualModes.Auto);
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start again");
+            _shell.WaitForAutomaticMode();
         }
 
         [Fact]
@@ -117,6 +118,7 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled, "Stop");
             _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
             AssertDevice("Pump_SpeedRef_ManualCtrl", 2, (byte)PumpManualModes.Auto);
+            _shell.WaitForAutomaticMode();
         }
 
         [Fact]

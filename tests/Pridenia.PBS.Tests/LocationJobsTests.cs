@@ -78,6 +78,7 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => Control<UltraButton>(view, "ubStop").PerformClick());
             AssertDevice("Pump_SpeedRef_ManualCtrl", 3, v => Equals(v, (byte)PumpManualModes.Off));
             Load(() => PumpManualMode.Get("11.3"), m => !m.ManualModeActive);
+            _shell.WaitForAutomaticMode();
         }
 
         [Fact]
@@ -194,6 +195,7 @@ namespace Pridenia.PBS.Tests
             Load(() => PumpManualMode.Get("11.3"), m => m.ManualMode == PumpManualModes.Percental && m.ManualModeSpeedPercental == 45f);
             _shell.Ui(() => Control<UltraButton>(view, "ubStop").PerformClick());
             AssertDevice("Pump_SpeedRef_ManualCtrl", 3, v => Equals(v, (byte)PumpManualModes.Off));
+            _shell.WaitForAutomaticMode();
         }
 
         [Fact]

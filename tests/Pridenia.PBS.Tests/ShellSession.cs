@@ -177,6 +177,12 @@ namespace Pridenia.PBS.Tests
                 && Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer != true), "the logout");
         }
 
+        /// <summary>Waits until the feedback window no longer reports manual mode, as a user does before logging out.</summary>
+        public void WaitForAutomaticMode()
+        {
+            WaitFor(() => !All<TextBox>(Shell).Any(b => b.Visible && b.Text.Contains("manual mode")), "the manual mode notice to go");
+        }
+
         /// <summary>Waits until the login has connected and HomeModule has built its main screen.</summary>
         public void WaitForMainScreen()
         {

@@ -141,7 +141,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
         readonly UltraGrid _grid;
         internal RowsCollection(UltraGrid grid) { _grid = grid; }
-        IEnumerable<DataGridViewRow> Data => _grid.View.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+        // By index: the bound list may change the view's rows while they are read.
+        IEnumerable<DataGridViewRow> Data => Enumerable.Range(0, _grid.View.Rows.Count).Select(i => i < _grid.View.Rows.Count ? _grid.View.Rows[i] : null).Where(r => r != null && !r.IsNewRow);
         public int Count => _grid.View.Rows.Count - (_grid.View.AllowUserToAddRows ? 1 : 0);
         public UltraGridRow this[int index] => _grid.Wrap(_grid.View.Rows[index]);
         public UltraGridRow GetRowWithListIndex(int listIndex) => listIndex >= 0 && listIndex < Count ? this[listIndex] : null;
