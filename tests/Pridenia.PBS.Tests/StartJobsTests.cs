@@ -166,23 +166,32 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void S11_F1ShowsTheHelpMessageAndClosingAsksToConfirm()
         {
-            _shell.FillLocalLogin("PBS-EAST", UserRole.ObjectManager, "object");
-            _shell.ClickConnect();
-            _shell.WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected, "the login");
+            try
+            {
+                _shell.FillLocalLogin("PBS-EAST", UserRole.ObjectManager, "object");
+                _shell.ClickConnect();
+                _shell.WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected, "the login");
 
-            // F1 goes through the message filter to the context help of the focused control.
-            _shell.Post(() => HelpUtility.ShowContextHelp(_shell.Shell.ActiveControl ?? _shell.Shell));
-            Assert.Contains("No help file is configured for role", _shell.AnswerDialog("OK"));
+                // F1 goes through the message filter to the context help of the focused control.
+                _shell.Post(() => HelpUtility.ShowContextHelp(_shell.Shell.ActiveControl ?? _shell.Shell));
+                Assert.Contains("No help file is configured for role", _shell.AnswerDialog("OK"));
 
-            _shell.Post(() => _shell.Shell.Close());
-            Assert.Contains("Do you really want to close the program?", _shell.AnswerDialog("No"));
-            Assert.True(_shell.Ui(() => _shell.Shell.Visible));
-            Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
+                _shell.Post(() => _shell.Shell.Close());
+                Assert.Contains("Do you really want to close the program?", _shell.AnswerDialog("No"));
+                Assert.True(_shell.Ui(() => _shell.Shell.Visible));
+                Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
 
-            _shell.Post(() => _shell.Shell.Close());
-            _shell.AnswerDialog("Yes");
-            Assert.True(_shell.WaitForExit());
-            Assert.False(ConnectionInterface.Instance.IsLocalServerConnected);
+                _shell.Post(() => _shell.Shell.Close());
+                _shell.AnswerDialog("Yes");
+                Assert.True(_shell.WaitForExit());
+                Assert.False(ConnectionInterface.Instance.IsLocalServerConnected);
+            }
+            finally
+            {
+                // A failure above leaves the session open; its exchange thread would keep the test run from ending.
+                if (_shell.IsRunning && _shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                    _shell.LogOut();
+            }
         }
     }
 }
