@@ -177,10 +177,15 @@ namespace Pridenia.PBS.Tests
                 && Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer != true), "the logout");
         }
 
-        /// <summary>Waits until the feedback window no longer reports manual mode, as a user does before logging out.</summary>
+        /// <summary>
+        /// Waits until the feedback window no longer reports manual mode, as a user does before
+        /// logging out, and closes the manual-mode warning the program may have shown meanwhile.
+        /// </summary>
         public void WaitForAutomaticMode()
         {
             WaitFor(() => !All<TextBox>(Shell).Any(b => b.Visible && b.Text.Contains("manual mode")), "the manual mode notice to go");
+            Ui(() => Application.OpenForms.Cast<Form>().Where(f => f != Shell && f.Visible && All<Label>(f).Any(l => l.Text.Contains("manual mode"))).ToList()
+                .ForEach(f => Find<Button>(f, b => b.Text == "OK")?.PerformClick()));
         }
 
         /// <summary>Waits until the login has connected and HomeModule has built its main screen.</summary>
