@@ -65,13 +65,18 @@ namespace Pridenia.PBS.Tests
             _uiThread.IsBackground = true;
             _uiThread.Start();
             DateTime end = DateTime.Now.AddSeconds(60);
-            while ((app == null || app.Shell == null || !app.Shell.Visible) && failure == null && DateTime.Now < end)
+            while ((app == null || app.Shell == null || !app.Shell.Visible || !app.Shell.IsHandleCreated) && failure == null && DateTime.Now < end)
                 Thread.Sleep(50);
             if (failure != null || app == null || app.Shell == null)
                 throw new InvalidOperationException("The shell did not start.", failure);
             Shell = app.Shell;
             Root = app.RootWorkItem;
-            Ui(() => { });
+            // Under Mono the shell may show before its handle takes calls from other threads.
+            for (int i = 0; ; i++)
+            {
+                try { Ui(() => { }); break; }
+                catch (InvalidOperationException) when (i < 200) { Thread.Sleep(50); }
+            }
         }
 
         public bool IsRunning { get { return _uiThread.IsAlive; } }
