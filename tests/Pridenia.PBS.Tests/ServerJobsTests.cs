@@ -3,6 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Pridenia.Gdv.Simulation;
 using Pridenia.Gdv.Core;
 using Pridenia.Gdv.Interface;
 using Pridenia.PBS.Core.General;
@@ -73,6 +75,48 @@ namespace Pridenia.PBS.Tests
             Click(view, "ubStop");
             AssertDevice("GLB_OperationMode", 1, (ushort)5101);
             _shell.WaitFor(() => Child<UltraButton>(view, "ubStart").Enabled, "the start button");
+        }
+
+        [Fact]
+        public void V4_ChimneySweepModeIsSwitchedOnTheDevice()
+        {
+            Control view = OpenSystemSettings("ChimneySweepView");
+            Click(view, "ubActivate");
+            AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)1);
+            _shell.WaitFor(() => Child<UltraButton>(view, "ubStop").Enabled, "the stop button");
+            Click(view, "ubStop");
+            AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)0);
+            _shell.WaitFor(() => Child<UltraButton>(view, "ubActivate").Enabled, "the activate button");
+        }
+
+        [Fact]
+        public void V5_TheWizardsTestStepListsTheDevicesWindowContactsAndIOs()
+        {
+            ClickRibbon("Service");
+            ClickRibbon("Commissioning wizard");
+            Control briefing = null;
+            _shell.WaitFor(() => (briefing = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "CommissioningBriefingView" && c.Visible)) != null, "the wizard");
+            Click(briefing, "btnStart");
+            try
+            {
+                // Steps 1 to 3 are passed on to the tests step, as a user does with their buttons.
+                for (int step = 0; step < 3; step++)
+                    _shell.Ui(() => _shell.Find<UltraButton>(briefing, b => b.Name == "btnNext" && b.Visible).PerformClick());
+                UltraGrid contacts = null, ios = null;
+                _shell.WaitFor(() => (contacts = _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugWindoContacts" && g.Visible)) != null
+                    && (ios = _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServerIO" && g.Visible)) != null, "the tests step");
+                Func<string, UltraGridRow> contact = name => contacts.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["ParentName"].Value == name);
+                Assert.Equal(false, _shell.Ui(() => contact("Room unit 1.01").Cells["WindowOpen"].Value));
+                lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set("RUI_Window_Open", 1, true);
+                _shell.WaitFor(() => Equals(contact("Room unit 1.01").Cells["WindowOpen"].Value, true), "the open window in the list");
+                Assert.Equal(4.5f, _shell.Ui(() => ios.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["KeyName"].Value == "OutDoorTempSensor").Cells["Value"].Value));
+            }
+            finally
+            {
+                lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set("RUI_Window_Open", 1, false);
+                _shell.Post(() => _shell.Find<UltraButton>(briefing, b => b.Name == "btnStop").PerformClick());
+                _shell.AnswerDialog("No");
+            }
         }
 
         /// <summary>Opens the system settings from the Service tab and returns the shown view of the type named.</summary>

@@ -43,7 +43,7 @@ namespace Pridenia.Gdv.Simulation
     public void Put(string name, uint id, object v) => Values[Plant.Points[name].Key(id)] = v;
 
     // Sets a value and reports it when it changed, or always (force) for status points.
-    private void Set(string name, uint id, object v, bool force = false)
+    internal void Set(string name, uint id, object v, bool force = false)
     {
       PlantPoint p = Plant.Points[name];
       if (!force && ValueConverter.Same(Get(p, id), v)) return;

@@ -41,6 +41,8 @@ namespace Infragistics.Win.UltraWinEditors
         }
         Infragistics.Win.AutoCompleteMode _auto;
         /// <summary>Width of the drop-down list; 0 or less: as wide as the editor.</summary>
+        // Only the combo being edited (it has the focus) drops its list; Mono would open any combo's popup.
+        public new bool DroppedDown { get => base.DroppedDown; set => base.DroppedDown = value && (Focused || ContainsFocus); }
         public int DropDownListWidth { get => DropDownWidth; set { if (value > 0) DropDownWidth = value; } }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
