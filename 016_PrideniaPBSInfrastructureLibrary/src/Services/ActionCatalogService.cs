@@ -38,8 +38,6 @@ namespace Pridenia.PBS.Infrastructure.Library.Services
 
         public void RegisterActionImplementation(string action, ActionDelegate actionDelegate)
         {
-            if (_implementations.ContainsKey(action))
-                throw new ActionCatalogException(action);
             _implementations[action] = actionDelegate;
         }
 

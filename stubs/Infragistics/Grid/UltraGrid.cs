@@ -6,6 +6,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
@@ -98,8 +99,17 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow ActiveRow
         {
             get => _view.CurrentRow == null || _view.CurrentRow.IsNewRow ? null : Wrap(_view.CurrentRow);
-            set { if (value == null) _view.CurrentCell = null; else value.Activate(); }
+            set
+            {
+                // Mono's grid is still moving to the new row while AfterRowActivate runs: a row
+                // cleared from that handler is cleared once the move is done.
+                if (value != null) value.Activate();
+                else if (_activating) SynchronizationContext.Current.Post(_ => _view.CurrentCell = null, null);
+                else _view.CurrentCell = null;
+            }
         }
+
+        bool _activating;
 
         public UltraGridCell ActiveCell =>
             _view.CurrentCell != null && _view.Columns[_view.CurrentCell.ColumnIndex].Tag is UltraGridColumn c ? new UltraGridCell(Wrap(_view.CurrentRow), c) : null;
@@ -336,7 +346,10 @@ namespace Infragistics.Win.UltraWinGrid
             var cur = _view.CurrentRow;
             if (cur == _lastActive) return;
             _lastActive = cur;
-            if (_suppress == 0 && cur != null && !cur.IsNewRow) AfterRowActivate?.Invoke(this, EventArgs.Empty);
+            if (_suppress != 0 || cur == null || cur.IsNewRow) return;
+            _activating = true;
+            try { AfterRowActivate?.Invoke(this, EventArgs.Empty); }
+            finally { _activating = false; }
         }
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
