@@ -6,6 +6,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
@@ -103,7 +104,7 @@ namespace Infragistics.Win.UltraWinGrid
                 // Mono's grid is still moving to the new row while AfterRowActivate runs: a row
                 // cleared from that handler is cleared once the move is done.
                 if (value != null) value.Activate();
-                else if (_activating && IsHandleCreated) BeginInvoke((Action)(() => _view.CurrentCell = null));
+                else if (_activating) SynchronizationContext.Current.Post(_ => _view.CurrentCell = null, null);
                 else _view.CurrentCell = null;
             }
         }
