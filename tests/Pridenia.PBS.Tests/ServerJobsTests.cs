@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -8,6 +9,7 @@ using Pridenia.Gdv.Simulation;
 using Pridenia.Gdv.Core;
 using Pridenia.Gdv.Interface;
 using Pridenia.PBS.Core.General;
+using Pridenia.PBS.Infrastructure.Interface.SpecialControls;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
 
@@ -110,6 +112,10 @@ namespace Pridenia.PBS.Tests
                 lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set("RUI_Window_Open", 1, true);
                 _shell.WaitFor(() => Equals(contact("Room unit 1.01").Cells["WindowOpen"].Value, true), "the open window in the list");
                 Assert.Equal(4.5f, _shell.Ui(() => ios.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["KeyName"].Value == "OutDoorTempSensor").Cells["Value"].Value));
+                // A test's help mark shows its tooltip while the mouse rests on it.
+                _shell.Ui(() => typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(_shell.Find<SpecialHelpProvider>(_shell.Shell, h => h.Visible), new object[] { EventArgs.Empty }));
+                _shell.WaitFor(() => Application.OpenForms.OfType<SpecialToolTipForm>().Any(f => f.Visible), "the help tooltip");
             }
             finally
             {

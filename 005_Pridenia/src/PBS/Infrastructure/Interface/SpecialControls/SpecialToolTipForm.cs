@@ -18,12 +18,6 @@ namespace Pridenia.PBS.Infrastructure.Interface.SpecialControls
 
         #region DllImport user32.dll
         // ReSharper disable InconsistentNaming
-        [DllImport("user32.dll", SetLastError = true)]
-        private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
-        [DllImport("user32.dll", SetLastError = true)]
-        private static extern bool SetWindowPos(IntPtr hWnd, int hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
-        [DllImport("user32.dll", SetLastError = true)]
-        private static extern int AnimateWindow(IntPtr hwnd, int dwTime, int dwFlags);
 
         // ReSharper restore InconsistentNaming
         [Flags]
@@ -203,11 +197,14 @@ namespace Pridenia.PBS.Infrastructure.Interface.SpecialControls
             _toolTipInfo = info;
             SetSize();
             SetLocation(position, offsetBottom, offsetTop);
-            // Shows window without focus
-            ShowWindow(Handle, 4);
-            // Insert-after -1 puts the window topmost; flags 16, 2 and 1 keep activation, position
-            // and size unchanged.
-            SetWindowPos(Handle, -1, 0, 0, 0, 0, 16 | 2 | 1);
+            // Shown topmost and without focus (ShowWithoutActivation); user32 is not there under Mono.
+            TopMost = true;
+            Show();
+        }
+
+        protected override bool ShowWithoutActivation
+        {
+            get { return true; }
         }
 
         public void HideSpecialToolTip()
@@ -219,11 +216,6 @@ namespace Pridenia.PBS.Infrastructure.Interface.SpecialControls
         private void AnimateWindow(int animationTime, AnimateWindowStyle dwFlags)
         {
             bool howToShow = !Visible;
-            int flags = (int) dwFlags;
-            // 0x10000 requests a hide animation and 0x20000 an activate animation, chosen from the
-            // current visibility.
-            flags = (Visible) ? flags | 0x10000 : flags | 0x20000;
-            AnimateWindow(Handle, animationTime, flags);
             Visible = howToShow;
             if (Visible)
             {
