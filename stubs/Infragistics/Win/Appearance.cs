@@ -83,9 +83,17 @@ namespace Infragistics.Win
             FontStyle st = f.Style;
             st = Flag(st, FontStyle.Bold, _bold); st = Flag(st, FontStyle.Italic, _italic);
             st = Flag(st, FontStyle.Underline, _underline); st = Flag(st, FontStyle.Strikeout, _strikeout);
-            try { return new Font(_name ?? f.FontFamily.Name, _size > 0 ? _size : f.SizeInPoints, st, GraphicsUnit.Point); }
+            string name = _name ?? f.FontFamily.Name;
+            float size = _size > 0 ? _size : f.SizeInPoints;
+            // One font is kept for the last request: a grid formats its cells often, and fonts left to
+            // the finalizer are freed on its thread, which libgdiplus does not survive for long.
+            string key = name + "/" + size + "/" + st;
+            if (_font != null && _fontKey == key) return _font;
+            try { _font = new Font(name, size, st, GraphicsUnit.Point); _fontKey = key; return _font; }
             catch (ArgumentException) { return f; }
         }
+        Font _font;
+        string _fontKey;
 
         static FontStyle Flag(FontStyle s, FontStyle f, DefaultableBoolean b) =>
             b == DefaultableBoolean.True ? s | f : b == DefaultableBoolean.False ? s & ~f : s;
