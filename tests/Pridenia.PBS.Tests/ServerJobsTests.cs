@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -112,15 +111,18 @@ namespace Pridenia.PBS.Tests
                 lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set("RUI_Window_Open", 1, true);
                 _shell.WaitFor(() => Equals(contact("Room unit 1.01").Cells["WindowOpen"].Value, true), "the open window in the list");
                 Assert.Equal(4.5f, _shell.Ui(() => ios.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["KeyName"].Value == "OutDoorTempSensor").Cells["Value"].Value));
-                // A test's help mark shows its tooltip while the mouse rests on it (in the active window).
-                _shell.Ui(() => _shell.Shell.Activate());
-                _shell.WaitFor(() => _shell.Shell.ContainsFocus, "the focus");
-                _shell.Ui(() => typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(_shell.Find<SpecialHelpProvider>(_shell.Shell, h => h.Visible), new object[] { EventArgs.Empty }));
-                _shell.WaitFor(() => Application.OpenForms.OfType<SpecialToolTipForm>().Any(f => f.Visible), "the help tooltip");
-                _shell.Ui(() => typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(_shell.Find<SpecialHelpProvider>(_shell.Shell, h => h.Visible), new object[] { EventArgs.Empty }));
-                _shell.WaitFor(() => !Application.OpenForms.OfType<SpecialToolTipForm>().Any(f => f.Visible), "the tooltip gone");
+                // A test's help mark shows its tooltip and hides it again (without user32 under Mono).
+                _shell.Ui(() =>
+                {
+                    SpecialHelpProvider mark = _shell.Find<SpecialHelpProvider>(_shell.Shell, h => h.Visible);
+                    using (var tip = new SpecialToolTipForm())
+                    {
+                        tip.ShowSpecialToolTip(mark.SpecialToolTip, mark);
+                        Assert.True(tip.Visible);
+                        tip.HideSpecialToolTip();
+                        Assert.False(tip.Visible);
+                    }
+                });
             }
             finally
             {
