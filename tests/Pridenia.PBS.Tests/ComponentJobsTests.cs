@@ -17,6 +17,7 @@ using Pridenia.PBS.Core.General;
 using Pridenia.PBS.Infrastructure.Interface;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
+using static Pridenia.PBS.Tests.ShellSession;
 
 namespace Pridenia.PBS.Tests
 {
@@ -172,26 +173,6 @@ namespace Pridenia.PBS.Tests
         private T Find<T>(Control parent, string name) where T : Control
         {
             return _shell.Find<T>(parent, c => c.Name == name);
-        }
-
-        private static IGdvApi Api
-        {
-            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
-        }
-
-        private static void Ignore(ValueUpdateData data)
-        {
-        }
-
-        /// <summary>Waits until the value the device holds is the one expected, as the Gdv API receives it.</summary>
-        private static void AssertDevice(string name, uint id, object expected)
-        {
-            var point = new DataPoint(name, (int)id);
-            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(point, UpdateRate.Event, Ignore));
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!Equals(Api.GetDataPointValue(point).Value, expected) && DateTime.Now < end)
-                Thread.Sleep(50);
-            Assert.Equal(expected, Api.GetDataPointValue(point).Value);
         }
 
         /// <summary>Clicks a ribbon tab as a user does.</summary>

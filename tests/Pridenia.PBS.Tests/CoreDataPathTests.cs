@@ -11,6 +11,7 @@ using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.General;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
+using static Pridenia.PBS.Tests.ShellSession;
 
 namespace Pridenia.PBS.Tests
 {
@@ -127,31 +128,6 @@ namespace Pridenia.PBS.Tests
             T item = _shell.Ui(get);
             _shell.WaitFor(() => shows(item), "the device's values in " + item);
             return item;
-        }
-
-        private static IGdvApi Api
-        {
-            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
-        }
-
-        private static void Ignore(ValueUpdateData data)
-        {
-        }
-
-        private static void AssertDevice(string name, uint id, object expected)
-        {
-            AssertDevice(name, id, v => Equals(v, expected));
-        }
-
-        /// <summary>Waits until the value the device holds fulfils the condition, as the Gdv API receives it.</summary>
-        private static void AssertDevice(string name, uint id, Func<object, bool> holds)
-        {
-            var point = new DataPoint(name, (int)id);
-            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(point, UpdateRate.Event, Ignore));
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!holds(Api.GetDataPointValue(point).Value) && DateTime.Now < end)
-                Thread.Sleep(50);
-            Assert.True(holds(Api.GetDataPointValue(point).Value), name + " on the device is " + Api.GetDataPointValue(point).Value);
         }
     }
 }

@@ -13,6 +13,7 @@ using Pridenia.PBS.Core.General;
 using Pridenia.PBS.Core.ObjectDispatcher;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
+using static Pridenia.PBS.Tests.ShellSession;
 
 namespace Pridenia.PBS.Tests
 {
@@ -85,11 +86,6 @@ namespace Pridenia.PBS.Tests
             var timer = (System.Threading.Timer)typeof(GDVEventWatchdog).GetField("_watchdog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GDVEventWatchdog.Instance);
             timer.Change(0, 12000);
             Assert.Contains("has not sent any events", _shell.AnswerDialog("OK"));
-        }
-
-        private static IGdvApi Api
-        {
-            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
         }
 
         private static void ManualMode(byte mode)

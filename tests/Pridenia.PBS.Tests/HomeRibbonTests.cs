@@ -13,6 +13,7 @@ using Pridenia.PBS.Core.General;
 using Pridenia.PBS.Infrastructure.Interface;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
+using static Pridenia.PBS.Tests.ShellSession;
 
 namespace Pridenia.PBS.Tests
 {
@@ -171,23 +172,9 @@ namespace Pridenia.PBS.Tests
             Assert.Equal(new[] { "Start", "Object management" }, Tabs());
         }
 
-        private static IGdvApi Api
-        {
-            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
-        }
-
-        private static void Ignore(ValueUpdateData data)
-        {
-        }
-
         private static void AssertPassword(int user, string password)
         {
-            var point = new DataPoint("Usr_Password", user);
-            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(point, UpdateRate.Event, Ignore));
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!Equals(Api.GetDataPointValue(point).Value, Api.EncryptPassword(password)) && DateTime.Now < end)
-                System.Threading.Thread.Sleep(50);
-            Assert.Equal(Api.EncryptPassword(password), Api.GetDataPointValue(point).Value);
+            AssertDevice("Usr_Password", (uint)user, Api.EncryptPassword(password));
         }
 
         /// <summary>Start tab, Change password, the server passwords box: a role, the old and twice the new password, Accept.</summary>

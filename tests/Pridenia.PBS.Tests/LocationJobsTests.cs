@@ -16,6 +16,7 @@ using Pridenia.Gdv.Interface;
 using Pridenia.PBS.Core.General;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
+using static Pridenia.PBS.Tests.ShellSession;
 
 namespace Pridenia.PBS.Tests
 {
@@ -326,26 +327,6 @@ namespace Pridenia.PBS.Tests
                 foreach (UltraTreeNode c in Flatten(n.Nodes))
                     yield return c;
             }
-        }
-
-        private static IGdvApi Api
-        {
-            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
-        }
-
-        private static void Ignore(ValueUpdateData data)
-        {
-        }
-
-        /// <summary>Waits until the value the device holds fulfils the condition, as the Gdv API receives it.</summary>
-        private static void AssertDevice(string name, uint id, Func<object, bool> holds)
-        {
-            var point = new DataPoint(name, (int)id);
-            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(point, UpdateRate.Event, Ignore));
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!holds(Api.GetDataPointValue(point).Value) && DateTime.Now < end)
-                Thread.Sleep(50);
-            Assert.True(holds(Api.GetDataPointValue(point).Value), name + " on the device is " + Api.GetDataPointValue(point).Value);
         }
     }
 }

@@ -11,6 +11,7 @@ using Pridenia.PBS.Core.General;
 using Pridenia.PBS.Infrastructure.Interface.SpecialControls;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
+using static Pridenia.PBS.Tests.ShellSession;
 
 namespace Pridenia.PBS.Tests
 {
@@ -165,27 +166,6 @@ namespace Pridenia.PBS.Tests
         private void Click(Control view, string button)
         {
             _shell.Ui(() => Child<UltraButton>(view, button).PerformClick());
-        }
-
-        private static IGdvApi Api
-        {
-            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
-        }
-
-        private static void AssertDevice(string name, uint id, object expected)
-        {
-            AssertDevice(name, id, v => Equals(v, expected));
-        }
-
-        /// <summary>Waits until the value the device holds fulfils the condition, as the Gdv API receives it.</summary>
-        private static void AssertDevice(string name, uint id, Func<object, bool> holds)
-        {
-            var point = new DataPoint(name, (int)id);
-            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(point, UpdateRate.Event, data => { }));
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!holds(Api.GetDataPointValue(point).Value) && DateTime.Now < end)
-                System.Threading.Thread.Sleep(50);
-            Assert.True(holds(Api.GetDataPointValue(point).Value), name + " on the device is " + Api.GetDataPointValue(point).Value);
         }
     }
 }

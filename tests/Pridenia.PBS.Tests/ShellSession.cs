@@ -13,6 +13,9 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Pridenia.PBS.Core.General;
+using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Interface;
+using UserRole = Pridenia.PBS.Core.General.UserRole;
 using Pridenia.PBS.Infrastructure.Interface.AppUtils;
 using Pridenia.PBS.Infrastructure.Shell;
 
@@ -229,6 +232,32 @@ namespace Pridenia.PBS.Tests
         {
             return Ui(() => Find<T>(Shell, c => c.Name == name));
         }
+        /// <summary>The device stand-in as the program's Gdv API reaches it.</summary>
+        public static IGdvApi Api
+        {
+            get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
+        }
+
+        public static void Ignore(ValueUpdateData data)
+        {
+        }
+
+        public static void AssertDevice(string name, uint id, object expected)
+        {
+            AssertDevice(name, id, v => Equals(v, expected));
+        }
+
+        /// <summary>Waits until the value the device holds fulfils the condition, as the Gdv API receives it.</summary>
+        public static void AssertDevice(string name, uint id, Func<object, bool> holds)
+        {
+            var point = new DataPoint(name, (int)id);
+            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(point, UpdateRate.Event, Ignore));
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!holds(Api.GetDataPointValue(point).Value) && DateTime.Now < end)
+                Thread.Sleep(50);
+            Xunit.Assert.True(holds(Api.GetDataPointValue(point).Value), name + " on the device is " + Api.GetDataPointValue(point).Value);
+        }
+
 
         public static IEnumerable<T> All<T>(Control parent) where T : Control
         {
