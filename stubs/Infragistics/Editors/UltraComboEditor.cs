@@ -64,7 +64,15 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public new ValueListItemsCollection Items => _list.ValueListItems;
+        /// <summary>The value list's items, or with a DataSource one item per bound row (ListObject is the row).</summary>
+        public new ValueListItemsCollection Items => DataSource == null ? _list.ValueListItems : BoundItems();
+
+        ValueListItemsCollection BoundItems()
+        {
+            var items = new ValueListItemsCollection();
+            foreach (object row in base.Items) items.Add(new ValueListItem(FilterItemOnProperty(row, ValueMember), GetItemText(row)) { ListObject = row });
+            return items;
+        }
 
         public new DropDownStyle DropDownStyle
         {
@@ -85,11 +93,11 @@ namespace Infragistics.Win.UltraWinEditors
             get
             {
                 if (SelectedIndex < 0) return DataSource == null ? ItemForText() : null;
-                return DataSource == null ? base.SelectedItem as ValueListItem : new ValueListItem(SelectedValue, Text) { Tag = base.SelectedItem };
+                return DataSource == null ? base.SelectedItem as ValueListItem : new ValueListItem(SelectedValue, Text) { Tag = base.SelectedItem, ListObject = base.SelectedItem };
             }
             set
             {
-                if (DataSource != null) { SelectedIndex = value == null ? -1 : FindStringExact(value.DisplayText); return; }
+                if (DataSource != null) { SelectedIndex = value == null ? -1 : value.ListObject != null ? base.Items.IndexOf(value.ListObject) : FindStringExact(value.DisplayText); return; }
                 SelectedIndex = value == null ? -1 : base.Items.IndexOf(value);
                 if (value == null && base.DropDownStyle != ComboBoxStyle.DropDownList) Text = string.Empty;
             }

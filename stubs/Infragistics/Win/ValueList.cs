@@ -15,6 +15,8 @@ namespace Infragistics.Win
         public ValueListItem(object dataValue, string displayText) { DataValue = dataValue; DisplayText = displayText; }
 
         public object DataValue { get; set; }
+        /// <summary>The bound row the item stands for, in a combo bound to a DataSource.</summary>
+        public object ListObject { get; internal set; }
         string _text;
         public string DisplayText { get => _text ?? DataValue?.ToString() ?? string.Empty; set => _text = value; }
         public AppearanceBase Appearance { get => _appearance ?? (_appearance = new Appearance()); set => _appearance = value; }
