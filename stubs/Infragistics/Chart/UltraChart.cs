@@ -112,8 +112,8 @@ namespace Infragistics.Win.UltraWinChart
             f.Left.AddRange(f.Area.Axes.Where(a => a.OrientationType == AxisNumber.Y_Axis && a.Visible));
             f.Right.AddRange(f.Area.Axes.Where(a => a.OrientationType == AxisNumber.Y2_Axis && a.Visible));
             int bottom = (legend != null ? Math.Min(f.Legend.Top, size.Height) : size.Height) - 4;
-            if (f.X != null) bottom -= f.X.Extent + (f.X.ScrollScale.Visible ? f.X.ScrollScale.Height : 0);
-            int left = 8 + f.Left.Sum(a => a.Extent), right = size.Width - 8 - f.Right.Sum(a => a.Extent);
+            if (f.X != null) bottom -= Extent(g, f.X) + (f.X.ScrollScale.Visible ? f.X.ScrollScale.Height : 0);
+            int left = 8 + f.Left.Sum(a => Extent(g, a)), right = size.Width - 8 - f.Right.Sum(a => Extent(g, a));
             int top = f.TitleHeight + 6;
             f.Plot = new Rectangle(left, top, Math.Max(10, right - left), Math.Max(10, bottom - top));
 
@@ -155,6 +155,21 @@ namespace Infragistics.Win.UltraWinChart
                 layer.ChartLayer = l;
             }
             return f;
+        }
+
+        /// <summary>The axis' Extent, or more where its longest label needs more room.</summary>
+        static int Extent(IGraphics g, AxisItem a)
+        {
+            if (!a.Labels.Visible) return a.Extent;
+            var font = a.Labels.Font ?? LabelFont;
+            var values = new List<object>();
+            if (a.DataType == AxisDataType.DateTime) values.Add(new DateTime(2000, 12, 28, 20, 58, 58));
+            else if (a.TickmarkInterval > 0 && a.RangeMax > a.RangeMin)
+                for (double v = a.RangeMin; v <= a.RangeMax && values.Count < 100; v += a.TickmarkInterval) values.Add(v);
+            else values.Add(a.RangeMax);
+            bool across = (a.OrientationType == AxisNumber.X_Axis || a.OrientationType == AxisNumber.X2_Axis) && a.Labels.Orientation == TextOrientation.Horizontal;
+            float need = values.Max(v => across ? g.MeasureString(Label(a, v), font).Height : g.MeasureString(Label(a, v), font).Width) + 8;
+            return Math.Max(a.Extent, (int)Math.Ceiling(need));
         }
 
         /// <summary>A margin in pixels; a margin in data values widens the range instead.</summary>
@@ -239,14 +254,14 @@ namespace Infragistics.Win.UltraWinChart
                     g.DrawLine(Color.Gray, 1, false, new PointF(x, plot.Bottom), new PointF(x, plot.Bottom + 3));
                     if (!f.X.Labels.Visible) continue;
                     object value = xm.IsDate ? (object)new DateTime((long)t) : t;
-                    var box = vertical ? new RectangleF(x - fh / 2, plot.Bottom + 4, fh, f.X.Extent - 6) : new RectangleF(x - 50, plot.Bottom + 4, 100, fh);
+                    var box = vertical ? new RectangleF(x - fh / 2, plot.Bottom + 4, fh, Extent(g, f.X) - 6) : new RectangleF(x - 50, plot.Bottom + 4, 100, fh);
                     g.DrawString(Label(f.X, value), f.X.Labels.Font ?? LabelFont, f.X.Labels.FontColor, box, vertical ? StringAlignment.Far : StringAlignment.Center, StringAlignment.Center, vertical);
                 }
             }
             float offset = 0;
-            foreach (var y in f.Left) { DrawYAxis(g, f, y, plot.Left - offset, true, fh); offset += y.Extent; }
+            foreach (var y in f.Left) { DrawYAxis(g, f, y, plot.Left - offset, true, fh); offset += Extent(g, y); }
             offset = 0;
-            foreach (var y in f.Right) { DrawYAxis(g, f, y, plot.Right + offset, false, fh); offset += y.Extent; }
+            foreach (var y in f.Right) { DrawYAxis(g, f, y, plot.Right + offset, false, fh); offset += Extent(g, y); }
             g.DrawLine(Color.Gray, 1, false, new PointF(plot.Left, plot.Bottom), new PointF(plot.Right, plot.Bottom));
             g.DrawLine(Color.Gray, 1, false, new PointF(plot.Left, plot.Top), new PointF(plot.Left, plot.Bottom));
             if (f.Right.Count > 0) g.DrawLine(Color.Gray, 1, false, new PointF(plot.Right, plot.Top), new PointF(plot.Right, plot.Bottom));
@@ -264,7 +279,8 @@ namespace Infragistics.Win.UltraWinChart
                     g.DrawLine(y.MajorGridLines.Color, 1, y.MajorGridLines.DrawStyle != LineDrawStyle.Solid, new PointF(plot.Left, py), new PointF(plot.Right, py));
                 g.DrawLine(Color.Gray, 1, false, new PointF(at, py), new PointF(left ? at - 3 : at + 3, py));
                 if (!y.Labels.Visible) continue;
-                var box = left ? new RectangleF(at - y.Extent, py - fh / 2, y.Extent - 4, fh) : new RectangleF(at + 4, py - fh / 2, y.Extent - 4, fh);
+                int extent = Extent(g, y);
+                var box = left ? new RectangleF(at - extent, py - fh / 2, extent - 4, fh) : new RectangleF(at + 4, py - fh / 2, extent - 4, fh);
                 g.DrawString(Label(y, t), y.Labels.Font ?? LabelFont, y.Labels.FontColor, box, left ? StringAlignment.Far : StringAlignment.Near, StringAlignment.Center, false);
             }
         }
@@ -303,7 +319,7 @@ namespace Infragistics.Win.UltraWinChart
         void DrawBar(IGraphics g, Frame f, bool screen)
         {
             var ss = f.X.ScrollScale;
-            var bar = new Rectangle(f.Plot.Left, f.Plot.Bottom + f.X.Extent, f.Plot.Width, ss.Height);
+            var bar = new Rectangle(f.Plot.Left, f.Plot.Bottom + Extent(g, f.X), f.Plot.Width, ss.Height);
             g.FillRectangle(Color.Gainsboro, bar);
             var thumb = Thumb(bar, ss);
             g.FillRectangle(Color.DarkGray, thumb);
