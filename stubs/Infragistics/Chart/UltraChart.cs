@@ -301,8 +301,15 @@ namespace Infragistics.Win.UltraWinChart
                     else g.DrawLines(line.PE.Stroke, line.PE.StrokeWidth, line.Points);
                     if (!screen) continue;
                     for (int i = 0; i < pts.Length; i++)
-                        if (f.Plot.Contains(Point.Round(pts[i])))
-                            _hits.Add((pts[i], new ChartDataEventArgs(new Polyline(pts) { Path = line.Path, Series = s, PE = line.PE, DataPoint = s.Points[i] }, s.Points[i].NumericValue, layer.Key)));
+                    {
+                        if (!f.Plot.Contains(Point.Round(pts[i]))) continue;
+                        _hits.Add((pts[i], new ChartDataEventArgs(new Polyline(pts) { Path = line.Path, Series = s, PE = line.PE, DataPoint = s.Points[i] }, s.Points[i].NumericValue, layer.Key)));
+                        // The point under the mouse is marked in the tooltip highlight colours.
+                        if (_over == null || _over.Primitive.DataPoint != s.Points[i]) continue;
+                        var mark = new RectangleF(pts[i].X - 3, pts[i].Y - 3, 6, 6);
+                        g.FillRectangle(Tooltips.HighlightFillColor.IsEmpty ? Color.DimGray : Tooltips.HighlightFillColor, mark);
+                        g.DrawRectangle(Tooltips.HighlightOutlineColor.IsEmpty ? Color.DarkGray : Tooltips.HighlightOutlineColor, 1, mark);
+                    }
                 }
             }
             g.Clip(null);
@@ -433,10 +440,11 @@ namespace Infragistics.Win.UltraWinChart
                 return;
             }
             var hit = HitTest(e.Location);
-            if (hit == _over) return;
+            if (hit?.Primitive.DataPoint == _over?.Primitive.DataPoint) return;
             if (_over != null) DataItemOut?.Invoke(this, _over);
             _over = hit;
             if (hit != null) DataItemOver?.Invoke(this, hit);
+            Invalidate();
         }
 
         void SetScroll(double scroll)
@@ -455,7 +463,7 @@ namespace Infragistics.Win.UltraWinChart
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            if (_over != null) DataItemOut?.Invoke(this, _over);
+            if (_over != null) { DataItemOut?.Invoke(this, _over); Invalidate(); }
             _over = null;
         }
 

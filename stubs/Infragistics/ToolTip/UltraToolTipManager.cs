@@ -31,7 +31,7 @@ namespace Infragistics.Win.UltraWinToolTip
     public class UltraToolTipManager : Component
     {
         readonly Dictionary<Control, UltraToolTipInfo> _infos = new Dictionary<Control, UltraToolTipInfo>();
-        readonly ToolTip _tip = new ToolTip();
+        readonly ToolTip _tip = new ToolTip { ShowAlways = true };
         Control _shownOn;
 
         public UltraToolTipManager() { }
@@ -43,7 +43,8 @@ namespace Infragistics.Win.UltraWinToolTip
         public void SetUltraToolTip(Control control, UltraToolTipInfo info)
         {
             _infos[control] = info;
-            _tip.SetToolTip(control, info != null && info.Enabled != DefaultableBoolean.False ? info.ToolTipText : null);
+            // Only an enabled tooltip shows when the mouse rests on the control.
+            if (info != null && info.Enabled != DefaultableBoolean.False) _tip.SetToolTip(control, info.ToolTipText);
         }
 
         public UltraToolTipInfo GetUltraToolTip(Control control)
