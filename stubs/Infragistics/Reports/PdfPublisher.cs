@@ -224,10 +224,34 @@ namespace Infragistics.Documents.Reports.Report
                     foreach (var row in grid.Rows)
                     {
                         double cw = gw / Math.Max(columns, row.Cells.Count);
-                        double rowHeight = row.Cells.Count == 0 ? 0 : row.Cells.Max(c => CellHeight(c, cw));
-                        Room(rowHeight);
-                        for (int i = 0; i < row.Cells.Count; i++) DrawCell(g, row.Cells[i], new XRect(gx + i * cw, y, cw, rowHeight));
-                        y += rowHeight;
+                        var cells = row.Cells.Select(c => (Cell: c, Pieces: Pieces(c, cw - c.Paddings.Left - c.Paddings.Right))).ToList();
+                        double rowHeight = cells.Count == 0 ? 0 : cells.Max(c => c.Cell.Paddings.Top + c.Cell.Paddings.Bottom + c.Pieces.Sum(p => p.Height));
+                        // A row taller than a page goes on over the next pages, its cells cut between pieces.
+                        bool split = rowHeight > bottom - top && cells.Count == 1;
+                        Room(split ? cells.Max(c => c.Cell.Paddings.Top + c.Pieces.Select(p => p.Height).FirstOrDefault()) : rowHeight);
+                        double rowTop = y, rowBottom = y;
+                        for (int i = 0; i < cells.Count; i++)
+                        {
+                            var (cell, pieces) = cells[i];
+                            double x = gx + i * cw, cy = rowTop, segment = rowTop;
+                            cy += cell.Paddings.Top;
+                            foreach (var piece in pieces)
+                            {
+                                if (split && cy + piece.Height > bottom - cell.Paddings.Bottom && cy > segment + cell.Paddings.Top)
+                                {
+                                    DrawBorders(g, cell.Borders, new XRect(x, segment, cw, bottom - segment));
+                                    NewPage();
+                                    segment = top;
+                                    cy = top + cell.Paddings.Top;
+                                }
+                                piece.Draw(g, x + cell.Paddings.Left, cy, cw - cell.Paddings.Left - cell.Paddings.Right);
+                                cy += piece.Height;
+                            }
+                            cy += cell.Paddings.Bottom;
+                            DrawBorders(g, cell.Borders, new XRect(x, segment, cw, split ? cy - segment : rowHeight));
+                            rowBottom = Math.Max(rowBottom, cy);
+                        }
+                        y = split ? rowBottom : rowTop + rowHeight;
                     }
                     y += grid.Margins.Bottom + grid.Paddings.Bottom;
                 }
@@ -235,35 +259,30 @@ namespace Infragistics.Documents.Reports.Report
             g?.Dispose();
         }
 
-        static double CellHeight(ReportCell cell, double width)
+        /// <summary>What a cell holds, in pieces a page may end between: a canvas whole, a text line by line.
+        /// Each piece draws itself at x, y in the given width.</summary>
+        static List<(double Height, Action<XGraphics, double, double, double> Draw)> Pieces(ReportCell cell, double width)
         {
-            double inner = width - cell.Paddings.Left - cell.Paddings.Right, h = cell.Paddings.Top + cell.Paddings.Bottom;
-            foreach (var part in cell.Content)
-                h += part is ReportCanvas canvas ? (canvas.Height as FixedHeight)?.Value ?? 0 : Lines((ReportText)part, inner - ((ReportText)part).Paddings.Left - ((ReportText)part).Paddings.Right).Sum(l => l.Height) + ((ReportText)part).Paddings.Top + ((ReportText)part).Paddings.Bottom;
-            return h;
-        }
-
-        static void DrawCell(XGraphics g, ReportCell cell, XRect r)
-        {
-            DrawBorders(g, cell.Borders, r);
-            double x = r.X + cell.Paddings.Left, y = r.Y + cell.Paddings.Top, w = r.Width - cell.Paddings.Left - cell.Paddings.Right;
+            var pieces = new List<(double, Action<XGraphics, double, double, double>)>();
             foreach (var part in cell.Content)
             {
                 if (part is ReportCanvas canvas)
                 {
                     double h = (canvas.Height as FixedHeight)?.Value ?? 0;
-                    canvas.Graphics.Replay(g, x, y, w);
-                    DrawBorders(g, canvas.Borders, new XRect(x, y, w, h));
-                    y += h;
+                    pieces.Add((h, (g, x, y, w) => { canvas.Graphics.Replay(g, x, y, w); DrawBorders(g, canvas.Borders, new XRect(x, y, w, h)); }));
+                    continue;
                 }
-                else
+                var text = (ReportText)part;
+                var p = text.Paddings;
+                var lines = Lines(text, width - p.Left - p.Right);
+                for (int i = 0; i < lines.Count; i++)
                 {
-                    var text = (ReportText)part;
-                    double h = Lines(text, w - text.Paddings.Left - text.Paddings.Right).Sum(l => l.Height) + text.Paddings.Top + text.Paddings.Bottom;
-                    DrawText(g, text, new XRect(x, y, w, h), cell.Alignment.Horizontal);
-                    y += h;
+                    var line = lines[i];
+                    double above = i == 0 ? p.Top : 0, below = i == lines.Count - 1 ? p.Bottom : 0;
+                    pieces.Add((above + line.Height + below, (g, x, y, w) => DrawLine(g, line, new XRect(x + p.Left, y + above, w - p.Left - p.Right, line.Height), cell.Alignment.Horizontal)));
                 }
             }
+            return pieces;
         }
 
         static void DrawBorders(XGraphics g, Borders borders, XRect r)
@@ -333,13 +352,18 @@ namespace Infragistics.Documents.Reports.Report
             double y = vertical == Alignment.Middle || vertical == Alignment.Center ? inner.Y + (inner.Height - total) / 2 : vertical == Alignment.Bottom ? inner.Bottom - total : inner.Y;
             foreach (var line in lines)
             {
-                double x = horizontal == Alignment.Center ? inner.X + (inner.Width - line.Width) / 2 : horizontal == Alignment.Right ? inner.Right - line.Width : inner.X;
-                foreach (var (t, font, w) in line.Pieces)
-                {
-                    g.DrawString(t, font, XBrushes.Black, new XRect(x, y, w + 1, line.Height), XStringFormats.CenterLeft);
-                    x += w;
-                }
+                DrawLine(g, line, new XRect(inner.X, y, inner.Width, line.Height), horizontal);
                 y += line.Height;
+            }
+        }
+
+        static void DrawLine(XGraphics g, TextLine line, XRect r, Alignment horizontal)
+        {
+            double x = horizontal == Alignment.Center ? r.X + (r.Width - line.Width) / 2 : horizontal == Alignment.Right ? r.Right - line.Width : r.X;
+            foreach (var (t, font, w) in line.Pieces)
+            {
+                g.DrawString(t, font, XBrushes.Black, new XRect(x, r.Y, w + 1, r.Height), XStringFormats.CenterLeft);
+                x += w;
             }
         }
     }
