@@ -70,9 +70,12 @@ namespace Infragistics.Win.UltraWinEditors
         ValueListItemsCollection BoundItems()
         {
             var items = new ValueListItemsCollection();
-            foreach (object row in base.Items) items.Add(new ValueListItem(FilterItemOnProperty(row, ValueMember), GetItemText(row)) { ListObject = row });
+            foreach (object row in base.Items) items.Add(new ValueListItem(Member(row, ValueMember), Convert.ToString(Member(row, DisplayMember))) { ListObject = row });
             return items;
         }
+
+        // Read from each row's own type: a bound list may hold rows of several types.
+        static object Member(object row, string member) => string.IsNullOrEmpty(member) || row == null ? row : TypeDescriptor.GetProperties(row)[member]?.GetValue(row) ?? row;
 
         public new DropDownStyle DropDownStyle
         {

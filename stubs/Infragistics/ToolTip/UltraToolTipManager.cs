@@ -53,7 +53,7 @@ namespace Infragistics.Win.UltraWinToolTip
             return info;
         }
 
-        /// <summary>Shows the control's tooltip text beside the mouse pointer.</summary>
+        /// <summary>Shows the control's tooltip text beside the mouse pointer for the usual time.</summary>
         public void ShowToolTip(Control control)
         {
             var info = GetUltraToolTip(control);
@@ -61,7 +61,7 @@ namespace Infragistics.Win.UltraWinToolTip
             _tip.IsBalloon = DisplayStyle == ToolTipDisplayStyle.BalloonTip;
             _tip.ToolTipTitle = info.ToolTipTitle ?? string.Empty;
             Point p = control.PointToClient(Cursor.Position);
-            _tip.Show(info.ToolTipText, control, p.X + 12, p.Y + 12);
+            _tip.Show(info.ToolTipText, control, p.X + 12, p.Y + 12, _tip.AutoPopDelay);
             _shownOn = control;
         }
 
