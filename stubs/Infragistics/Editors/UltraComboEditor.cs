@@ -3,8 +3,6 @@
 // Value is the selected data value; SelectionChanged and ValueChanged follow the selection.
 using System;
 using System.ComponentModel;
-using System.Linq;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
@@ -78,37 +76,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         // Read from each row's own type: a bound list may hold rows of several types.
         static object Member(object row, string member) => string.IsNullOrEmpty(member) || row == null ? row : TypeDescriptor.GetProperties(row)[member]?.GetValue(row) ?? row;
-
-        // Bound rows are drawn and named here: Mono's own code reads DisplayMember through the first row's type only.
-        public override string Text
-        {
-            get => DataSource != null && SelectedIndex >= 0 ? Convert.ToString(Member(base.SelectedItem, DisplayMember)) : base.Text;
-            set => base.Text = value;
-        }
-
-        protected override void OnDataSourceChanged(EventArgs e) { DrawMode = DataSource != null ? DrawMode.OwnerDrawFixed : DrawMode.Normal; base.OnDataSourceChanged(e); }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            // A typed letter picks the next bound row whose text starts with it.
-            if (DataSource != null && !char.IsControl(e.KeyChar))
-                for (int n = 1; n <= base.Items.Count && !e.Handled; n++)
-                {
-                    int i = (SelectedIndex + n) % base.Items.Count;
-                    if (Convert.ToString(Member(base.Items[i], DisplayMember)).StartsWith(e.KeyChar.ToString(), StringComparison.CurrentCultureIgnoreCase)) { SelectedIndex = i; e.Handled = true; }
-                }
-            // Mono's own search would read a list of rows of several types through the first row's type.
-            if (DataSource == null || base.Items.Cast<object>().Select(o => o?.GetType()).Distinct().Count() < 2) base.OnKeyPress(e);
-        }
-
-        protected override void OnDrawItem(DrawItemEventArgs e)
-        {
-            e.DrawBackground();
-            if (e.Index >= 0 && e.Index < base.Items.Count)
-                TextRenderer.DrawText(e.Graphics, Convert.ToString(Member(base.Items[e.Index], DisplayMember)), e.Font, e.Bounds, (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
-            e.DrawFocusRectangle();
-            base.OnDrawItem(e);
-        }
 
         public new DropDownStyle DropDownStyle
         {
