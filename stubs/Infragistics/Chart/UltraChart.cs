@@ -90,6 +90,7 @@ namespace Infragistics.Win.UltraWinChart
             public AxisItem X;
             public List<AxisItem> Left = new List<AxisItem>(), Right = new List<AxisItem>();
             public Dictionary<AxisItem, AxisMap> Maps = new Dictionary<AxisItem, AxisMap>();
+            public Dictionary<AxisItem, int> Extents = new Dictionary<AxisItem, int>();
         }
 
         IEnumerable<NumericTimeSeries> SeriesOf(ChartLayerAppearance layer) => layer.Series.OfType<NumericTimeSeries>();
@@ -111,9 +112,10 @@ namespace Infragistics.Win.UltraWinChart
             f.X = f.Area.Axes.FirstOrDefault(a => a.OrientationType == AxisNumber.X_Axis);
             f.Left.AddRange(f.Area.Axes.Where(a => a.OrientationType == AxisNumber.Y_Axis && a.Visible));
             f.Right.AddRange(f.Area.Axes.Where(a => a.OrientationType == AxisNumber.Y2_Axis && a.Visible));
+            foreach (var a in f.Area.Axes) f.Extents[a] = Extent(g, a);
             int bottom = (legend != null ? Math.Min(f.Legend.Top, size.Height) : size.Height) - 4;
-            if (f.X != null) bottom -= Extent(g, f.X) + (f.X.ScrollScale.Visible ? f.X.ScrollScale.Height : 0);
-            int left = 8 + f.Left.Sum(a => Extent(g, a)), right = size.Width - 8 - f.Right.Sum(a => Extent(g, a));
+            if (f.X != null) bottom -= f.Extents[f.X] + (f.X.ScrollScale.Visible ? f.X.ScrollScale.Height : 0);
+            int left = 8 + f.Left.Sum(a => f.Extents[a]), right = size.Width - 8 - f.Right.Sum(a => f.Extents[a]);
             int top = f.TitleHeight + 6;
             f.Plot = new Rectangle(left, top, Math.Max(10, right - left), Math.Max(10, bottom - top));
 
@@ -254,14 +256,14 @@ namespace Infragistics.Win.UltraWinChart
                     g.DrawLine(Color.Gray, 1, false, new PointF(x, plot.Bottom), new PointF(x, plot.Bottom + 3));
                     if (!f.X.Labels.Visible) continue;
                     object value = xm.IsDate ? (object)new DateTime((long)t) : t;
-                    var box = vertical ? new RectangleF(x - fh / 2, plot.Bottom + 4, fh, Extent(g, f.X) - 6) : new RectangleF(x - 50, plot.Bottom + 4, 100, fh);
+                    var box = vertical ? new RectangleF(x - fh / 2, plot.Bottom + 4, fh, f.Extents[f.X] - 6) : new RectangleF(x - 50, plot.Bottom + 4, 100, fh);
                     g.DrawString(Label(f.X, value), f.X.Labels.Font ?? LabelFont, f.X.Labels.FontColor, box, vertical ? StringAlignment.Far : StringAlignment.Center, StringAlignment.Center, vertical);
                 }
             }
             float offset = 0;
-            foreach (var y in f.Left) { DrawYAxis(g, f, y, plot.Left - offset, true, fh); offset += Extent(g, y); }
+            foreach (var y in f.Left) { DrawYAxis(g, f, y, plot.Left - offset, true, fh); offset += f.Extents[y]; }
             offset = 0;
-            foreach (var y in f.Right) { DrawYAxis(g, f, y, plot.Right + offset, false, fh); offset += Extent(g, y); }
+            foreach (var y in f.Right) { DrawYAxis(g, f, y, plot.Right + offset, false, fh); offset += f.Extents[y]; }
             g.DrawLine(Color.Gray, 1, false, new PointF(plot.Left, plot.Bottom), new PointF(plot.Right, plot.Bottom));
             g.DrawLine(Color.Gray, 1, false, new PointF(plot.Left, plot.Top), new PointF(plot.Left, plot.Bottom));
             if (f.Right.Count > 0) g.DrawLine(Color.Gray, 1, false, new PointF(plot.Right, plot.Top), new PointF(plot.Right, plot.Bottom));
@@ -279,7 +281,7 @@ namespace Infragistics.Win.UltraWinChart
                     g.DrawLine(y.MajorGridLines.Color, 1, y.MajorGridLines.DrawStyle != LineDrawStyle.Solid, new PointF(plot.Left, py), new PointF(plot.Right, py));
                 g.DrawLine(Color.Gray, 1, false, new PointF(at, py), new PointF(left ? at - 3 : at + 3, py));
                 if (!y.Labels.Visible) continue;
-                int extent = Extent(g, y);
+                int extent = f.Extents[y];
                 var box = left ? new RectangleF(at - extent, py - fh / 2, extent - 4, fh) : new RectangleF(at + 4, py - fh / 2, extent - 4, fh);
                 g.DrawString(Label(y, t), y.Labels.Font ?? LabelFont, y.Labels.FontColor, box, left ? StringAlignment.Far : StringAlignment.Near, StringAlignment.Center, false);
             }
@@ -326,7 +328,7 @@ namespace Infragistics.Win.UltraWinChart
         void DrawBar(IGraphics g, Frame f, bool screen)
         {
             var ss = f.X.ScrollScale;
-            var bar = new Rectangle(f.Plot.Left, f.Plot.Bottom + Extent(g, f.X), f.Plot.Width, ss.Height);
+            var bar = new Rectangle(f.Plot.Left, f.Plot.Bottom + f.Extents[f.X], f.Plot.Width, ss.Height);
             g.FillRectangle(Color.Gainsboro, bar);
             var thumb = Thumb(bar, ss);
             g.FillRectangle(Color.DarkGray, thumb);
