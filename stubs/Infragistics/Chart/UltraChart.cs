@@ -71,7 +71,7 @@ namespace Infragistics.Win.UltraWinChart
         public void RenderPdfFriendlyGraphics(IGraphics g, int width, int height)
         {
             try { Render(g, new Size(width, height), false); }
-            finally { if (IsHandleCreated) using (var sg = new GdiGraphics(CreateGraphics())) Layout(sg, ClientSize); }
+            finally { if (IsHandleCreated) using (var screen = CreateGraphics()) Layout(new GdiGraphics(screen), ClientSize); }
         }
 
         protected override void OnPaint(PaintEventArgs e)

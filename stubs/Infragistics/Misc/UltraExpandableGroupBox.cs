@@ -52,8 +52,8 @@ namespace Infragistics.Win.Misc
         public GroupBoxViewStyle ViewStyle { get; set; }
         public GroupBoxExpansionIndicator ExpansionIndicator { get; set; }
         public GroupBoxUIElement UIElement => _ui;
-        /// <summary>False: the header caption stays on one line, cut with an ellipsis.</summary>
-        public bool WrapText { get; set; } = true;
+        /// <summary>True: a long header caption breaks into lines; otherwise it stays on one line, cut with an ellipsis.</summary>
+        public bool WrapText { get; set; }
 
         int HeaderHeight => Math.Max(22, HeaderFont.Height + 8);
         Font HeaderFont => _header != null && _header.HasValue ? HeaderAppearance.ResolveFont(Font) : Font;
@@ -138,7 +138,7 @@ namespace Infragistics.Win.Misc
             }
             var fore = ha != null && !ha.ForeColor.IsEmpty ? ha.ForeColor : ForeColor;
             TextRenderer.DrawText(g, Text, HeaderFont, new Rectangle(x, 0, Math.Max(0, Width - x - 4), h.Height), fore,
-                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.NoPrefix | (WrapText ? TextFormatFlags.WordBreak : TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine));
+                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.NoPrefix | (WrapText ? TextFormatFlags.WordBreak : TextFormatFlags.EndEllipsis));
             if (ShowFocus && Focused) ControlPaint.DrawFocusRectangle(g, Rectangle.Inflate(h, -2, -2));
         }
     }
