@@ -39,7 +39,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
 
             // Subscribed here rather than in the constructor because Bind needs a view; the
             // handler also guards against a null view.
-            State.StateChanged += State_StateChanged;
+            WorkItem.State.StateChanged += State_StateChanged;
         }
 
         public override void OnViewReady()

@@ -41,7 +41,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
 
             // The chart area, axes and legend must be registered before the layers that refer to
             // them.
-            ucDiagram.ChartType = ChartType.CompositeChart;
+            ucDiagram.ChartType = ChartType.Composite;
             ucDiagram.CompositeChart.ChartAreas.Add(_ucDiagramArea);
 
             AxisX = ChartHelper.CreateDefaultChartXAxis();

@@ -2,10 +2,6 @@ using Infragistics.Win;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.ObjectBuilder;
-using Pridenia.PBS.Core.BusinessObjects.MetaData;
-using Pridenia.PBS.Core.BusinessObjects.Tools;
-using Pridenia.PBS.Core.Contract.Tools;
-using Pridenia.PBS.Core.Contract.Tools.Services;
 using Pridenia.PBS.Infrastructure.Interface;
 
 namespace Pridenia.PBS.TrendAnalyzerModule

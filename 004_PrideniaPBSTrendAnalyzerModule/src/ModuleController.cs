@@ -14,9 +14,6 @@ using Microsoft.Practices.CompositeUI.Utility;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Microsoft.Practices.ObjectBuilder;
 using Pridenia.PBS.Core.BusinessObjects;
-using Pridenia.PBS.Core.BusinessObjects.Tools;
-using Pridenia.PBS.Core.Contract.Tools;
-using Pridenia.PBS.Core.Contract.Tools.Services;
 using Pridenia.PBS.Infrastructure.Interface;
 
 namespace Pridenia.PBS.TrendAnalyzerModule

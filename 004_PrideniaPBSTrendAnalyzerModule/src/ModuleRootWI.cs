@@ -2,7 +2,6 @@ using System;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
-using Pridenia.PBS.Core.Contract.Tools;
 using Pridenia.PBS.Infrastructure.Interface;
 using Pridenia.PBS.TrendAnalyzerModule.WorkItems;
 

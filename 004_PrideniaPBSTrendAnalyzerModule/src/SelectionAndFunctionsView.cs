@@ -221,7 +221,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         {
             if (lastUpdateTooLongAgo)
             {
-                ulLastRefreshDateTime.Appearance.ForeColor = AppUtils.Colors.LorrobexRed();
+                ulLastRefreshDateTime.Appearance.ForeColor = Infrastructure.Interface.AppUtils.Colors.LorrobexRed();
             }
             else
             {

@@ -584,7 +584,8 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         {
             if (ShowAdditionalData != null)
             {
-                ShowAdditionalData(this, _lastRoomSelectionChangedArgs);
+                // Before any selection the window opens on the shared empty args.
+                ShowAdditionalData(this, _lastRoomSelectionChangedArgs ?? _emptyArgs);
             }
         }
 

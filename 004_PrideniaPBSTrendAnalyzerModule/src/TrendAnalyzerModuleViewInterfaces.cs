@@ -127,13 +127,6 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         AllAvailableData
     }
 
-    public interface IAdditionalDataView : IBaseView
-    {
-        void UpdateUI(bool showRoomInfo);
-        void SetWindowTitle(string text);
-        void BringToFrontAndFocus();
-    }
-
     public interface IDiagramListView : IBaseView
     {
         void SetTrendAlignMode(TrendAlignMode alignMode);

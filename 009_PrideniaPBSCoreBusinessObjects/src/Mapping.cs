@@ -19,10 +19,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             get
             {
-                // CodeBase is a file URI. Passing it through Uri.LocalPath turns it back into a
-                // local file system path, which File.Exists and FileStream need.
-                return new Uri(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase), "Mapping.xml"))
-                    .LocalPath;
+                // CodeBase is a file URI. Uri.LocalPath turns it back into a local file system path,
+                // which File.Exists and FileStream need, before its folder is taken.
+                return Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), "Mapping.xml");
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Collections.Generic;
 using Pridenia.PBS.Core.BusinessObjects.Helper;
@@ -15,11 +16,13 @@ namespace Pridenia.PBS.Core.BusinessObjects
     {
         #region Consts
         /// <summary>
-        /// Select filter strings; dates are embedded as quoted text in Functions.DateTimeFormat, so
-        /// both bounds are inclusive.
+        /// Select filter strings; dates are embedded as #date# literals in the invariant culture
+        /// (DATE_LITERAL_FORMAT), which the filter reads the same on every culture; both bounds are
+        /// inclusive.
         /// </summary>
-        private const string SELECT_DATAPOINT_DATE_MIN_MAX = "DataPoint = {0} AND Date >= '{1}' AND Date <= '{2}'";
-        private const string SELECT_COMPONENT_DATAPOINT_DATE_MIN_MAX = "DataPoint = {0} AND ComponentId = {1} AND Date >= '{2}' AND Date <= '{3}'";
+        private const string SELECT_DATAPOINT_DATE_MIN_MAX = "DataPoint = {0} AND Date >= #{1}# AND Date <= #{2}#";
+        private const string SELECT_COMPONENT_DATAPOINT_DATE_MIN_MAX = "DataPoint = {0} AND ComponentId = {1} AND Date >= #{2}# AND Date <= #{3}#";
+        private const string DATE_LITERAL_FORMAT = "MM/dd/yyyy HH:mm:ss";
         /// <summary>
         /// Newest values first, used both for each filter result and for the final export view.
         /// </summary>
@@ -151,12 +154,12 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         private DataRow[] GetFilteredData(int dataPoint, DateTime fromDate, DateTime toDate)
         {
-            return _Values.Select(string.Format(SELECT_DATAPOINT_DATE_MIN_MAX, dataPoint, fromDate.ToString(Functions.DateTimeFormat), toDate.ToString(Functions.DateTimeFormat)), SORT);
+            return _Values.Select(string.Format(SELECT_DATAPOINT_DATE_MIN_MAX, dataPoint, fromDate.ToString(DATE_LITERAL_FORMAT, CultureInfo.InvariantCulture), toDate.ToString(DATE_LITERAL_FORMAT, CultureInfo.InvariantCulture)), SORT);
         }
 
         private DataRow[] GetFilteredData(int dataPoint, int componentId, DateTime fromDate, DateTime toDate)
         {
-            return _Values.Select(string.Format(SELECT_COMPONENT_DATAPOINT_DATE_MIN_MAX, dataPoint, componentId, fromDate.ToString(Functions.DateTimeFormat), toDate.ToString(Functions.DateTimeFormat)), SORT);
+            return _Values.Select(string.Format(SELECT_COMPONENT_DATAPOINT_DATE_MIN_MAX, dataPoint, componentId, fromDate.ToString(DATE_LITERAL_FORMAT, CultureInfo.InvariantCulture), toDate.ToString(DATE_LITERAL_FORMAT, CultureInfo.InvariantCulture)), SORT);
         }
 
         private DataRow[] GetOutdoorTempValues(DateTime fromDate, DateTime toDate)

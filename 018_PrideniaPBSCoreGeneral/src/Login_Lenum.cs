@@ -69,6 +69,12 @@ namespace Pridenia.PBS.Core.General
         Wiloservice = FactoryService,
         EWService = Service,
         FacilityObjectManager = ObjectManager,
-        Facilitymanager = ObjectManager
+        Facilitymanager = ObjectManager,
+        // Names the trend analyzer checks: series choice for managers, layout choice and additional
+        // data (window and PDF) for the service that sets objects up, no pump charts for managers.
+        ESCRoleManager = ObjectManager,
+        PBSLocationModuleEditObjectSetup = Service,
+        AdmObExpertLevel = Service,
+        ExpUserRole = ObjectManager
     }
 }

@@ -18,7 +18,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule.Chart
         {
             SetTempRangeMinMax(defaultMinTemp, defaultMaxTemp, minTemp, maxTemp, new AxisItem[] { item });
         }
-        public static void SetTempRangeMinMax(int defaultMinTemp, int defaultMaxTemp, double minTemp, double maxTemp, AxisItem[] items)
+        public static void SetTempRangeMinMax(int defaultMinTemp, int defaultMaxTemp, double minTemp, double maxTemp, params AxisItem[] items)
         {
             // The defaults are used unless the data reaches or passes them, so the axis never
             // shrinks below the default range.

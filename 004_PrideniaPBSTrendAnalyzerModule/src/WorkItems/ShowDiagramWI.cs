@@ -338,7 +338,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule.WorkItems
             {
                 AddRoomCharts(eventArgs);
             }
-            else if(eventArgs.SecondData == DataObjectType.HKIOSYS)
+            else if(eventArgs.SecondData == DataObjectType.Object)
             {
                 AddObjectCharts();
             }

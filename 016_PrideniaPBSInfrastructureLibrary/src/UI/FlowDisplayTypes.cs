@@ -31,6 +31,8 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         Size50Percent = Panel,
         Normal = ExpandableGroup, WholeRow = ExpandableGroup, FixedSize = ExpandableGroup, ComplexFunction = ExpandableGroup,
         OnlyculDevice = ExpandableGroup, OnlyWeb = ExpandableGroup, Window = ExpandableGroup, InNewTab = ExpandableGroup,
+        // The trend charts ask for a flow item that does not wrap; the trend workspace lays them out itself.
+        NoWrap = UserControl,
         WithIcon = UserControl, Fill = UserControl, SectionHeader = UserControl, Free = UserControl
     }
 }

@@ -115,6 +115,8 @@ namespace Pridenia.Gdv.Simulation
             File.WriteAllText(root + f.Key, f.Value + "\n");
           }
         }
+      lock (Sync)
+        ValueLog.WriteOnce(s, root + Special("MeasuredValues").Path);
       return root;
     }
 

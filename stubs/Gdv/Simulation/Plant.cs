@@ -52,6 +52,7 @@ namespace Pridenia.Gdv.Simulation
     public readonly List<PlantPoint> PointList = new List<PlantPoint>();
     public readonly Dictionary<string, PlantPoint> Points = new Dictionary<string, PlantPoint>(StringComparer.OrdinalIgnoreCase);
     public readonly List<SdFolder> SdFolders = new List<SdFolder>();
+    public XElement ValueLog;
 
     private static string S(XElement e, string name, string def = "") => (string)e.Attribute(name) ?? def;
     private static int I(XElement e, string name, int def = 0) => int.Parse(S(e, name, def.ToString()), CultureInfo.InvariantCulture);
@@ -83,6 +84,7 @@ namespace Pridenia.Gdv.Simulation
           plant.AddPoints(S(g, "prefix"), (uint)I(g, "count", 1), line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
       foreach (XElement f in root.Elements("SdFolders").Elements("Folder"))
         plant.SdFolders.Add(new SdFolder { Kinds = S(f, "kind").Split(' '), Path = S(f, "path"), Restarts = S(f, "restart") == "true" });
+      plant.ValueLog = root.Element("ValueLog");
       foreach (XElement x in root.Elements("Servers").Elements("Server"))
         plant.Servers.Add(plant.LoadServer(x));
       return plant;
