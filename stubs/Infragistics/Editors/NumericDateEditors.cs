@@ -137,7 +137,8 @@ namespace Infragistics.Win.UltraWinEditors
         void ShowValue()
         {
             Format = DateTimePickerFormat.Custom;
-            CustomFormat = _null ? " " : (_format ?? CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+            // A time-only input mask ("{LOC}hh:mm") shows the time of day, any other the date.
+            CustomFormat = _null ? " " : (_format ?? (MaskInput != null && MaskInput.Replace("{LOC}", "") == "hh:mm" ? "HH:mm" : CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern));
         }
 
         protected override void OnValueChanged(EventArgs eventargs)

@@ -2,7 +2,9 @@
 // are ValueListItems (data value + display text), or rows of a DataSource with Display/ValueMember;
 // Value is the selected data value; SelectionChanged and ValueChanged follow the selection.
 using System;
+using System.Collections;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
@@ -51,6 +53,39 @@ namespace Infragistics.Win.UltraWinEditors
         public bool LimitToList { get; set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public bool IsInEditMode => Focused;
+
+        /// <summary>Bound rows; rows of different types (a list of an interface) are bound through
+        /// RowTypedList, since Mono reads every row with the properties of the first one.</summary>
+        public new object DataSource
+        {
+            get => base.DataSource is RowTypedList rows ? rows.Inner : base.DataSource;
+            set => base.DataSource = value is IBindingList list && list.Cast<object>().Select(r => r?.GetType()).Distinct().Count() > 1 ? new RowTypedList(list) : value;
+        }
+
+        /// <summary>The rows of a bound list, kept in step with it; each row's property is read on the row's own type.</summary>
+        sealed class RowTypedList : BindingList<object>, ITypedList
+        {
+            public readonly IBindingList Inner;
+            public RowTypedList(IBindingList inner) { Inner = inner; Fill(); inner.ListChanged += (s, e) => Fill(); }
+            void Fill() { RaiseListChangedEvents = false; Clear(); foreach (object o in Inner) Add(o); RaiseListChangedEvents = true; ResetBindings(); }
+            public string GetListName(PropertyDescriptor[] accessors) => "";
+            public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] accessors) => new PropertyDescriptorCollection(
+                this.SelectMany(r => TypeDescriptor.GetProperties(r).Cast<PropertyDescriptor>()).GroupBy(p => p.Name).Select(g => (PropertyDescriptor)new RowProperty(g.First())).ToArray());
+
+            sealed class RowProperty : PropertyDescriptor
+            {
+                readonly PropertyDescriptor _first;
+                public RowProperty(PropertyDescriptor first) : base(first.Name, null) { _first = first; }
+                public override object GetValue(object row) => TypeDescriptor.GetProperties(row)[Name]?.GetValue(row);
+                public override Type ComponentType => typeof(object);
+                public override bool IsReadOnly => true;
+                public override Type PropertyType => _first.PropertyType;
+                public override bool CanResetValue(object row) => false;
+                public override void ResetValue(object row) { }
+                public override void SetValue(object row, object value) { }
+                public override bool ShouldSerializeValue(object row) => false;
+            }
+        }
 
         public ValueList ValueList
         {
