@@ -22,7 +22,6 @@ namespace Pridenia.PBS.TrendAnalyzerModule
 
         public CurrentErrorListInfoView()
         {
-            GridHelperFunctions.SetupGridDefaultsForViewOnlyGrids(ugErrors);
             Controls.Add(ugErrors);
         }
 
@@ -41,6 +40,8 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         public void Bind(ErrorInfos errorInfos)
         {
             ugErrors.DataSource = errorInfos;
+            // The view-only defaults lock the columns there are, so they follow the binding.
+            GridHelperFunctions.SetupGridDefaultsForViewOnlyGrids(ugErrors);
             // Only the four columns with a caption are shown.
             foreach (UltraGridColumn column in ugErrors.DisplayLayout.Bands[0].Columns)
             {
