@@ -1,6 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinEditors.UltraNumericEditor (a TextBox that holds a number
-// between MinValue and MaxValue and raises ValidationError for bad input) and UltraDateTimeEditor
-// (a DateTimePicker whose Value may be null when Nullable).
+// between MinValue and MaxValue, takes typed text as its value only inside them, and raises
+// ValidationError for bad input) and UltraDateTimeEditor
+// (a DateTimePicker whose Value may be null when Nullable; it edits and shows the fields of its MaskInput).
 using System;
 using System.ComponentModel;
 using System.Globalization;
@@ -49,11 +50,19 @@ namespace Infragistics.Win.UltraWinEditors
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
 
+        /// <summary>The last valid value: typed text outside MinValue..MaxValue is no value until corrected.</summary>
         public object Value
         {
-            get => Parse(Text, out var v) ? v : null;
-            set => Text = value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
+            get => _value;
+            set
+            {
+                _byCode = true;
+                try { Text = value == null || value is DBNull ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture); }
+                finally { _byCode = false; }
+            }
         }
+        object _value;
+        bool _byCode;
 
         bool Parse(string s, out object v)
         {
@@ -79,9 +88,18 @@ namespace Infragistics.Win.UltraWinEditors
             var args = new ValidationErrorEventArgs(empty ? "A value is required." : "The value is not valid.", Text);
             ValidationError?.Invoke(this, args);
             if (args.RetainFocus) e.Cancel = true;
+            else Value = _value;
         }
 
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); ValueChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            object v = null;
+            if (string.IsNullOrEmpty(Text) ? !Nullable && !_byCode : !Parse(Text, out v) || !_byCode && !InRange(v)) return;
+            if (Equals(v, _value)) return;
+            _value = v;
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); AfterEnterEditMode?.Invoke(this, EventArgs.Empty); }
         public void BeginInit() { }
         public void EndInit() { }
@@ -108,7 +126,9 @@ namespace Infragistics.Win.UltraWinEditors
         public IFormatProvider FormatProvider { get; set; }
         /// <summary>The editor's element (no sub-elements: a point always gives the editor itself).</summary>
         public EditorUIElement UIElement => new EditorUIElement(this);
-        public string MaskInput { get; set; }
+        /// <summary>The fields edited and shown: hh hours, mm minutes after hours (else month), dd, yyyy; {date}/{time} the culture's.</summary>
+        public string MaskInput { get => _mask; set { _mask = value; ShowValue(); } }
+        string _mask;
         public int SelectionStart { get; set; }
         public int SelectionLength { get; set; }
         public char PromptChar { get; set; } = '_';
@@ -137,7 +157,22 @@ namespace Infragistics.Win.UltraWinEditors
         void ShowValue()
         {
             Format = DateTimePickerFormat.Custom;
-            CustomFormat = _null ? " " : (_format ?? CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+            CustomFormat = _null ? " " : (_format ?? FormatOfMask(_mask) ?? CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
+        }
+
+        static string FormatOfMask(string mask)
+        {
+            if (string.IsNullOrEmpty(mask)) return null;
+            var f = CultureInfo.CurrentCulture.DateTimeFormat;
+            bool hour = false;
+            return System.Text.RegularExpressions.Regex.Replace(mask.Replace("{LOC}", string.Empty), @"\{date\}|\{time\}|\{longtime\}|h+|m+|[dy]+", m =>
+            {
+                if (m.Value[0] == '{') return m.Value == "{date}" ? f.ShortDatePattern : m.Value == "{time}" ? f.ShortTimePattern : f.LongTimePattern;
+                if (m.Value[0] == 'h') { hour = true; return "HH"; }
+                if (m.Value[0] == 'm') return hour ? "mm" : "MM";
+                hour = false;
+                return m.Value;
+            });
         }
 
         protected override void OnValueChanged(EventArgs eventargs)

@@ -21,8 +21,10 @@ namespace Infragistics.Win.UltraWinGrid
         internal Dictionary<UltraGridColumn, ValueList> CellValueLists { get; } = new Dictionary<UltraGridColumn, ValueList>();
         internal Dictionary<UltraGridColumn, ColumnStyle> CellStyles { get; } = new Dictionary<UltraGridColumn, ColumnStyle>();
         ChildBandsCollection _childBands;
-        /// <summary>The child lists of the bound item, each as a hidden grid of its own (not shown nested).</summary>
+        /// <summary>The child lists of the bound item, each as a grid of its own, shown below the row while it is expanded.</summary>
         public ChildBandsCollection ChildBands => _childBands ?? (_childBands = new ChildBandsCollection(this));
+        bool _expanded;
+        public bool Expanded { get => _expanded; set { if (_expanded == value) return; _expanded = value; _grid.LayoutNested(); } }
         public UltraGrid Grid => _grid;
         public object ListObject => ViewRow.DataBoundItem;
         public int Index => ViewRow.Index;
@@ -150,8 +152,8 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>RefreshDisplay only repaints; the other actions also raise InitializeRow again.</summary>
         public void Refresh(RefreshRow action) { if (action == RefreshRow.RefreshDisplay) _grid.View.Refresh(); else Refresh(); }
         public ColumnFiltersCollection ColumnFilters => _grid.ColumnFilters;
-        /// <summary>Child rows are not shown nested here, so there is nothing to expand.</summary>
-        public void ExpandAll(bool recursive) { }
+        /// <summary>Expands every row (child grids have no bands below them to expand).</summary>
+        public void ExpandAll(bool recursive) { foreach (var r in this) r.Expanded = true; }
         /// <summary>Over the rows as they stand now: a row's first InitializeRow may change the grid's rows.</summary>
         public IEnumerator<UltraGridRow> GetEnumerator() => Data.ToList().Select(_grid.Wrap).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -189,24 +191,36 @@ namespace Infragistics.Win.UltraWinGrid
         readonly Dictionary<string, UltraGridChildBand> _bands = new Dictionary<string, UltraGridChildBand>();
         internal ChildBandsCollection(UltraGridRow row) { _row = row; }
         public UltraGridChildBand this[string key] => _bands.TryGetValue(key, out var b) ? b : _bands[key] = new UltraGridChildBand(_row, key);
+        /// <summary>The grids of the designed child bands that are not hidden and whose list the item has.</summary>
+        internal IEnumerable<UltraGrid> Shown => _row.Grid.DisplayLayout.Bands.Where(b => b.Index > 0 && !b.Hidden && _row.ListObject != null
+            && System.ComponentModel.TypeDescriptor.GetProperties(_row.ListObject)[b.Key] != null).Select(b => this[b.Key].Grid);
     }
 
-    /// <summary>The rows of one child list of a row: a hidden grid bound to that list, with the
-    /// columns the designer gave the band of the same key.</summary>
+    /// <summary>The rows of one child list of a row: a grid bound to that list, with the columns
+    /// the designer gave the band of the same key, shown while the row is expanded.</summary>
     public class UltraGridChildBand
     {
         readonly UltraGrid _grid = new UltraGrid { BindingContext = new BindingContext() };
         internal UltraGridChildBand(UltraGridRow row, string key)
         {
             var designed = row.Grid.DisplayLayout.Bands.FirstOrDefault(b => b.Key == key);
-            var band = new UltraGridBand(key, 0);
+            var band = new UltraGridBand(key, 0) { ColHeadersVisible = designed?.ColHeadersVisible ?? true, Indentation = designed?.Indentation ?? 0 };
             _grid.DisplayLayout.Bands.Add(band);
-            if (designed != null) foreach (var c in designed.Columns) band.Columns.Add(new UltraGridColumn(c.Key) { DataType = c.DataType, Hidden = c.Hidden, DefaultCellValue = c.DefaultCellValue ?? (c.DataType == typeof(bool) ? (object)false : null) });
+            _grid.DisplayLayout.Override.RowSelectors = row.Grid.DisplayLayout.Override.RowSelectors;
+            _grid.DisplayLayout.NewColumnLoadStyle = row.Grid.DisplayLayout.NewColumnLoadStyle;
+            _grid.View.ScrollBars = ScrollBars.None;
+            if (designed != null) foreach (var c in designed.Columns)
+                {
+                    var copy = new UltraGridColumn(c.Key) { DataType = c.DataType, Hidden = c.Hidden, CellActivation = c.CellActivation, Style = c.Style, MinWidth = c.RowLayoutColumnInfo.PreferredCellSize.Width, MaxWidth = c.RowLayoutColumnInfo.PreferredCellSize.Width, DefaultCellValue = c.DefaultCellValue ?? (c.DataType == typeof(bool) ? (object)false : null) };
+                    band.Columns.Add(copy);
+                    copy.Header.VisiblePosition = c.Header.VisiblePosition;
+                }
             _grid.CreateControl();
             _grid.DataSource = System.ComponentModel.TypeDescriptor.GetProperties(row.ListObject)[key]?.GetValue(row.ListObject);
             foreach (var c in band.Columns.Where(c => c.DefaultCellValue != null))
                 foreach (var r in Rows) if (r.Cells[c].Value == null) r.Cells[c].Value = c.DefaultCellValue;
         }
         public RowsCollection Rows => _grid.Rows;
+        internal UltraGrid Grid => _grid;
     }
 }

@@ -70,6 +70,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>EnterEditMode / ExitEditMode on the active cell; ToggleCheckbox flips a yes/no active cell.</summary>
         public bool PerformAction(UltraGridAction action)
         {
+            if (ActiveNested != null) return ActiveNested.PerformAction(action);
             var cell = _view.CurrentCell;
             if (cell == null) return false;
             switch (action)
@@ -142,7 +143,7 @@ namespace Infragistics.Win.UltraWinGrid
             _view.BeginInvoke((MethodInvoker)(() => { _initPending = false; InitAllRows(); }));
         }
 
-        void InitAllRows() { for (int i = 0; i < _view.Rows.Count; i++) if (!_view.Rows[i].IsNewRow) Wrap(_view.Rows[i]); ApplyFilters(); }
+        void InitAllRows() { for (int i = 0; i < _view.Rows.Count; i++) if (!_view.Rows[i].IsNewRow) Wrap(_view.Rows[i]); ApplyFilters(); LayoutNested(); }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); _view.Focus(); }
         protected override void OnContextMenuStripChanged(EventArgs e) { base.OnContextMenuStripChanged(e); _view.ContextMenuStrip = ContextMenuStrip; }

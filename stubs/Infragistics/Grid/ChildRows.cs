@@ -1,0 +1,91 @@
+// Stand-in for the nested child rows of Infragistics.Win.UltraWinGrid.UltraGrid: an expanded row
+// shows the rows of its child bands (the designed bands below band 0 that are not hidden) below
+// it, as a grid of their own inside the parent's view; their edits reach the parent's CellChange,
+// AfterExitEditMode and PerformAction, as the child rows belong to the same grid.
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public partial class UltraGrid
+    {
+        readonly Dictionary<UltraGrid, UltraGridRow> _nested = new Dictionary<UltraGrid, UltraGridRow>();
+        UltraGrid _activeNested;
+        bool _nestedHooked, _laying, _layoutPending;
+
+        internal void LayoutNestedLater()
+        {
+            if (!_view.IsHandleCreated) { LayoutNested(); return; }
+            if (_layoutPending) return;
+            _layoutPending = true;
+            _view.BeginInvoke((MethodInvoker)(() => { _layoutPending = false; LayoutNested(); }));
+        }
+
+        /// <summary>Gives each expanded row the height of its child grids and places them below its cells.</summary>
+        internal void LayoutNested()
+        {
+            if (_laying) return;
+            _laying = true;
+            try
+            {
+                foreach (var gone in _nested.Where(p => p.Value.ViewRow.DataGridView != _view || !p.Value.Expanded).Select(p => p.Key).ToList())
+                {
+                    _view.Controls.Remove(gone);
+                    _nested.Remove(gone);
+                    if (_activeNested == gone) _activeNested = null;
+                }
+                int baseHeight = _view.RowTemplate.Height;
+                var shown = new List<KeyValuePair<UltraGridRow, UltraGrid[]>>();
+                for (int i = 0; i < _view.Rows.Count; i++)
+                {
+                    if (!(_view.Rows[i].Tag is UltraGridRow w) || !w.Expanded || w.ViewRow != _view.Rows[i]) continue;
+                    var children = w.ChildBands.Shown.ToArray();
+                    foreach (var child in children.Where(c => !_nested.ContainsKey(c))) Adopt(child, w);
+                    int height = baseHeight + children.Sum(c => c.NestedHeight);
+                    if (w.ViewRow.Height != height) w.ViewRow.Height = height;
+                    w.ViewRow.DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
+                    shown.Add(new KeyValuePair<UltraGridRow, UltraGrid[]>(w, children));
+                }
+                foreach (var p in shown)
+                {
+                    var rect = _view.GetRowDisplayRectangle(p.Key.ViewRow.Index, false);
+                    int top = rect.Y + baseHeight;
+                    foreach (var child in p.Value)
+                    {
+                        int indent = child.DisplayLayout.Bands[0].Indentation;
+                        child.Bounds = new Rectangle(rect.X + indent, top, System.Math.Max(0, rect.Width - indent), child.NestedHeight);
+                        child.Visible = rect.Height > 0;
+                        top += child.NestedHeight;
+                    }
+                }
+            }
+            finally { _laying = false; }
+        }
+
+        int NestedHeight => (_view.ColumnHeadersVisible ? _view.ColumnHeadersHeight : 0) + 2
+            + _view.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Sum(r => r.Height);
+
+        void Adopt(UltraGrid child, UltraGridRow row)
+        {
+            if (!_nestedHooked)
+            {
+                _nestedHooked = true;
+                _view.Scroll += (s, e) => LayoutNested();
+                _view.SizeChanged += (s, e) => LayoutNested();
+                _view.CellMouseDown += (s, e) => _activeNested = null;
+            }
+            _nested[child] = row;
+            child.CellChange += (s, e) => { _activeNested = child; CellChange?.Invoke(this, e); };
+            child.AfterExitEditMode += (s, e) => AfterExitEditMode?.Invoke(this, e);
+            child.View.Enter += (s, e) => _activeNested = child;
+            child.View.RowsAdded += (s, e) => LayoutNestedLater();
+            child.View.RowsRemoved += (s, e) => LayoutNestedLater();
+            _view.Controls.Add(child);
+        }
+
+        /// <summary>The child grid whose cell the user works in, which takes the grid's actions.</summary>
+        UltraGrid ActiveNested => _activeNested != null && _nested.ContainsKey(_activeNested) ? _activeNested : null;
+    }
+}
