@@ -1,6 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinEditors.UltraComboEditor on the WinForms ComboBox: items
 // are ValueListItems (data value + display text), or rows of a DataSource with Display/ValueMember;
-// Value is the selected data value; SelectionChanged and ValueChanged follow the selection.
+// Value is the selected data value; SelectionChanged and ValueChanged follow the selection; a
+// click drops the list.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -20,6 +21,23 @@ namespace Infragistics.Win.UltraWinEditors
             _ap = new AppearanceSlot(this);
             ValueList = new ValueList();
             base.DropDownStyle = ComboBoxStyle.DropDown;
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += ToBoundType; };
+        }
+
+        /// <summary>An item value of another number type than the bound property (short items, a ushort?
+        /// property) reaches the property as its type; Mono's binding converts to no nullable type.</summary>
+        static void ToBoundType(object sender, ConvertEventArgs e)
+        {
+            var t = Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType;
+            if (t.IsPrimitive && e.Value is IConvertible && !(e.Value is DBNull) && !(e.Value is string) && !t.IsInstanceOfType(e.Value))
+                e.Value = Convert.ChangeType(e.Value, t, System.Globalization.CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>A click on the combo, also on its text, drops the list (Mono drops it only from the button).</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button == MouseButtons.Left && Enabled && !base.DroppedDown) base.DroppedDown = true;
         }
 
         public event EventHandler ValueChanged;

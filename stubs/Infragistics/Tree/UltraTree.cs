@@ -84,18 +84,16 @@ namespace Infragistics.Win.UltraWinTree
         public IEnumerator<UltraTreeNode> GetEnumerator() => List.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => List.GetEnumerator();
 
-        /// <summary>Puts the visible nodes into the TreeView in order, takes hidden ones out.</summary>
+        /// <summary>Puts the visible nodes into the TreeView in order, takes hidden ones out (also
+        /// below a hidden node, whose collection is out of the TreeView).</summary>
         internal void Sync()
         {
             var view = _view();
-            int pos = 0;
-            foreach (var n in List)
-            {
-                bool shown = n.View.TreeView != null && view.Contains(n.View);
-                if (n.Visible && !shown) view.Insert(pos, n.View);
-                else if (!n.Visible && shown) view.Remove(n.View);
-                if (n.Visible) pos++;
-            }
+            var wanted = List.Where(n => n.Visible).Select(n => n.View).ToList();
+            if (view.Cast<TreeNode>().SequenceEqual(wanted)) return;
+            foreach (var t in view.Cast<TreeNode>().Except(wanted).ToList()) view.Remove(t);
+            for (int i = 0; i < wanted.Count; i++)
+                if (i >= view.Count || view[i] != wanted[i]) { if (view.Contains(wanted[i])) view.Remove(wanted[i]); view.Insert(i, wanted[i]); }
         }
     }
 
@@ -146,7 +144,7 @@ namespace Infragistics.Win.UltraWinTree
         public bool Visible
         {
             get => _visible;
-            set { if (_visible == value) return; _visible = value; (Parent?.Nodes ?? _tree.Nodes).Sync(); }
+            set { if (_visible == value) return; _visible = value; _tree.SyncLater(Parent?.Nodes ?? _tree.Nodes); }
         }
 
         public bool Selected
@@ -292,7 +290,17 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         public void BeginUpdate() { _update++; _view.BeginUpdate(); }
-        public void EndUpdate() { if (_update > 0) { _update--; _view.EndUpdate(); } }
+        public void EndUpdate()
+        {
+            if (_update == 0) return;
+            if (--_update == 0 && _syncPending) { _syncPending = false; SyncAll(Nodes); }
+            _view.EndUpdate();
+        }
+
+        bool _syncPending;
+        /// <summary>Between BeginUpdate and EndUpdate, node visibility reaches the TreeView once, at the end.</summary>
+        internal void SyncLater(TreeNodesCollection nodes) { if (_update > 0) _syncPending = true; else nodes.Sync(); }
+        static void SyncAll(TreeNodesCollection nodes) { nodes.Sync(); foreach (var n in nodes) SyncAll(n.Nodes); }
         public void BeginInit() { _initializing = true; }
         public void EndInit() { _initializing = false; Rebuild(); }
 
@@ -309,6 +317,7 @@ namespace Infragistics.Win.UltraWinTree
         internal void SetSelected(UltraTreeNode node, bool raise)
         {
             _selected = node;
+            if (_syncPending && node != null) { _syncPending = false; SyncAll(Nodes); }
             _internal = true;
             try { _view.SelectedNode = node != null && node.Visible ? node.View : null; }
             finally { _internal = false; }
