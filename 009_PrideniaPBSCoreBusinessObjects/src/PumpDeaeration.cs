@@ -116,15 +116,13 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
 
 		/// <summary>
-		/// Only the run mode byte is written back. The runtimes are never stored, so edits to them
-		/// are not saved.
+		/// Only the run mode byte is written back: 2 runs this pump alone, 0 stops it (1 is the
+		/// run of all pumps). The runtimes are never stored, so edits to them are not saved.
 		/// </summary>
 		public override void InsertUpdate()
 		{
 			IPumpDearation pumpDeaeration = (IPumpDearation)DataObject;
-			// The local switch is written into the same run mode byte that
-			// GlobalPumpDeaerationActive is read from.
-			pumpDeaeration.RunmodePumpDeaeration = PumpDeaerationActive ? (Byte)1 : (Byte)0;
+			pumpDeaeration.RunmodePumpDeaeration = PumpDeaerationActive ? (Byte)2 : (Byte)0;
 		}
 		#endregion
 	}

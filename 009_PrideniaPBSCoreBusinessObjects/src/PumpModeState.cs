@@ -91,19 +91,19 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
 
         /// <summary>
-        /// Manual mode disabled means automatic; with manual mode enabled, a speed of exactly 0
-        /// means off and any other speed means manual.
+        /// Manual mode Auto means automatic; switched off (OFF at speed 0) means off; any other
+        /// manual mode means manual.
         /// </summary>
         protected override void FillObject()
         {
             var pump = (IPumpData)DataObject;
 
             PumpOff = pump.PumpOff;
-            if (pump.ManualModeState == PumpManualModes.CfgManDisabled)
+            if (pump.ManualModeState == PumpManualModes.Auto)
             {
                 Mode = Pumpstate.Automatic;
             }
-            else if (pump.ManualModeSpeed == 0f)
+            else if (pump.PumpOff)
             {
                 Mode = Pumpstate.Off;
             }
@@ -124,13 +124,12 @@ namespace Pridenia.PBS.Core.BusinessObjects
             pump.PumpOff = PumpOff;
             if (Mode == Pumpstate.Automatic)
             {
-                pump.ManualModeState = PumpManualModes.CfgManDisabled;
+                pump.ManualModeState = PumpManualModes.Auto;
             }
             if (Mode == Pumpstate.Off)
             {
-                pump.ManualModeState = PumpManualModes.CfgManEnabled;
-                // Off is stored as manual mode with speed 0, which FillObject reads back as Off.
-                pump.ManualModeSpeed = 0f;
+                // Off is stored as manual mode OFF with speed 0, which FillObject reads back as Off.
+                pump.PumpOff = true;
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using Microsoft.Practices.ObjectBuilder;
 using Pridenia.PBS.CommonModule;
 using Pridenia.PBS.ComponentModule.Properties;
 
@@ -11,9 +12,29 @@ namespace Pridenia.PBS.ComponentModule
     [SmartPart]
     public class SinglePumpDeaerationView : FunctionBoxTypeS1, ISinglePumpDeaerationView
     {
+        private SinglePumpDeaerationViewPresenter _presenter;
+
+        [CreateNew]
+        public SinglePumpDeaerationViewPresenter Presenter
+        {
+            set
+            {
+                _presenter = value;
+                _presenter.View = this;
+            }
+        }
+
         public SinglePumpDeaerationView()
         {
             ulInfoText.Text = Resources.PumpModuleSinglePumpDeaerationViewNoTime;
+            ubStart.Click += (s, e) => _presenter.ClickStart();
+            ubStop.Click += (s, e) => _presenter.ClickStop();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            _presenter.OnViewReady();
+            base.OnLoad(e);
         }
 
         public void SetPumpDeaerationRunning(bool running)
@@ -30,7 +51,16 @@ namespace Pridenia.PBS.ComponentModule
 
         public void SetPumpDeaerationTime(TimeSpan currentTime, TimeSpan totalTime)
         {
-            ulInfoText.Text = String.Format(Resources.PumpModuleSinglePumpDeaerationViewTimeFormat, currentTime, totalTime);
+            ulInfoText.Text = ubStop.Enabled && totalTime > TimeSpan.Zero
+                ? String.Format(Resources.PumpModuleSinglePumpDeaerationViewTimeFormat, currentTime, totalTime)
+                : Resources.PumpModuleSinglePumpDeaerationViewNoTime;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _presenter != null)
+                _presenter.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

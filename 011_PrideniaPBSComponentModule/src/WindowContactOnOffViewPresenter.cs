@@ -141,7 +141,7 @@ namespace Pridenia.PBS.ComponentModule
                 // Exactly one of Pump and RUI is kept non-null, matching the contact's
                 // DataObjectType, so Bind and UpdateView pick the right object by checking fields
                 // in order.
-                if (WindowContact.DataObjectType == DataObjectType.Pump)
+                if (WindowContact.DataObjectType == DataObjectType.WindowContactPump)
                 {
                     // Loads the parent by the contact's ParentKey; the dirty flag then comes from
                     // the parent, not the contact.
@@ -149,7 +149,7 @@ namespace Pridenia.PBS.ComponentModule
                     RUI = null;
                     isDirty = Pump.IsDirty;
                 }
-                else if (WindowContact.DataObjectType == DataObjectType.Rui)
+                else if (WindowContact.DataObjectType == DataObjectType.WindowContactRUI)
                 {
                     Pump = null;
                     RUI = RUI.Get(WindowContact.ParentKey);
@@ -176,11 +176,11 @@ namespace Pridenia.PBS.ComponentModule
         {
             bool isDirty = false;
 
-            if (WindowContact.DataObjectType == DataObjectType.Pump)
+            if (WindowContact.DataObjectType == DataObjectType.WindowContactPump)
             {
                 isDirty = Pump.IsDirty;
             }
-            else if (WindowContact.DataObjectType == DataObjectType.Rui)
+            else if (WindowContact.DataObjectType == DataObjectType.WindowContactRUI)
             {
                 isDirty = RUI.IsDirty;
             }

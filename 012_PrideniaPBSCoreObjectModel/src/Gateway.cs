@@ -196,7 +196,7 @@ namespace Pridenia.PBS.Core.ObjectModel
       // FillCancelCommissioningCmd triggers on.
       AddReadWriteDataPointToDictionary("SerialNo", "GW_Serial_No", TargetInfo.RegistrationMode.High);
       AddReadWriteDataPointToDictionary("Name", "GW_Name", TargetInfo.RegistrationMode.High);
-      AddReadWriteDataPointToDictionary("FirmwareVersion", "GW_FirmwareVersion", TargetInfo.RegistrationMode.High);
+      AddReadWriteDataPointToDictionary("SwVersion", "GW_FirmwareVersion", TargetInfo.RegistrationMode.High);
       AddReadWriteDataPointToDictionary("MessageCounter", "GW_MessageCounter", TargetInfo.RegistrationMode.High);
       AddReadWriteDataPointToDictionary("Type", "GW_Type", TargetInfo.RegistrationMode.High);
       AddReadWriteDataPointToDictionary("ButtonState", "GW_ButtonState", TargetInfo.RegistrationMode.High);

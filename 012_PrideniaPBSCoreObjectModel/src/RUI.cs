@@ -56,6 +56,13 @@ namespace Pridenia.PBS.Core.ObjectModel
 
         public float CurrentTempCompensationOffset { get; set; }
 
+        /// <summary>Raw device type of the RUI_Type data point; it sets RuiType.</summary>
+        public byte Type
+        {
+            get => (byte)RuiType;
+            set => RuiType = (RUIType)value;
+        }
+
         /// <summary>
         /// Creates an unnamed RUI: the base is called with DataObjectType.RUI and false, and room
         /// and group names start empty rather than null.
@@ -86,6 +93,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 			AddReadOnlyDataPointToDictionary("CurrentTemp", "RUI_FKT_CurrentTemp", TargetInfo.RegistrationMode.High);
 			AddReadOnlyDataPointToDictionary("ErrorState", "RUI_ErrorState", TargetInfo.RegistrationMode.High);
 			AddReadOnlyDataPointToDictionary("LanguageCode", "RUI_LanguageCode", TargetInfo.RegistrationMode.ReadOnce);
+			AddReadOnlyDataPointToDictionary("Type", "RUI_Type", TargetInfo.RegistrationMode.ReadOnce);
 			AddReadWriteDataPointToDictionary("VentDetectorActive", "RUI_VentDetector_Active", TargetInfo.RegistrationMode.High);
         }
 

@@ -50,7 +50,6 @@ namespace Pridenia.PBS.Core.Contract
         Percental = 2,
         /// <summary>Pump switched off (not the same as manual mode off).</summary>
         OFF = 3,
-        CfgManDisabled = 4, CfgManEnabled = 5,
     }
 
     public enum PumpOperationMode { Auto = 0, Automatic = Auto, Manual = 1, ManualStop = 2 }

@@ -246,6 +246,18 @@ namespace Pridenia.PBS.ComponentModule.Properties {
             }
         }
         
+        internal static string GatewayGroupAddressTableInfo {
+            get {
+                return ResourceManager.GetString("GatewayGroupAddressTableInfo", resourceCulture);
+            }
+        }
+        
+        internal static string GatewayGroupAddressTableReadButton {
+            get {
+                return ResourceManager.GetString("GatewayGroupAddressTableReadButton", resourceCulture);
+            }
+        }
+        
         internal static string Gateway_ChangeTemp {
             get {
                 return ResourceManager.GetString("Gateway_ChangeTemp", resourceCulture);
