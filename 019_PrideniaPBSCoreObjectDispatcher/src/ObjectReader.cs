@@ -326,6 +326,10 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             var circuit = Object.HeaterCircuitRef == 0 ? null : Find<HCIRC>(DataObjectType.HCIRCs, Object.HeaterCircuitRef);
             Object.HeaterCircuitName = circuit == null ? string.Empty : circuit.Name;
             Object.ErrorText = ErrorText(ErrorInfoComponentType.Pump, Object.ComponentId);
+            // The pump's CAN id and hardware version are those of the CAN component with its serial number.
+            var can = Items<Component>(DataObjectType.CanBus).FirstOrDefault(c => Object.SerialNo != 0 && c.SerialNumber == Object.SerialNo);
+            Object.CanId = can == null ? 0 : can.ComponentId;
+            Object.HwVersion = can == null ? (ushort)0 : can.HwVersion;
             SetRoomInfos(Object, room);
         }
 
@@ -363,13 +367,39 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
         public void Browse(CANPump Object)
         {
+            // The device data of the pump's CAN slot, as the bus component reports it.
+            var component = Find<Component>(DataObjectType.CanBus, Object.ComponentId);
+            if (component != null)
+            {
+                Object.SerialNo = component.SerialNumber;
+                Object.IsAssigned = component.IsAssigned;
+                Object.VersionNumber = component.VersionNumber;
+                Object.HwVersion = component.HwVersion;
+            }
             var pump = Items<Pump>(DataObjectType.Pumps).FirstOrDefault(p => p.SerialNo != 0 && p.SerialNo == Object.SerialNo);
             Object.TeachedName = pump == null ? string.Empty : pump.Name;
+            // Shown in the tree: the name of the pump it is taught in as, else its kind and CAN id.
+            Object.Name = pump == null ? Object.TypeName + " " + Object.ComponentId : pump.Name;
+            var room = pump == null ? null : Find<Room>(DataObjectType.ListRoom, pump.Room_Ref_ID);
+            var group = room == null || room.RoomGroupRefId == 0 ? null : Find<RoomGroup>(DataObjectType.ListRoomGroup, room.RoomGroupRefId);
+            Object.RoomName = room == null ? string.Empty : room.Name;
+            Object.RoomGroupName = group == null ? string.Empty : group.Name;
         }
 
         public void Browse(CANGateway Object)
         {
-            Object.IsTeachedIn = Items<Gateway>(DataObjectType.Gateways).Any(g => g.SerialNo != 0 && g.SerialNo == Object.SerialNo);
+            var component = Find<Component>(DataObjectType.CanBus, Object.ComponentId);
+            if (component != null)
+            {
+                Object.SerialNo = component.SerialNumber;
+                Object.DeviceVariant = component.DeviceVariant;
+                Object.VersionNumber = component.VersionNumber;
+                Object.HwVersion = component.HwVersion;
+                Object.BootloaderVersion = component.BootloaderVersion;
+            }
+            var gateway = Items<Gateway>(DataObjectType.Gateways).FirstOrDefault(g => g.SerialNo != 0 && g.SerialNo == Object.SerialNo);
+            Object.IsTeachedIn = gateway != null;
+            Object.Name = gateway == null ? Object.TypeName + " " + Object.ComponentId : gateway.Name;
         }
 
         public void Browse(CANRui Object)
