@@ -92,7 +92,8 @@ namespace Pridenia.PBS.ComponentModule
             // assigned and their own message when not.
             if (AssignmentInfo.DataObjectType == DataObjectType.GAT || AssignmentInfo.DataObjectType == DataObjectType.MISC ||
                 AssignmentInfo.DataObjectType == DataObjectType.FurnishingElement || AssignmentInfo.DataObjectType == DataObjectType.AssetModernClim ||
-                AssignmentInfo.DataObjectType == DataObjectType.CanProduct || AssignmentInfo.DataObjectType == DataObjectType.MixedModule)
+                AssignmentInfo.DataObjectType == DataObjectType.CanProduct || AssignmentInfo.DataObjectType == DataObjectType.MixedModule ||
+                AssignmentInfo.DataObjectType == DataObjectType.CanGateway)
             {
                 if (AssignmentInfo.IsAssigned)
                 {

@@ -57,6 +57,9 @@ namespace Pridenia.PBS.ComponentModule
         private static void ugTable_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
             ColumnsCollection columns = e.Layout.Bands[0].Columns;
+            // Without a gateway bound there are no rows and no columns to name.
+            if (!columns.Exists("Roomnumber"))
+                return;
             columns["Roomnumber"].Header.Caption = Resources.Gateway_PrideniaRoomNumber;
             columns["KnxRoom"].Header.Caption = Resources.Gateway_KNXRoom;
             columns["RoomTemperature"].Header.Caption = Resources.Gateway_RoomTemp;
