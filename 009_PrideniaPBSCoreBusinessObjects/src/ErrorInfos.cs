@@ -230,6 +230,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 			UploadHelper helper = new UploadHelper(Progress, tempFile, ERRORLIST_GSD_PATH);
 
 			bool Result = helper.Upload();
+			File.Delete(tempFile);
 
 			FireOperationCompleted(new OperationCompleteArgs(Result, _cancel, helper.LastError));
 		}

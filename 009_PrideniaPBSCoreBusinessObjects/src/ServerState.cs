@@ -15,7 +15,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 	/// object.
 	/// </summary>
 	[Serializable]
-	public class ServerState : CslaBusinessBase<ServerState>, IErrorText
+	public class ServerState : CslaBusinessBase<ServerState>, IErrorText, INameInfo
 	{
 		#region Public Properties
 

@@ -47,10 +47,10 @@ namespace Pridenia.PBS.ServerModule
 
         public void Bind(ErrorInfos errorInfos) { _list.DataSource = errorInfos; }
 
-        public void UpdateUI(bool enableSave, bool gsdUseable)
+        public void UpdateUI(bool enableSave, bool gsdInitializing)
         {
             _saveToGsd.Enabled = enableSave;
-            _saveToDisk.Enabled = !gsdUseable;
+            _saveToDisk.Enabled = !gsdInitializing;
         }
 
         private void SaveToDisk()

@@ -76,8 +76,12 @@ namespace Pridenia.PBS.ServerModule
             _download.Enabled = SdCardExists;
             _upload.Enabled = _delete.Enabled = _newDir.Enabled = writable;
             _create.Enabled = writable && !InvalidDirName;
-            if (_gsdBrowse != null)
-                _path.Text = _gsdBrowse.CurrentPath;
+            if (_gsdBrowse == null)
+                return;
+            _path.Text = _gsdBrowse.CurrentPath;
+            // Each listing is a new list: the grid follows it.
+            if (_list.DataSource != _gsdBrowse.DirList)
+                _list.DataSource = _gsdBrowse.DirList;
         }
     }
 }

@@ -7,8 +7,8 @@ namespace Pridenia.PBS.ServerModule
   {
     void Bind(ErrorInfos errorInfos);
     /// <summary>
-    /// Save depends on enableSave; gsdUseable reflects whether the storage can be used.
+    /// Save depends on enableSave; saving from the storage to a file waits while gsdInitializing.
     /// </summary>
-    void UpdateUI(bool enableSave, bool gsdUseable);
+    void UpdateUI(bool enableSave, bool gsdInitializing);
   }
 }

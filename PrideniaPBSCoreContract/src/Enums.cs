@@ -79,13 +79,14 @@ namespace Pridenia.PBS.Core.Contract
 
     public enum TeachInResults { OK = 0, NOK = 1, TIMEOUT = 2, ABORTED = 3 }
 
-    /// <summary>State of the SD card of the server; every "usable" name stands for ReadWrite.</summary>
+    /// <summary>State of the SD card of the server; every "usable" name stands for ReadWrite, Initalizing for a card not yet usable.</summary>
     public enum GSDStatus
     {
         NotPresent = 0, Stopped = NotPresent,
         ReadOnly = 1,
         ReadWrite = 2, Online = ReadWrite, Connected = ReadWrite, Open = ReadWrite, Loaded = ReadWrite, Server = ReadWrite,
-        GSDExist = ReadWrite, IPMHi = ReadWrite, Initalizing = ReadWrite,
+        GSDExist = ReadWrite, IPMHi = ReadWrite,
+        Initalizing = 3,
     }
 
     public enum SummerWinterMode : byte { Date = 0, OutdoorTemperature = 1 }

@@ -32,6 +32,9 @@ namespace Pridenia.Gdv.Simulation
     private Timer _teachIn;
     private int _tickets;
     private TimeSpan _clock;
+    private Timer _sdTest;
+    private readonly Dictionary<string, Timer> _ioTests = new Dictionary<string, Timer>();
+    private readonly Dictionary<string, object> _ioOrig = new Dictionary<string, object>();
 
     public PlantServer(Plant plant) { Plant = plant; }
 
@@ -127,12 +130,57 @@ namespace Pridenia.Gdv.Simulation
         _clock = (DateTime)Get("GLB_SetTime_TimeOfDay", 1) - DateTime.Now;
         Tick();
       }
+      else if (name.StartsWith("GLB_") && name.EndsWith("_ManualCtrl")) IoTest(name.Substring(0, name.Length - 11), (byte)v);
+      else if (name == "GLB_SD_CARD_TEST" && (byte)v == 1) _sdTest = new Timer(_ => { lock (Device.Sync) SdCardTest(); }, null, 1000, Timeout.Infinite);
       else if (name == "GLB_CMD_ResetServer" && AwaitingRestart) Restarted.Set();
       else if (name == "GLB_CMD_ResetServer")
       {
         Restart();
         Session?.DeviceRestarted(this);
       }
+    }
+
+    // A server I/O test (GLB_<io>_ManualCtrl > 0) forces <io>_ManualValue onto the output signal (an input:
+    // onto its value) for <io>_ManualDuration minutes; then, or when the mode is written 0, the value goes
+    // back (an output's to the plain point, an input's to the value before the test) and the mode to 0.
+    private void IoTest(string io, byte mode)
+    {
+      string target = Plant.Points.ContainsKey("GLB_OutputSignal_" + io.Substring(4)) ? "GLB_OutputSignal_" + io.Substring(4) : io;
+      if (!Plant.Points.ContainsKey(target) || !Plant.Points.ContainsKey(io + "_ManualValue")) return;
+      if (_ioTests.TryGetValue(io, out Timer running)) running.Dispose();
+      _ioTests.Remove(io);
+      if (mode == 0)
+      {
+        if (target != io) Set(target, 1, Get(io, 1));
+        else if (_ioOrig.TryGetValue(io, out object before)) Set(target, 1, before);
+        _ioOrig.Remove(io);
+        return;
+      }
+      if (target == io && !_ioOrig.ContainsKey(io)) _ioOrig[io] = Get(io, 1);
+      Set(target, 1, Get(io + "_ManualValue", 1));
+      int minutes = Plant.Points.ContainsKey(io + "_ManualDuration") ? (ushort)Get(io + "_ManualDuration", 1) : 0;
+      Timer end = null;
+      end = new Timer(_ => { lock (Device.Sync) if (_ioTests.TryGetValue(io, out Timer t) && t == end) { Set(io + "_ManualCtrl", 1, (byte)0); IoTest(io, 0); } },
+        null, Math.Max(1, minutes) * (long)Plant.MinuteMs, Timeout.Infinite);
+      _ioTests[io] = end;
+    }
+
+    // The SD card test (GLB_SD_CARD_TEST = 1) writes and reads back a file on the card: 2 when it works,
+    // 3 when it fails (no card, read-only card, an error); then GLB_SD_CARD_TEST_Counter counts the test.
+    private void SdCardTest()
+    {
+      byte status = (byte)Get("GLB_SD_CARD_Status", 1), result = 3;
+      if (status != 0 && status != 2)
+        try
+        {
+          string file = Device.SdPath(this, "/sdtest.tmp");
+          System.IO.File.WriteAllText(file, "SD card test " + DateTime.Now.Ticks);
+          if (System.IO.File.ReadAllText(file).StartsWith("SD card test")) result = 2;
+          System.IO.File.Delete(file);
+        }
+        catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException) { }
+      Set("GLB_SD_CARD_TEST", 1, result);
+      Set("GLB_SD_CARD_TEST_Counter", 1, (uint)Get("GLB_SD_CARD_TEST_Counter", 1) + 1);
     }
 
     // Status: id of the new group, -1 empty name, -2 name in use, -3 no free group.

@@ -44,7 +44,7 @@ namespace Pridenia.Gdv.Simulation
 
   internal class Plant
   {
-    public int LoginAttempts, LockSeconds, TeachInDelayMs, TeachInTimeoutMs, RestartMs;
+    public int LoginAttempts, LockSeconds, TeachInDelayMs, TeachInTimeoutMs, RestartMs, MinuteMs;
     public long SdBytes;
     public string SdRoot;
     public readonly List<PlantRole> Roles = new List<PlantRole>();
@@ -68,6 +68,7 @@ namespace Pridenia.Gdv.Simulation
         TeachInDelayMs = I(root, "teachInDelayMs", 3000),
         TeachInTimeoutMs = I(root, "teachInTimeoutMs", 20000),
         RestartMs = I(root, "restartMs", 3000),
+        MinuteMs = I(root, "minuteMs", 60000),
       };
       foreach (XElement r in root.Elements("Roles").Elements("Role"))
         plant.Roles.Add(new PlantRole
