@@ -470,12 +470,28 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         {
             var objectInfo = Get<ObjectInfo>(DataObjectType.Object, 1);
             Object.ParentName = objectInfo == null ? string.Empty : objectInfo.Name;
+            // The circuit's control is the active one that names the circuit's number.
+            var hcc = Items<HeaterCircuitControl>(DataObjectType.HeaterCircuitControls).FirstOrDefault(c => c.IsActive && c.HcNumber == Object.ComponentId);
+            Object.AssoziatedHeaterCircuitControlId = hcc == null ? 0 : hcc.ComponentId;
+            if (hcc == null) return;
+            Object.TempPrimary = hcc.TempPrimary;
+            Object.ValveStrokePercentage = hcc.ValveStrokePercentage;
+            Object.AnalogOutValue = hcc.ValveStrokeSet;
+            Object.MinValveStrokeValue = hcc.MinValveStrokeValue;
+            Object.HCCManualMode = hcc.ManualModeSwitch;
+            Object.HCCSetTemp = hcc.SetTemp;
         }
 
         public void Browse(Heater Object)
         {
             var objectInfo = Get<ObjectInfo>(DataObjectType.Object, 1);
             Object.ParentName = objectInfo == null ? string.Empty : objectInfo.Name;
+            // The heater's analog output is the server's; its control is the first active circuit control (on heater unit 1).
+            var status = Get<ServerStatus>(DataObjectType.Server, 1);
+            if (status != null) Object.HeaterAnalogOutValue = status.HeaterAnalogOutValue;
+            var hcc = Items<HeaterCircuitControl>(DataObjectType.HeaterCircuitControls).FirstOrDefault(c => c.IsActive && c.ParentId == 1);
+            Object.AssoziatedHeaterCircuitControlId = hcc == null ? 0 : hcc.ComponentId;
+            if (hcc != null) Object.MinValveStrokeValue = hcc.MinValveStrokeValue;
         }
 
         #endregion

@@ -26,7 +26,7 @@ namespace Pridenia.Gdv.Simulation
     public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
     public readonly HashSet<string> Frozen = new HashSet<string>();
     public readonly List<KeyValuePair<DeviceType, ulong>> Waiting = new List<KeyValuePair<DeviceType, ulong>>();
-    public readonly Dictionary<string, string> SdSeed = new Dictionary<string, string>();
+    public readonly Dictionary<string, byte[]> SdSeed = new Dictionary<string, byte[]>();
     public readonly AutoResetEvent Restarted = new AutoResetEvent(false);
     private TeachInTicket _ticket;
     private Timer _teachIn;

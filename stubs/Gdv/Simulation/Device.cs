@@ -112,7 +112,7 @@ namespace Pridenia.Gdv.Simulation
           foreach (var f in s.SdSeed)
           {
             Directory.CreateDirectory(Path.GetDirectoryName(root + f.Key));
-            File.WriteAllText(root + f.Key, f.Value + "\n");
+            File.WriteAllBytes(root + f.Key, f.Value);
           }
         }
       return root;

@@ -142,7 +142,7 @@ namespace Pridenia.Gdv.Simulation
       foreach (XElement t in x.Elements("TeachIn"))
         s.Waiting.Add(new KeyValuePair<DeviceType, ulong>((DeviceType)Enum.Parse(typeof(DeviceType), S(t, "type")), ulong.Parse(S(t, "serial"))));
       foreach (XElement f in x.Elements("SdCard").Elements("File"))
-        s.SdSeed[S(f, "path")] = f.Value.Trim().Replace("\r", "");
+        s.SdSeed[S(f, "path")] = S(f, "encoding") == "base64" ? Convert.FromBase64String(f.Value.Trim()) : System.Text.Encoding.UTF8.GetBytes(f.Value.Trim().Replace("\r", "") + "\n");
       return s;
     }
 
