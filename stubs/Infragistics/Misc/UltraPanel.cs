@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win.Misc.UltraPanel: a Panel with a border style, an Appearance and a
+// Stand-in for Infragistics.Win.Misc.UltraPanel: a Panel with a border style, an Appearance (with its background picture) and a
 // ClientArea child panel that holds the content (and sizes the outer panel when AutoSize is on);
 // Infragistics.Win.IGPanel, a plain Panel.
 using System.Drawing;
@@ -29,7 +29,8 @@ namespace Infragistics.Win.Misc
 
         public UltraPanel()
         {
-            _ap = new AppearanceSlot(this);
+            // The appearance's background picture is drawn behind the content (a front panel, say).
+            _ap = new AppearanceSlot(this, a => { if (ClientArea != null) ClientArea.BackgroundImage = a.ImageBackground; });
             ClientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
             ClientArea.Layout += (s, e) =>
             {
