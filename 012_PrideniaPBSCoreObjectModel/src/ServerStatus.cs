@@ -79,15 +79,6 @@ namespace Pridenia.PBS.Core.ObjectModel
         public bool SdCardReadOnly { get; set; }
 
         /// <summary>
-        /// sd card status of the device: 0 no card, 2 read-only, any other value a usable card (as GSD reads it)
-        /// </summary>
-        private byte SdCardStatus
-        {
-            get { return (byte)(SdCardExists ? (SdCardReadOnly ? 2 : 1) : 0); }
-            set { SdCardExists = value > 0; SdCardReadOnly = value == 2; }
-        }
-
-        /// <summary>
         /// PumpDeaerationTotalRuntime
         /// </summary>
         public uint PumpDeaerationTotalRuntime { get; set; }
@@ -503,7 +494,6 @@ namespace Pridenia.PBS.Core.ObjectModel
             AddReadOnlyDataPointToDictionary("RuiUpdateStatusSuccessTimestamp", "GLB_UploadStatus_Success_Timestamp");
             AddReadOnlyDataPointToDictionary("UsedPswVersion", "GLB_PSWVersion", TargetInfo.RegistrationMode.ReadOnce);
             AddReadOnlyDataPointToDictionary("PlantDiagram", "GLB_PlantDiagram", TargetInfo.RegistrationMode.ReadOnce);
-            AddReadOnlyDataPointToDictionary("SdCardStatus", "GLB_SD_CARD_Status", TargetInfo.RegistrationMode.High);
             AddReadOnlyDataPointToDictionary("IsHeaterOn", "GLB_OutputSignal_DigitalOut_Heater", TargetInfo.RegistrationMode.High);
             AddReadOnlyDataPointToDictionary("Mixer1AnalogOutValue", "GLB_OutputSignal_AnalogOut_Valve1", TargetInfo.RegistrationMode.High);
             AddReadOnlyDataPointToDictionary("Mixer2AnalogOutValue", "GLB_OutputSignal_AnalogOut_Valve2", TargetInfo.RegistrationMode.High);

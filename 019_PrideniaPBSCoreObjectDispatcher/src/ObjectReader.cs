@@ -464,6 +464,13 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.PumpsManualModeActiveCount = Items<Pump>(DataObjectType.Pumps).Count(p => p.ManualMode);
             Object.ManualModeActive = Object.PumpsManualModeActiveCount > 0;
             Object.ActiveHeaterCircuitControlCount = Items<HeaterCircuitControl>(DataObjectType.HeaterCircuitControls).Count;
+            // The SD card state is the one the GSD object reads from the device.
+            var gsd = Get<GSD>(DataObjectType.GSD, 1);
+            if (gsd != null)
+            {
+                Object.SdCardExists = gsd.Exists;
+                Object.SdCardReadOnly = gsd.ReadOnly;
+            }
         }
 
         public void Browse(HCIRC Object)

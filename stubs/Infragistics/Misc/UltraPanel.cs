@@ -43,6 +43,13 @@ namespace Infragistics.Win.Misc
         }
 
         public UltraPanelClientArea ClientArea { get; }
+
+        // The client area fills the panel also when its size was set while layout was suspended.
+        protected override void OnSizeChanged(System.EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (ClientArea != null && ClientArea.Dock == DockStyle.Fill) ClientArea.Bounds = DisplayRectangle;
+        }
         /// <summary>Raised on a click on the client area (not on a child control).</summary>
         public event System.EventHandler ClickClient;
         public DefaultableBoolean UseOsThemes { get; set; }
