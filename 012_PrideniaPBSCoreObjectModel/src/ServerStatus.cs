@@ -494,6 +494,10 @@ namespace Pridenia.PBS.Core.ObjectModel
             AddReadOnlyDataPointToDictionary("RuiUpdateStatusSuccessTimestamp", "GLB_UploadStatus_Success_Timestamp");
             AddReadOnlyDataPointToDictionary("UsedPswVersion", "GLB_PSWVersion", TargetInfo.RegistrationMode.ReadOnce);
             AddReadOnlyDataPointToDictionary("PlantDiagram", "GLB_PlantDiagram", TargetInfo.RegistrationMode.ReadOnce);
+            AddReadOnlyDataPointToDictionary("IsHeaterOn", "GLB_OutputSignal_DigitalOut_Heater", TargetInfo.RegistrationMode.High);
+            AddReadOnlyDataPointToDictionary("Mixer1AnalogOutValue", "GLB_OutputSignal_AnalogOut_Valve1", TargetInfo.RegistrationMode.High);
+            AddReadOnlyDataPointToDictionary("Mixer2AnalogOutValue", "GLB_OutputSignal_AnalogOut_Valve2", TargetInfo.RegistrationMode.High);
+            AddReadOnlyDataPointToDictionary("HeaterAnalogOutValue", "GLB_OutputSignal_AnalogOut_Heater", TargetInfo.RegistrationMode.High);
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace Pridenia.Gdv.Simulation
 
   internal class Plant
   {
-    public int LoginAttempts, LockSeconds, TeachInDelayMs, TeachInTimeoutMs, RestartMs;
+    public int LoginAttempts, LockSeconds, TeachInDelayMs, TeachInTimeoutMs, RestartMs, MinuteMs;
     public long SdBytes;
     public string SdRoot;
     public readonly List<PlantRole> Roles = new List<PlantRole>();
@@ -69,6 +69,7 @@ namespace Pridenia.Gdv.Simulation
         TeachInDelayMs = I(root, "teachInDelayMs", 3000),
         TeachInTimeoutMs = I(root, "teachInTimeoutMs", 20000),
         RestartMs = I(root, "restartMs", 3000),
+        MinuteMs = I(root, "minuteMs", 60000),
       };
       foreach (XElement r in root.Elements("Roles").Elements("Role"))
         plant.Roles.Add(new PlantRole
@@ -143,7 +144,7 @@ namespace Pridenia.Gdv.Simulation
       foreach (XElement t in x.Elements("TeachIn"))
         s.Waiting.Add(new KeyValuePair<DeviceType, ulong>((DeviceType)Enum.Parse(typeof(DeviceType), S(t, "type")), ulong.Parse(S(t, "serial"))));
       foreach (XElement f in x.Elements("SdCard").Elements("File"))
-        s.SdSeed[S(f, "path")] = f.Value.Trim().Replace("\r", "");
+        s.SdSeed[S(f, "path")] = S(f, "encoding") == "base64" ? Convert.FromBase64String(f.Value.Trim()) : System.Text.Encoding.UTF8.GetBytes(f.Value.Trim().Replace("\r", "") + "\n");
       return s;
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win.Misc.UltraPanel: a Panel with a border style, an Appearance and a
+// Stand-in for Infragistics.Win.Misc.UltraPanel: a Panel with a border style, an Appearance (with its background picture) and a
 // ClientArea child panel that holds the content (and sizes the outer panel when AutoSize is on);
 // Infragistics.Win.IGPanel, a plain Panel.
 using System.Drawing;
@@ -29,7 +29,8 @@ namespace Infragistics.Win.Misc
 
         public UltraPanel()
         {
-            _ap = new AppearanceSlot(this);
+            // The appearance's background picture is drawn behind the content (a front panel, say).
+            _ap = new AppearanceSlot(this, a => { if (ClientArea != null) ClientArea.BackgroundImage = a.ImageBackground; });
             ClientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
             ClientArea.Layout += (s, e) =>
             {
@@ -42,6 +43,13 @@ namespace Infragistics.Win.Misc
         }
 
         public UltraPanelClientArea ClientArea { get; }
+
+        // The client area fills the panel also when its size was set while layout was suspended.
+        protected override void OnSizeChanged(System.EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (ClientArea != null && ClientArea.Dock == DockStyle.Fill) ClientArea.Bounds = DisplayRectangle;
+        }
         /// <summary>Raised on a click on the client area (not on a child control).</summary>
         public event System.EventHandler ClickClient;
         public DefaultableBoolean UseOsThemes { get; set; }
