@@ -10,7 +10,7 @@ using Pridenia.PBS.Infrastructure.Interface;
 namespace Pridenia.PBS.ServerModule
 {
     /// <summary>
-    /// The server's current error infos, with saving them to the SD card or from it to a file.
+    /// The server's current error infos, with saving them to the SD card or from it to a file, and their error protocol.
     /// </summary>
     [SmartPart]
     public class ErrorListView : BaseView, IErrorListView
@@ -19,18 +19,22 @@ namespace Pridenia.PBS.ServerModule
         private readonly UltraGrid _list = new UltraGrid { Name = "ugErrors", Dock = DockStyle.Fill };
         private readonly UltraButton _saveToGsd = new UltraButton { Name = "btnSaveToGsd", Dock = DockStyle.Left, Width = 160 };
         private readonly UltraButton _saveToDisk = new UltraButton { Name = "btnSaveToDisk", Dock = DockStyle.Left, Width = 160 };
+        private readonly UltraButton _saveErrorProtocol = new UltraButton { Name = "btnSaveErrorProtocol", Dock = DockStyle.Left, Width = 160 };
 
         public ErrorListView()
         {
             Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 28 };
             _saveToGsd.Text = Properties.Resources.ServerModuleErrorListSaveToGsd;
             _saveToDisk.Text = Properties.Resources.ServerModuleErrorListSaveToDisk;
+            _saveErrorProtocol.Text = Properties.Resources.ServerModuleErrorListSaveErrorProtocol;
+            buttons.Controls.Add(_saveErrorProtocol);
             buttons.Controls.Add(_saveToDisk);
             buttons.Controls.Add(_saveToGsd);
             Controls.Add(_list);
             Controls.Add(buttons);
             _saveToGsd.Click += (s, e) => _presenter.SaveToGsd();
             _saveToDisk.Click += (s, e) => SaveToDisk();
+            _saveErrorProtocol.Click += (s, e) => _presenter.SaveCurrentErrorInfos();
         }
 
         [CreateNew]
@@ -51,6 +55,7 @@ namespace Pridenia.PBS.ServerModule
         {
             _saveToGsd.Enabled = enableSave;
             _saveToDisk.Enabled = !gsdUseable;
+            _saveErrorProtocol.Enabled = enableSave;
         }
 
         private void SaveToDisk()

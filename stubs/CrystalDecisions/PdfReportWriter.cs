@@ -24,19 +24,28 @@ namespace CrystalDecisions.CrystalReports.Engine
       XGraphics gfx = null;
       double y = 0;
 
+      // A line wider than the page goes on in the next line (broken at a space where there is one),
+      // and a full page goes on to the next page, so no value is lost.
       void Put(string s, XFont font, double indent = 0)
       {
-        if (page == null || y > page.Height.Point - Margin)
+        do
         {
-          gfx?.Dispose();
-          page = doc.AddPage();
-          gfx = XGraphics.FromPdfPage(page);
-          y = Margin;
-        }
-        double width = page.Width.Point - 2 * Margin - indent;
-        while (s.Length > 1 && gfx.MeasureString(s, font).Width > width) s = s.Substring(0, s.Length - 2) + "…";
-        gfx.DrawString(s, font, XBrushes.Black, new XRect(Margin + indent, y, width, Line), XStringFormats.TopLeft);
-        y += font.Size > 10 ? Line * 1.6 : Line;
+          if (page == null || y > page.Height.Point - Margin)
+          {
+            gfx?.Dispose();
+            page = doc.AddPage();
+            gfx = XGraphics.FromPdfPage(page);
+            y = Margin;
+          }
+          double width = page.Width.Point - 2 * Margin - indent;
+          int n = s.Length;
+          while (n > 1 && gfx.MeasureString(s.Substring(0, n), font).Width > width)
+            n = s.LastIndexOf(' ', n - 1) > 0 ? s.LastIndexOf(' ', n - 1) : n - 1;
+          gfx.DrawString(s.Substring(0, n), font, XBrushes.Black, new XRect(Margin + indent, y, width, Line), XStringFormats.TopLeft);
+          y += font.Size > 10 ? Line * 1.6 : Line;
+          s = s.Substring(n).TrimStart();
+          indent = Math.Max(indent, 20);
+        } while (s.Length > 0);
       }
 
       Put(title, bold);

@@ -174,7 +174,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
             // ErrorDialog makes Windows show its own dialog when no handler can open the file.
             process.StartInfo.ErrorDialog = true;
 
-            process.Start();
+            Pridenia.PBS.Infrastructure.Interface.AppUtils.DocumentStarter.Start(process);
         }
     }
 }

@@ -118,10 +118,9 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                 // SaveFileDialog
                 string reportFilename = ShowSaveProtocolDialogHelper.Show(Resources.ErrorProtocolWIFilename);
                 // A null file name means the save dialog was cancelled; the service is stopped
-                // here as on the normal path.
+                // below as on every path.
                 if (reportFilename == null)
                 {
-                    ProtocolService.Stop<ErrorProtocol>(); // Nächster Aufruf über den Button sonst in falschem Status.
                     report.Dispose();
                     return;
                 }
@@ -133,7 +132,6 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                 report.Dispose();
 
                 OpenDocument(reportFilename);
-                ProtocolService.Stop<ErrorProtocol>(); // Nächster Aufruf über den Button sonst in falschem Status.
             }
             catch (TypeInitializationException err)
             {
@@ -152,6 +150,10 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                             MessageBoxIconEx.Error);
 
                 Logging.LogError(LoggingStrings.ProtocolModuleSaveUserSettingsWIError, err2, typeof(ErrorProtocolWI));
+            }
+            finally
+            {
+                ProtocolService.Stop<ErrorProtocol>(); // Nächster Aufruf über den Button sonst in falschem Status.
             }
         }
 
@@ -178,7 +180,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
             {
                 StartInfo = { FileName = protocol, ErrorDialog = true }
             };
-            proc.Start();
+            DocumentStarter.Start(proc);
         }
     }
 }

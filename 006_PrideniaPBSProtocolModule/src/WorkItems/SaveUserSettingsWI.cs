@@ -102,10 +102,9 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                 // SaveFileDialog
                 string reportFilename = ShowSaveProtocolDialogHelper.Show(Resources.SaveUserSettingsWIFilename);
                 // A null file name means the save dialog was cancelled; the service is stopped
-                // here as on the normal path.
+                // below as on every path, or the next run repeats this run's rows.
                 if (reportFilename == null)
                 {
-                    ProtocolService.Stop<SaveUserSettings>(); // Nächster Aufruf über den Button sonst in falschem Status.
                     report.Dispose();
                     return;
                 }
@@ -116,7 +115,6 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                 report.Dispose();
 
                 OpenDocument(reportFilename);
-                ProtocolService.Stop<SaveUserSettings>(); // Nächster Aufruf über den Button sonst in falschem Status.
             }
             catch (TypeInitializationException err)
             {
@@ -135,6 +133,10 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                     MessageBoxIconEx.Error);
 
                 Logging.LogError(LoggingStrings.ProtocolModuleSaveUserSettingsWIError, err2, typeof (SaveUserSettingsWI));
+            }
+            finally
+            {
+                ProtocolService.Stop<SaveUserSettings>(); // Nächster Aufruf über den Button sonst in falschem Status.
             }
         }
 
@@ -156,7 +158,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
         public void OpenDocument(string protocol)
         {
             var proc = new Process {StartInfo = {FileName = protocol, ErrorDialog = true}};
-            proc.Start();
+            DocumentStarter.Start(proc);
         }
     }
 }

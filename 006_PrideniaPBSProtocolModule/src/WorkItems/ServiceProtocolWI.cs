@@ -220,7 +220,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                                        ErrorDialog = true
                                    }
                            };
-            proc.Start();
+            DocumentStarter.Start(proc);
         }
 
         private static bool IsCurrentUserLorrobexService()

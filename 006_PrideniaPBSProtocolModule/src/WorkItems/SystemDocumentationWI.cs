@@ -185,9 +185,6 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                 newProtocol = ShowSaveProtocolDialogHelper.Show(Resources.SaveObjectDocumentationWIFilename);
                 if (newProtocol == null)
                 {
-                    // Stop also deletes the queue's data, so the cancel path must call it just
-                    // like the success path.
-                    ProtocolService.Stop<ObjectDocumentation>();
                     report.Dispose();
                     return;
                 }
@@ -197,9 +194,6 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                 report.Dispose();
                 OpenDocument(newProtocol);
 
-                // This Stop is reached only when export and open succeed. An exception jumps to
-                // the catch blocks and leaves the queue started.
-                ProtocolService.Stop<ObjectDocumentation>();
             }
             catch (TypeInitializationException ex)
             {
@@ -210,6 +204,11 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
             {
                 this.MessageBoxService.Show(MessageBoxStrings.ProtocolModuleProtocolErrorText, MessageBoxStrings.ProtocolModuleProtocolErrorCaption, MessageBoxButtonsEx.OK, MessageBoxIconEx.Error);
                 Logging.LogError(LoggingStrings.ProtocolModuleSaveObjectDocumentationWIError, ex, this.GetType());
+            }
+            finally
+            {
+                // Stop also deletes the queue's data, so every path, cancel and error included, ends with it.
+                ProtocolService.Stop<ObjectDocumentation>();
             }
         }
 
@@ -232,7 +231,6 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                 string newProtocol = ShowSaveProtocolDialogHelper.Show(Resources.SavePumpOperationHoursOverviewWIFilename);
                 if (newProtocol == null)
                 {
-                    ProtocolService.Stop<PumpOperationHoursOverview>();
                     report.Dispose();
                     return;
                 }
@@ -265,7 +263,6 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
                 report.Dispose();
                 OpenDocument(newProtocol);
 
-                ProtocolService.Stop<PumpOperationHoursOverview>();
             }
             catch (TypeInitializationException ex)
             {
@@ -281,6 +278,10 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
             {
                 this.MessageBoxService.Show(MessageBoxStrings.ProtocolModuleProtocolErrorText, MessageBoxStrings.ProtocolModuleProtocolErrorCaption, MessageBoxButtonsEx.OK, MessageBoxIconEx.Error);
                 Logging.LogError(LoggingStrings.ProtocolModuleSavePumpOperatingHoursOverviewWIError, ex, this.GetType());
+            }
+            finally
+            {
+                ProtocolService.Stop<PumpOperationHoursOverview>();
             }
         }
 
@@ -401,7 +402,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
             Process prot = new Process();
             prot.StartInfo.FileName = protocol;
             prot.StartInfo.ErrorDialog = true;
-            prot.Start();
+            DocumentStarter.Start(prot);
         }
         #endregion
     }

@@ -60,7 +60,7 @@ namespace Pridenia.PBS.Infrastructure.Library.Help
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 p.StartInfo.WorkingDirectory = sFileDir;
                 p.StartInfo.FileName = sFileName;
-                p.Start();
+                Pridenia.PBS.Infrastructure.Interface.AppUtils.DocumentStarter.Start(p);
             }
             catch
             {

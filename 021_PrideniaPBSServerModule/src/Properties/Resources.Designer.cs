@@ -265,6 +265,12 @@ namespace Pridenia.PBS.ServerModule.Properties {
             }
         }
         
+        internal static string ServerModuleErrorListSaveErrorProtocol {
+            get {
+                return ResourceManager.GetString("ServerModuleErrorListSaveErrorProtocol", resourceCulture);
+            }
+        }
+        
         internal static string BottomInfoErrorInfo {
             get {
                 return ResourceManager.GetString("BottomInfoErrorInfo", resourceCulture);
