@@ -17,6 +17,17 @@ namespace Pridenia.PBS.CommonModule
             // The designer code anchors the button strip at a fixed top; docked at the bottom it
             // stays under the content of taller boxes.
             pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            // The content panel joins the box (above the button strip) once a derived box puts
+            // content into it; boxes that place their controls on the box itself keep them visible.
+            pnlContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            pnlContent.ClientArea.ControlAdded += (s, e) =>
+            {
+                if (pnlContent.Parent == null)
+                {
+                    Controls.Add(pnlContent);
+                    pnlContent.BringToFront();
+                }
+            };
         }
 
         /// <summary> 

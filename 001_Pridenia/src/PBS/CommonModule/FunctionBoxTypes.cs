@@ -31,8 +31,8 @@ namespace Pridenia.PBS.CommonModule
         /// <summary>Adds a button to the strip; each one sits right of the one before.</summary>
         protected UltraButton AddButton(string name, string text)
         {
-            var button = new UltraButton { Name = name, Text = text, Size = new Size(100, 23) };
-            button.Location = new Point(3 + pnlButtons.ClientArea.Controls.Count * 106, 4);
+            var button = new UltraButton { Name = name, Text = text, Size = new Size(110, 23) };
+            button.Location = new Point(3 + pnlButtons.ClientArea.Controls.Count * 114, 4);
             pnlButtons.ClientArea.Controls.Add(button);
             return button;
         }
