@@ -246,6 +246,10 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.RoomContainingTowelWarmer = pumps.Any(p => p.PumpIsTowelWarmer);
             Object.UsedHeaterCircuits = pumps.Select(p => (uint)p.HeaterCircuitRef).Where(h => h != 0).Distinct().ToList();
             SetComponentFigures(Object, pumps, ruis);
+            // The room's error text tells the current events of its pumps and room units.
+            Object.ErrorText = string.Join(Environment.NewLine, pumps.Select(p => ErrorText(ErrorInfoComponentType.Pump, p.ComponentId))
+                .Concat(ruis.Select(r => ErrorText(ErrorInfoComponentType.Rui, r.ComponentId))).Where(t => t.Length > 0));
+            Object.HasError = Object.ErrorText.Length > 0;
             Inherit(Object, parent);
             SetHeatingMode(Object, parent);
         }
