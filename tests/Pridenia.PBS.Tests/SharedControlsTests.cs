@@ -112,6 +112,9 @@ namespace Pridenia.PBS.Tests
         public void C4_SwitchingBetweenTheServiceModesLeavesTheProgramResponsiveWithEveryNodeShownOnce()
         {
             ClickTab("Service");
+            UltraTreeNode site = null;
+            _shell.WaitFor(() => (site = Nodes().FirstOrDefault(n => n.Text == "Object: Office building East")) != null, "the object in the tree");
+            _shell.Ui(() => site.Selected = true);
             foreach (string mode in new[] { "Power input mode", "Room assign mode", "Power input mode", "Using system" })
             {
                 IAsyncResult click = _shell.Shell.BeginInvoke((Action)(() => Tool(mode).PerformClick()));
@@ -123,6 +126,7 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => Shown(tree.Nodes).Contains("Room: Office 1.01"), "the rooms in the tree");
             var treeView = _shell.Ui(() => _shell.Find<System.Windows.Forms.TreeView>(tree, t => true));
             Assert.Equal(_shell.Ui(() => Shown(tree.Nodes)), _shell.Ui(() => OnScreen(treeView.Nodes)));
+            Assert.Empty(_shell.Ui(() => Application.OpenForms.Cast<Form>().Where(f => f != _shell.Shell && f.Visible).Select(f => f.Text).ToList()));
         }
 
         /// <summary>The texts of the visible nodes below visible parents, in order.</summary>

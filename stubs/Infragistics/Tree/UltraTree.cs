@@ -85,15 +85,20 @@ namespace Infragistics.Win.UltraWinTree
         IEnumerator IEnumerable.GetEnumerator() => List.GetEnumerator();
 
         /// <summary>Puts the visible nodes into the TreeView in order, takes hidden ones out (also
-        /// below a hidden node, whose collection is out of the TreeView).</summary>
+        /// below a hidden node, whose collection is out of the TreeView). Nodes are found by index:
+        /// Mono's Contains/Remove also find a node removed before.</summary>
         internal void Sync()
         {
             var view = _view();
             var wanted = List.Where(n => n.Visible).Select(n => n.View).ToList();
-            if (view.Cast<TreeNode>().SequenceEqual(wanted)) return;
-            foreach (var t in view.Cast<TreeNode>().Except(wanted).ToList()) view.Remove(t);
+            if (Enumerable.Range(0, view.Count).Select(i => view[i]).SequenceEqual(wanted)) return;
+            for (int i = view.Count - 1; i >= 0; i--) if (!wanted.Contains(view[i])) view.RemoveAt(i);
             for (int i = 0; i < wanted.Count; i++)
-                if (i >= view.Count || view[i] != wanted[i]) { if (view.Contains(wanted[i])) view.Remove(wanted[i]); view.Insert(i, wanted[i]); }
+            {
+                if (i < view.Count && view[i] == wanted[i]) continue;
+                for (int j = i + 1; j < view.Count; j++) if (view[j] == wanted[i]) { view.RemoveAt(j); break; }
+                view.Insert(i, wanted[i]);
+            }
         }
     }
 
@@ -236,12 +241,12 @@ namespace Infragistics.Win.UltraWinTree
             Override = new Override();
             _view.AfterSelect += (s, e) =>
             {
-                if (_internal || !(e.Node?.Tag is UltraTreeNode n)) return;
+                if (_internal || _syncing || !(e.Node?.Tag is UltraTreeNode n)) return;
                 SetActive(n);
                 SetSelected(n, true);
             };
-            _view.AfterExpand += (s, e) => { if (e.Node?.Tag is UltraTreeNode n) AfterExpand?.Invoke(this, new NodeEventArgs(n)); };
-            _view.AfterCollapse += (s, e) => { if (e.Node?.Tag is UltraTreeNode n) AfterCollapse?.Invoke(this, new NodeEventArgs(n)); };
+            _view.AfterExpand += (s, e) => { if (!_syncing && e.Node?.Tag is UltraTreeNode n) AfterExpand?.Invoke(this, new NodeEventArgs(n)); };
+            _view.AfterCollapse += (s, e) => { if (!_syncing && e.Node?.Tag is UltraTreeNode n) AfterCollapse?.Invoke(this, new NodeEventArgs(n)); };
             _view.MouseClick += (s, e) => OnMouseClick(e);
             _view.MouseMove += (s, e) => { OnMouseMove(e); TrackHover(e.Location); };
             _view.MouseLeave += (s, e) => { OnMouseLeave(e); TrackHover(Point.Empty, true); };
@@ -293,13 +298,17 @@ namespace Infragistics.Win.UltraWinTree
         public void EndUpdate()
         {
             if (_update == 0) return;
-            if (--_update == 0 && _syncPending) { _syncPending = false; SyncAll(Nodes); }
+            if (--_update == 0 && _syncPending) { _syncPending = false; Quietly(() => SyncAll(Nodes)); }
             _view.EndUpdate();
         }
 
         bool _syncPending;
         /// <summary>Between BeginUpdate and EndUpdate, node visibility reaches the TreeView once, at the end.</summary>
-        internal void SyncLater(TreeNodesCollection nodes) { if (_update > 0) _syncPending = true; else nodes.Sync(); }
+        internal void SyncLater(TreeNodesCollection nodes) { if (_update > 0) _syncPending = true; else Quietly(nodes.Sync); }
+        /// <summary>The TreeView collapses a selected node it takes out and selects another; neither is the
+        /// user's, and the handlers must not change the collections while Mono's removal is under way.</summary>
+        void Quietly(Action action) { bool was = _syncing; _syncing = true; try { action(); } finally { _syncing = was; } }
+        bool _syncing;
         static void SyncAll(TreeNodesCollection nodes) { nodes.Sync(); foreach (var n in nodes) SyncAll(n.Nodes); }
         public void BeginInit() { _initializing = true; }
         public void EndInit() { _initializing = false; Rebuild(); }
@@ -317,9 +326,12 @@ namespace Infragistics.Win.UltraWinTree
         internal void SetSelected(UltraTreeNode node, bool raise)
         {
             _selected = node;
-            if (_syncPending && node != null) { _syncPending = false; SyncAll(Nodes); }
             _internal = true;
-            try { _view.SelectedNode = node != null && node.Visible ? node.View : null; }
+            try
+            {
+                if (_syncPending && node != null) { _syncPending = false; Quietly(() => SyncAll(Nodes)); }
+                _view.SelectedNode = node != null && node.Visible ? node.View : null;
+            }
             finally { _internal = false; }
             if (raise) AfterSelect?.Invoke(this, new SelectEventArgs(node == null ? new UltraTreeNode[0] : new[] { node }));
         }
