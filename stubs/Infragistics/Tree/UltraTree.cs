@@ -84,9 +84,8 @@ namespace Infragistics.Win.UltraWinTree
         public IEnumerator<UltraTreeNode> GetEnumerator() => List.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => List.GetEnumerator();
 
-        /// <summary>Puts the visible nodes into the TreeView in order, takes hidden ones out (also
-        /// below a hidden node, whose collection is out of the TreeView). Nodes are found by index:
-        /// Mono's Contains/Remove also find a node removed before.</summary>
+        /// <summary>Puts the visible nodes into the TreeView in order, takes hidden ones out; also
+        /// below a hidden node, whose collection is out of the TreeView but still holds its nodes.</summary>
         internal void Sync()
         {
             var view = _view();
