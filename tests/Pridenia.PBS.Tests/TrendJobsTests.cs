@@ -305,6 +305,8 @@ namespace Pridenia.PBS.Tests
             UltraButton show = null;
             _shell.WaitFor(() => (show = ShellSession.All<Control>(_shell.Shell).Where(v => v.GetType().Name == "ShowDiagramView" && Shown(v))
                 .Select(v => _shell.Find<UltraButton>(v, b => b.Name == "ubShow" && b.Enabled)).FirstOrDefault(b => b != null)) != null, "Show diagram");
+            // The "Diagram" group is opened as a click on its header does, then its button pressed.
+            _shell.Ui(() => { for (Control c = show; c != null; c = c.Parent) if (c is UltraExpandableGroupBox) ((UltraExpandableGroupBox)c).Expanded = true; });
             _shell.Post(() => show.PerformClick());
             _shell.WaitFor(() => (_window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && ShellSession.All<DiagramListView>(f).Any())) != null
                 && Charts().OfType<RoomTemperatureChartView>().Any(c => c.Chart().TitleTop.Text == "Room " + room), "the trend window of " + room);
