@@ -144,9 +144,9 @@ namespace Pridenia.PBS.Tests
             OpenDiagram("Reception");
             var room = Chart<RoomTemperatureChartView>();
             Comment(room, "Window opened", "Add comment");
-            Assert.Single(_shell.Ui(() => (System.Collections.IList)Get(room, "_annotationsToRender")));
+            _shell.WaitFor(() => Comments(room).Count == 1, "the comment");
             Comment(room, "Window opened twice", "Edit comment");
-            Assert.Equal("Window opened twice", _shell.Ui(() => (string)Get(((System.Collections.IList)Get(room, "_annotationsToRender"))[0], "Text")));
+            _shell.WaitFor(() => Comments(room).Count == 1 && (string)Get(Comments(room)[0], "Text") == "Window opened twice", "the edited comment");
 
             // Choosing another room asks first; Cancel keeps the room and its comment.
             var selection = View<SelectionAndFunctionsView>();
@@ -160,9 +160,10 @@ namespace Pridenia.PBS.Tests
 
             room = Chart<RoomTemperatureChartView>();
             Comment(room, "Valve checked", "Add comment");
+            _shell.WaitFor(() => Comments(room).Count == 1, "the new room's comment");
             RightClickOnData(room);
             _shell.Ui(() => ((ToolStripMenuItem)Get(room, "RemoveCommentToolStripMenuItem")).PerformClick());
-            Assert.Empty(_shell.Ui(() => (System.Collections.IList)Get(room, "_annotationsToRender")));
+            Assert.Empty(_shell.Ui(() => Comments(room)));
         }
 
         [Fact]
@@ -327,12 +328,11 @@ namespace Pridenia.PBS.Tests
         /// <summary>Presses Refresh and waits for the new download.</summary>
         private void Refresh()
         {
-            DateTime first = MeasuredValues.Get().LastUpdate;
+            DataTable first = MeasuredValues.Get().Values;
             var refresh = _shell.Ui(() => _shell.Find<UltraButton>(View<SelectionAndFunctionsView>(), b => b.Name == "btnRefresh"));
-            // The download's time is taken to the second.
-            System.Threading.Thread.Sleep(1100);
             _shell.Post(() => refresh.PerformClick());
-            _shell.WaitFor(() => MeasuredValues.Get().LastUpdate > first && refresh.Enabled, "a new download");
+            // Each download reads the files into a new table.
+            _shell.WaitFor(() => MeasuredValues.Get().Values != first && MeasuredValues.Get().Values != null && refresh.Enabled, "a new download");
         }
 
         private T View<T>() where T : Control
@@ -364,12 +364,14 @@ namespace Pridenia.PBS.Tests
         /// <summary>Right-clicks the first data point found on the chart, as a user does to open its menu.</summary>
         private void RightClickOnData(ChartBaseView view)
         {
+            var chart = _shell.Ui(() => view.Chart());
+            // The chart knows where it drew each point once it has painted.
+            _shell.WaitFor(() => { chart.Refresh(); return ((System.Collections.IList)Get(chart, "_hits")).Count > 0; }, "the chart's points");
             _shell.Ui(() =>
             {
-                var chart = view.Chart();
-                MethodInfo hit = chart.GetType().GetMethod("HitTest", Any);
-                Point p = Enumerable.Range(0, chart.Height).SelectMany(y => new[] { new Point(chart.Width / 2, y) }).First(pt => hit.Invoke(chart, new object[] { pt }) != null);
-                chart.GetType().GetMethod("OnMouseDown", Any).Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0) });
+                var hits = (System.Collections.IList)Get(chart, "_hits");
+                var at = (PointF)hits[hits.Count / 2].GetType().GetField("Item1").GetValue(hits[hits.Count / 2]);
+                chart.GetType().GetMethod("OnMouseDown", Any).Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Right, 1, (int)Math.Round(at.X), (int)Math.Round(at.Y), 0) });
             });
         }
 
@@ -384,6 +386,11 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => (edit = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is AnnotationEdit)) != null, "the comment editor");
             _shell.Ui(() => _shell.Find<UltraTextEditor>(edit, c => c.Name == "uteComment").Text = text);
             _shell.AnswerDialog("OK");
+        }
+
+        private static System.Collections.IList Comments(ChartBaseView chart)
+        {
+            return (System.Collections.IList)Get(chart, "_annotationsToRender");
         }
 
         private void ClickRibbon(string caption)
