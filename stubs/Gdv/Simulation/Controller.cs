@@ -36,6 +36,8 @@ namespace Pridenia.Gdv.Simulation
     public PlantServer(Plant plant) { Plant = plant; }
 
     public string SerialText => Serial.ToString("X");
+    // The controller's own clock (set through GLB_SetTime_TimeOfDay).
+    public DateTime Clock => DateTime.Now + _clock;
     public int Firmware => (int)(uint)Get("GLB_FirmwareVersion", 1);
 
     public object Get(PlantPoint p, uint id) => ValueConverter.Copy(Values.TryGetValue(p.Key(id), out object v) ? v : p.Default);

@@ -116,7 +116,7 @@ namespace Pridenia.Gdv.Simulation
           }
         }
       lock (Sync)
-        ValueLog.WriteOnce(s, root + Special("MeasuredValues").Path);
+        ValueLog.Write(s, root + Special("MeasuredValues").Path);
       return root;
     }
 

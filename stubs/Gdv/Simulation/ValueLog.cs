@@ -1,6 +1,7 @@
-// Part of the Gdv stand-in: the controller's measured-value logging. Once a process, each server's SD card
-// gets the value logs of the last days in its MeasuredValues folder, one gzip file a day, a line every few
-// minutes: "dd.MM.yyyy HH:mm:ss;dir;dp;component;raw value". What is logged comes from Plant.xml ValueLog:
+// Part of the Gdv stand-in: the controller's measured-value logging. Each server's SD card holds the value
+// logs of the last days up to the controller's clock in its MeasuredValues folder, one gzip file a day, a
+// line every few minutes: "dd.MM.yyyy HH:mm:ss;dir;dp;component;raw value"; they are written anew when the
+// card is first used in a process and when the clock has moved on by a log interval (or was set back). What is logged comes from Plant.xml ValueLog:
 // each Log line names the data point number (dp) and the plant value every active component of its group
 // swings around in the course of a day.
 using System;
@@ -16,16 +17,19 @@ namespace Pridenia.Gdv.Simulation
 {
   internal static class ValueLog
   {
-    private static readonly HashSet<ulong> Written = new HashSet<ulong>();
+    private static readonly Dictionary<ulong, DateTime> Written = new Dictionary<ulong, DateTime>();
 
     // Call under Device.Sync.
-    internal static void WriteOnce(PlantServer s, string folder)
+    internal static void Write(PlantServer s, string folder)
     {
       XElement log = s.Plant.ValueLog;
-      if (log == null || !Written.Add(s.Serial)) return;
+      if (log == null) return;
       int days = int.Parse((string)log.Attribute("days") ?? "7"), minutes = int.Parse((string)log.Attribute("minutes") ?? "30");
+      DateTime end = s.Clock;
+      if (Written.TryGetValue(s.Serial, out DateTime last) && end >= last && end - last < TimeSpan.FromMinutes(minutes)) return;
+      Written[s.Serial] = end;
+      foreach (string old in Directory.GetFiles(folder, "values_*.gz")) File.Delete(old);
       var logs = log.Elements("Log").ToList();
-      DateTime end = DateTime.Now;
       for (DateTime day = end.Date.AddDays(1 - days); day <= end.Date; day = day.AddDays(1))
       {
         var text = new StringBuilder();
