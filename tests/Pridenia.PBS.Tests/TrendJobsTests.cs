@@ -372,6 +372,8 @@ namespace Pridenia.PBS.Tests
                 var hits = (System.Collections.IList)Get(chart, "_hits");
                 var at = (PointF)hits[hits.Count / 2].GetType().GetField("Item1").GetValue(hits[hits.Count / 2]);
                 chart.GetType().GetMethod("OnMouseDown", Any).Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Right, 1, (int)Math.Round(at.X), (int)Math.Round(at.Y), 0) });
+                // The test picks the menu's item itself; the popup it opened goes.
+                ((ContextMenuStrip)Get(view, "chartContextMenuStrip")).Close();
             });
         }
 
