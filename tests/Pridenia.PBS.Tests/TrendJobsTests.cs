@@ -144,9 +144,9 @@ namespace Pridenia.PBS.Tests
             OpenDiagram("Reception");
             var room = Chart<RoomTemperatureChartView>();
             Comment(room, "Window opened", "Add comment");
-            Assert.Single(_shell.Ui(() => (System.Collections.IList)Get(room, "_annotationsToRender")));
+            _shell.WaitFor(() => Comments(room).Count == 1, "the comment");
             Comment(room, "Window opened twice", "Edit comment");
-            Assert.Equal("Window opened twice", _shell.Ui(() => (string)Get(((System.Collections.IList)Get(room, "_annotationsToRender"))[0], "Text")));
+            _shell.WaitFor(() => Comments(room).Count == 1 && (string)Get(Comments(room)[0], "Text") == "Window opened twice", "the edited comment");
 
             // Choosing another room asks first; Cancel keeps the room and its comment.
             var selection = View<SelectionAndFunctionsView>();
@@ -160,9 +160,10 @@ namespace Pridenia.PBS.Tests
 
             room = Chart<RoomTemperatureChartView>();
             Comment(room, "Valve checked", "Add comment");
+            _shell.WaitFor(() => Comments(room).Count == 1, "the new room's comment");
             RightClickOnData(room);
             _shell.Ui(() => ((ToolStripMenuItem)Get(room, "RemoveCommentToolStripMenuItem")).PerformClick());
-            Assert.Empty(_shell.Ui(() => (System.Collections.IList)Get(room, "_annotationsToRender")));
+            Assert.Empty(_shell.Ui(() => Comments(room)));
         }
 
         [Fact]
@@ -236,11 +237,11 @@ namespace Pridenia.PBS.Tests
         {
             OpenDiagram("Reception");
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GdvSd", "A1B2C3D4", "log", "values");
-            string file = Path.Combine(folder, "values_test.gz");
+            string file = Path.Combine(folder, "test_values.gz");
             DateTime t = DateTime.Now.AddMinutes(-1);
             string stamp = t.ToString("dd.MM.yyyy HH:mm:ss");
             WriteGz(file, stamp + ";1;401;9;2000\n" + stamp + ";1;401;9;2100\nBuffer full\n" + stamp + ";1;401;9;2200\n");
-            WriteGz(file.Replace("test", "test2"), stamp + ";1;402;9;1900\nnot a line\n" + stamp + ";1;402;9;1800\n");
+            WriteGz(file.Replace("test_", "test2_"), stamp + ";1;402;9;1900\nnot a line\n" + stamp + ";1;402;9;1800\n");
             try
             {
                 Refresh();
@@ -250,7 +251,7 @@ namespace Pridenia.PBS.Tests
             finally
             {
                 File.Delete(file);
-                File.Delete(file.Replace("test", "test2"));
+                File.Delete(file.Replace("test_", "test2_"));
             }
         }
 
@@ -305,6 +306,8 @@ namespace Pridenia.PBS.Tests
             UltraButton show = null;
             _shell.WaitFor(() => (show = ShellSession.All<Control>(_shell.Shell).Where(v => v.GetType().Name == "ShowDiagramView" && Shown(v))
                 .Select(v => _shell.Find<UltraButton>(v, b => b.Name == "ubShow" && b.Enabled)).FirstOrDefault(b => b != null)) != null, "Show diagram");
+            // The "Diagram" group is opened as a click on its header does, then its button pressed.
+            _shell.Ui(() => { for (Control c = show; c != null; c = c.Parent) if (c is UltraExpandableGroupBox) ((UltraExpandableGroupBox)c).Expanded = true; });
             _shell.Post(() => show.PerformClick());
             _shell.WaitFor(() => (_window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && ShellSession.All<DiagramListView>(f).Any())) != null
                 && Charts().OfType<RoomTemperatureChartView>().Any(c => c.Chart().TitleTop.Text == "Room " + room), "the trend window of " + room);
@@ -325,12 +328,11 @@ namespace Pridenia.PBS.Tests
         /// <summary>Presses Refresh and waits for the new download.</summary>
         private void Refresh()
         {
-            DateTime first = MeasuredValues.Get().LastUpdate;
+            DataTable first = MeasuredValues.Get().Values;
             var refresh = _shell.Ui(() => _shell.Find<UltraButton>(View<SelectionAndFunctionsView>(), b => b.Name == "btnRefresh"));
-            // The download's time is taken to the second.
-            System.Threading.Thread.Sleep(1100);
             _shell.Post(() => refresh.PerformClick());
-            _shell.WaitFor(() => MeasuredValues.Get().LastUpdate > first && refresh.Enabled, "a new download");
+            // Each download reads the files into a new table.
+            _shell.WaitFor(() => MeasuredValues.Get().Values != first && MeasuredValues.Get().Values != null && refresh.Enabled, "a new download");
         }
 
         private T View<T>() where T : Control
@@ -362,12 +364,16 @@ namespace Pridenia.PBS.Tests
         /// <summary>Right-clicks the first data point found on the chart, as a user does to open its menu.</summary>
         private void RightClickOnData(ChartBaseView view)
         {
+            var chart = _shell.Ui(() => view.Chart());
+            // The chart knows where it drew each point once it has painted.
+            _shell.WaitFor(() => { chart.Refresh(); return ((System.Collections.IList)Get(chart, "_hits")).Count > 0; }, "the chart's points");
             _shell.Ui(() =>
             {
-                var chart = view.Chart();
-                MethodInfo hit = chart.GetType().GetMethod("HitTest", Any);
-                Point p = Enumerable.Range(0, chart.Height).SelectMany(y => new[] { new Point(chart.Width / 2, y) }).First(pt => hit.Invoke(chart, new object[] { pt }) != null);
-                chart.GetType().GetMethod("OnMouseDown", Any).Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0) });
+                var hits = (System.Collections.IList)Get(chart, "_hits");
+                var at = (PointF)hits[hits.Count / 2].GetType().GetField("Item1").GetValue(hits[hits.Count / 2]);
+                chart.GetType().GetMethod("OnMouseDown", Any).Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Right, 1, (int)Math.Round(at.X), (int)Math.Round(at.Y), 0) });
+                // The test picks the menu's item itself; the popup it opened goes.
+                ((ContextMenuStrip)Get(view, "chartContextMenuStrip")).Close();
             });
         }
 
@@ -382,6 +388,11 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => (edit = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is AnnotationEdit)) != null, "the comment editor");
             _shell.Ui(() => _shell.Find<UltraTextEditor>(edit, c => c.Name == "uteComment").Text = text);
             _shell.AnswerDialog("OK");
+        }
+
+        private static System.Collections.IList Comments(ChartBaseView chart)
+        {
+            return (System.Collections.IList)Get(chart, "_annotationsToRender");
         }
 
         private void ClickRibbon(string caption)
