@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -133,6 +136,121 @@ namespace Pridenia.PBS.Tests
             }
         }
 
+        [Fact]
+        public void J01_TheFrontPanelShowsEachLedAsTheDeviceSetsIt()
+        {
+            Control panel = OpenServerIo("ServerStatusView");
+            PictureBox error = Child<PictureBox>(panel, "pbWarningRight");
+            Assert.False(_shell.Ui(() => error.Visible));
+            Assert.True(_shell.Ui(() => Child<PictureBox>(panel, "pbTriangleAuto").Visible));
+            try
+            {
+                SetDevice("GLB_OutputSignal_Error", (byte)1);
+                _shell.WaitFor(() => error.Visible && ((Bitmap)error.Image).GetPixel(44, 43).G < 100, "the red error LED");
+                SetDevice("GLB_OutputSignal_Error", (byte)2);
+                _shell.WaitFor(() => error.Visible && ((Bitmap)error.Image).GetPixel(44, 43).G > 200, "the blinking error LED");
+            }
+            finally
+            {
+                SetDevice("GLB_OutputSignal_Error", (byte)0);
+            }
+            _shell.WaitFor(() => !error.Visible, "the error LED off");
+        }
+
+        [Fact]
+        public void J02_TheStatusSummaryShowsTheSdCardHeaterAndOutputsOfTheDevice()
+        {
+            Control status = OpenServerIo("ServerStatusInfoView");
+            _shell.WaitFor(() => Child<Control>(status, "ulbExistingGSD").Visible && Child<Control>(status, "ulHeaterOn").Visible
+                && Child<Control>(status, "ulAnalogOutMixer1").Text == "35.5" && Child<Control>(status, "ulAnalogOutHeater").Text == "4.2", "the device's status");
+            try
+            {
+                SetDevice("GLB_OutputSignal_DigitalOut_Heater", false);
+                _shell.WaitFor(() => Child<Control>(status, "ulHeaterOff").Visible && !Child<Control>(status, "ulHeaterOn").Visible, "the heater off");
+            }
+            finally
+            {
+                SetDevice("GLB_OutputSignal_DigitalOut_Heater", true);
+            }
+        }
+
+        [Fact]
+        public void J03_TheServersMiddlePanelIsHeadedWithItsName()
+        {
+            SelectListRow("Server");
+            _shell.WaitFor(() => ShellSession.All<Control>(_shell.Shell).Any(c => c.GetType().Name == "RebootServerView" && InBox(c) && Shown(BoxOf(c))), "the server's functions");
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Tree" && b.Visible).PerformClick());
+            _shell.WaitFor(() => ShellSession.All<Control>(_shell.Shell).Any(c => c.GetType().Name == "ServerIbnStatusInfoView" && Shown(BoxOf(c)))
+                && ShellSession.All<Control>(_shell.Shell).Any(c => c.GetType().Name == "DetailInfoNameView" && Shown(c) && ShellSession.All<Control>(c).Any(l => l.Text == "Server")), "the server's middle panel");
+        }
+
+        [Fact]
+        public void J05_AnIoTestForcesTheValueForItsTimeBesideTheOriginal()
+        {
+            Control list = OpenServerIo("ServerInOutView");
+            DataGridView grid = _shell.Ui(() => ShellSession.All<DataGridView>(list).Single());
+            _shell.WaitFor(() => grid.Rows.Count > 0, "the I/O list");
+            _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Heater (3-level)"))).Cells.Cast<DataGridViewCell>().First(c => c.Visible));
+            Control test = null;
+            _shell.WaitFor(() => (test = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ServerInOutTestView" && Child<Control>(c, "ulName")?.Text == "Heater (3-level)")) != null, "the I/O test of the heater");
+            Expand(test);
+            int minute = Device.Plant.MinuteMs;
+            Device.Plant.MinuteMs = 1500;
+            try
+            {
+                _shell.Ui(() =>
+                {
+                    Child<UltraCheckEditor>(test, "uceValue").Checked = false;
+                    Child<UltraNumericEditor>(test, "unTimeout").Value = 1;
+                });
+                _shell.WaitFor(() => Child<UltraButton>(test, "ubActivate").Enabled, "the activate button");
+                Click(test, "ubActivate");
+                AssertDevice("GLB_DigitalOut_Heater_ManualCtrl", 1, (byte)2);
+                AssertDevice("GLB_OutputSignal_DigitalOut_Heater", 1, false);
+                AssertDevice("GLB_DigitalOut_Heater", 1, true);
+                Assert.True(_shell.Ui(() => Child<UltraCheckEditor>(test, "uceOriginalValue").Checked));
+                // When the test time is over the device takes over again.
+                AssertDevice("GLB_DigitalOut_Heater_ManualCtrl", 1, (byte)0);
+                AssertDevice("GLB_OutputSignal_DigitalOut_Heater", 1, true);
+            }
+            finally
+            {
+                Device.Plant.MinuteMs = minute;
+            }
+        }
+
+        [Fact]
+        public void J06_TheServerAndFailureLogsAreNotOfferedToTheServiceRole()
+        {
+            ClickRibbon("Service");
+            string[] tools = _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.Available).Select(i => i.Text).ToArray());
+            Assert.Contains("Error info", tools);
+            Assert.DoesNotContain("Server log", tools);
+            Assert.DoesNotContain("Failure log", tools);
+        }
+
+        [Fact]
+        public void J08_TheErrorListIsSavedToTheSdCardAndFromThereToAFile()
+        {
+            ClickRibbon("Service");
+            ClickRibbon("Error info");
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ErrorListView" && Shown(c))) != null, "the error list");
+            string folder = Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/");
+            int saved = Directory.GetFiles(folder, "*errorlist*", SearchOption.AllDirectories).Length;
+            _shell.WaitFor(() => Child<UltraButton>(view, "btnSaveToGsd").Enabled && Child<UltraButton>(view, "btnSaveToDisk").Enabled, "the save buttons");
+            _shell.Post(() => Child<UltraButton>(view, "btnSaveToGsd").PerformClick());
+            Assert.Contains("saved to the SD card", _shell.AnswerDialog("OK"));
+            Assert.Equal(saved + 1, Directory.GetFiles(folder, "*errorlist*", SearchOption.AllDirectories).Length);
+            Assert.Empty(Directory.GetFiles(Path.GetTempPath(), "*_errorlist*"));
+            string zip = Path.Combine(Path.GetTempPath(), "srv-errors.zip");
+            File.Delete(zip);
+            object presenter = view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            _shell.Post(() => presenter.GetType().GetMethod("LoadFromGsd").Invoke(presenter, new object[] { zip }));
+            Assert.Contains(zip, _shell.AnswerDialog("OK"));
+            Assert.True(new FileInfo(zip).Length > 0);
+        }
+
         /// <summary>Opens the system settings from the Service tab and returns the shown view of the type named.</summary>
         private Control OpenSystemSettings(string viewType)
         {
@@ -150,6 +268,61 @@ namespace Pridenia.PBS.Tests
             });
             _shell.WaitFor(() => view.Visible, viewType + " open");
             return view;
+        }
+
+        /// <summary>Opens Server I/O on the Service tab and returns its shown view of the type named.</summary>
+        private Control OpenServerIo(string viewType)
+        {
+            ClickRibbon("Service");
+            ClickRibbon("Server I/O");
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && Shown(c) || c.GetType().Name == viewType && InBox(c))) != null, viewType);
+            Expand(view);
+            _shell.WaitFor(() => Shown(view), viewType + " open");
+            return view;
+        }
+
+        /// <summary>Selects the row of the Service tab's all-elements list that names the element.</summary>
+        private void SelectListRow(string name)
+        {
+            ClickRibbon("Service");
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
+            DataGridView grid = null;
+            _shell.WaitFor(() => (grid = ShellSession.All<DataGridView>(_shell.Shell).FirstOrDefault(g => Shown(g) && g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].FormattedValue, name)))) != null, "the row " + name);
+            _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[1].FormattedValue, name)).Cells[1]);
+        }
+
+        private void Expand(Control view)
+        {
+            _shell.Ui(() =>
+            {
+                for (Control c = view; c != null; c = c.Parent)
+                    if (c is UltraExpandableGroupBox)
+                        ((UltraExpandableGroupBox)c).Expanded = true;
+            });
+        }
+
+        private static bool InBox(Control c) => BoxOf(c) != null;
+
+        private static Control BoxOf(Control c)
+        {
+            for (; c != null; c = c.Parent)
+                if (c is UltraExpandableGroupBox)
+                    return c;
+            return null;
+        }
+
+        private static bool Shown(Control c)
+        {
+            for (; c != null; c = c.Parent)
+                if (!c.Visible)
+                    return false;
+            return true;
+        }
+
+        private static void SetDevice(string name, object value)
+        {
+            lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set(name, 1, value);
         }
 
         /// <summary>Clicks a tab or a tool of the ribbon.</summary>
