@@ -31,7 +31,28 @@ namespace Pridenia.PBS.ServerModule
             base.OnLoad(e);
         }
 
-        public void Bind(Components components) { ugList.DataSource = components; }
+        public void Bind(Components components)
+        {
+            ugList.DataSource = components;
+            ShowColumns(ugList, "Name", Resources.ComponentList_Name, "RoomGroupName", Resources.ComponentList_RoomGroupName, "RoomName", Resources.ComponentList_RoomName,
+                "SerialNumberHex", Resources.ComponentList_SerialNumberHex, "VersionNumberFormatted", Resources.ComponentList_VersionNumberFormatted,
+                "HardwareVersionNumberFormatted", Resources.ComponentList_HardwareVersionNumberFormatted, "CANVersionNumberFormatted", Resources.ComponentList_CANVersionNumberFormatted,
+                "OperatingHours", Resources.ComponentList_OperatingHours, "ErrorState", Resources.ComponentList_ErrorState);
+        }
+
+        /// <summary>Shows the columns named (key, caption, key, caption, ...) under their captions and hides the others.</summary>
+        internal static void ShowColumns(Infragistics.Win.UltraWinGrid.UltraGrid grid, params string[] keysAndCaptions)
+        {
+            if (grid.DisplayLayout.Bands.Count == 0)
+                return;
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridColumn column in grid.DisplayLayout.Bands[0].Columns)
+            {
+                int i = Array.IndexOf(keysAndCaptions, column.Key);
+                column.Hidden = i < 0 || i % 2 != 0;
+                if (!column.Hidden)
+                    column.Header.Caption = keysAndCaptions[i + 1];
+            }
+        }
         void IBaseListView.InitGrid() { InitGrid(); }
         void IBaseListView.Select(string key, DataObjectType dataObjectType) { Select(key, dataObjectType); }
         void IBaseListView.AfterBindToList() { AfterBindToList(); }

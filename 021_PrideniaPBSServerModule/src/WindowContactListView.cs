@@ -31,7 +31,12 @@ namespace Pridenia.PBS.ServerModule
             base.OnLoad(e);
         }
 
-        public void Bind(WindowContacts windowContacts) { ugList.DataSource = windowContacts; }
+        public void Bind(WindowContacts windowContacts)
+        {
+            ugList.DataSource = windowContacts;
+            ComponentListView.ShowColumns(ugList, "ParentName", Resources.WindowcontactList_ParentName, "RoomGroupName", Resources.WindowcontactList_RoomGroupName,
+                "RoomName", Resources.WindowcontactList_RoomName, "SerialNumberHex", Resources.WindowcontactList_SerialNumberHex, "WindowOpen", Resources.WindowcontactList_WindowOpen);
+        }
         void IBaseListView.InitGrid() { InitGrid(); }
         void IBaseListView.Select(string key, DataObjectType dataObjectType) { Select(key, dataObjectType); }
         void IBaseListView.AfterBindToList() { AfterBindToList(); }
