@@ -270,6 +270,108 @@ namespace Pridenia.PBS.Tests
             return view;
         }
 
+        [Fact]
+        public void J12_TheSdCardIsBrowsedAndAFolderCreatedOnIt()
+        {
+            SelectListRow("Device information");
+            Control view = FunctionBox("GSDBrowseView");
+            UltraGrid grid = Child<UltraGrid>(view, "ugDirList");
+            Func<string[]> names = () => _shell.Ui(() => grid.Rows.Cast<UltraGridRow>().Select(r => ((Pridenia.PBS.Core.Contract.DirEntry)r.ListObject).Name).ToArray());
+            _shell.WaitFor(() => names().Contains("service.txt") && names().Contains("firmware"), "the card's root folder");
+            object presenter = view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            _shell.Ui(() => presenter.GetType().GetMethod("ChangeDirectory", new[] { typeof(string) }).Invoke(presenter, new object[] { "firmware" }));
+            _shell.WaitFor(() => names().Contains("PBS8_V080102.gpf"), "the firmware folder");
+            string folder = Path.Combine(Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/firmware"), "old");
+            if (Directory.Exists(folder)) Directory.Delete(folder);
+            _shell.Ui(() => Child<UltraTextEditor>(view, "uteNewDirectory").Text = "old");
+            _shell.WaitFor(() => Child<UltraButton>(view, "btnCreateDir").Enabled, "the create button");
+            Click(view, "btnCreateDir");
+            _shell.WaitFor(() => Directory.Exists(folder) && names().Contains("old"), "the new folder");
+            Directory.Delete(folder);
+        }
+
+        [Fact]
+        public void J13_TheSdCardTestReportsItsResult()
+        {
+            SelectListRow("Device information");
+            Control view = FunctionBox("GSDTestView");
+            _shell.WaitFor(() => Child<UltraButton>(view, "btnStartTest").Enabled, "the test button");
+            Click(view, "btnStartTest");
+            AssertDevice("GLB_SD_CARD_TEST", 1, (byte)2);
+            Assert.Contains("successful", _shell.AnswerDialog("OK"));
+        }
+
+        [Fact]
+        public void J18_TheHeaterCircuitListShowsTheValuesOfEachCircuitsControl()
+        {
+            UltraGrid grid = OpenList("Heater circuits", "HeaterCircuitListView");
+            _shell.WaitFor(() => grid.Rows.Cast<UltraGridRow>().Any(r => Equals(r.Cells["Name"].Value, "Radiators (1)") && Equals(r.Cells["TempPrimary"].Value, 58.5f)
+                && Equals(r.Cells["ValveStrokePercentage"].Value, 35) && Equals(r.Cells["AnalogOutValue"].Value, 35.5f)), "the radiator circuit's control values");
+        }
+
+        [Fact]
+        public void J22_CoolingParticipationIsOfferedWhereACircuitHasMoreThanRadiators()
+        {
+            SelectListRow("Floor heating (2)");
+            FunctionBox("HeaterCircuitCoolingModeParticipationView");
+            SelectListRow("Radiators (1)");
+            _shell.WaitFor(() => !ShellSession.All<Control>(_shell.Shell).Any(c => c.GetType().Name == "HeaterCircuitCoolingModeParticipationView" && Shown(BoxOf(c))), "no participation for radiators");
+        }
+
+        [Fact]
+        public void J25_ADataPointIsWrittenAndReadBack()
+        {
+            Control view = OpenSystemSettings("EditDatapointEntryView");
+            _shell.Ui(() =>
+            {
+                UltraComboEditor points = Child<UltraComboEditor>(view, "uceDatapointInfo");
+                points.Value = points.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "GLB_FP_Temp").DataValue;
+            });
+            _shell.WaitFor(() => Child<Control>(view, "uteTypeDatapoint").Text == "SSM_FLOAT", "the point's type");
+            Click(view, "ubRead");
+            _shell.WaitFor(() => Child<Control>(view, "uteValueDatapoint").Text == "8", "the point's value");
+            _shell.Ui(() => Child<UltraTextEditor>(view, "uteValueDatapoint").Text = "12.5");
+            Click(view, "ubSave");
+            AssertDevice("GLB_FP_Temp", 1, 12.5f);
+            SetDevice("GLB_FP_Temp", 9.5f);
+            Click(view, "ubRead");
+            _shell.WaitFor(() => Child<Control>(view, "uteValueDatapoint").Text == "9.5", "the value read back");
+            SetDevice("GLB_FP_Temp", 8f);
+        }
+
+        [Fact]
+        public void J28_TheComponentAndWindowContactListsHaveARowEach()
+        {
+            UltraGrid components = OpenList("Components", "ComponentListView");
+            _shell.WaitFor(() => components.Rows.Count == 5, "the five bus components");
+            Assert.Equal("Serial number", _shell.Ui(() => components.DisplayLayout.Bands[0].Columns["SerialNumberHex"].Header.Caption));
+            UltraGrid contacts = OpenList("Window contacts", "WindowContactListView");
+            _shell.WaitFor(() => contacts.Rows.Count == 2, "the two window contacts");
+        }
+
+        /// <summary>Shows a list of the Lists tab by its name in the combo and returns its grid.</summary>
+        private UltraGrid OpenList(string name, string viewType)
+        {
+            ClickRibbon("Service");
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
+            UltraComboEditor combo = null;
+            _shell.WaitFor(() => (combo = _shell.Find<UltraComboEditor>(_shell.Shell, c => c.Name == "uceDataObjectType" && c.Visible)) != null, "the list combo");
+            _shell.Ui(() => combo.Value = combo.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == name).DataValue);
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && Shown(c))) != null, viewType);
+            return Child<UltraGrid>(view, "ugList");
+        }
+
+        /// <summary>Opens the function box of the selected element that holds the view named.</summary>
+        private Control FunctionBox(string viewType)
+        {
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && InBox(c) && Shown(BoxOf(c)))) != null, viewType);
+            Expand(view);
+            _shell.WaitFor(() => Shown(view), viewType + " open");
+            return view;
+        }
+
         /// <summary>Opens Server I/O on the Service tab and returns its shown view of the type named.</summary>
         private Control OpenServerIo(string viewType)
         {
