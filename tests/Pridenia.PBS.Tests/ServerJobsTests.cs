@@ -349,6 +349,40 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => contacts.Rows.Count == 2, "the two window contacts");
         }
 
+        [Fact]
+        public void J10_AFirmwareUpdateRefusesAFileThatIsNoPackageAndUploadsAPackage()
+        {
+            SelectListRow("Server");
+            Control view = FunctionBox("FirmwareUpdateView");
+            object presenter = view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            string text = Path.Combine(Path.GetTempPath(), "srv-no-package.gpf"), package = Path.Combine(Path.GetTempPath(), "PBS8_V080103.gpf");
+            File.WriteAllText(text, "no package");
+            _shell.Post(() => presenter.GetType().GetMethod("UpdateFirmware").Invoke(presenter, new object[] { text }));
+            Assert.Contains("not a valid", _shell.AnswerDialog("OK"));
+            string firmware = Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/firmware");
+            File.Copy(Path.Combine(firmware, "PBS8_V080102.gpf"), package, true);
+            _shell.Post(() => presenter.GetType().GetMethod("UpdateFirmware").Invoke(presenter, new object[] { package }));
+            Assert.Contains("next restart", _shell.AnswerDialog("OK"));
+            Assert.True(File.Exists(Path.Combine(firmware, "PBS8_V080103.gpf")));
+            object update = presenter.GetType().GetProperty("UpdateGpf").GetValue(presenter);
+            Assert.True(DateTime.Now - (DateTime)update.GetType().GetProperty("LastUpdateDate").GetValue(update) < TimeSpan.FromMinutes(1));
+            File.Delete(Path.Combine(firmware, "PBS8_V080103.gpf"));
+        }
+
+        [Fact]
+        public void J17_TheChimneySweepRuntimeIsCountedByTheDevice()
+        {
+            Control view = OpenSystemSettings("ChimneySweepView");
+            Click(view, "ubActivate");
+            AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)1);
+            System.Threading.Thread.Sleep(1100);
+            lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Tick();
+            AssertDevice("GLB_ChimneySweepCurrentRuntime", 1, v => v is uint && (uint)v >= 1);
+            _shell.WaitFor(() => Child<UltraButton>(view, "ubStop").Enabled, "the stop button");
+            Click(view, "ubStop");
+            AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)0);
+        }
+
         /// <summary>Shows a list of the Lists tab by its name in the combo and returns its grid.</summary>
         private UltraGrid OpenList(string name, string viewType)
         {

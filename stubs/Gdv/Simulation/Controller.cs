@@ -33,6 +33,7 @@ namespace Pridenia.Gdv.Simulation
     private int _tickets;
     private TimeSpan _clock;
     private Timer _sdTest;
+    private DateTime? _sweepSince;
     private readonly Dictionary<string, Timer> _ioTests = new Dictionary<string, Timer>();
     private readonly Dictionary<string, object> _ioOrig = new Dictionary<string, object>();
 
@@ -265,9 +266,18 @@ namespace Pridenia.Gdv.Simulation
       Set("GLB_TeachInClaimed", 1, false);
     }
 
-    // Cyclic work of the controller: its clock.
+    // Cyclic work of the controller: its clock, and the runtime of a running chimney sweep (seconds).
     public void Tick()
     {
+      bool sweeping = (byte)Get("GLB_FKT_RunmodeChimneySweep", 1) == 1;
+      if (sweeping && _sweepSince == null) _sweepSince = DateTime.Now;
+      if (_sweepSince != null)
+        Set("GLB_ChimneySweepCurrentRuntime", 1, sweeping ? (uint)(DateTime.Now - _sweepSince.Value).TotalSeconds : 0u);
+      if (!sweeping && _sweepSince != null)
+      {
+        Set("GLB_ChimneySweepTotalRuntime", 1, (uint)Get("GLB_ChimneySweepTotalRuntime", 1) + (uint)(DateTime.Now - _sweepSince.Value).TotalSeconds);
+        _sweepSince = null;
+      }
       if (!Offline && !Frozen.Contains(Plant.Points["GLB_CurrentTime_TimeOfDay"].Key(1)))
         Set("GLB_CurrentTime_TimeOfDay", 1, new DateTime((DateTime.Now + _clock).Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond));
     }
