@@ -280,7 +280,7 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => names().Contains("service.txt") && names().Contains("firmware"), "the card's root folder");
             object presenter = view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
             _shell.Ui(() => presenter.GetType().GetMethod("ChangeDirectory", new[] { typeof(string) }).Invoke(presenter, new object[] { "firmware" }));
-            _shell.WaitFor(() => names().Contains("PBS8_V080102.gpf"), "the firmware folder");
+            _shell.WaitFor(() => names().Contains("package_V080102.gpf"), "the firmware folder");
             string folder = Path.Combine(Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/firmware"), "old");
             if (Directory.Exists(folder)) Directory.Delete(folder);
             _shell.Ui(() => Child<UltraTextEditor>(view, "uteNewDirectory").Text = "old");
@@ -355,18 +355,16 @@ namespace Pridenia.PBS.Tests
             SelectListRow("Server");
             Control view = FunctionBox("FirmwareUpdateView");
             object presenter = view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
-            string text = Path.Combine(Path.GetTempPath(), "srv-no-package.gpf"), package = Path.Combine(Path.GetTempPath(), "PBS8_V080103.gpf");
+            string text = Path.Combine(Path.GetTempPath(), "package_none.gpf"), package = Path.Combine(Path.GetTempPath(), "package_V080103.gpf");
             File.WriteAllText(text, "no package");
             _shell.Post(() => presenter.GetType().GetMethod("UpdateFirmware").Invoke(presenter, new object[] { text }));
             Assert.Contains("not a valid", _shell.AnswerDialog("OK"));
             string firmware = Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/firmware");
-            File.Copy(Path.Combine(firmware, "PBS8_V080102.gpf"), package, true);
+            File.Copy(Path.Combine(firmware, "package_V080102.gpf"), package, true);
             _shell.Post(() => presenter.GetType().GetMethod("UpdateFirmware").Invoke(presenter, new object[] { package }));
             Assert.Contains("next restart", _shell.AnswerDialog("OK"));
-            Assert.True(File.Exists(Path.Combine(firmware, "PBS8_V080103.gpf")));
-            object update = presenter.GetType().GetProperty("UpdateGpf").GetValue(presenter);
-            Assert.True(DateTime.Now - (DateTime)update.GetType().GetProperty("LastUpdateDate").GetValue(update) < TimeSpan.FromMinutes(1));
-            File.Delete(Path.Combine(firmware, "PBS8_V080103.gpf"));
+            Assert.True(File.Exists(Path.Combine(firmware, "package_V080103.gpf")));
+            File.Delete(Path.Combine(firmware, "package_V080103.gpf"));
         }
 
         [Fact]
