@@ -208,7 +208,7 @@ namespace Pridenia.PBS.Tests
                 AssertDevice("GLB_DigitalOut_Heater_ManualCtrl", 1, (byte)2);
                 AssertDevice("GLB_OutputSignal_DigitalOut_Heater", 1, false);
                 AssertDevice("GLB_DigitalOut_Heater", 1, true);
-                Assert.True(_shell.Ui(() => Child<UltraCheckEditor>(test, "uceOriginalValue").Checked));
+                _shell.WaitFor(() => Child<UltraCheckEditor>(test, "uceOriginalValue").Checked, "the original value beside the test value");
                 // When the test time is over the device takes over again.
                 AssertDevice("GLB_DigitalOut_Heater_ManualCtrl", 1, (byte)0);
                 AssertDevice("GLB_OutputSignal_DigitalOut_Heater", 1, true);
