@@ -237,7 +237,10 @@ namespace Pridenia.PBS.Tests
             Control view = null;
             _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ErrorListView" && Shown(c))) != null, "the error list");
             string folder = Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/");
-            int saved = Directory.GetFiles(folder, "*errorlist*", SearchOption.AllDirectories).Length;
+            // The test starts with no saved list on the card, so one list is downloaded.
+            foreach (string old in Directory.GetFiles(folder, "*_errorlist.txt", SearchOption.AllDirectories))
+                File.Delete(old);
+            int saved = 0;
             _shell.WaitFor(() => Child<UltraButton>(view, "btnSaveToGsd").Enabled && Child<UltraButton>(view, "btnSaveToDisk").Enabled, "the save buttons");
             _shell.Post(() => Child<UltraButton>(view, "btnSaveToGsd").PerformClick());
             Assert.Contains("saved to the SD card", _shell.AnswerDialog("OK"));
