@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -133,6 +136,124 @@ namespace Pridenia.PBS.Tests
             }
         }
 
+        [Fact]
+        public void J01_TheFrontPanelShowsEachLedAsTheDeviceSetsIt()
+        {
+            Control panel = OpenServerIo("ServerStatusView");
+            PictureBox error = Child<PictureBox>(panel, "pbWarningRight");
+            Assert.False(_shell.Ui(() => error.Visible));
+            Assert.True(_shell.Ui(() => Child<PictureBox>(panel, "pbTriangleAuto").Visible));
+            try
+            {
+                SetDevice("GLB_OutputSignal_Error", (byte)1);
+                _shell.WaitFor(() => error.Visible && ((Bitmap)error.Image).GetPixel(44, 43).G < 100, "the red error LED");
+                SetDevice("GLB_OutputSignal_Error", (byte)2);
+                _shell.WaitFor(() => error.Visible && ((Bitmap)error.Image).GetPixel(44, 43).G > 200, "the blinking error LED");
+            }
+            finally
+            {
+                SetDevice("GLB_OutputSignal_Error", (byte)0);
+            }
+            _shell.WaitFor(() => !error.Visible, "the error LED off");
+        }
+
+        [Fact]
+        public void J02_TheStatusSummaryShowsTheSdCardHeaterAndOutputsOfTheDevice()
+        {
+            Control status = OpenServerIo("ServerStatusInfoView");
+            _shell.WaitFor(() => Child<Control>(status, "ulbExistingGSD").Visible && Child<Control>(status, "ulHeaterOn").Visible
+                && Child<Control>(status, "ulAnalogOutMixer1").Text == "35.5" && Child<Control>(status, "ulAnalogOutHeater").Text == "4.2", "the device's status");
+            try
+            {
+                SetDevice("GLB_OutputSignal_DigitalOut_Heater", false);
+                _shell.WaitFor(() => Child<Control>(status, "ulHeaterOff").Visible && !Child<Control>(status, "ulHeaterOn").Visible, "the heater off");
+            }
+            finally
+            {
+                SetDevice("GLB_OutputSignal_DigitalOut_Heater", true);
+            }
+        }
+
+        [Fact]
+        public void J03_TheServersMiddlePanelIsHeadedWithItsName()
+        {
+            SelectListRow("Server");
+            _shell.WaitFor(() => ShellSession.All<Control>(_shell.Shell).Any(c => c.GetType().Name == "RebootServerView" && InBox(c) && Shown(BoxOf(c))), "the server's functions");
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Tree" && b.Visible).PerformClick());
+            _shell.WaitFor(() => ShellSession.All<Control>(_shell.Shell).Any(c => c.GetType().Name == "ServerIbnStatusInfoView" && Shown(BoxOf(c)))
+                && ShellSession.All<Control>(_shell.Shell).Any(c => c.GetType().Name == "DetailInfoNameView" && Shown(c) && ShellSession.All<Control>(c).Any(l => l.Text == "Server")), "the server's middle panel");
+        }
+
+        [Fact]
+        public void J05_AnIoTestForcesTheValueForItsTimeBesideTheOriginal()
+        {
+            Control list = OpenServerIo("ServerInOutView");
+            DataGridView grid = _shell.Ui(() => ShellSession.All<DataGridView>(list).Single());
+            _shell.WaitFor(() => grid.Rows.Count > 0, "the I/O list");
+            _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Heater (3-level)"))).Cells.Cast<DataGridViewCell>().First(c => c.Visible));
+            Control test = null;
+            _shell.WaitFor(() => (test = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ServerInOutTestView" && Child<Control>(c, "ulName")?.Text == "Heater (3-level)")) != null, "the I/O test of the heater");
+            Expand(test);
+            int minute = Device.Plant.MinuteMs;
+            Device.Plant.MinuteMs = 1500;
+            try
+            {
+                _shell.Ui(() =>
+                {
+                    Child<UltraCheckEditor>(test, "uceValue").Checked = false;
+                    Child<UltraNumericEditor>(test, "unTimeout").Value = 1;
+                });
+                _shell.WaitFor(() => Child<UltraButton>(test, "ubActivate").Enabled, "the activate button");
+                Click(test, "ubActivate");
+                AssertDevice("GLB_DigitalOut_Heater_ManualCtrl", 1, (byte)2);
+                AssertDevice("GLB_OutputSignal_DigitalOut_Heater", 1, false);
+                AssertDevice("GLB_DigitalOut_Heater", 1, true);
+                _shell.WaitFor(() => Child<UltraCheckEditor>(test, "uceOriginalValue").Checked, "the original value beside the test value");
+                // When the test time is over the device takes over again.
+                AssertDevice("GLB_DigitalOut_Heater_ManualCtrl", 1, (byte)0);
+                AssertDevice("GLB_OutputSignal_DigitalOut_Heater", 1, true);
+            }
+            finally
+            {
+                Device.Plant.MinuteMs = minute;
+            }
+        }
+
+        [Fact]
+        public void J06_TheServerAndFailureLogsAreNotOfferedToTheServiceRole()
+        {
+            ClickRibbon("Service");
+            string[] tools = _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.Available).Select(i => i.Text).ToArray());
+            Assert.Contains("Error info", tools);
+            Assert.DoesNotContain("Server log", tools);
+            Assert.DoesNotContain("Failure log", tools);
+        }
+
+        [Fact]
+        public void J08_TheErrorListIsSavedToTheSdCardAndFromThereToAFile()
+        {
+            ClickRibbon("Service");
+            ClickRibbon("Error info");
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ErrorListView" && Shown(c))) != null, "the error list");
+            string folder = Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/");
+            // The test starts with no saved list on the card, so one list is downloaded.
+            foreach (string old in Directory.GetFiles(folder, "*_errorlist.txt", SearchOption.AllDirectories))
+                File.Delete(old);
+            int saved = 0;
+            _shell.WaitFor(() => Child<UltraButton>(view, "btnSaveToGsd").Enabled && Child<UltraButton>(view, "btnSaveToDisk").Enabled, "the save buttons");
+            _shell.Post(() => Child<UltraButton>(view, "btnSaveToGsd").PerformClick());
+            Assert.Contains("saved to the SD card", _shell.AnswerDialog("OK"));
+            Assert.Equal(saved + 1, Directory.GetFiles(folder, "*errorlist*", SearchOption.AllDirectories).Length);
+            Assert.Empty(Directory.GetFiles(Path.GetTempPath(), "*_errorlist*"));
+            string zip = Path.Combine(Path.GetTempPath(), "srv-errors.zip");
+            File.Delete(zip);
+            object presenter = view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            _shell.Post(() => presenter.GetType().GetMethod("LoadFromGsd").Invoke(presenter, new object[] { zip }));
+            Assert.Contains(zip, _shell.AnswerDialog("OK"));
+            Assert.True(new FileInfo(zip).Length > 0);
+        }
+
         /// <summary>Opens the system settings from the Service tab and returns the shown view of the type named.</summary>
         private Control OpenSystemSettings(string viewType)
         {
@@ -150,6 +271,195 @@ namespace Pridenia.PBS.Tests
             });
             _shell.WaitFor(() => view.Visible, viewType + " open");
             return view;
+        }
+
+        [Fact]
+        public void J12_TheSdCardIsBrowsedAndAFolderCreatedOnIt()
+        {
+            SelectListRow("Device information");
+            Control view = FunctionBox("GSDBrowseView");
+            UltraGrid grid = Child<UltraGrid>(view, "ugDirList");
+            Func<string[]> names = () => _shell.Ui(() => grid.Rows.Cast<UltraGridRow>().Select(r => ((Pridenia.PBS.Core.Contract.DirEntry)r.ListObject).Name).ToArray());
+            _shell.WaitFor(() => names().Contains("service.txt") && names().Contains("firmware"), "the card's root folder");
+            object presenter = view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            _shell.Ui(() => presenter.GetType().GetMethod("ChangeDirectory", new[] { typeof(string) }).Invoke(presenter, new object[] { "firmware" }));
+            _shell.WaitFor(() => names().Contains("package_V080102.gpf"), "the firmware folder");
+            string folder = Path.Combine(Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/firmware"), "old");
+            if (Directory.Exists(folder)) Directory.Delete(folder);
+            _shell.Ui(() => Child<UltraTextEditor>(view, "uteNewDirectory").Text = "old");
+            _shell.WaitFor(() => Child<UltraButton>(view, "btnCreateDir").Enabled, "the create button");
+            Click(view, "btnCreateDir");
+            _shell.WaitFor(() => Directory.Exists(folder) && names().Contains("old"), "the new folder");
+            Directory.Delete(folder);
+        }
+
+        [Fact]
+        public void J13_TheSdCardTestReportsItsResult()
+        {
+            SelectListRow("Device information");
+            Control view = FunctionBox("GSDTestView");
+            _shell.WaitFor(() => Child<UltraButton>(view, "btnStartTest").Enabled, "the test button");
+            Click(view, "btnStartTest");
+            AssertDevice("GLB_SD_CARD_TEST", 1, (byte)2);
+            Assert.Contains("successful", _shell.AnswerDialog("OK"));
+        }
+
+        [Fact]
+        public void J18_TheHeaterCircuitListShowsTheValuesOfEachCircuitsControl()
+        {
+            UltraGrid grid = OpenList("Heater circuits", "HeaterCircuitListView");
+            _shell.WaitFor(() => grid.Rows.Cast<UltraGridRow>().Any(r => Equals(r.Cells["Name"].Value, "Radiators (1)") && Equals(r.Cells["TempPrimary"].Value, 58.5f)
+                && Equals(r.Cells["ValveStrokePercentage"].Value, 35) && Equals(r.Cells["AnalogOutValue"].Value, 35.5f)), "the radiator circuit's control values");
+        }
+
+        [Fact]
+        public void J22_CoolingParticipationIsOfferedWhereACircuitHasMoreThanRadiators()
+        {
+            SelectListRow("Floor heating (2)");
+            FunctionBox("HeaterCircuitCoolingModeParticipationView");
+            SelectListRow("Radiators (1)");
+            _shell.WaitFor(() => !ShellSession.All<Control>(_shell.Shell).Any(c => c.GetType().Name == "HeaterCircuitCoolingModeParticipationView" && Shown(BoxOf(c))), "no participation for radiators");
+        }
+
+        [Fact]
+        public void J25_ADataPointIsWrittenAndReadBack()
+        {
+            Control view = OpenSystemSettings("EditDatapointEntryView");
+            _shell.Ui(() =>
+            {
+                UltraComboEditor points = Child<UltraComboEditor>(view, "uceDatapointInfo");
+                points.Value = points.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "GLB_FP_Temp").DataValue;
+            });
+            _shell.WaitFor(() => Child<Control>(view, "uteTypeDatapoint").Text == "SSM_FLOAT", "the point's type");
+            Click(view, "ubRead");
+            _shell.WaitFor(() => Child<Control>(view, "uteValueDatapoint").Text == "8", "the point's value");
+            _shell.Ui(() => Child<UltraTextEditor>(view, "uteValueDatapoint").Text = "12.5");
+            Click(view, "ubSave");
+            AssertDevice("GLB_FP_Temp", 1, 12.5f);
+            SetDevice("GLB_FP_Temp", 9.5f);
+            Click(view, "ubRead");
+            _shell.WaitFor(() => Child<Control>(view, "uteValueDatapoint").Text == "9.5", "the value read back");
+            SetDevice("GLB_FP_Temp", 8f);
+        }
+
+        [Fact]
+        public void J28_TheComponentAndWindowContactListsHaveARowEach()
+        {
+            UltraGrid components = OpenList("Components", "ComponentListView");
+            _shell.WaitFor(() => components.Rows.Count == 5, "the five bus components");
+            Assert.Equal("Serial number", _shell.Ui(() => components.DisplayLayout.Bands[0].Columns["SerialNumberHex"].Header.Caption));
+            UltraGrid contacts = OpenList("Window contacts", "WindowContactListView");
+            _shell.WaitFor(() => contacts.Rows.Count == 2, "the two window contacts");
+        }
+
+        [Fact]
+        public void J10_AFirmwareUpdateRefusesAFileThatIsNoPackageAndUploadsAPackage()
+        {
+            SelectListRow("Server");
+            Control view = FunctionBox("FirmwareUpdateView");
+            object presenter = view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            string text = Path.Combine(Path.GetTempPath(), "package_none.gpf"), package = Path.Combine(Path.GetTempPath(), "package_V080103.gpf");
+            File.WriteAllText(text, "no package");
+            _shell.Post(() => presenter.GetType().GetMethod("UpdateFirmware").Invoke(presenter, new object[] { text }));
+            Assert.Contains("not a valid", _shell.AnswerDialog("OK"));
+            string firmware = Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/firmware");
+            File.Copy(Path.Combine(firmware, "package_V080102.gpf"), package, true);
+            _shell.Post(() => presenter.GetType().GetMethod("UpdateFirmware").Invoke(presenter, new object[] { package }));
+            Assert.Contains("next restart", _shell.AnswerDialog("OK"));
+            Assert.True(File.Exists(Path.Combine(firmware, "package_V080103.gpf")));
+            File.Delete(Path.Combine(firmware, "package_V080103.gpf"));
+        }
+
+        [Fact]
+        public void J17_TheChimneySweepRuntimeIsCountedByTheDevice()
+        {
+            Control view = OpenSystemSettings("ChimneySweepView");
+            Click(view, "ubActivate");
+            AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)1);
+            System.Threading.Thread.Sleep(1100);
+            lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Tick();
+            AssertDevice("GLB_ChimneySweepCurrentRuntime", 1, v => v is uint && (uint)v >= 1);
+            _shell.WaitFor(() => Child<UltraButton>(view, "ubStop").Enabled, "the stop button");
+            Click(view, "ubStop");
+            AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)0);
+        }
+
+        /// <summary>Shows a list of the Lists tab by its name in the combo and returns its grid.</summary>
+        private UltraGrid OpenList(string name, string viewType)
+        {
+            ClickRibbon("Service");
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
+            UltraComboEditor combo = null;
+            _shell.WaitFor(() => (combo = _shell.Find<UltraComboEditor>(_shell.Shell, c => c.Name == "uceDataObjectType" && c.Visible)) != null, "the list combo");
+            _shell.Ui(() => combo.Value = combo.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == name).DataValue);
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && Shown(c))) != null, viewType);
+            return Child<UltraGrid>(view, "ugList");
+        }
+
+        /// <summary>Opens the function box of the selected element that holds the view named.</summary>
+        private Control FunctionBox(string viewType)
+        {
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && InBox(c) && Shown(BoxOf(c)))) != null, viewType);
+            Expand(view);
+            _shell.WaitFor(() => Shown(view), viewType + " open");
+            return view;
+        }
+
+        /// <summary>Opens Server I/O on the Service tab and returns its shown view of the type named.</summary>
+        private Control OpenServerIo(string viewType)
+        {
+            ClickRibbon("Service");
+            ClickRibbon("Server I/O");
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && Shown(c) || c.GetType().Name == viewType && InBox(c))) != null, viewType);
+            Expand(view);
+            _shell.WaitFor(() => Shown(view), viewType + " open");
+            return view;
+        }
+
+        /// <summary>Selects the row of the Service tab's all-elements list that names the element.</summary>
+        private void SelectListRow(string name)
+        {
+            ClickRibbon("Service");
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
+            DataGridView grid = null;
+            _shell.WaitFor(() => (grid = ShellSession.All<DataGridView>(_shell.Shell).FirstOrDefault(g => Shown(g) && g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].FormattedValue, name)))) != null, "the row " + name);
+            _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[1].FormattedValue, name)).Cells[1]);
+        }
+
+        private void Expand(Control view)
+        {
+            _shell.Ui(() =>
+            {
+                for (Control c = view; c != null; c = c.Parent)
+                    if (c is UltraExpandableGroupBox)
+                        ((UltraExpandableGroupBox)c).Expanded = true;
+            });
+        }
+
+        private static bool InBox(Control c) => BoxOf(c) != null;
+
+        private static Control BoxOf(Control c)
+        {
+            for (; c != null; c = c.Parent)
+                if (c is UltraExpandableGroupBox)
+                    return c;
+            return null;
+        }
+
+        private static bool Shown(Control c)
+        {
+            for (; c != null; c = c.Parent)
+                if (!c.Visible)
+                    return false;
+            return true;
+        }
+
+        private static void SetDevice(string name, object value)
+        {
+            lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set(name, 1, value);
         }
 
         /// <summary>Clicks a tab or a tool of the ribbon.</summary>
