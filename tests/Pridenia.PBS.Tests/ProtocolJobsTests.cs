@@ -139,16 +139,14 @@ namespace Pridenia.PBS.Tests
                 Control last = null;
                 for (int step = 0; step < 12 && last == null; step++)
                 {
-                    last = _shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.Name == "CommissioningWizCreateProtocolView" && c.Visible));
+                    // A step's view counts as shown only in front of its deck.
+                    last = _shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.Name == "CommissioningWizCreateProtocolView" && c.Visible && c.Parent.Controls.GetChildIndex(c) == 0));
                     if (last == null)
                         _shell.Ui(() => _shell.Find<UltraButton>(briefing, b => b.Name == "btnNext" && b.Visible)?.PerformClick());
                 }
                 Assert.NotNull(last);
-                _shell.Ui(() =>
-                {
-                    _shell.Find<UltraTextEditor>(last, t => t.Name == "uteComment").Text = "Handed over";
-                    _shell.Find<UltraButton>(last, b => b.Name == "ubCreateProtocol").PerformClick();
-                });
+                _shell.Ui(() => _shell.Find<UltraTextEditor>(last, t => t.Name == "uteComment").Text = "Handed over");
+                _shell.Post(() => _shell.Find<UltraButton>(last, b => b.Name == "ubCreateProtocol").PerformClick());
                 int opened = DesktopOpener.Count;
                 string file = Path.Combine(_dir, "commissioning.pdf");
                 SaveAs(file);
@@ -200,9 +198,9 @@ namespace Pridenia.PBS.Tests
             {
                 int opened = DesktopOpener.Count;
                 _shell.Ui(() => _shell.Find<UltraButton>(view, b => b.Name == document[0]).PerformClick());
-                string file = DesktopOpener.WaitForOpened(opened);
-                Assert.Equal(document[1], Path.GetFileName(file));
-                Assert.Contains(document[2], DesktopOpener.PdfText(file));
+                // The program's folder is the test host's here; the documents themselves lie in bin/Reports.
+                Assert.EndsWith("/Reports/" + document[1], DesktopOpener.WaitForOpened(opened));
+                Assert.Contains(document[2], DesktopOpener.PdfText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", document[1])));
             }
             Assert.Null(_shell.Ui(() => OpenDialog("OK")));
         }
@@ -347,7 +345,7 @@ namespace Pridenia.PBS.Tests
             {
                 foreach (UltraButton b in ShellSession.All<UltraButton>(view))
                     for (Control c = b; c != view; c = c.Parent)
-                        Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), b.Name + " is cut off by " + c.Parent.Name);
+                        Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), b.Name + " is cut off by " + c.Parent.GetType().Name + " " + c.Parent.Name + " " + c.Parent.ClientRectangle + " " + c.Bounds);
             });
             return view;
         }

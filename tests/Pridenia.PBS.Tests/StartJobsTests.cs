@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
@@ -127,6 +129,117 @@ namespace Pridenia.PBS.Tests
             Assert.Equal("Log in to a server in the local network.", Visible("ulInfoText").Text);
         }
 
+        [Fact]
+        public void S4_DirectIpConnectLooksForTheServersSdCard()
+        {
+            ClickRibbon("Local server");
+            _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "service");
+            _shell.Ui(() => _shell.Find<UltraTextEditor>(_shell.Shell, t => t.Name == "utePasswordDirectIPConnect" && t.Visible).Text = "service");
+            UltraButton connect = null;
+            _shell.WaitFor(() => (connect = _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDirectIPConnectServer" && b.Visible && b.Enabled)) != null, "the direct connect button");
+            _shell.Post(() => connect.PerformClick());
+            // Without a removable drive holding the server's SD card (or without a network adapter) the code says so and waits.
+            Form progress = null;
+            _shell.WaitFor(() => (progress = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "IPConnectProgressView"
+                && ShellSession.All<Label>(f).Any(l => l.Text.StartsWith("No server SD card was found") || l.Text.StartsWith("No network")))) != null, "the direct connect's message");
+            _shell.Ui(() => ShellSession.All<Button>(progress).First(b => b.Visible).PerformClick());
+            _shell.WaitFor(() => !progress.Visible, "the direct connect to stop");
+            Assert.False(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
+        }
+
+        [Fact]
+        public void S5_RemoteAccessIsRefusedWithoutADongle()
+        {
+            ClickRibbon("Remote access");
+            _shell.WaitFor(() => StartScreen() == "GFZLoginView", "the remote login screen");
+            _shell.Ui(() =>
+            {
+                _shell.Find<UltraTextEditor>(_shell.Shell, t => t.Name == "uteUserName" && t.Visible).Text = "service";
+                _shell.Find<UltraTextEditor>(_shell.Shell, t => t.Name == "utePassword" && t.Visible && t.Parent.Visible && ShellSession.All<Control>(_shell.Find<Control>(_shell.Shell, v => v.Name == "GFZLoginView")).Contains(t)).Text = "service";
+            });
+            UltraButton connect = null;
+            _shell.WaitFor(() => (connect = _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubConnectGfz" && b.Visible && b.Enabled)) != null, "the remote access button");
+            _shell.Post(() => connect.PerformClick());
+            Assert.Contains("No dongle connected.", _shell.AnswerDialog("OK"));
+            Assert.False(_shell.Ui(() => ConnectionInterface.Instance.IsGFZConnected));
+            ClickRibbon("Local server");
+        }
+
+        [Fact]
+        public void S6_OfflineLoginIsOfferedOnlyBehindTheDongleCheck()
+        {
+            // The offline login needs a client role from the dongle; without one it is not offered.
+            Assert.Null(RibbonButton("Offline"));
+            Control offline = _shell.Find<Control>("OfflineLoginView");
+            Assert.True(_shell.Ui(() => _shell.Find<Control>(offline, c => c.Name == "ulPleaseConnectDongle").Visible));
+            Assert.False(_shell.Ui(() => _shell.Find<UltraButton>(offline, b => b.Name == "ubConnectOffline").Enabled));
+        }
+
+        [Fact]
+        public void S9_RolePasswordIsChangedOnTheServerAndTheRemoteAccessPasswordSitsBehindTheDongle()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+            try
+            {
+                ClickRibbon("Start");
+                ClickRibbon("Change password");
+                Control view = null;
+                _shell.WaitFor(() => (view = _shell.Find<Control>(_shell.Shell, c => c.Name == "ChangeUserRolePasswordView")) != null, "the role password view");
+                ChangeRolePassword(view, "object", "object-2");
+                ShellSession.AssertDevice("Usr_Password", 2, ShellSession.Api.EncryptPassword("object-2"));
+                ChangeRolePassword(view, "object-2", "object");
+                ShellSession.AssertDevice("Usr_Password", 2, ShellSession.Api.EncryptPassword("object"));
+
+                // Remote access (GFZ) needs the dongle: only its notice shows, in full inside its box.
+                Control notice = _shell.Find<Control>("ChangeGfzPasswordNotUseableView") ?? _shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "FunctionNotAvailableView"
+                    && ShellSession.All<Control>(c).Any(l => l.Text.StartsWith("The remote access password"))));
+                Assert.Null(_shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.Name == "ChangeGfzPasswordView" && c.Visible)));
+                _shell.Ui(() =>
+                {
+                    Control label = _shell.Find<Control>(notice, c => c.Name == "ulNotUseableInfoText");
+                    Assert.True(notice.ClientRectangle.Contains(label.Bounds));
+                    using (Graphics g = label.CreateGraphics())
+                        Assert.True(g.MeasureString(label.Text, label.Font, label.Width).Height <= label.Height, "the notice is cut off");
+                });
+            }
+            finally
+            {
+                LogOut();
+            }
+        }
+
+        [Fact]
+        public void S10_SeriesModulesLoadAgainAfterLoggingIntoAnotherServer()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+            Assert.NotNull(_shell.WorkItemOf("SaveUserSettingsWI"));
+            LogOut();
+            _shell.LogIn("PBS-WEST", UserRole.ObjectManager, "object");
+            LogOut();
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+            Assert.NotNull(_shell.WorkItemOf("SaveUserSettingsWI"));
+            Assert.NotNull(_shell.WorkItemOf("ErrorProtocolWI"));
+            LogOut();
+        }
+
+        private void ChangeRolePassword(Control view, string oldPassword, string newPassword)
+        {
+            _shell.Ui(() =>
+            {
+                for (Control c = view; c != null; c = c.Parent)
+                    if (c is UltraExpandableGroupBox)
+                        ((UltraExpandableGroupBox)c).Expanded = true;
+                UltraComboEditor role = _shell.Find<UltraComboEditor>(view, c => c.Name == "uceRole");
+                role.Value = role.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "Facility manager").DataValue;
+                _shell.Find<UltraTextEditor>(view, t => t.Name == "utOldPassword").Text = oldPassword;
+                _shell.Find<UltraTextEditor>(view, t => t.Name == "uteNewPassword").Text = newPassword;
+                _shell.Find<UltraTextEditor>(view, t => t.Name == "uteNewPasswordRepeat").Text = newPassword;
+            });
+            _shell.Post(() => _shell.Find<UltraButton>(view, b => b.Name == "ubAccept").PerformClick());
+            _shell.AnswerDialog("Yes");
+            _shell.AnswerDialog("OK");
+        }
+
         private void LogOut()
         {
             _shell.LogOut();
@@ -175,6 +288,18 @@ namespace Pridenia.PBS.Tests
                 // F1 goes through the message filter to the context help of the focused control.
                 _shell.Post(() => HelpUtility.ShowContextHelp(_shell.Shell.ActiveControl ?? _shell.Shell));
                 Assert.Contains("No help file is configured for role", _shell.AnswerDialog("OK"));
+                _shell.LogOut();
+
+                // The Service role's help is the page the HelpConfiguration names, opened with the desktop's viewer.
+                _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "service");
+                _shell.ClickConnect();
+                _shell.WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected, "the login");
+                int opened = DesktopOpener.Count;
+                _shell.Post(() => HelpUtility.ShowContextHelp(_shell.Shell.ActiveControl ?? _shell.Shell));
+                string help = DesktopOpener.WaitForOpened(opened);
+                // The program's folder is the test host's here; the page itself lies in bin.
+                Assert.EndsWith("/Series08/Help/Help_Service_en-US.html", help);
+                Assert.Contains("Help for the service role", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Series08", "Help", "Help_Service_en-US.html")));
 
                 _shell.Post(() => _shell.Shell.Close());
                 Assert.Contains("Do you really want to close the program?", _shell.AnswerDialog("No"));

@@ -21,7 +21,8 @@ namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
             catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 ProcessStartInfo info = process.StartInfo;
-                info.Arguments = "\"" + Path.Combine(info.WorkingDirectory, info.FileName) + "\"";
+                // The code's paths may hold backslashes, which the opener would take literally.
+                info.Arguments = "\"" + Path.Combine(info.WorkingDirectory, info.FileName).Replace('\\', '/') + "\"";
                 info.FileName = "xdg-open";
                 info.UseShellExecute = false;
                 process.Start();
