@@ -160,7 +160,10 @@ namespace Pridenia.PBS.Tests
             finally
             {
                 _shell.Post(() => _shell.Find<UltraButton>(briefing, b => b.Name == "btnStop" && b.Visible)?.PerformClick());
-                _shell.AnswerDialog("No");
+                // A finished wizard stops without asking; an unfinished one asks first.
+                _shell.WaitFor(() => OpenDialog("No") != null || _shell.Find<UltraButton>(briefing, b => b.Name == "btnStop" && b.Visible) == null, "the wizard to stop");
+                if (_shell.Ui(() => OpenDialog("No")) != null)
+                    _shell.AnswerDialog("No");
             }
         }
 

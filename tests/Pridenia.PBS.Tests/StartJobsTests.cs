@@ -135,8 +135,10 @@ namespace Pridenia.PBS.Tests
             ClickRibbon("Local server");
             _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "service");
             _shell.Ui(() => _shell.Find<UltraTextEditor>(_shell.Shell, t => t.Name == "utePasswordDirectIPConnect" && t.Visible).Text = "service");
-            UltraButton connect = null;
-            _shell.WaitFor(() => (connect = _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDirectIPConnectServer" && b.Visible && b.Enabled)) != null, "the direct connect button");
+            // The direct connect button has no name of its own: it is found by its field.
+            Control login = _shell.Find<Control>("LocalLoginView");
+            var connect = (UltraButton)login.GetType().GetField("ubDirectIPConnectServer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(login);
+            _shell.WaitFor(() => connect.Visible && connect.Enabled, "the direct connect button");
             _shell.Post(() => connect.PerformClick());
             // Without a removable drive holding the server's SD card (or without a network adapter) the code says so and waits.
             Form progress = null;
@@ -230,7 +232,9 @@ namespace Pridenia.PBS.Tests
                     if (c is UltraExpandableGroupBox)
                         ((UltraExpandableGroupBox)c).Expanded = true;
                 UltraComboEditor role = _shell.Find<UltraComboEditor>(view, c => c.Name == "uceRole");
-                role.Value = role.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "Facility manager").DataValue;
+                role.Value = role.Items.Cast<Infragistics.Win.ValueListItem>().First(i => ((Pridenia.PBS.Core.BusinessObjects.User)i.DataValue).Role == UserRole.ObjectManager).DataValue;
+                // A user's choice in the list commits the selection.
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(role, new object[] { EventArgs.Empty });
                 _shell.Find<UltraTextEditor>(view, t => t.Name == "utOldPassword").Text = oldPassword;
                 _shell.Find<UltraTextEditor>(view, t => t.Name == "uteNewPassword").Text = newPassword;
                 _shell.Find<UltraTextEditor>(view, t => t.Name == "uteNewPasswordRepeat").Text = newPassword;
