@@ -161,7 +161,7 @@ namespace Pridenia.PBS.Tests
             {
                 _shell.Post(() => _shell.Find<UltraButton>(briefing, b => b.Name == "btnStop" && b.Visible)?.PerformClick());
                 // A finished wizard stops without asking; an unfinished one asks first.
-                _shell.WaitFor(() => OpenDialog("No") != null || _shell.Find<UltraButton>(briefing, b => b.Name == "btnStop" && b.Visible) == null, "the wizard to stop");
+                _shell.WaitFor(() => OpenDialog("No") != null || _shell.Find<UltraButton>(briefing, b => b.Name == "btnStop" && b.Visible && b.Enabled) == null, "the wizard to stop");
                 if (_shell.Ui(() => OpenDialog("No")) != null)
                     _shell.AnswerDialog("No");
             }

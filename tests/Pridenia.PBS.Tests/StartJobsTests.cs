@@ -231,7 +231,12 @@ namespace Pridenia.PBS.Tests
                 for (Control c = view; c != null; c = c.Parent)
                     if (c is UltraExpandableGroupBox)
                         ((UltraExpandableGroupBox)c).Expanded = true;
-                UltraComboEditor role = _shell.Find<UltraComboEditor>(view, c => c.Name == "uceRole");
+            });
+            UltraComboEditor role = _shell.Ui(() => _shell.Find<UltraComboEditor>(view, c => c.Name == "uceRole"));
+            _shell.WaitFor(() => role.Items.Cast<Infragistics.Win.ValueListItem>().Any(i => ((Pridenia.PBS.Core.BusinessObjects.User)i.DataValue).Role == UserRole.ObjectManager),
+                "the facility manager in the role list; listed: " + _shell.Ui(() => string.Join(", ", role.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText + "=" + ((Pridenia.PBS.Core.BusinessObjects.User)i.DataValue).Role))));
+            _shell.Ui(() =>
+            {
                 role.Value = role.Items.Cast<Infragistics.Win.ValueListItem>().First(i => ((Pridenia.PBS.Core.BusinessObjects.User)i.DataValue).Role == UserRole.ObjectManager).DataValue;
                 // A user's choice in the list commits the selection.
                 typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(role, new object[] { EventArgs.Empty });
@@ -299,7 +304,12 @@ namespace Pridenia.PBS.Tests
                 _shell.ClickConnect();
                 _shell.WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected, "the login");
                 int opened = DesktopOpener.Count;
-                _shell.Post(() => HelpUtility.ShowContextHelp(_shell.Shell.ActiveControl ?? _shell.Shell));
+                _shell.Post(() =>
+                {
+                    // The help is chosen by the program's language (en-US in PBS-Configuration.xml), which this test host's UI thread does not keep.
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                    HelpUtility.ShowContextHelp(_shell.Shell.ActiveControl ?? _shell.Shell);
+                });
                 string help = DesktopOpener.WaitForOpened(opened);
                 // The program's folder is the test host's here; the page itself lies in bin.
                 Assert.EndsWith("/Series08/Help/Help_Service_en-US.html", help);

@@ -24,6 +24,8 @@ namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
                 // The code's paths may hold backslashes, which the opener would take literally.
                 info.Arguments = "\"" + Path.Combine(info.WorkingDirectory, info.FileName).Replace('\\', '/') + "\"";
                 info.FileName = "xdg-open";
+                // The whole path goes to the opener, so the folder need not be its working directory.
+                info.WorkingDirectory = string.Empty;
                 info.UseShellExecute = false;
                 process.Start();
             }
