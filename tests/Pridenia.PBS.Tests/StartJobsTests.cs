@@ -246,7 +246,6 @@ namespace Pridenia.PBS.Tests
             });
             _shell.Post(() => _shell.Find<UltraButton>(view, b => b.Name == "ubAccept").PerformClick());
             _shell.AnswerDialog("Yes");
-            _shell.AnswerDialog("OK");
         }
 
         private void LogOut()
