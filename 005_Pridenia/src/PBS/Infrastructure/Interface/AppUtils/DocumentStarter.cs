@@ -21,8 +21,11 @@ namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
             catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 ProcessStartInfo info = process.StartInfo;
-                info.Arguments = "\"" + Path.Combine(info.WorkingDirectory, info.FileName) + "\"";
+                // The code's paths may hold backslashes, which the opener would take literally.
+                info.Arguments = "\"" + Path.Combine(info.WorkingDirectory, info.FileName).Replace('\\', '/') + "\"";
                 info.FileName = "xdg-open";
+                // The whole path goes to the opener, so the folder need not be its working directory.
+                info.WorkingDirectory = string.Empty;
                 info.UseShellExecute = false;
                 process.Start();
             }
