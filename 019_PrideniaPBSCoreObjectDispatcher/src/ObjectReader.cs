@@ -338,6 +338,9 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             var room = Find<Room>(DataObjectType.ListRoom, Object.RoomRefId);
             Object.IsTeachedIn = Object.SerialNumber.GetValueOrDefault() != 0;
             Object.ErrorText = ErrorText(ErrorInfoComponentType.Rui, Object.ComponentId);
+            // The hardware version is that of the CAN component with the RUI's serial number.
+            var can = Items<Component>(DataObjectType.CanBus).FirstOrDefault(c => Object.SerialNo != 0 && c.SerialNumber == Object.SerialNo);
+            Object.HwVersion = can == null ? (ushort)0 : can.HwVersion;
             Object.RoomName = room == null ? string.Empty : room.Name;
             Object.RoomGroupName = room == null ? string.Empty : room.RoomGroupName;
             if (room != null)

@@ -145,29 +145,218 @@ namespace Pridenia.PBS.Tests
             Assert.False(_shell.Ui(() => view.Visible));
         }
 
+        [Fact]
+        public void K2_ThePumpStatusShowsTheDeviceValuesBesideTheirCaptions()
+        {
+            Control view = Open("Pump: Office 1.01 floor", null, "PumpIbnStatusInfoView");
+            _shell.WaitFor(() => Find<Control>(view, "ulMotorSpeed").Text == "1795", "the motor speed");
+            AssertValue(view, "ulbHWVersion", "V1.002");
+            AssertValue(view, "ulWindowContact", "Open");
+        }
+
+        [Fact]
+        public void K3_K4_ACanPumpShowsItsDeviceDataAndTheRoomOfThePumpTaughtInWithItsSerialNumber()
+        {
+            Control status = Open("Reception radiator", null, "CanPumpStatusInfoView", key: "17.1");
+            _shell.WaitFor(() => Find<Control>(status, "ulVoltage").Text == "24", "the voltage");
+            AssertValue(status, "ulSerialNo", 35202930835457UL.ToString("X"));
+            AssertValue(status, "ulHardwareVersionText", "V1.002");
+            Control assignment = Open("Reception radiator", null, "CanComponentAssignmentInfoView", key: "17.1");
+            _shell.WaitFor(() => Find<Control>(assignment, "ulAssignmentInfo").Text == "Assigned to room Reception in room group Ground floor", "the room assignment");
+        }
+
+        [Fact]
+        public void K5_TheDesignSpeedIsSavedOnThePump()
+        {
+            Control view = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "PumpDesignSpeedView", "Functions");
+            _shell.Ui(() => Find<UltraNumericEditor>(view, "uneSpeed").Value = 3200);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
+            _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("Pump_TempCtrlParamMaxSpeedRef", 2, (ushort)3200);
+        }
+
+        [Fact]
+        public void K6_PumpOffSwitchesThePumpOffAndAutomaticBackToTheControllersMode()
+        {
+            Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "PumpOffView", "Functions");
+            var mode = Find<UltraOptionSet>(view, "uloAutomatikOffSetting");
+            Assert.Equal(new[] { "Automatic", "Off", "Manual mode" }, _shell.Ui(() => mode.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray()));
+            _shell.Ui(() => mode.Value = (int)Pumpstate.Off);
+            _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("Pump_SpeedRef_ManualCtrl", 1, (byte)PumpManualModes.OFF);
+            AssertDevice("Pump_SpeedRef_ManualValue", 1, 0f);
+            PumpModeState read = _shell.Ui(() => PumpModeState.Get("11.1"));
+            _shell.WaitFor(() => read.Mode == Pumpstate.Off, "off read back");
+
+            _shell.Ui(() => mode.Value = (int)Pumpstate.Automatic);
+            _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("Pump_SpeedRef_ManualCtrl", 1, (byte)PumpManualModes.Auto);
+            _shell.WaitFor(() => PumpModeState.Get("11.1").Mode == Pumpstate.Automatic, "automatic read back");
+            _shell.WaitForAutomaticMode();
+        }
+
+        [Fact]
+        public void K7_SinglePumpDeaerationStartsAndStopsThePumpAndShowsItsRunTime()
+        {
+            Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "SinglePumpDeaerationView", "Functions");
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start");
+            _shell.Ui(() => Find<UltraButton>(view, "ubStart").PerformClick());
+            AssertDevice("Pump_FKT_RunmodePumpDeaeration", 1, (byte)2);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled && Find<Control>(view, "ulInfoText").Text == "00:00:00 of 00:10:00", "the run time");
+            _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
+            AssertDevice("Pump_FKT_RunmodePumpDeaeration", 1, (byte)0);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled && Find<Control>(view, "ulInfoText").Text == "Not running", "stopped");
+        }
+
+        [Fact]
+        public void K8_TheGreenLedOfAPumpBlinksAndStops()
+        {
+            Control view = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "LEDStatusView", "Functions");
+            var green = Find<UltraComboEditor>(view, "cegreenLedValue");
+            Assert.Equal(new[] { "On", "Blinking" }, _shell.Ui(() => green.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray()));
+            _shell.Ui(() => green.SelectedItem = green.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "Blinking"));
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Change");
+            _shell.Ui(() => Find<UltraButton>(view, "ubStart").PerformClick());
+            AssertDevice("Pump_IF_LED_MODE", 2, v => ((ushort)v & 0xFF) == 2);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled, "Stop");
+            _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
+            AssertDevice("Pump_IF_LED_MODE", 2, (ushort)0);
+        }
+
+        [Fact]
+        public void K9_TheBacklightOfARoomUnitAndTheLedOfARoomSensorBlinkAndStop()
+        {
+            // The room unit shows the backlight box, the room sensor the LED box (views of one type).
+            Control backlight = Visible(OpenAll("Room unit: Room unit 1.01", "RUIDetailChildWI", "BackLightStatusView", "Functions"));
+            _shell.Ui(() => Find<UltraButton>(backlight, "ubActivate").PerformClick());
+            AssertDevice("RUI_Commissioning_DeviceCheck", 1, true);
+            _shell.WaitFor(() => Find<UltraButton>(backlight, "ubStop").Enabled, "Stop");
+            _shell.Ui(() => Find<UltraButton>(backlight, "ubStop").PerformClick());
+            AssertDevice("RUI_Commissioning_DeviceCheck", 1, false);
+
+            Control led = Visible(OpenAll("Room unit: Room sensor meeting room", "RUIDetailChildWI", "BackLightStatusView", "Functions"));
+            Assert.NotSame(backlight, led);
+            _shell.Ui(() => Find<UltraButton>(led, "ubActivate").PerformClick());
+            AssertDevice("RUI_Commissioning_DeviceCheck", 3, true);
+            _shell.Ui(() => Find<UltraButton>(led, "ubStop").PerformClick());
+            AssertDevice("RUI_Commissioning_DeviceCheck", 3, false);
+        }
+
+        [Fact]
+        public void K10_TheTemperatureCompensationOffsetOfARoomUnitIsSavedOrDiscarded()
+        {
+            Control view = Open("Room unit: Room unit 1.01", "RUIDetailChildWI", "RUITempCompensationOffsetView", "Functions");
+            var offset = Find<UltraNumericEditor>(view, "uneOffset");
+            _shell.Ui(() => offset.Value = 1.5);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubSave").Enabled, "Save");
+            _shell.Ui(() => Find<UltraButton>(view, "ubSave").PerformClick());
+            AssertDevice("RUI_TempCompensation_Offset", 1, 1.5f);
+            _shell.WaitFor(() => !Find<UltraButton>(view, "ubSave").Enabled, "saved");
+
+            _shell.Ui(() => offset.Value = -2.0);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubCancel").Enabled, "Discard changes");
+            _shell.Ui(() => Find<UltraButton>(view, "ubCancel").PerformClick());
+            _shell.WaitFor(() => Convert.ToDouble(offset.Value) == 1.5, "the saved offset again");
+            AssertDevice("RUI_TempCompensation_Offset", 1, 1.5f);
+        }
+
+        [Fact]
+        public void K11_TheRoomUnitStatusShowsItsFirmwareInTheValueColumn()
+        {
+            Control view = Open("Room unit: Room unit 1.01", null, "RUIIbnStatusInfoView");
+            _shell.WaitFor(() => Find<Control>(view, "ulFirmware").Text == "V02.01.00", "the firmware version");
+            Assert.True(_shell.Ui(() => Find<Control>(view, "ulFirmware").Left > Find<Control>(view, "ulFirmwareVersionText").Right), "value right of its caption");
+            AssertValue(view, "ulbHwVersion", "V1.10");
+        }
+
+        [Fact]
+        public void K14_ACanGatewayShowsItsDeviceData()
+        {
+            Control view = Open("KNX gateway", null, "CanGatewayStatusInfoView", key: "19.5");
+            _shell.WaitFor(() => Find<Control>(view, "ulSoftwareversion").Text == "V01.03.00", "the software version");
+            AssertValue(view, "ulHardwareVersionText", "V02.00.00");
+            AssertValue(view, "ulBootloaderversionText", "V01.01.00");
+        }
+
+        [Fact]
+        public void K18_WindowContactOnOffSwitchesThePumpsVentDetector()
+        {
+            Control view = Open("Window contact", "WindowContactPumpDetailChildWI", "WindowContactOnOffView", "Functions", parent: "Pump: Office 1.01 floor");
+            var on = Find<UltraCheckEditor>(view, "uceWindowContactOnOff");
+            _shell.WaitFor(() => on.Checked, "switched on");
+            _shell.Ui(() => on.Checked = false);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
+            _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("Pump_VentDetector_Active", 3, false);
+            _shell.Ui(() => on.Checked = true);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
+            _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("Pump_VentDetector_Active", 3, true);
+        }
+
+        [Fact]
+        public void K19_TheWindowContactStatusShowsTheContactOfTheRoomUnit()
+        {
+            Control view = Open("Window contact", null, "WindowContactIbnStatusInfoView", parent: "Room unit: Room unit 1.01");
+            _shell.WaitFor(() => Find<Control>(view, "ulWindowOpen").Text == "Window closed", "the window state");
+            AssertValue(view, "ulSerialNo", 52850146148353UL.ToString("X"));
+        }
+
+        /// <summary>The one of the views whose box is shown, its box opened.</summary>
+        private Control Visible(List<Control> views)
+        {
+            Control shown = null;
+            _shell.WaitFor(() => (shown = views.SingleOrDefault(v => Box(v) != null && Box(v).Visible)) != null, "the box shown");
+            _shell.Ui(() => Box(shown).Expanded = true);
+            return shown;
+        }
+
+        private static UltraExpandableGroupBox Box(Control c)
+        {
+            while (c != null && !(c is UltraExpandableGroupBox)) c = c.Parent;
+            return (UltraExpandableGroupBox)c;
+        }
+
+        private void AssertValue(Control view, string label, string text)
+        {
+            _shell.WaitFor(() => Find<Control>(view, label).Text == text, label + " " + text);
+        }
+
         /// <summary>
         /// Opens the Service tab, selects the tree node as a user does, and returns the view of
         /// the type named that the detail work item shows for it, with its function box opened.
         /// </summary>
-        private Control Open(string node, string workItem, string viewType, string tab = null)
+        private Control Open(string node, string workItem, string viewType, string tab = null, string key = null, string parent = null)
+        {
+            return OpenAll(node, workItem, viewType, tab, key, parent).First();
+        }
+
+        /// <summary>
+        /// Opens the Service tab, selects the tree node (text or key, below the parent node named)
+        /// as a user does, and returns the views of the type named that a work item of that type
+        /// (any, when null) shows for it, their function boxes opened.
+        /// </summary>
+        private List<Control> OpenAll(string node, string workItem, string viewType, string tab = null, string key = null, string parent = null)
         {
             Tab("Service");
             UltraTreeNode found = null;
-            _shell.WaitFor(() => (found = Node(node)) != null, "the node " + node);
+            _shell.WaitFor(() => (found = Nodes().FirstOrDefault(n => (key != null ? ((ComponentTreeItem)n.ListObject).Key == key : n.Text.EndsWith(node))
+                && (parent == null || n.Parent != null && n.Parent.Text.EndsWith(parent)))) != null, "the node " + node);
             _shell.Ui(() => found.Selected = true);
-            string key = _shell.Ui(() => ((ComponentTreeItem)found.ListObject).Key);
-            Control view = null;
-            _shell.WaitFor(() => (view = WorkItems(_shell.Root).Where(w => w.GetType().Name == workItem && Equals(w.State["StateName://ObjectKey"], key))
-                .SelectMany(w => w.SmartParts.Select(p => p.Value)).OfType<Control>().FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
+            key = _shell.Ui(() => ((ComponentTreeItem)found.ListObject).Key);
+            List<Control> views = null;
+            _shell.WaitFor(() => (views = WorkItems(_shell.Root).Where(w => (workItem == null || w.GetType().Name == workItem) && Equals(w.State["StateName://ObjectKey"], key))
+                .SelectMany(w => w.SmartParts.Select(p => p.Value)).OfType<Control>().Where(c => c.GetType().Name == viewType).Distinct().ToList()).Count > 0, viewType);
             _shell.Ui(() =>
             {
-                for (Control c = view; c != null; c = c.Parent)
-                {
-                    if (c is UltraExpandableGroupBox box) box.Expanded = true;
-                    if (tab != null && c is UltraTabControlBase tabs) tabs.Tabs.First(t => t.Text == tab).Selected = true;
-                }
+                foreach (Control view in views)
+                    for (Control c = view; c != null; c = c.Parent)
+                    {
+                        if (c is UltraExpandableGroupBox box) box.Expanded = true;
+                        if (tab != null && c is UltraTabControlBase tabs) tabs.Tabs.First(t => t.Text == tab).Selected = true;
+                    }
             });
-            return view;
+            return views;
         }
 
         private T Find<T>(Control parent, string name) where T : Control
