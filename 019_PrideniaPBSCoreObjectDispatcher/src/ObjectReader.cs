@@ -377,6 +377,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                 Object.SerialNo = component.SerialNumber;
                 Object.IsAssigned = component.IsAssigned;
                 Object.VersionNumber = component.VersionNumber;
+                Object.SwVersion = component.SwVersion;
                 Object.HwVersion = component.HwVersion;
             }
             var pump = Items<Pump>(DataObjectType.Pumps).FirstOrDefault(p => p.SerialNo != 0 && p.SerialNo == Object.SerialNo);
