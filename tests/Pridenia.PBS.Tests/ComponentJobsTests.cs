@@ -215,6 +215,57 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => start.Enabled, "Start again");
         }
 
+        [Fact]
+        public void R1_PumpModeStateReadsTheRawManualModesOfTheDevice()
+        {
+            var ctrl = new DataPoint("Pump_SpeedRef_ManualCtrl", 4);
+            var speed = new DataPoint("Pump_SpeedRef_ManualValue", 4);
+            PumpModeState state = _shell.Ui(() => PumpModeState.Get("11.4"));
+            try
+            {
+                Api.WriteDataPointValue(speed, 0f);
+                Api.WriteDataPointValue(ctrl, (byte)PumpManualModes.OFF);
+                _shell.WaitFor(() => (state = PumpModeState.Get("11.4")).Mode == Pumpstate.Off, "off at speed 0");
+                Api.WriteDataPointValue(speed, 1200f);
+                Api.WriteDataPointValue(ctrl, (byte)PumpManualModes.Speed);
+                _shell.WaitFor(() => (state = PumpModeState.Get("11.4")).Mode == Pumpstate.ManualMode, "a manual speed");
+            }
+            finally
+            {
+                Api.WriteDataPointValue(ctrl, (byte)PumpManualModes.Auto);
+            }
+            _shell.WaitFor(() => (state = PumpModeState.Get("11.4")).Mode == Pumpstate.Automatic, "automatic");
+        }
+
+        [Fact]
+        public void R2_WindowContactOnOffOfARoomUnitContactSwitchesTheRoomUnitsVentDetector()
+        {
+            Control view = Open("Window contact", "WindowContactRUIDetailChildWI", "WindowContactOnOffView", "Functions", parent: "Room unit: Room unit 1.01");
+            var on = Find<UltraCheckEditor>(view, "uceWindowContactOnOff");
+            _shell.WaitFor(() => on.Checked, "switched on");
+            _shell.Ui(() => on.Checked = false);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
+            _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("RUI_VentDetector_Active", 1, false);
+            _shell.Ui(() => on.Checked = true);
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
+            _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
+            AssertDevice("RUI_VentDetector_Active", 1, true);
+        }
+
+        [Fact]
+        public void R3_ACanSlotCountsAsAComponentOnlyWhileItsDeviceIsDiscovered()
+        {
+            var slots = new Pridenia.PBS.Core.ObjectModel.Components { ComponentId = 1 };
+            foreach (byte status in new byte[] { 0, 2, 3 })
+            {
+                slots.State = status;
+                Assert.False(slots.IsActive(1), "status " + status);
+            }
+            slots.State = (byte)CanBusState.Discover;
+            Assert.True(slots.IsActive(1));
+        }
+
         /// <summary>Opens the Lists tab, picks the list as a user does and returns the names in its rows.</summary>
         private string[] ListNames(string list)
         {
