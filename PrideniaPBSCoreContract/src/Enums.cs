@@ -98,8 +98,8 @@ namespace Pridenia.PBS.Core.Contract
         Server = 0, Rui = 1, Pump = 2, Room = 3, RoomGroup = 4, Heater = 5, Heatercircuit = 6, Userobject = 7, CanDevice = 8
     }
 
-    /// <summary>State of a device on the CAN bus (data point CAN_Device_Status); Discover: found on the bus with a confirmed address (CANDeviceStatus.CANAddressConfirmed).</summary>
-    public enum CanBusState : byte { Discover = 3 }
+    /// <summary>State of a device on the CAN bus (data point CAN_Device_Status).</summary>
+    public enum CanBusState : byte { Discover = 1 }
 
     /// <summary>Heat exchanger class of a pump (data point Pump_CtrlHeatExchangerClass).</summary>
     public static class HEX_CLASS
