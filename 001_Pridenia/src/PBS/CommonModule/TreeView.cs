@@ -397,6 +397,8 @@ namespace Pridenia.PBS.CommonModule
         {
             switch (item.DataObjectType)
             {
+                // The object is the root the room groups and rooms hang under, so it stays.
+                case DataObjectType.Object:
                 case DataObjectType.HeatingCircuitGroup:
                 case DataObjectType.Room:
                 case DataObjectType.RoomGroup:
