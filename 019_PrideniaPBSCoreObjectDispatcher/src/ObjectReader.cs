@@ -192,6 +192,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
         public void Browse(ObjectInfo Object)
         {
+            SetCoolingProjected();
             var rooms = Items<Room>(DataObjectType.ListRoom);
             var groups = Items<RoomGroup>(DataObjectType.ListRoomGroup);
             var pumps = Items<Pump>(DataObjectType.Pumps);
@@ -213,6 +214,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
         public void Browse(RoomGroup Object)
         {
+            SetCoolingProjected();
             var objectInfo = Get<ObjectInfo>(DataObjectType.Object, 1);
             var rooms = Items<Room>(DataObjectType.ListRoom).Where(r => r.RoomGroupRefId == Object.ComponentId).ToList();
             var roomIds = rooms.Select(r => r.ComponentId).ToList();
@@ -233,6 +235,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
         public void Browse(Room Object)
         {
+            SetCoolingProjected();
             var group = Object.RoomGroupRefId == 0 ? null : Find<RoomGroup>(DataObjectType.ListRoomGroup, Object.RoomGroupRefId);
             ILocation parent = group != null ? (ILocation)group : Get<ObjectInfo>(DataObjectType.Object, 1);
             var pumps = Items<Pump>(DataObjectType.Pumps).Where(p => p.Room_Ref_ID == Object.ComponentId).ToList();
@@ -252,6 +255,13 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.HasError = Object.ErrorText.Length > 0;
             Inherit(Object, parent);
             SetHeatingMode(Object, parent);
+        }
+
+        /// <summary>Cooling is projected on the plant once one of its heater circuits has cooling available.</summary>
+        private void SetCoolingProjected()
+        {
+            var circuits = Get<HCIRCs>(DataObjectType.HCIRCs, 1);
+            Room.CoolingProjectedStatic = RoomGroup.CoolingProjectedStatic = ObjectInfo.CoolingProjectedStatic = circuits != null && circuits.CoolingProjected();
         }
 
         private static bool IsHeating(Room room)
