@@ -25,7 +25,7 @@ namespace Pridenia.PBS.Tests
     /// HomeModule's tree after a Service login on PBS-EAST; their function boxes act on the device.
     /// </summary>
     [Collection("Shell location")]
-    public class LocationJobsTests : IDisposable
+    public partial class LocationJobsTests : IDisposable
     {
         private readonly ShellSession _shell = ShellSession.Current;
 

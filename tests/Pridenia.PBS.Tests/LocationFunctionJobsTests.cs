@@ -1,0 +1,139 @@
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTree;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Core.Contract;
+using Xunit;
+using static Pridenia.PBS.Tests.ShellSession;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// The settings and administration jobs of LocationModule's detail panels (issue 10's L-jobs),
+    /// tried on PBS-EAST as a Service user; each save is read back from the device stand-in.
+    /// </summary>
+    public partial class LocationJobsTests
+    {
+        private static string RoomKey(uint id)
+        {
+            return (int)DataObjectType.Room + "." + id;
+        }
+
+        /// <summary>Selects a room in the tree and shows the detail tab named.</summary>
+        private void OpenRoom(string room, string tab, string ribbon = "Object management")
+        {
+            ClickRibbonTab("Object management");
+            if (ribbon != "Object management")
+                ClickRibbonTab(ribbon);
+            Select(room);
+            WaitForText("DetailInfoNameView", room);
+            ClickTab(tab);
+        }
+
+        private void Apply(Control view, string button = "ubAccept")
+        {
+            var b = Control<UltraButton>(view, button);
+            _shell.WaitFor(() => b.Enabled, button + " enabled");
+            _shell.Ui(() => b.PerformClick());
+        }
+
+        [Fact]
+        public void LJ2_ARoomsStatusTellsTheNextSwitchingTimeAndThePumpsError()
+        {
+            OpenRoom("Office 1.02", "Functions");
+            // The set temperature line is filled from its format, never the format's own words.
+            _shell.WaitFor(() => Views("RoomStatusInformationView").Any(v => ShellSession.All<Control>(v).Any(c => c.Visible && c.Text.StartsWith("21.0 °C until "))), "the set temperature until the next switching time");
+            // On the Service tab the pump's current event shows as the room's error.
+            ClickRibbonTab("Service");
+            _shell.WaitFor(() => Views("RoomStatusInformationView").Any(v => Shown(v) && ShellSession.All<Control>(v).Any(c => c.Visible && c.GetType().Name == "ErrorTextPanel")), "the room's error text");
+            WaitForText("RoomStatusInformationView", "Planned components: 2");
+        }
+
+        [Fact]
+        public void LJ3_RoomAssignmentShowsTheLocationsToPickAfterActivate()
+        {
+            ClickRibbonTab("Service");
+            ClickRibbonTab("Room assign mode");
+            Button activate = null;
+            _shell.WaitFor(() => (activate = _shell.Find<Button>(_shell.Shell, b => b.Text == "Activate" && b.Visible && b.Enabled)) != null, "Activate");
+            _shell.Ui(() => activate.PerformClick());
+            // The planned-components tree shows the object and its rooms, inside its panel.
+            UltraTreeNode room = null;
+            _shell.WaitFor(() => (room = Nodes().FirstOrDefault(n => n.Text == "Room: Office 1.02" && n.Visible && n.Parent.Visible && n.Parent.Parent.Visible)) != null, "the room in the assignment tree");
+            var tree = _shell.Ui(() => room.Control);
+            Assert.True(_shell.Ui(() => tree.Parent.Parent.Height > 100 && tree.Parent.Parent.Parent.Height > 100), "the tree's panel is laid out");
+            _shell.Ui(() => room.Selected = true);
+            var status = View("LocationIbnStatusInfoView");
+            _shell.WaitFor(() => ShellSession.All<DataGridView>(status).Any(g => g.Visible && g.Rows.Count > 1), "the commissioning status table");
+            _shell.Ui(() => _shell.Find<Button>(_shell.Shell, b => b.Text == "De activate" && b.Visible).PerformClick());
+        }
+
+        [Fact]
+        public void LJ10_ARoomsOwnTemperatureLevelsAreSavedOnceItStopsInheriting()
+        {
+            OpenRoom("Office 1.01", "Settings");
+            var view = View("TemperatureLevelView");
+            var inherit = Control<UltraCheckEditor>(view, "chInherit");
+            _shell.WaitFor(() => inherit.Visible && inherit.Checked && inherit.Height > 15, "the inherit check box");
+            _shell.Ui(() => inherit.Checked = false);
+            var comfort = _shell.Ui(() => _shell.Find<UltraNumericEditor>(Control<Control>(view, "comfortTemp"), c => true));
+            _shell.WaitFor(() => comfort.Enabled, "the comfort temperature editable");
+            _shell.Ui(() => comfort.Value = 22.5);
+            Apply(view);
+            AssertDevice("Room_Min_Temp_Inherit", 3, v => Equals(v, false));
+            AssertDevice("Room_Comfort_Temp_Heating", 3, v => Equals(v, 22.5f));
+            Load(() => TemperatureLevel.Get(RoomKey(3)), t => !t.InheritActive && t.ComfortTemp == 22.5f);
+            // Inheriting again takes the room group's levels.
+            _shell.Ui(() => inherit.Checked = true);
+            Apply(view);
+            AssertDevice("Room_Min_Temp_Inherit", 3, v => Equals(v, true));
+        }
+
+        [Fact]
+        public void LJ12_HeatUpOptimisationOfTheObjectIsSwitchedOffAndOn()
+        {
+            OpenObject("Heating", "Settings");
+            var view = View("HeatOptimizationView");
+            var check = Control<UltraCheckEditor>(view, "uceInformation");
+            _shell.WaitFor(() => check.Visible && check.Checked, "the heat-up optimisation check box");
+            // Nothing of the box lies under its button strip.
+            Assert.True(_shell.Ui(() => check.Parent.Parent.Bottom <= Control<UltraButton>(view, "ubAccept").Parent.Parent.Top));
+            _shell.Ui(() => check.Checked = false);
+            Apply(view);
+            AssertDevice("GLB_OptiHeatOn_Active", 1, v => Equals(v, false));
+            _shell.Ui(() => check.Checked = true);
+            Apply(view);
+            AssertDevice("GLB_OptiHeatOn_Active", 1, v => Equals(v, true));
+        }
+
+        [Fact]
+        public void LJ16_ExcludeFromCoolingIsOfferedWhereCoolingIsPossibleOnly()
+        {
+            // Office 1.01 reports cooling possible (heater circuit 2 has cooling); Office 1.02 has no pumps for it.
+            OpenRoom("Office 1.01", "Settings");
+            var view = View("ExcludeFromCoolingView");
+            WaitForText("ExcludeFromCoolingView", "Exclude this room from cooling");
+            OpenRoom("Office 1.02", "Settings");
+            WaitForText("TemperatureLevelView", "Frost protection:");
+            Assert.DoesNotContain(Views("ExcludeFromCoolingView"), v => _shell.Ui(() => Shown(v)));
+        }
+
+        [Fact]
+        public void LJ21_ARoomsNameAndDescriptionAreSaved()
+        {
+            OpenRoom("Office 1.02", "Name and description", "Room management");
+            var view = View("NameDescriptionDetailView");
+            var name = Control<UltraTextEditor>(view, "Value");
+            var description = Control<UltraTextEditor>(view, "uteDescriptionValue");
+            _shell.Ui(() => { name.Text = "Office 1.02 east"; description.Text = "Corner office"; });
+            Apply(view);
+            AssertDevice("Room_Name", 4, v => Equals(v, "Office 1.02 east"));
+            AssertDevice("Room_Description", 4, v => Equals(v, "Corner office"));
+            _shell.Ui(() => { name.Text = "Office 1.02"; description.Text = string.Empty; });
+            Apply(view);
+            AssertDevice("Room_Name", 4, v => Equals(v, "Office 1.02"));
+        }
+    }
+}
