@@ -113,10 +113,10 @@ namespace Pridenia.PBS.Tests
         {
             // Office 1.01 reports cooling possible (heater circuit 2 has cooling); Office 1.02 has no pumps for it.
             OpenRoom("Office 1.01", "Settings");
-            var view = View("ExcludeFromCoolingView");
+            View("ExcludeFromCoolingView");
             WaitForText("ExcludeFromCoolingView", "Exclude this room from cooling");
             OpenRoom("Office 1.02", "Settings");
-            WaitForText("TemperatureLevelView", "Frost protection:");
+            View("TemperatureLevelView");
             Assert.DoesNotContain(Views("ExcludeFromCoolingView"), v => _shell.Ui(() => Shown(v)));
         }
 
