@@ -106,10 +106,21 @@ namespace Pridenia.PBS.Tests
         }
 
         /// <summary>Waits until the condition holds on the UI thread.</summary>
+        /// <summary>
+        /// Mono keeps one caret timer for every thread; when two threads move a caret at once its
+        /// owner thread is lost and the next caret move throws once in KillTimer. The condition is
+        /// then asked again.
+        /// </summary>
+        private bool UiCaretSafe(Func<bool> condition)
+        {
+            try { return Ui(condition); }
+            catch (ArgumentNullException ex) when (ex.StackTrace.Contains("KillTimer")) { return false; }
+        }
+
         public void WaitFor(Func<bool> condition, string what)
         {
             DateTime end = DateTime.Now.AddSeconds(30);
-            while (!Ui(condition))
+            while (!UiCaretSafe(condition))
             {
                 if (DateTime.Now > end)
                     throw new TimeoutException("Waited in vain for " + what + "; open: " + Ui(() => string.Join(" | ",
