@@ -225,9 +225,9 @@ namespace Pridenia.PBS.Tests
             Form dialog = null;
             _shell.WaitFor(() => (dialog = SaveDialog()) != null, "the save dialog");
             _shell.Ui(() => ShellSession.All<Button>(dialog).First(b => b.Text == "Cancel").PerformClick());
-            _shell.WaitFor(() => SaveDialog() == null, "the save dialog to close");
+            // The dialog may be gone before the run that showed it has stopped its protocol.
+            _shell.WaitFor(() => SaveDialog() == null && !_shell.Root.Services.Get<IProtocolService>().IsActive<SaveUserSettings>(), "the save dialog to close and the protocol to stop");
             Assert.Empty(Directory.GetFiles(_dir));
-            Assert.False(_shell.Ui(() => _shell.Root.Services.Get<IProtocolService>().IsActive<SaveUserSettings>()));
             Assert.Equal(0, _shell.Ui(() => _shell.Root.Services.Get<IProtocolService>().GetTable<SaveUserSettings>("UserSettings").Rows.Count));
         }
 
