@@ -362,7 +362,7 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled && Find<Control>(view, "ulInfoText").Text == "Not running", "stopped");
         }
 
-        [Fact(Skip = "Waits on the shared-controls fix of the combo stand-in: the LED items are short, LedFlash.GreenLedMode is ushort?")]
+        [Fact]
         public void K8_TheGreenLedOfAPumpBlinksAndStops()
         {
             Control view = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "LEDStatusView", "Functions");
