@@ -371,7 +371,8 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => green.SelectedItem = green.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "Blinking"));
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Change");
             _shell.Ui(() => Find<UltraButton>(view, "ubStart").PerformClick());
-            AssertDevice("Pump_IF_LED_MODE", 2, v => ((ushort)v & 0xFF) == 2);
+            // The green LED mode stands in bits 2 and 3 of the LED mode (012 PumpDetailInfo).
+            AssertDevice("Pump_IF_LED_MODE", 2, v => (((ushort)v >> 2) & 3) == 2);
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled, "Stop");
             _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
             AssertDevice("Pump_IF_LED_MODE", 2, (ushort)0);

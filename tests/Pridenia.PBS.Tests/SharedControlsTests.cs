@@ -84,7 +84,7 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void C3_TwoRoomsOfAGroupTickedInTheNewRoomGroupBoxBecomeANewGroupInTheTree()
         {
-            Control view = ObjectView("Room management", "Admin functions", "CreateRoomGroupView");
+            Control view = ObjectView("Room management", "Functions", "CreateRoomGroupView");
             var grid = Find<UltraGrid>(view, "ugRooms");
             UltraGrid rooms = null;
             _shell.WaitFor(() => (rooms = ShellSession.All<UltraGrid>(grid).FirstOrDefault(g => g.Visible && g.Rows.Count == 2

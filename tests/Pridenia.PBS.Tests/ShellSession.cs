@@ -114,7 +114,8 @@ namespace Pridenia.PBS.Tests
         private bool UiCaretSafe(Func<bool> condition)
         {
             try { return Ui(condition); }
-            catch (ArgumentNullException ex) when (ex.StackTrace.Contains("KillTimer")) { return false; }
+            // Mono's Invoke hands the exception on inside a TargetInvocationException.
+            catch (Exception ex) when ((ex.InnerException ?? ex) is ArgumentNullException && (ex.InnerException ?? ex).StackTrace.Contains("KillTimer")) { return false; }
         }
 
         public void WaitFor(Func<bool> condition, string what)

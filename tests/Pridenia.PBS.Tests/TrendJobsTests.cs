@@ -79,7 +79,8 @@ namespace Pridenia.PBS.Tests
         {
             OpenDiagram("Office 1.01");
             var chart = Chart<HeaterCircuitChartView>();
-            Assert.Equal("Heating circuit 2: Floor heating", _shell.Ui(() => chart.Chart().TitleTop.Text));
+            // A circuit with its own circuit control carries the control's number in its name (012 HCIRC).
+            Assert.Equal("Heating circuit 2: Floor heating (2)", _shell.Ui(() => chart.Chart().TitleTop.Text));
             Assert.InRange(Series(chart, 0).Rows.Cast<DataRow>().Average(r => Convert.ToDouble(r["Value"])), 32, 36);
         }
 

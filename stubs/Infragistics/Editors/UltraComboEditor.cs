@@ -27,10 +27,12 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         /// <summary>An item value of another number type than the bound property (short items, a ushort?
-        /// property) reaches the property as its type; Mono's binding converts to no nullable type.</summary>
+        /// property) reaches the property as its type, and no item a nullable property as null; Mono's binding
+        /// converts to no nullable type.</summary>
         static void ToBoundType(object sender, ConvertEventArgs e)
         {
             var t = Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType;
+            if (e.Value is DBNull && t != e.DesiredType) e.Value = null; // no item chosen: a nullable property is null
             if (t.IsPrimitive && e.Value is IConvertible && !(e.Value is DBNull) && !(e.Value is string) && !t.IsInstanceOfType(e.Value))
                 e.Value = Convert.ChangeType(e.Value, t, System.Globalization.CultureInfo.CurrentCulture);
         }
