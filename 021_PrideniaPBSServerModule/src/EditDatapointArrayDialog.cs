@@ -24,9 +24,10 @@ namespace Pridenia.PBS.ServerModule
             _grid.Columns.Add("Value", info.DatapointTypeName);
             _grid.Columns[0].ReadOnly = true;
             _grid.Columns[1].ReadOnly = !write;
+            // The device's arrays may have two dimensions ([7,3]); their elements are listed row by row.
             if (array != null)
-                for (int i = 0; i < array.Length; i++)
-                    _grid.Rows.Add(i, array.GetValue(i));
+                foreach (object item in array)
+                    _grid.Rows.Add(_grid.Rows.Count, item);
             Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 32 };
             Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right, Enabled = write };
             Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
