@@ -105,10 +105,12 @@ namespace Pridenia.PBS.Core.ObjectModel
     {
       get
       {
-        // RUIL and RUIS hang under the room temperature controller, RUIM under the central unit,
+        // RGB, RUIL and RUIS hang under the room temperature controller, RUIM under the central unit,
         // RUIO under central off. Any other type gets 0.
         switch (RuiType)
         {
+          case RUIType.RBG_PR:
+          case RUIType.RBG_CO:
           case RUIType.RUIL:
           case RUIType.RUIS:
             return DataObjectType.RoomTemperatureController;

@@ -31,6 +31,7 @@ namespace Pridenia.PBS.Core.ObjectModel
         void Browse(TreeObjects Object);
         void Browse(CANPump Object);
         void Browse(CANPumps Object);
+        void Browse(CANRuis Object);
         void Browse(HCIRC Object);
         void Browse(HCIRCs Object);
         void Browse(HeaterCircuitControl Object);

@@ -102,6 +102,20 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             FillList(Object, Object.ChildDataObjectType);
         }
 
+        /// <summary>CAN room units are the bus components of the RGB device types.</summary>
+        public void Browse(CANRuis Object)
+        {
+            Object.ResetDeviceTypes();
+            uint id = Object.ComponentId;
+            foreach (Component component in Items<Component>(DataObjectType.CanBus).Where(c => c.ComponentId <= Object.MaxListCount))
+            {
+                Object.ComponentId = component.ComponentId;
+                Object.DeviceType = component.DeviceType;
+            }
+            Object.ComponentId = id;
+            FillList(Object, Object.ChildDataObjectType);
+        }
+
         /// <summary>CAN gateways are the bus components of device type 7.</summary>
         public void Browse(CANGateways Object)
         {
@@ -135,7 +149,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             DataObjectType.HCIRCs, DataObjectType.Heater, DataObjectType.GatewayBase, DataObjectType.Gateways,
             DataObjectType.CANRoot, DataObjectType.CANPumpInstances, DataObjectType.CANRuiInstances,
             DataObjectType.CANRtsInstances, DataObjectType.CANZbgInstances, DataObjectType.CanGateways,
-            DataObjectType.CANPumps, DataObjectType.CanGatewayList,
+            DataObjectType.CANPumps, DataObjectType.CanGatewayList, DataObjectType.CANRuis,
         };
 
         /// <summary>Every object shown in the tree: single objects and the children of lists.</summary>
@@ -422,7 +436,19 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
         public void Browse(CANRui Object)
         {
-            Object.IsTeachedIn = Items<RUI>(DataObjectType.ListRUI).Any(r => r.SerialNumber.GetValueOrDefault() != 0 && r.SerialNumber == Object.SerialNo);
+            var component = Find<Component>(DataObjectType.CanBus, Object.ComponentId);
+            if (component != null)
+            {
+                Object.RuiType = (RUIType)component.DeviceType;
+                Object.SerialNo = component.SerialNumber;
+                Object.DeviceVariant = component.DeviceVariant;
+                Object.VersionNumber = component.VersionNumber;
+                Object.SwVersion = component.SwVersion;
+                Object.HwVersion = component.HwVersion;
+            }
+            var rui = Items<RUI>(DataObjectType.ListRUI).FirstOrDefault(r => r.SerialNumber.GetValueOrDefault() != 0 && r.SerialNumber == Object.SerialNo);
+            Object.IsTeachedIn = rui != null;
+            Object.Name = rui == null ? Object.TypeName + " " + Object.ComponentId : rui.Name;
         }
 
         public void Browse(WindowContactPump Object)

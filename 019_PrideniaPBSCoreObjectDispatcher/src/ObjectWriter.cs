@@ -85,6 +85,10 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         {
             // not needed 
         }
+        public void Browse(Pridenia.PBS.Core.ObjectModel.CANRuis Object)
+        {
+            // not needed 
+        }
         public void Browse(Pridenia.PBS.Core.ObjectModel.CANGateways Object)
         {
             // not needed 

@@ -80,6 +80,7 @@ namespace Pridenia.PBS.Core.Contract
         HeaterCircuitControls = List | HeaterCircuitControl,
         Gateways = List | Gateway,
         CANPumps = List | CANPumpInstance,
+        CANRuis = List | CanRUI,
         CanGatewayList = List | CanGateway,
         CanBus = List | CanComponent, Component = CanBus,
         Locations = List | Object, Whole = Locations,

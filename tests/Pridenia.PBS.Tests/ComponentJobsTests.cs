@@ -320,6 +320,13 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
+        public void K12_ACanRoomUnitOnTheBusShowsItsStatusUnderTheRoomUnits()
+        {
+            Control status = Open("Room unit 1.01", null, "CanRUIStatusInfoView", key: "18.4");
+            _shell.WaitFor(() => Find<Control>(status, "ulSerialNo").Text == 52850146148353UL.ToString("X"), "the serial number");
+        }
+
+        [Fact]
         public void K5_TheDesignSpeedIsSavedOnThePump()
         {
             Control view = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "PumpDesignSpeedView", "Functions");
