@@ -449,6 +449,10 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             var rui = Items<RUI>(DataObjectType.ListRUI).FirstOrDefault(r => r.SerialNumber.GetValueOrDefault() != 0 && r.SerialNumber == Object.SerialNo);
             Object.IsTeachedIn = rui != null;
             Object.Name = rui == null ? Object.TypeName + " " + Object.ComponentId : rui.Name;
+            var room = rui == null ? null : Find<Room>(DataObjectType.ListRoom, rui.RoomRefId);
+            var group = room == null || room.RoomGroupRefId == 0 ? null : Find<RoomGroup>(DataObjectType.ListRoomGroup, room.RoomGroupRefId);
+            Object.RoomName = room == null ? string.Empty : room.Name;
+            Object.RoomGroupName = group == null ? string.Empty : group.Name;
         }
 
         public void Browse(WindowContactPump Object)
