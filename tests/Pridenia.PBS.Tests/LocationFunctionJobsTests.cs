@@ -121,6 +121,22 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
+        public void LJ16_ARoomExcludedFromCoolingIsSavedOnTheDevice()
+        {
+            OpenRoom("Office 1.01", "Settings");
+            var view = View("ExcludeFromCoolingView");
+            var check = Control<UltraCheckEditor>(view, "chkExclude");
+            _shell.WaitFor(() => check.Visible && !check.Checked, "the exclude check box");
+            _shell.Ui(() => check.Checked = true);
+            Apply(view);
+            AssertDevice("Room_Exclude_From_Cooling", 3, v => Equals(v, true));
+            Load(() => CoolingExclution.Get(RoomKey(3)), c => c.ExcludedFromCooling == true);
+            _shell.Ui(() => check.Checked = false);
+            Apply(view);
+            AssertDevice("Room_Exclude_From_Cooling", 3, v => Equals(v, false));
+        }
+
+        [Fact]
         public void LJ21_ARoomsNameAndDescriptionAreSaved()
         {
             OpenRoom("Office 1.02", "Name and description", "Room management");

@@ -63,6 +63,8 @@ namespace Infragistics.Win.UltraWinEditors
         }
         public event EventHandler CheckedValueChanged;
         protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); CheckedValueChanged?.Invoke(this, e); }
+        // Mono's Checked setter raises CheckedChanged only, not CheckStateChanged.
+        protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); CheckedValueChanged?.Invoke(this, e); }
         /// <summary>Raised before a click changes the check state; Cancel keeps the old state.</summary>
         public event Infragistics.Win.CheckEditor.BeforeCheckStateChangedHandler BeforeCheckStateChanged;
         protected override void OnClick(EventArgs e)
