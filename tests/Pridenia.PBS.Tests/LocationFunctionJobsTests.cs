@@ -137,6 +137,47 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
+        public void LR1_WeekProfileSlotsAreCopiedUpToThreeADayRemovedAndCompressed()
+        {
+            // Mondays to Fridays: 06-08 at 20 °C and 14-22 at 22 °C; Saturday and Sunday: 08-22 at 23 °C.
+            var profile = WeekProfile.TestGetWeekProfile();
+            var saturday = profile.GetWeekDay(5);
+            var early = profile.GetTimeSlot(0, 0).GenerateGuiTimeSlot();
+            Assert.True(profile.IsCopyPossible(early, 5));
+            profile.CopyTimeSlot(early, 5);
+            // The copied 14-22 slot cuts Saturday's 08-22 slot back to 08-14; the day is then full.
+            profile.CopyTimeSlot(profile.GetTimeSlot(0, 1).GenerateGuiTimeSlot(), 5);
+            Assert.Equal(new[] { "06-08", "08-14", "14-22" }, Slots(saturday));
+            Assert.False(saturday.IsNewTimeSlotPossible);
+            // A full day still takes a slot covering one of its own, but not one that only overlaps.
+            var other = profile.GetTimeSlot(1, 0).GenerateGuiTimeSlot();
+            Assert.True(profile.IsCopyPossible(other, 5));
+            other.Start = other.Start.AddHours(-1);
+            other.End = other.End.AddHours(-1);
+            Assert.False(profile.IsCopyPossible(other, 5));
+            // Removing a slot frees its place.
+            var late = saturday.GetActiveSortedTimeSlots()[2].GenerateGuiTimeSlot();
+            late.IsDeleted = true;
+            profile.UpdateTimeSlotsForDeselekt(late);
+            Assert.Equal(new[] { "06-08", "08-14" }, Slots(saturday));
+            Assert.True(saturday.IsNewTimeSlotPossible);
+            // Neighbours merge only at the same temperature; Monday's slots, apart, stay too.
+            profile.Compress();
+            Assert.Equal(new[] { "06-08", "08-14" }, Slots(saturday));
+            var first = saturday.GetActiveSortedTimeSlots()[0].GenerateGuiTimeSlot();
+            first.Temp = 23f;
+            profile.UpdateTimeSlotsForEdit(first);
+            profile.Compress();
+            Assert.Equal(new[] { "06-14" }, Slots(saturday));
+            Assert.Equal(new[] { "06-08", "14-22" }, Slots(profile.GetWeekDay(0)));
+        }
+
+        private static string[] Slots(WeekDay day)
+        {
+            return day.GetActiveSortedTimeSlots().Select(t => t.Start.ToString("HH") + "-" + t.End.ToString("HH")).ToArray();
+        }
+
+        [Fact]
         public void LJ21_ARoomsNameAndDescriptionAreSaved()
         {
             OpenRoom("Office 1.02", "Name and description", "Room management");
