@@ -172,6 +172,26 @@ namespace Pridenia.PBS.Tests
             Assert.Equal(new[] { "06-08", "14-22" }, Slots(profile.GetWeekDay(0)));
         }
 
+        [Fact]
+        public void LR2_InheritingTemperatureLevelsShowsTheGroupsAndKeepsTheRoomsOwn()
+        {
+            var level = Load(() => TemperatureLevel.Get(RoomKey(4)), t => t.InheritActive && t.ComfortTemp == 21f);
+            _shell.Ui(() => { level.InheritActive = false; level.ComfortTemp = 23.5f; level = level.Save(); });
+            AssertDevice("Room_Comfort_Temp_Heating", 4, v => Equals(v, 23.5f));
+            level = Load(() => TemperatureLevel.Get(RoomKey(4)), t => !t.InheritActive && t.ComfortTemp == 23.5f);
+            // Inheriting again shows the room group's level at once; saving stores only the flag.
+            _shell.Ui(() => level.InheritActive = true);
+            Assert.Equal(21f, _shell.Ui(() => level.ComfortTemp));
+            _shell.Ui(() => level = level.Save());
+            AssertDevice("Room_Min_Temp_Inherit", 4, v => Equals(v, true));
+            AssertDevice("Room_Comfort_Temp_Heating", 4, v => Equals(v, 23.5f));
+            Load(() => TemperatureLevel.Get(RoomKey(4)), t => t.InheritActive && t.ComfortTemp == 21f);
+            // Leaving inheritance brings the room's own level back.
+            _shell.Ui(() => level.InheritActive = false);
+            Assert.Equal(23.5f, _shell.Ui(() => level.ComfortTemp));
+            _shell.Ui(() => { level.ComfortTemp = 21f; level = level.Save(); level.InheritActive = true; level.Save(); });
+        }
+
         private static string[] Slots(WeekDay day)
         {
             return day.GetActiveSortedTimeSlots().Select(t => t.Start.ToString("HH") + "-" + t.End.ToString("HH")).ToArray();
