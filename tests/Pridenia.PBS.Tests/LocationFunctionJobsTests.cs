@@ -121,6 +121,83 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
+        public void LJ16_ARoomExcludedFromCoolingIsSavedOnTheDevice()
+        {
+            OpenRoom("Office 1.01", "Settings");
+            var view = View("ExcludeFromCoolingView");
+            var check = Control<UltraCheckEditor>(view, "chkExclude");
+            _shell.WaitFor(() => check.Visible && !check.Checked, "the exclude check box");
+            _shell.Ui(() => check.Checked = true);
+            Apply(view);
+            AssertDevice("Room_Exclude_From_Cooling", 3, v => Equals(v, true));
+            Load(() => CoolingExclution.Get(RoomKey(3)), c => c.ExcludedFromCooling == true);
+            _shell.Ui(() => check.Checked = false);
+            Apply(view);
+            AssertDevice("Room_Exclude_From_Cooling", 3, v => Equals(v, false));
+        }
+
+        [Fact]
+        public void LR1_WeekProfileSlotsAreCopiedUpToThreeADayRemovedAndCompressed()
+        {
+            // Mondays to Fridays: 06-08 at 20 °C and 14-22 at 22 °C; Saturday and Sunday: 08-22 at 23 °C.
+            var profile = WeekProfile.TestGetWeekProfile();
+            var saturday = profile.GetWeekDay(5);
+            var early = profile.GetTimeSlot(0, 0).GenerateGuiTimeSlot();
+            Assert.True(profile.IsCopyPossible(early, 5));
+            profile.CopyTimeSlot(early, 5);
+            // The copied 14-22 slot cuts Saturday's 08-22 slot back to 08-14; the day is then full.
+            profile.CopyTimeSlot(profile.GetTimeSlot(0, 1).GenerateGuiTimeSlot(), 5);
+            Assert.Equal(new[] { "06-08", "08-14", "14-22" }, Slots(saturday));
+            Assert.False(saturday.IsNewTimeSlotPossible);
+            // A full day still takes a slot covering one of its own, but not one that only overlaps.
+            var other = profile.GetTimeSlot(1, 0).GenerateGuiTimeSlot();
+            Assert.True(profile.IsCopyPossible(other, 5));
+            other.Start = other.Start.AddHours(-1);
+            other.End = other.End.AddHours(-1);
+            Assert.False(profile.IsCopyPossible(other, 5));
+            // Removing a slot frees its place.
+            var late = saturday.GetActiveSortedTimeSlots()[2].GenerateGuiTimeSlot();
+            late.IsDeleted = true;
+            profile.UpdateTimeSlotsForDeselekt(late);
+            Assert.Equal(new[] { "06-08", "08-14" }, Slots(saturday));
+            Assert.True(saturday.IsNewTimeSlotPossible);
+            // Neighbours merge only at the same temperature; Monday's slots, apart, stay too.
+            profile.Compress();
+            Assert.Equal(new[] { "06-08", "08-14" }, Slots(saturday));
+            var first = saturday.GetActiveSortedTimeSlots()[0].GenerateGuiTimeSlot();
+            first.Temp = 23f;
+            profile.UpdateTimeSlotsForEdit(first);
+            profile.Compress();
+            Assert.Equal(new[] { "06-14" }, Slots(saturday));
+            Assert.Equal(new[] { "06-08", "14-22" }, Slots(profile.GetWeekDay(0)));
+        }
+
+        [Fact]
+        public void LR2_InheritingTemperatureLevelsShowsTheGroupsAndKeepsTheRoomsOwn()
+        {
+            var level = Load(() => TemperatureLevel.Get(RoomKey(4)), t => t.InheritActive && t.ComfortTemp == 21f);
+            _shell.Ui(() => { level.InheritActive = false; level.ComfortTemp = 23.5f; level = level.Save(); });
+            AssertDevice("Room_Comfort_Temp_Heating", 4, v => Equals(v, 23.5f));
+            level = Load(() => TemperatureLevel.Get(RoomKey(4)), t => !t.InheritActive && t.ComfortTemp == 23.5f);
+            // Inheriting again shows the room group's level at once; saving stores only the flag.
+            _shell.Ui(() => level.InheritActive = true);
+            Assert.Equal(21f, _shell.Ui(() => level.ComfortTemp));
+            _shell.Ui(() => level = level.Save());
+            AssertDevice("Room_Min_Temp_Inherit", 4, v => Equals(v, true));
+            AssertDevice("Room_Comfort_Temp_Heating", 4, v => Equals(v, 23.5f));
+            Load(() => TemperatureLevel.Get(RoomKey(4)), t => t.InheritActive && t.ComfortTemp == 21f);
+            // Leaving inheritance brings the room's own level back.
+            _shell.Ui(() => level.InheritActive = false);
+            Assert.Equal(23.5f, _shell.Ui(() => level.ComfortTemp));
+            _shell.Ui(() => { level.ComfortTemp = 21f; level = level.Save(); level.InheritActive = true; level.Save(); });
+        }
+
+        private static string[] Slots(WeekDay day)
+        {
+            return day.GetActiveSortedTimeSlots().Select(t => t.Start.ToString("HH") + "-" + t.End.ToString("HH")).ToArray();
+        }
+
+        [Fact]
         public void LJ21_ARoomsNameAndDescriptionAreSaved()
         {
             OpenRoom("Office 1.02", "Name and description", "Room management");
