@@ -153,6 +153,8 @@ namespace Pridenia.PBS.Tests
             var selection = View<SelectionAndFunctionsView>();
             _shell.Post(() => selection.SelectRoomItem("14.2"));
             _shell.AnswerDialog("Cancel");
+            // The room list goes back to the room kept once the question has been handled.
+            _shell.WaitFor(() => ((Control)Get(selection, "ucbRooms")).Text.Contains("Reception"), "the room kept in the list");
             Assert.Contains("Reception", _shell.Ui(() => _window.Text));
             // No drops the comment and goes on.
             _shell.Post(() => selection.SelectRoomItem("14.2"));
