@@ -189,6 +189,9 @@ namespace Pridenia.PBS.Tests
                 _shell.WaitFor(() => (view = _shell.Find<Control>(_shell.Shell, c => c.Name == "ChangeUserRolePasswordView")) != null, "the role password view");
                 ChangeRolePassword(view, "object", "object-2");
                 ShellSession.AssertDevice("Usr_Password", 2, ShellSession.Api.EncryptPassword("object-2"));
+                // The program checks an old password against the one it has read back from the device.
+                _shell.WaitFor(() => _shell.Find<UltraComboEditor>(view, c => c.Name == "uceRole").Items.Cast<Infragistics.Win.ValueListItem>()
+                    .Any(i => i.DataValue is Pridenia.PBS.Core.BusinessObjects.User u && u.Role == UserRole.ObjectManager && u.Password == ShellSession.Api.EncryptPassword("object-2")), "the program to read the new password back");
                 ChangeRolePassword(view, "object-2", "object");
                 ShellSession.AssertDevice("Usr_Password", 2, ShellSession.Api.EncryptPassword("object"));
 
