@@ -314,6 +314,8 @@ namespace Pridenia.PBS.Tests
             _shell.Post(() => show.PerformClick());
             _shell.WaitFor(() => (_window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && ShellSession.All<DiagramListView>(f).Any())) != null
                 && Charts().OfType<RoomTemperatureChartView>().Any(c => c.Chart().TitleTop.Text == "Room " + room), "the trend window of " + room);
+            // The selection view selects the room once it is loaded; a choice made before that is undone.
+            _shell.WaitFor(() => ((Control)Get(View<SelectionAndFunctionsView>(), "ucbRooms")).Text.Contains(room), "the room selected in the list");
         }
 
         /// <summary>Shown (in front in its deck), or in a group that a click on its header expands.</summary>
