@@ -28,21 +28,8 @@ namespace Pridenia.PBS.Tests
     /// tab, select the component in Home's tree and work the detail panel the module shows for it.
     /// </summary>
     [Collection("Shell component")]
-    public class ComponentJobsTests : IDisposable
+    public class ComponentJobsTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
-
-        public ComponentJobsTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            Tab("Start");
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                _shell.LogOut();
-        }
 
         [Fact]
         public void P1_ManualPumpModeRunsThePumpAtTheSetSpeedAndStopsIt()
@@ -191,7 +178,7 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void K21_ThePowerInputTestRunsTheCanPumpsAndMarksThoseWhoseVoltageIsTooLow()
         {
-            Tab("Service");
+            _shell.ClickRibbon("Service");
             _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == "Power input mode" && b.Available).PerformClick());
             Control view = null;
             _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "CanPumpListView" && c.Visible)) != null, "the power input test");
@@ -276,7 +263,7 @@ namespace Pridenia.PBS.Tests
 
         private DataGridView ShowList(string list)
         {
-            Tab("Service");
+            _shell.ClickRibbon("Service");
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Tag is UltraTab).PerformClick());
             var combo = _shell.Find<UltraComboEditor>("uceDataObjectType");
             _shell.Ui(() => _shell.Find<UltraOptionSet>("uloAllOrSpecialListSelect").Value = 1);
@@ -500,7 +487,7 @@ namespace Pridenia.PBS.Tests
         /// </summary>
         private List<Control> OpenAll(string node, string workItem, string viewType, string tab = null, string key = null, string parent = null)
         {
-            Tab("Service");
+            _shell.ClickRibbon("Service");
             UltraTreeNode found = null;
             _shell.WaitFor(() => (found = Nodes().FirstOrDefault(n => (key != null ? ((ComponentTreeItem)n.ListObject).Key == key : n.Text.EndsWith(node))
                 && (parent == null || n.Parent != null && n.Parent.Text.EndsWith(parent)))) != null, "the node " + node);
@@ -527,11 +514,6 @@ namespace Pridenia.PBS.Tests
         }
 
         /// <summary>Clicks a ribbon tab as a user does.</summary>
-        private void Tab(string text)
-        {
-            _shell.Ui(() => ShellSession.All<Infragistics.Win.UltraWinToolbars.RibbonStrip>(_shell.Shell).SelectMany(r => r.TabRow.Items.OfType<ToolStripButton>()).First(b => b.Text == text).PerformClick());
-        }
-
         private static IEnumerable<WorkItem> WorkItems(WorkItem parent)
         {
             foreach (WorkItem child in parent.WorkItems.Select(p => p.Value).ToList())

@@ -20,20 +20,8 @@ namespace Pridenia.PBS.Tests
     /// stand-in, after a login made as the program makes it. Each test logs in and out again.
     /// </summary>
     [Collection("Shell core")]
-    public class CoreDataPathTests : IDisposable
+    public class CoreDataPathTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
-
-        public CoreDataPathTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                _shell.LogOut();
-        }
 
         [Fact]
         public void C1_ARoomLoadsFromTheDeviceAndItsSavedChangeIsKeptAfterLoggingInAgain()

@@ -22,20 +22,13 @@ namespace Pridenia.PBS.Tests
     /// the program makes it.
     /// </summary>
     [Collection("Shell home feedback")]
-    public class HomeFeedbackTests : IDisposable
+    public class HomeFeedbackTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
 
-        public HomeFeedbackTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             Device.Paused = false;
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                _shell.LogOut();
+            base.Dispose();
         }
 
         [Fact]

@@ -34,22 +34,8 @@ namespace Pridenia.PBS.Tests
     /// buttons, clock, breadcrumb and the server password change, clicked as a user does.
     /// </summary>
     [Collection("Shell home ribbon")]
-    public class HomeRibbonTests : IDisposable
+    public class HomeRibbonTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
-
-        public HomeRibbonTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            if (!_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                return;
-            ClickTab("Start");
-            _shell.LogOut();
-        }
 
         [Fact]
         public void H1_TheObjectManagementButtonsSwitchContextAndInfoTextOneAtATime()

@@ -29,26 +29,16 @@ namespace Pridenia.PBS.Tests
     /// "Middle") for a room, the empty ones for a node no module in the Object management context shows.
     /// </summary>
     [Collection("Shell home tree")]
-    public class HomeTreeTests : IDisposable
+    public class HomeTreeTests : ServiceLoginTests
     {
         private const string MiddleWS = "Workspace://SubContentInformationWS", RightWS = "Workspace://MainContentFunctionWS", ListWS = "WorkspaceNames://TabListWS";
-        private readonly ShellSession _shell = ShellSession.Current;
         private readonly WorkItem _detail;
 
         public HomeTreeTests()
         {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-            ClickRibbon("Object management");
+            _shell.ClickRibbon("Object management");
             _shell.WaitFor(() => Tree().Visible && Node("Room unit: Room unit 1.02") != null, "the plant in the tree");
             _detail = _shell.WorkItemOf("DetailWI");
-        }
-
-        public void Dispose()
-        {
-            if (!_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                return;
-            ClickRibbon("Start");
-            _shell.LogOut();
         }
 
         [Fact]
@@ -127,11 +117,6 @@ namespace Pridenia.PBS.Tests
             Assert.Equal(Names().OrderBy(n => n, StringComparer.Create(new CultureInfo("en-US"), false)), Names());
             Assert.Equal(new[] { "Office 1.01" }, _shell.Ui(() => Grid().SelectedRows.Cast<DataGridViewRow>().Select(r => ((TreeElement)r.DataBoundItem).Name).ToArray()));
             AssertRoomDetail();
-        }
-
-        private void ClickRibbon(string text)
-        {
-            _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == text && b.Available).PerformClick());
         }
 
         private void OpenLists()

@@ -24,9 +24,9 @@ namespace Pridenia.PBS.Tests
         /// <summary>Selects a room in the tree and shows the detail tab named.</summary>
         private void OpenRoom(string room, string tab, string ribbon = "Object management")
         {
-            ClickRibbonTab("Object management");
+            _shell.ClickRibbon("Object management");
             if (ribbon != "Object management")
-                ClickRibbonTab(ribbon);
+                _shell.ClickRibbon(ribbon);
             Select(room);
             WaitForText("DetailInfoNameView", room);
             ClickTab(tab);
@@ -46,7 +46,7 @@ namespace Pridenia.PBS.Tests
             // The set temperature line is filled from its format, never the format's own words.
             _shell.WaitFor(() => Views("RoomStatusInformationView").Any(v => ShellSession.All<Control>(v).Any(c => c.Visible && c.Text.StartsWith("21.0 °C until "))), "the set temperature until the next switching time");
             // On the Service tab the pump's current event shows as the room's error.
-            ClickRibbonTab("Service");
+            _shell.ClickRibbon("Service");
             _shell.WaitFor(() => Views("RoomStatusInformationView").Any(v => Shown(v) && ShellSession.All<Control>(v).Any(c => c.Visible && c.GetType().Name == "ErrorTextPanel")), "the room's error text");
             WaitForText("RoomStatusInformationView", "Planned components: 2");
         }
@@ -54,8 +54,8 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void LJ3_RoomAssignmentShowsTheLocationsToPickAfterActivate()
         {
-            ClickRibbonTab("Service");
-            ClickRibbonTab("Room assign mode");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Room assign mode");
             Button activate = null;
             _shell.WaitFor(() => (activate = _shell.Find<Button>(_shell.Shell, b => b.Text == "Activate" && b.Visible && b.Enabled)) != null, "Activate");
             _shell.Ui(() => activate.PerformClick());

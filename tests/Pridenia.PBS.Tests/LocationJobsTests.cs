@@ -25,23 +25,8 @@ namespace Pridenia.PBS.Tests
     /// HomeModule's tree after a Service login on PBS-EAST; their function boxes act on the device.
     /// </summary>
     [Collection("Shell location")]
-    public partial class LocationJobsTests : IDisposable
+    public partial class LocationJobsTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
-
-        public LocationJobsTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-            {
-                ClickRibbonTab("Start");
-                _shell.LogOut();
-            }
-        }
 
         [Fact]
         public void L1_SelectingObjectRoomGroupAndRoomOpensLocationsDetailPanels()
@@ -233,11 +218,11 @@ namespace Pridenia.PBS.Tests
         /// <summary>Selects the object in the tree and shows the ribbon context named.</summary>
         private void OpenObject(string context, string tab = "Functions")
         {
-            ClickRibbonTab("Object management");
+            _shell.ClickRibbon("Object management");
             Select("Office building East");
             WaitForText("ObjectStatusInformationView", "4.5");
             if (context == "Service")
-                ClickRibbonTab("Service");
+                _shell.ClickRibbon("Service");
             ClickTab(tab);
         }
 
@@ -299,13 +284,6 @@ namespace Pridenia.PBS.Tests
         }
 
         /// <summary>Clicks the ribbon tab with this caption.</summary>
-        private void ClickRibbonTab(string caption)
-        {
-            ToolStripItem tab = null;
-            _shell.WaitFor(() => (tab = ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == caption && i.Visible)) != null, "the ribbon tab " + caption);
-            _shell.Ui(() => tab.PerformClick());
-        }
-
         /// <summary>Selects the tree node with this text, as a click on it does.</summary>
         private void Select(string text)
         {

@@ -68,30 +68,20 @@ namespace Pridenia.PBS.Tests
     /// and opens is read back and checked for the plant's names and values.
     /// </summary>
     [Collection("Shell protocol")]
-    public class ProtocolJobsTests : IDisposable
+    public class ProtocolJobsTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "pbs-protocols-" + Guid.NewGuid().ToString("N"));
 
         public ProtocolJobsTests()
         {
             Directory.CreateDirectory(_dir);
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            ClickRibbon("Start");
-            _shell.WaitFor(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible) != null, "the Start tab");
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                _shell.LogOut();
         }
 
         [Fact]
         public void P1_ErrorProtocolHoldsTheCommentAndTheCurrentErrors()
         {
-            ClickRibbon("Service");
-            ClickRibbon("Error info");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Error info");
             UltraButton button = null;
             _shell.WaitFor(() => (button = _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "btnSaveErrorProtocol" && b.Visible && b.Enabled)) != null, "the error protocol button");
             _shell.Post(() => button.PerformClick());
@@ -107,7 +97,7 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void P2_UserSettingsTwiceGiveTwoPdfsWithEachRowOnce()
         {
-            ClickRibbon("Object management");
+            _shell.ClickRibbon("Object management");
             foreach (string name in new[] { "settings1", "settings2" })
             {
                 _shell.Post(() => RibbonButton("Save user settings").PerformClick());
@@ -128,8 +118,8 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void P3_CommissioningProtocolFromTheWizardsLastStepShowsItsPath()
         {
-            ClickRibbon("Service");
-            ClickRibbon("Commissioning wizard");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Commissioning wizard");
             Control briefing = null;
             _shell.WaitFor(() => (briefing = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "CommissioningBriefingView" && c.Visible)) != null, "the wizard");
             _shell.Ui(() => _shell.Find<UltraButton>(briefing, b => b.Name == "btnStart").PerformClick());
@@ -220,7 +210,7 @@ namespace Pridenia.PBS.Tests
             Comment(null);
             Assert.Null(_shell.Ui(() => SaveDialog()));
 
-            ClickRibbon("Object management");
+            _shell.ClickRibbon("Object management");
             _shell.Post(() => RibbonButton("Save user settings").PerformClick());
             Form dialog = null;
             _shell.WaitFor(() => (dialog = SaveDialog()) != null, "the save dialog");
@@ -339,8 +329,8 @@ namespace Pridenia.PBS.Tests
 
         private Control OpenServiceView(string ribbonButton, string viewName)
         {
-            ClickRibbon("Service");
-            ClickRibbon(ribbonButton);
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon(ribbonButton);
             Control view = null;
             _shell.WaitFor(() => (view = _shell.Find<Control>(_shell.Shell, c => c.Name == viewName && c.Visible)) != null, viewName);
             // Its buttons lie inside the view, where a user sees and clicks them.
@@ -356,11 +346,6 @@ namespace Pridenia.PBS.Tests
         private ToolStripButton RibbonButton(string text)
         {
             return ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == text && b.Available);
-        }
-
-        private void ClickRibbon(string text)
-        {
-            _shell.Ui(() => RibbonButton(text).PerformClick());
         }
     }
 }

@@ -23,23 +23,8 @@ namespace Pridenia.PBS.Tests
     /// the device stand-in.
     /// </summary>
     [Collection("Shell server")]
-    public class ServerJobsTests : IDisposable
+    public class ServerJobsTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
-
-        public ServerJobsTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            ClickRibbon("Start");
-            // The Start tab shows its login status (with Disconnect) once the tab change is through.
-            _shell.WaitFor(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible) != null, "the Start tab");
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                _shell.LogOut();
-        }
 
         [Fact]
         public void V1_TheServerClockIsSetFromTheSystemSettings()
@@ -97,8 +82,8 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void V5_TheWizardsTestStepListsTheDevicesWindowContactsAndIOs()
         {
-            ClickRibbon("Service");
-            ClickRibbon("Commissioning wizard");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Commissioning wizard");
             Control briefing = null;
             _shell.WaitFor(() => (briefing = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "CommissioningBriefingView" && c.Visible)) != null, "the wizard");
             Click(briefing, "btnStart");
@@ -222,7 +207,7 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void J06_TheServerAndFailureLogsAreNotOfferedToTheServiceRole()
         {
-            ClickRibbon("Service");
+            _shell.ClickRibbon("Service");
             string[] tools = _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.Available).Select(i => i.Text).ToArray());
             Assert.Contains("Error info", tools);
             Assert.DoesNotContain("Server log", tools);
@@ -232,8 +217,8 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void J08_TheErrorListIsSavedToTheSdCardAndFromThereToAFile()
         {
-            ClickRibbon("Service");
-            ClickRibbon("Error info");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Error info");
             Control view = null;
             _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ErrorListView" && Shown(c))) != null, "the error list");
             string folder = Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/");
@@ -257,8 +242,8 @@ namespace Pridenia.PBS.Tests
         /// <summary>Opens the system settings from the Service tab and returns the shown view of the type named.</summary>
         private Control OpenSystemSettings(string viewType)
         {
-            ClickRibbon("Service");
-            ClickRibbon("System settings");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("System settings");
             Control view = null;
             _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).Where(c => c.GetType().Name == "SystemSettingsLayoutView" && c.Visible)
                 .SelectMany(l => ShellSession.All<Control>(l)).FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
@@ -387,7 +372,7 @@ namespace Pridenia.PBS.Tests
         /// <summary>Shows a list of the Lists tab by its name in the combo and returns its grid.</summary>
         private UltraGrid OpenList(string name, string viewType)
         {
-            ClickRibbon("Service");
+            _shell.ClickRibbon("Service");
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
             UltraComboEditor combo = null;
             _shell.WaitFor(() => (combo = _shell.Find<UltraComboEditor>(_shell.Shell, c => c.Name == "uceDataObjectType" && c.Visible)) != null, "the list combo");
@@ -410,8 +395,8 @@ namespace Pridenia.PBS.Tests
         /// <summary>Opens Server I/O on the Service tab and returns its shown view of the type named.</summary>
         private Control OpenServerIo(string viewType)
         {
-            ClickRibbon("Service");
-            ClickRibbon("Server I/O");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Server I/O");
             Control view = null;
             _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && Shown(c) || c.GetType().Name == viewType && InBox(c))) != null, viewType);
             Expand(view);
@@ -422,7 +407,7 @@ namespace Pridenia.PBS.Tests
         /// <summary>Selects the row of the Service tab's all-elements list that names the element.</summary>
         private void SelectListRow(string name)
         {
-            ClickRibbon("Service");
+            _shell.ClickRibbon("Service");
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
             DataGridView grid = null;
             _shell.WaitFor(() => (grid = ShellSession.All<DataGridView>(_shell.Shell).FirstOrDefault(g => Shown(g) && g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].FormattedValue, name)))) != null, "the row " + name);
@@ -463,11 +448,6 @@ namespace Pridenia.PBS.Tests
         }
 
         /// <summary>Clicks a tab or a tool of the ribbon.</summary>
-        private void ClickRibbon(string text)
-        {
-            _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == text && b.Available).PerformClick());
-        }
-
         private T Child<T>(Control parent, string name) where T : Control
         {
             return _shell.Ui(() => _shell.Find<T>(parent, c => c.Name == name));

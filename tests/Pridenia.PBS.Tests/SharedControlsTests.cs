@@ -24,23 +24,8 @@ namespace Pridenia.PBS.Tests
     /// login on PBS-EAST.
     /// </summary>
     [Collection("Shell shared controls")]
-    public class SharedControlsTests : IDisposable
+    public class SharedControlsTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
-
-        public SharedControlsTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-            {
-                ClickTab("Start");
-                _shell.LogOut();
-            }
-        }
 
         [Fact]
         public void C1_DayAndNightEndAreSavedAsHoursAndMinutesAndShownSoAfterLoggingInAgain()

@@ -271,6 +271,14 @@ namespace Pridenia.PBS.Tests
         }
 
 
+        /// <summary>Clicks the ribbon tab or button with this text once it is shown.</summary>
+        public void ClickRibbon(string text)
+        {
+            ToolStripItem item = null;
+            WaitFor(() => (item = All<ToolStrip>(Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == text && i.Available)) != null, "the ribbon item " + text);
+            Ui(() => item.PerformClick());
+        }
+
         public static IEnumerable<T> All<T>(Control parent) where T : Control
         {
             foreach (Control child in parent.Controls.Cast<Control>().ToList())
@@ -282,5 +290,25 @@ namespace Pridenia.PBS.Tests
             }
         }
 
+    }
+
+    /// <summary>
+    /// The tests of a class derived from this each begin after a Service login on PBS-EAST, made as
+    /// a user makes it, and log out again at their end.
+    /// </summary>
+    public abstract class ServiceLoginTests : IDisposable
+    {
+        protected readonly ShellSession _shell = ShellSession.Current;
+
+        protected ServiceLoginTests()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        public virtual void Dispose()
+        {
+            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                _shell.LogOut();
+        }
     }
 }

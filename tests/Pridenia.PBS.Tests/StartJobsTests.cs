@@ -115,16 +115,16 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void S2_StartTabButtonsSwitchTheStartScreen()
         {
-            ClickRibbon("Remote access");
+            _shell.ClickRibbon("Remote access");
             _shell.WaitFor(() => StartScreen() == "GFZLoginView", "the remote login screen");
             Assert.Equal("Log in to a server through remote access.", Visible("ulInfoText").Text);
 
             Assert.False(RibbonButton("Change password").Enabled);
-            ClickRibbon("Change password");
+            _shell.ClickRibbon("Change password");
             Assert.Equal("GFZLoginView", StartScreen());
             Assert.Null(RibbonButton("Offline"));
 
-            ClickRibbon("Local server");
+            _shell.ClickRibbon("Local server");
             _shell.WaitFor(() => StartScreen() == "LocalLoginView", "the local login screen");
             Assert.Equal("Log in to a server in the local network.", Visible("ulInfoText").Text);
         }
@@ -132,7 +132,7 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void S4_DirectIpConnectLooksForTheServersSdCard()
         {
-            ClickRibbon("Local server");
+            _shell.ClickRibbon("Local server");
             _shell.FillLocalLogin("PBS-EAST", UserRole.Service, "service");
             _shell.Ui(() => _shell.Find<UltraTextEditor>(_shell.Shell, t => t.Name == "utePasswordDirectIPConnect" && t.Visible).Text = "service");
             // The direct connect button has no name of its own: it is found by its field.
@@ -152,7 +152,7 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void S5_RemoteAccessIsRefusedWithoutADongle()
         {
-            ClickRibbon("Remote access");
+            _shell.ClickRibbon("Remote access");
             _shell.WaitFor(() => StartScreen() == "GFZLoginView", "the remote login screen");
             _shell.Ui(() =>
             {
@@ -164,7 +164,7 @@ namespace Pridenia.PBS.Tests
             _shell.Post(() => connect.PerformClick());
             Assert.Contains("No dongle connected.", _shell.AnswerDialog("OK"));
             Assert.False(_shell.Ui(() => ConnectionInterface.Instance.IsGFZConnected));
-            ClickRibbon("Local server");
+            _shell.ClickRibbon("Local server");
         }
 
         [Fact]
@@ -183,8 +183,8 @@ namespace Pridenia.PBS.Tests
             _shell.LogIn("PBS-EAST", UserRole.Service, "service");
             try
             {
-                ClickRibbon("Start");
-                ClickRibbon("Change password");
+                _shell.ClickRibbon("Start");
+                _shell.ClickRibbon("Change password");
                 Control view = null;
                 _shell.WaitFor(() => (view = _shell.Find<Control>(_shell.Shell, c => c.Name == "ChangeUserRolePasswordView")) != null, "the role password view");
                 ChangeRolePassword(view, "object", "object-2");
@@ -267,11 +267,6 @@ namespace Pridenia.PBS.Tests
         private ToolStripButton RibbonButton(string text)
         {
             return _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).FirstOrDefault(b => b.Text == text && b.Available));
-        }
-
-        private void ClickRibbon(string text)
-        {
-            _shell.Ui(() => RibbonButton(text).PerformClick());
         }
 
         private RibbonTab[] RibbonTabs()

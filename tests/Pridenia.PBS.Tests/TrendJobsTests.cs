@@ -26,25 +26,15 @@ namespace Pridenia.PBS.Tests
     /// login on PBS-EAST, over the measured-value logs of the device stand-in's SD card.
     /// </summary>
     [Collection("Shell trend")]
-    public class TrendJobsTests : IDisposable
+    public class TrendJobsTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
         private Form _window;
 
-        public TrendJobsTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             if (_window != null)
                 _shell.Ui(() => { foreach (ChartBaseView c in Charts()) c.GetType().GetProperty("UnsavedCommentChanges", Any).SetValue(c, false); _window.Close(); });
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-            {
-                ClickRibbon("Start");
-                _shell.LogOut();
-            }
+            base.Dispose();
         }
 
         [Fact]
@@ -301,8 +291,8 @@ namespace Pridenia.PBS.Tests
         /// <summary>Selects the room in HomeModule's tree on the trend analysis context and presses "Show diagram".</summary>
         private void OpenDiagram(string room)
         {
-            ClickRibbon("Object management");
-            ClickRibbon("Trend analysis");
+            _shell.ClickRibbon("Object management");
+            _shell.ClickRibbon("Trend analysis");
             UltraTreeNode node = null;
             _shell.WaitFor(() => (node = ShellSession.All<UltraTree>(_shell.Shell).Where(t => t.Visible).SelectMany(t => Flatten(t.Nodes)).FirstOrDefault(n => n.Text.EndsWith(": " + room))) != null, "the room " + room);
             _shell.Ui(() => node.Selected = true);
@@ -398,13 +388,6 @@ namespace Pridenia.PBS.Tests
         private static System.Collections.IList Comments(ChartBaseView chart)
         {
             return (System.Collections.IList)Get(chart, "_annotationsToRender");
-        }
-
-        private void ClickRibbon(string caption)
-        {
-            ToolStripItem tab = null;
-            _shell.WaitFor(() => (tab = ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == caption && i.Visible)) != null, "the ribbon item " + caption);
-            _shell.Ui(() => tab.PerformClick());
         }
 
         private static IEnumerable<UltraTreeNode> Flatten(IEnumerable<UltraTreeNode> nodes)
