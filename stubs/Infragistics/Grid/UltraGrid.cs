@@ -372,6 +372,7 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Value = list.DisplayStyle == ValueListDisplayStyle.Picture ? string.Empty : item?.DisplayText ?? e.Value?.ToString();
                 e.FormattingApplied = true;
             }
+            else if (editor is FormattedLinkLabel.FormattedLinkEditor) { e.Value = FormattedLinkLabel.FormattedLinkEditor.PlainText(e.Value?.ToString()); e.FormattingApplied = true; }
             else if (editor is EditorWithText et && et.Owner != null) { e.Value = editor.GetText(e.Value); e.FormattingApplied = true; }
             else if (e.Value is DateTime dt && (cell.Style == ColumnStyle.Time || cell.Style == ColumnStyle.DateTime)) { e.Value = cell.Style == ColumnStyle.Time ? dt.ToShortTimeString() : dt.ToString("g"); e.FormattingApplied = true; }
             else if (c.Format != null && e.Value is IFormattable f) { e.Value = f.ToString(c.Format, null); e.FormattingApplied = true; }
@@ -395,6 +396,14 @@ namespace Infragistics.Win.UltraWinGrid
             var parts = DrawFilters.HidesFocus(DrawFilter) ? e.PaintParts & ~DataGridViewPaintParts.Focus : e.PaintParts;
             var vl = e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn pc ? Wrap(_view.Rows[e.RowIndex]).Cells[pc].ValueList : null;
             bool pic = vl != null && (vl.DisplayStyle == ValueListDisplayStyle.Picture || vl.DisplayStyle == ValueListDisplayStyle.DisplayTextAndPicture);
+            if (vl == null && e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn fc && Wrap(_view.Rows[e.RowIndex]).Cells[fc].Editor is FormattedLinkLabel.FormattedLinkEditor)
+            {
+                e.Paint(e.CellBounds, parts & ~DataGridViewPaintParts.ContentForeground);
+                bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
+                FormattedLinkLabel.FormattedLinkEditor.Draw(e.Graphics, e.Value?.ToString(), e.CellStyle.Font, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, e.CellBounds);
+                e.Handled = true;
+                return;
+            }
             if (!pic) { if (parts != e.PaintParts) { e.Paint(e.CellBounds, parts); e.Handled = true; } return; }
             var item = vl.FindByDataValue(e.Value);
             var img = item != null && item.HasAppearance ? item.Appearance.ImageAsImage : null;
