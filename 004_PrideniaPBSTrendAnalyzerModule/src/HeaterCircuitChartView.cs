@@ -122,7 +122,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         public void AddHeaterCircuitControlSeries(float minValveStroke)
         {
             _valveStrokeSeries = new NumericTimeSeries();
-            // minValveStroke is already scaled to percent by the caller, so 0.15 arrives as 15.
+            // minValveStroke is in percent.
             _valveStrokeSeries.Label = string.Format(Resources.ServerModuleValveStroke, minValveStroke);
             _valveStrokeSeries.Data.ValueColumn = "Value";
             _valveStrokeSeries.Data.TimeValueColumn = "Date";
@@ -195,9 +195,8 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             ucDiagram.TitleTop.Text = string.Format(Resources.HeaterCircuitRegulatorName, heaterCircuitItem.ComponentId, heaterCircuitItem.Name);
             if (heaterCircuitItem.HasHeaterCircuitControl)
             {
-                // MinValveStroke is a fraction; times 100 gives the percent used by the stroke
-                // axis, e.g. 0.25 becomes 25.
-                AddHeaterCircuitControlSeries(heaterCircuitItem.MinValveStroke * 100);
+                // MinValveStroke is read in percent, as the object chart shows it.
+                AddHeaterCircuitControlSeries(heaterCircuitItem.MinValveStroke);
             }
             _presenter.SetCurrent(heaterCircuitItem);
         }

@@ -81,14 +81,14 @@ namespace Pridenia.PBS.TrendAnalyzerModule {
             _axisYTemp.Labels.ItemFormatString = Properties.Resources.LocationModuleTemperatureYAxisFormat;
             _ucDiagramArea.Axes.Add(_axisYTemp);
 
-            // Valve stroke is a fraction from 0 to 1 on the Y2 axis; with a Percentage tick style
-            // and an interval of 0.1, the axis gets eleven ticks from 0 % to 100 %.
+            // Valve stroke is logged in percent (as on the heater circuit chart): the Y2 axis runs
+            // from 0 % to 100 % with a tick every 10 %.
             _axisYValveStroke = new AxisItem();
             _axisYValveStroke.OrientationType = AxisNumber.Y2_Axis;
             _axisYValveStroke.DataType = AxisDataType.Numeric;
             _axisYValveStroke.Labels.ItemFormatString = Properties.Resources.HeaterCircuitChartModuleStokeFormat;
             _axisYValveStroke.RangeType = AxisRangeType.Custom;
-            _axisYValveStroke.TickmarkInterval = 0.1;
+            _axisYValveStroke.TickmarkInterval = 10;
             _axisYValveStroke.TickmarkStyle = AxisTickStyle.Percentage;
             // Grid lines come from the temperature axis only, so the two scales don't draw
             // competing grids.
@@ -96,7 +96,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule {
             _axisYValveStroke.Extent = 30;
             _axisYValveStroke.Margin.Far.MarginType = LocationType.Pixels;
             _axisYValveStroke.Margin.Far.Value = 20;
-            _axisYValveStroke.RangeMax = 1.0;
+            _axisYValveStroke.RangeMax = 100;
             _axisYValveStroke.RangeMin = 0;
             _axisYValveStroke.Margin.Near.Value = 2;
             _ucDiagramArea.Axes.Add(_axisYValveStroke);

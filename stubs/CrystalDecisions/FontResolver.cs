@@ -1,9 +1,10 @@
-// Part of the Crystal Reports stand-in: hands PDFsharp a TrueType font (DejaVu Sans on Linux, Arial on Windows).
+// Shared by the two PDF-writing stand-ins, Crystal Reports (here) and Infragistics Documents.Reports
+// (Infragistics.csproj links this file): hands PDFsharp a TrueType font (DejaVu Sans on Linux, Arial on Windows).
 using System;
 using System.IO;
 using PdfSharp.Fonts;
 
-namespace CrystalDecisions.CrystalReports.Engine
+namespace Stubs.Pdf
 {
   internal class FontResolver : IFontResolver
   {

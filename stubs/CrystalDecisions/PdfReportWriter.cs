@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
+using Stubs.Pdf;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {

@@ -45,6 +45,11 @@ namespace Pridenia.PBS.TrendAnalyzerModule.Helper
                 // The panel is sized to its preferred size before drawing so DrawToBitmap captures
                 // the whole control rather than its current on-screen size.
                 additionalData.DrawToBitmap(rank, new Rectangle(0, 0, size.Width, size.Height));
+                // Under Mono DrawToBitmap draws the control alone, without its child controls.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    DrawChildrenToBitmap(additionalData, rank, Point.Empty);
+                }
                 float pdfwidth = Converter.PixelsToPoints(size.Width);
                 float pdfheight = Converter.PixelsToPoints(size.Height);
 
@@ -94,6 +99,25 @@ namespace Pridenia.PBS.TrendAnalyzerModule.Helper
 
         #region PDF Exporting helping methods
         // helper methods        
+
+        /// <summary>
+        /// Draws the visible child controls of parent (at offset in the bitmap) and theirs, back to
+        /// front.
+        /// </summary>
+        private static void DrawChildrenToBitmap(System.Windows.Forms.Control parent, Bitmap bitmap, Point offset)
+        {
+            for (int i = parent.Controls.Count - 1; i >= 0; i--)
+            {
+                System.Windows.Forms.Control child = parent.Controls[i];
+                if (!child.Visible)
+                {
+                    continue;
+                }
+                Point at = new Point(offset.X + child.Left, offset.Y + child.Top);
+                child.DrawToBitmap(bitmap, new Rectangle(at, child.Size));
+                DrawChildrenToBitmap(child, bitmap, at);
+            }
+        }
 
         private static void AddComment(IGrid grid, String comment, String windowtitle, DateTime date)
         {

@@ -27,6 +27,8 @@ namespace Infragistics.Win.UltraWinChart
         static readonly Font LabelFont = new Font(FontFamily.GenericSansSerif, 7F);
         static readonly Font TitleFont = new Font(FontFamily.GenericSansSerif, 9F, FontStyle.Bold);
         const int HitRadius = 6, Grip = 5, MinThumb = 12;
+        /// <summary>A Y axis' band beside the plot: its line, ticks of Tick px, LabelGap px to the labels, AxisGap px to the next axis.</summary>
+        const int Tick = 4, LabelGap = 2, AxisGap = 6;
 
         /// <summary>Data points as last drawn on screen, for hit tests.</summary>
         readonly List<(PointF At, ChartDataEventArgs Data)> _hits = new List<(PointF, ChartDataEventArgs)>();
@@ -169,8 +171,9 @@ namespace Infragistics.Win.UltraWinChart
             else if (a.TickmarkInterval > 0 && a.RangeMax > a.RangeMin)
                 for (double v = a.RangeMin; v <= a.RangeMax && values.Count < 100; v += a.TickmarkInterval) values.Add(v);
             else values.Add(a.RangeMax);
-            bool across = (a.OrientationType == AxisNumber.X_Axis || a.OrientationType == AxisNumber.X2_Axis) && a.Labels.Orientation == TextOrientation.Horizontal;
-            float need = values.Max(v => across ? g.MeasureString(Label(a, v), font).Height : g.MeasureString(Label(a, v), font).Width) + 8;
+            bool isX = a.OrientationType == AxisNumber.X_Axis || a.OrientationType == AxisNumber.X2_Axis;
+            bool across = isX && a.Labels.Orientation == TextOrientation.Horizontal;
+            float need = values.Max(v => across ? g.MeasureString(Label(a, v), font).Height : g.MeasureString(Label(a, v), font).Width) + (isX ? 8 : Tick + LabelGap + AxisGap);
             return Math.Max(a.Extent, (int)Math.Ceiling(need));
         }
 
@@ -273,16 +276,18 @@ namespace Infragistics.Win.UltraWinChart
         {
             var ym = f.Maps[y];
             var plot = f.Plot;
+            // Each axis draws its own line, so axes stacked on one side stay apart.
+            g.DrawLine(Color.Gray, 1, false, new PointF(at, plot.Top), new PointF(at, plot.Bottom));
             foreach (double t in Ticks(ym, plot.Height, fh + 2))
             {
                 float py = (float)ym.Map(t);
                 if (py < plot.Top - 1 || py > plot.Bottom + 1) continue;
                 if (y.MajorGridLines.Visible && left == (f.Left.Count > 0 ? y == f.Left[0] : y == f.Right[0]))
                     g.DrawLine(y.MajorGridLines.Color, 1, y.MajorGridLines.DrawStyle != LineDrawStyle.Solid, new PointF(plot.Left, py), new PointF(plot.Right, py));
-                g.DrawLine(Color.Gray, 1, false, new PointF(at, py), new PointF(left ? at - 3 : at + 3, py));
+                g.DrawLine(Color.Gray, 1, false, new PointF(at, py), new PointF(left ? at - Tick : at + Tick, py));
                 if (!y.Labels.Visible) continue;
-                int extent = f.Extents[y];
-                var box = left ? new RectangleF(at - extent, py - fh / 2, extent - 4, fh) : new RectangleF(at + 4, py - fh / 2, extent - 4, fh);
+                int room = f.Extents[y] - Tick - LabelGap - AxisGap;
+                var box = new RectangleF(left ? at - Tick - LabelGap - room : at + Tick + LabelGap, py - fh / 2, room, fh);
                 g.DrawString(Label(y, t), y.Labels.Font ?? LabelFont, y.Labels.FontColor, box, left ? StringAlignment.Far : StringAlignment.Near, StringAlignment.Center, false);
             }
         }

@@ -12,37 +12,20 @@ using Infragistics.Documents.Reports.Report.Grid;
 using Infragistics.Documents.Reports.Report.Section;
 using Infragistics.Documents.Reports.Report.Text;
 using PdfSharp.Drawing;
-using PdfSharp.Fonts;
 using PdfSharp.Pdf;
+using Stubs.Pdf;
 
 namespace Infragistics.Documents.Reports.Report
 {
-    /// <summary>Hands PDFsharp a TrueType font (DejaVu Sans on Linux, Arial on Windows).</summary>
-    internal class PdfFonts : IFontResolver
+    /// <summary>PDF fonts (from the shared font resolver), colours and text measuring.</summary>
+    internal static class PdfFonts
     {
-        internal const string Family = "DejaVu Sans";
-        static readonly string[] Dirs = { "/usr/share/fonts/truetype/dejavu", Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "Fonts") };
         static readonly object Lock = new object();
         static XGraphics _measure;
 
-        internal static void Register()
-        {
-            lock (Lock)
-                if (GlobalFontSettings.FontResolver == null) GlobalFontSettings.FontResolver = new PdfFonts();
-        }
+        internal static void Register() => FontResolver.Register();
 
-        public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic) => new FontResolverInfo(isBold ? "Bold" : "Regular");
-
-        public byte[] GetFont(string faceName)
-        {
-            bool bold = faceName == "Bold";
-            foreach (string file in new[] { bold ? "DejaVuSans-Bold.ttf" : "DejaVuSans.ttf", bold ? "arialbd.ttf" : "arial.ttf" })
-                foreach (string dir in Dirs)
-                    if (File.Exists(Path.Combine(dir, file))) return File.ReadAllBytes(Path.Combine(dir, file));
-            throw new FileNotFoundException("No TrueType font found (install fonts-dejavu-core)");
-        }
-
-        internal static XFont Font(float size, bool bold) { Register(); return new XFont(Family, size, bold ? XFontStyleEx.Bold : XFontStyleEx.Regular); }
+        internal static XFont Font(float size, bool bold) { Register(); return new XFont(FontResolver.Family, size, bold ? XFontStyleEx.Bold : XFontStyleEx.Regular); }
         internal static XFont Font(Font font) => Font(font.SizeInPoints, font.Bold);
         internal static XColor Color(Color c) => XColor.FromArgb(c.A, c.R, c.G, c.B);
 
