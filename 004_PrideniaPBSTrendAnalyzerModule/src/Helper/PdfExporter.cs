@@ -44,9 +44,15 @@ namespace Pridenia.PBS.TrendAnalyzerModule.Helper
                 additionalData.Size = size;
                 // The panel is sized to its preferred size before drawing so DrawToBitmap captures
                 // the whole control rather than its current on-screen size.
+                bool mono = Type.GetType("Mono.Runtime") != null;
+                // Under Mono DrawToBitmap neither creates the panel (its lists load when created)
+                // nor draws its child controls.
+                if (mono)
+                {
+                    additionalData.CreateControl();
+                }
                 additionalData.DrawToBitmap(rank, new Rectangle(0, 0, size.Width, size.Height));
-                // Under Mono DrawToBitmap draws the control alone, without its child controls.
-                if (Type.GetType("Mono.Runtime") != null)
+                if (mono)
                 {
                     DrawChildrenToBitmap(additionalData, rank, Point.Empty);
                 }
