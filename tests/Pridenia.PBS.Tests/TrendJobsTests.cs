@@ -209,6 +209,12 @@ namespace Pridenia.PBS.Tests
             _shell.AnswerDialog("Save");
             _shell.WaitFor(() => File.Exists(file) && new FileInfo(file).Length > 1000, "the PDF");
             Assert.StartsWith("%PDF", File.ReadAllText(file).Substring(0, 8));
+            string text = DesktopOpener.PdfText(file);
+            Assert.Contains("Checked after service", text);
+            Assert.Contains("Office building East", text);
+            // The first page is the additional-data panel as an image: its labels and lists are
+            // drawn on it, not only its background.
+            Assert.True(DarkPixels(PdfFirstImage(file)) > 1000, "the data page shows the panel's texts");
             File.Delete(file);
         }
 
@@ -437,6 +443,31 @@ namespace Pridenia.PBS.Tests
                 if (f != null) { f.SetValue(o, value); return; }
             }
             throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        /// <summary>The first image of a PDF's first page (pdfimages, poppler-utils).</summary>
+        private static Bitmap PdfFirstImage(string file)
+        {
+            string prefix = Path.Combine(Path.GetTempPath(), "trend-image-" + Guid.NewGuid());
+            System.Diagnostics.Process.Start("pdfimages", "-png -f 1 -l 1 \"" + file + "\" \"" + prefix + "\"").WaitForExit();
+            using (var image = new Bitmap(prefix + "-000.png"))
+            {
+                var copy = new Bitmap(image);
+                foreach (string f in Directory.GetFiles(Path.GetDirectoryName(prefix), Path.GetFileName(prefix) + "-*")) File.Delete(f);
+                return copy;
+            }
+        }
+
+        private static int DarkPixels(Bitmap image)
+        {
+            int dark = 0;
+            for (int y = 0; y < image.Height; y += 2)
+                for (int x = 0; x < image.Width; x += 2)
+                {
+                    Color c = image.GetPixel(x, y);
+                    if (c.R + c.G + c.B < 300) dark++;
+                }
+            return dark;
         }
 
         private static void WriteGz(string file, string text)
