@@ -15,7 +15,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
     /// Business Object for the CAN Gateway
     /// </summary>
     [Serializable]
-    public class CanGateway : CslaBusinessBase<CanGateway>, IErrorText, ICanComponentAssignmentInfo
+    public class CanGateway : CslaBusinessBase<CanGateway>, IErrorText, ICanComponentAssignmentInfo, INameInfo
     {
         #region Business Methods
 

@@ -14,7 +14,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
     /// written back when saved.
     /// </summary>
     [Serializable]
-    public class CanRUI : CslaBusinessBase<CanRUI>, IErrorText, ICanComponentAssignmentInfo
+    public class CanRUI : CslaBusinessBase<CanRUI>, IErrorText, ICanComponentAssignmentInfo, INameInfo
     {
         private RUIType _ruiType;
         private bool _commissioning_DeviceCheck;

@@ -11,65 +11,48 @@ namespace Pridenia.PBS.ComponentModule
     /// Presenter of a room unit's temperature compensation offset: binds the offset the room
     /// unit's work item puts in its state, saves an edit to the room unit or discards it.
     /// </summary>
-    public class RUITempCompensationOffsetViewPresenter : BasePresenter<IRUITempCompensationOffsetView>
+    public class RUITempCompensationOffsetViewPresenter : StateItemPresenter<IRUITempCompensationOffsetView, TempCompensationOffset>
     {
-        private TempCompensationOffset _offset;
+        public RUITempCompensationOffsetViewPresenter()
+            : base("State://TempCompensationOffsetItem")
+        { }
 
         [State("State://TempCompensationOffsetItem")]
         public TempCompensationOffset TempCompensationOffset
         {
-            get { return _offset; }
-            set
-            {
-                if (_offset != null)
-                    _offset.PropertyChanged -= Offset_PropertyChanged;
-
-                _offset = value;
-
-                if (_offset != null)
-                    _offset.PropertyChanged += Offset_PropertyChanged;
-            }
+            get { return Item; }
+            set { Item = value; }
         }
 
         protected override void OnViewSet()
         {
             base.OnViewSet();
-            WorkItem.State.StateChanged += State_StateChanged;
             View.LockViewForOfflineMode(CoreService.IsOfflineMode);
-            View.Bind(_offset);
+            OnItemReplaced();
+        }
+
+        protected override void OnItemReplaced()
+        {
+            View.Bind(Item);
             UpdateView();
         }
 
-        private void State_StateChanged(object sender, StateChangedEventArgs e)
+        protected override void UpdateView()
         {
-            if (e.Key == "State://TempCompensationOffsetItem")
-            {
-                TempCompensationOffset = (TempCompensationOffset)e.NewValue;
-                View.Bind(_offset);
-                UpdateView();
-            }
-        }
-
-        private void Offset_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            UpdateView();
-        }
-
-        private void UpdateView()
-        {
-            if (View == null || _offset == null)
+            TempCompensationOffset offset = Item;
+            if (View == null || offset == null)
                 return;
-            View.EnableSave(_offset.IsDirty && _offset.IsSavable);
-            View.EnableCancel(_offset.IsDirty);
-            View.SetChanged(_offset.IsDirty);
+            View.EnableSave(offset.IsDirty && offset.IsSavable);
+            View.EnableCancel(offset.IsDirty);
+            View.SetChanged(offset.IsDirty);
         }
 
         public void ClickSave()
         {
             try
             {
-                _offset.ApplyEdit();
-                _offset.Save();
+                Item.ApplyEdit();
+                Item.Save();
                 UpdateView();
             }
             catch (Exception ex)
@@ -82,24 +65,13 @@ namespace Pridenia.PBS.ComponentModule
         {
             try
             {
-                _offset.CancelEdit();
+                Item.CancelEdit();
                 UpdateView();
             }
             catch (Exception ex)
             {
                 LogAndShowError(LoggingStrings.ComponentModuleRUITempCompensationOffsetViewCancelFailed, ex);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (_offset != null)
-            {
-                _offset.PropertyChanged -= Offset_PropertyChanged;
-                _offset.Dispose();
-                _offset = null;
-            }
-            base.Dispose(disposing);
         }
     }
 }

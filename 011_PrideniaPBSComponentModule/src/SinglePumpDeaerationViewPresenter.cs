@@ -12,62 +12,41 @@ namespace Pridenia.PBS.ComponentModule
     /// mode, the view follows the running state and the run times the pump reports. While all
     /// pumps deaerate, the single pump can be neither started nor stopped.
     /// </summary>
-    public class SinglePumpDeaerationViewPresenter : BasePresenter<ISinglePumpDeaerationView>
+    public class SinglePumpDeaerationViewPresenter : StateItemPresenter<ISinglePumpDeaerationView, PumpDeaeration>
     {
-        private PumpDeaeration _pumpDeaeration;
+        public SinglePumpDeaerationViewPresenter()
+            : base("State://SinglePumpDeaerationItem")
+        { }
 
         [State("State://SinglePumpDeaerationItem")]
         public PumpDeaeration PumpDeaeration
         {
-            get { return _pumpDeaeration; }
-            set
-            {
-                if (_pumpDeaeration != null)
-                    _pumpDeaeration.PropertyChanged -= PumpDeaeration_PropertyChanged;
-
-                _pumpDeaeration = value;
-
-                if (_pumpDeaeration != null)
-                    _pumpDeaeration.PropertyChanged += PumpDeaeration_PropertyChanged;
-            }
+            get { return Item; }
+            set { Item = value; }
         }
 
         protected override void OnViewSet()
         {
             base.OnViewSet();
-            WorkItem.State.StateChanged += State_StateChanged;
             View.LockViewForOfflineMode(CoreService.IsOfflineMode);
             UpdateView();
         }
 
-        private void State_StateChanged(object sender, StateChangedEventArgs e)
+        protected override void UpdateView()
         {
-            if (e.Key == "State://SinglePumpDeaerationItem")
-            {
-                PumpDeaeration = (PumpDeaeration)e.NewValue;
-                UpdateView();
-            }
-        }
-
-        private void PumpDeaeration_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            UpdateView();
-        }
-
-        private void UpdateView()
-        {
-            if (View == null || _pumpDeaeration == null)
+            PumpDeaeration deaeration = Item;
+            if (View == null || deaeration == null)
                 return;
 
-            if (_pumpDeaeration.GlobalPumpDeaerationActive)
+            if (deaeration.GlobalPumpDeaerationActive)
             {
                 View.BanPumpDeaeration();
                 return;
             }
-            View.SetPumpDeaerationRunning(_pumpDeaeration.PumpDeaerationActive);
+            View.SetPumpDeaerationRunning(deaeration.PumpDeaerationActive);
             // The pump gives its run times in seconds.
-            View.SetPumpDeaerationTime(TimeSpan.FromSeconds(_pumpDeaeration.PumpDeaerationCurrentRuntime),
-                TimeSpan.FromSeconds(_pumpDeaeration.PumpDeaerationTotalRuntime));
+            View.SetPumpDeaerationTime(TimeSpan.FromSeconds(deaeration.PumpDeaerationCurrentRuntime),
+                TimeSpan.FromSeconds(deaeration.PumpDeaerationTotalRuntime));
         }
 
         public void ClickStart()
@@ -96,21 +75,10 @@ namespace Pridenia.PBS.ComponentModule
 
         private void SetActive(bool active)
         {
-            _pumpDeaeration.PumpDeaerationActive = active;
-            _pumpDeaeration.ApplyEdit();
-            _pumpDeaeration.Save();
+            Item.PumpDeaerationActive = active;
+            Item.ApplyEdit();
+            Item.Save();
             UpdateView();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (_pumpDeaeration != null)
-            {
-                _pumpDeaeration.PropertyChanged -= PumpDeaeration_PropertyChanged;
-                _pumpDeaeration.Dispose();
-                _pumpDeaeration = null;
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -4,7 +4,7 @@ using Pridenia.PBS.Core.General;
 namespace Pridenia.PBS.Core.ObjectModel
 {
     [PluginInfo(type = DataObjectType.CanGatewayList)]
-    public class CANGateways: ListObjectBase<CANGateways, CANGateway>
+    public class CANGateways: ListObjectBase<CANGateways, CANGateway>, ICANDeviceList
     {
         /// <summary>
         /// One slot per component, indexed by component id from 1; slot 0 is unused.

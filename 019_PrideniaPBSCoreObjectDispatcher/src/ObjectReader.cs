@@ -89,45 +89,26 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         public void Browse(Components Object) { FillList(Object, Object.ChildDataObjectType); }
 
         /// <summary>CAN pumps are the bus components of device type 4.</summary>
-        public void Browse(CANPumps Object)
-        {
-            Object.ResetDeviceTypes();
-            uint id = Object.ComponentId;
-            foreach (Component component in Items<Component>(DataObjectType.CanBus).Where(c => c.ComponentId <= Object.MaxListCount))
-            {
-                Object.ComponentId = component.ComponentId;
-                Object.DeviceType = component.DeviceType;
-            }
-            Object.ComponentId = id;
-            FillList(Object, Object.ChildDataObjectType);
-        }
+        public void Browse(CANPumps Object) { BrowseCan(Object); }
 
         /// <summary>CAN room units are the bus components of the RGB device types.</summary>
-        public void Browse(CANRuis Object)
-        {
-            Object.ResetDeviceTypes();
-            uint id = Object.ComponentId;
-            foreach (Component component in Items<Component>(DataObjectType.CanBus).Where(c => c.ComponentId <= Object.MaxListCount))
-            {
-                Object.ComponentId = component.ComponentId;
-                Object.DeviceType = component.DeviceType;
-            }
-            Object.ComponentId = id;
-            FillList(Object, Object.ChildDataObjectType);
-        }
+        public void Browse(CANRuis Object) { BrowseCan(Object); }
 
         /// <summary>CAN gateways are the bus components of device type 7.</summary>
-        public void Browse(CANGateways Object)
+        public void Browse(CANGateways Object) { BrowseCan(Object); }
+
+        /// <summary>A CAN list's children are the bus components whose device type is the list's own.</summary>
+        private void BrowseCan(ICANDeviceList list)
         {
-            Object.ResetDeviceTypes();
-            uint id = Object.ComponentId;
-            foreach (Component component in Items<Component>(DataObjectType.CanBus).Where(c => c.ComponentId <= Object.MaxListCount))
+            list.ResetDeviceTypes();
+            uint id = list.ComponentId;
+            foreach (Component component in Items<Component>(DataObjectType.CanBus).Where(c => c.ComponentId <= list.MaxListCount))
             {
-                Object.ComponentId = component.ComponentId;
-                Object.DeviceType = component.DeviceType;
+                list.ComponentId = component.ComponentId;
+                list.DeviceType = component.DeviceType;
             }
-            Object.ComponentId = id;
-            FillList(Object, Object.ChildDataObjectType);
+            list.ComponentId = id;
+            FillList(list, list.ChildDataObjectType);
         }
 
         /// <summary>The object, then its room groups and rooms, in their location order.</summary>
@@ -412,10 +393,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.TeachedName = pump == null ? string.Empty : pump.Name;
             // Shown in the tree: the name of the pump it is taught in as, else its kind and CAN id.
             Object.Name = pump == null ? Object.TypeName + " " + Object.ComponentId : pump.Name;
-            var room = pump == null ? null : Find<Room>(DataObjectType.ListRoom, pump.Room_Ref_ID);
-            var group = room == null || room.RoomGroupRefId == 0 ? null : Find<RoomGroup>(DataObjectType.ListRoomGroup, room.RoomGroupRefId);
-            Object.RoomName = room == null ? string.Empty : room.Name;
-            Object.RoomGroupName = group == null ? string.Empty : group.Name;
+            (Object.RoomName, Object.RoomGroupName) = RoomNames(pump?.Room_Ref_ID);
         }
 
         public void Browse(CANGateway Object)
@@ -449,10 +427,15 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             var rui = Items<RUI>(DataObjectType.ListRUI).FirstOrDefault(r => r.SerialNumber.GetValueOrDefault() != 0 && r.SerialNumber == Object.SerialNo);
             Object.IsTeachedIn = rui != null;
             Object.Name = rui == null ? Object.TypeName + " " + Object.ComponentId : rui.Name;
-            var room = rui == null ? null : Find<Room>(DataObjectType.ListRoom, rui.RoomRefId);
+            (Object.RoomName, Object.RoomGroupName) = RoomNames(rui?.RoomRefId);
+        }
+
+        /// <summary>The names of the room of the id and of its room group; empty where there is none.</summary>
+        private (string Room, string Group) RoomNames(uint? roomId)
+        {
+            var room = roomId == null ? null : Find<Room>(DataObjectType.ListRoom, roomId.Value);
             var group = room == null || room.RoomGroupRefId == 0 ? null : Find<RoomGroup>(DataObjectType.ListRoomGroup, room.RoomGroupRefId);
-            Object.RoomName = room == null ? string.Empty : room.Name;
-            Object.RoomGroupName = group == null ? string.Empty : group.Name;
+            return (room == null ? string.Empty : room.Name, group == null ? string.Empty : group.Name);
         }
 
         public void Browse(WindowContactPump Object)

@@ -300,6 +300,35 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
+        public void K16_K17_UnteachingAPumpOrAGatewayFreesItsDeviceForTheNextTeachIn()
+        {
+            TeachIn("11.4");
+            Unteach(Open("Pump: Office 1.02 floor", "PumpDetailMiddleChildWI", "UnTeachComponentView"), "Pump_Serial_No", 4);
+            // The gateway's panels show in the middle once the Tree tab is back beside its list row.
+            Control gateway = OpenGateway("UnTeachGatewayComponentView");
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Tree" && b.Tag is UltraTab).PerformClick());
+            Unteach(gateway, "GW_Serial_No", 1);
+            TeachIn("13.1");
+            AssertDevice("GW_Serial_No", 1, 70506487218177UL);
+        }
+
+        private void TeachIn(string key)
+        {
+            Initiation teach = _shell.Ui(() => Initiation.Get(key));
+            _shell.Ui(() => { teach.InitTeachIn(); teach.TeachIn(); });
+            _shell.WaitFor(() => teach.TeachInState == TeachInStatus.Successfull, key + " taught in");
+            _shell.Ui(() => teach.Dispose());
+        }
+
+        private void Unteach(Control view, string serial, uint id)
+        {
+            var unassign = Find<UltraButton>(view, "ubUnAssign");
+            _shell.WaitFor(() => unassign.Visible, "the unteach box");
+            _shell.Ui(() => unassign.PerformClick());
+            AssertDevice(serial, id, 0UL);
+        }
+
+        [Fact]
         public void K2_ThePumpStatusShowsTheDeviceValuesBesideTheirCaptions()
         {
             Control view = Open("Pump: Office 1.01 floor", null, "PumpIbnStatusInfoView");
