@@ -67,7 +67,7 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => room.Selected = true);
             var status = View("LocationIbnStatusInfoView");
             _shell.WaitFor(() => ShellSession.All<DataGridView>(status).Any(g => g.Visible && g.Rows.Count > 1), "the commissioning status table");
-            _shell.Ui(() => _shell.Find<Button>(_shell.Shell, b => b.Text == "De activate" && b.Visible).PerformClick());
+            _shell.Ui(() => _shell.Find<Button>(_shell.Shell, b => b.Text == "Deactivate" && b.Visible).PerformClick());
         }
 
         [Fact]

@@ -232,7 +232,9 @@ namespace Pridenia.PBS.Tests
 
         public void ClickConnect()
         {
-            Post(() => Find<UltraButton>(Shell, b => b.Name == "ubConnectServer" && b.Visible).PerformClick());
+            UltraButton connect = null;
+            WaitFor(() => (connect = Find<UltraButton>(Shell, b => b.Name == "ubConnectServer" && b.Visible && b.Enabled)) != null, "Connect to be enabled");
+            Post(() => connect.PerformClick());
         }
 
         public T Find<T>(Control parent, Func<T, bool> match) where T : Control
