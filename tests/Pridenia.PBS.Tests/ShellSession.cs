@@ -99,10 +99,19 @@ namespace Pridenia.PBS.Tests
             Shell.Invoke(action);
         }
 
-        /// <summary>Starts an action that may open a modal dialog, without waiting for it.</summary>
+        private Exception _postedFailure;
+
+        /// <summary>
+        /// Starts an action that may open a modal dialog, without waiting for it. An exception it
+        /// throws would end the shell's message loop; it is kept and thrown by the next WaitFor.
+        /// </summary>
         public void Post(Action action)
         {
-            Shell.BeginInvoke(action);
+            Shell.BeginInvoke(new Action(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { _postedFailure = ex; }
+            }));
         }
 
         /// <summary>Waits until the condition holds on the UI thread.</summary>
@@ -123,6 +132,9 @@ namespace Pridenia.PBS.Tests
             DateTime end = DateTime.Now.AddSeconds(30);
             while (!UiCaretSafe(condition))
             {
+                Exception posted = Interlocked.Exchange(ref _postedFailure, null);
+                if (posted != null)
+                    throw new InvalidOperationException("A posted action failed while waiting for " + what + ".", posted);
                 if (DateTime.Now > end)
                     throw new TimeoutException("Waited in vain for " + what + "; open: " + Ui(() => string.Join(" | ",
                         Application.OpenForms.Cast<Form>().ToList().Select(f => f.Text + ": " + string.Join(" ", All<Control>(f).ToList().Where(c => c.Visible && (c is Label || c is TextBox)).Select(c => c.Text))))));
