@@ -46,8 +46,20 @@ namespace Pridenia.PBS.CommonModule
         /// <param name="enableButtons">if set to <c>true</c> [enable buttons].</param>
         public void EnableUI(bool enableButtons)
         {
-            btnAllPumpsAutomatic.Enabled = enableButtons;
-            btnAllPumpsOff.Enabled = enableButtons;
+            _enabled = enableButtons;
+            btnAllPumpsAutomatic.Enabled = enableButtons && !_automatic;
+            btnAllPumpsOff.Enabled = enableButtons && !_off;
+        }
+
+        private bool _enabled = true, _off, _automatic;
+
+        /// <summary>Shows the server's pump mode: the box is marked active while the pumps are off, and the button of the mode on is disabled.</summary>
+        public void ShowMode(bool pumpsOff, bool pumpsAutomatic)
+        {
+            _off = pumpsOff;
+            _automatic = pumpsAutomatic;
+            SetActive(pumpsOff);
+            EnableUI(_enabled);
         }
 
         private void btnAllPumpsAutomatic_Click(object sender, System.EventArgs e)

@@ -15,6 +15,7 @@ namespace Pridenia.PBS.CommonModule
     {
         private AllPumpsOff _allPumpsOff;
         private SystemState _systemState;
+        private ServerState _serverState;
 
         /// <summary>
         /// Plain setter with no subscription; only SystemState changes are watched.
@@ -88,6 +89,10 @@ namespace Pridenia.PBS.CommonModule
                 }
                 EnableUI();
             }
+            else if (e.Key == "State://ServerStateItem")
+            {
+                this.ServerState = (ServerState)e.NewValue;
+            }
         }
 
         /// <summary>
@@ -99,6 +104,36 @@ namespace Pridenia.PBS.CommonModule
             {
                 EnableUI();
             }
+        }
+
+        /// <summary>
+        /// The server's pump LEDs tell which mode is on; the view shows it.
+        /// </summary>
+        [State("State://ServerStateItem")]
+        public ServerState ServerState
+        {
+            get { return _serverState; }
+            set
+            {
+                if (_serverState != null)
+                    _serverState.PropertyChanged -= ServerState_PropertyChanged;
+                _serverState = value;
+                if (_serverState != null)
+                    _serverState.PropertyChanged += ServerState_PropertyChanged;
+                ShowMode();
+            }
+        }
+
+        private void ServerState_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "LedPumpsOff" || e.PropertyName == "LedPumpsAutomatic")
+                ShowMode();
+        }
+
+        private void ShowMode()
+        {
+            if (View != null && _serverState != null)
+                View.ShowMode(_serverState.LedPumpsOff == 1, _serverState.LedPumpsAutomatic == 1);
         }
 
         /// <summary>
@@ -146,6 +181,7 @@ namespace Pridenia.PBS.CommonModule
             {
                 this.SystemState = null;
             }
+            this.ServerState = null;
             base.Dispose(disposing);
         }
     }

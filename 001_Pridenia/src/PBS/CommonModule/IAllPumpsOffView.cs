@@ -8,5 +8,6 @@ namespace Pridenia.PBS.CommonModule
     /// Turns the buttons on or off together.
     /// </summary>
     void EnableUI(bool enableButtons);
+    void ShowMode(bool pumpsOff, bool pumpsAutomatic);
   }
 }
