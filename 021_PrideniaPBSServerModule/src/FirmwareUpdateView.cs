@@ -57,6 +57,11 @@ namespace Pridenia.PBS.ServerModule
 		/// <summary>
 		/// Saving needs only a usable card; uploading also needs online mode.
 		/// </summary>
+		public void ShowLastUpdate(DateTime lastUpdate)
+		{
+			ulLastUpdate.Text = lastUpdate == DateTime.MinValue ? string.Empty : string.Format(Resources.FirmwareUpdateViewLastUpdate, lastUpdate);
+		}
+
 		public void EnableUI(bool sdCardUseable, bool IsOfflineMode)
 		{
 			ubSaveCurrent.Enabled = sdCardUseable;
@@ -83,6 +88,7 @@ namespace Pridenia.PBS.ServerModule
 
 		private IContainer components;
 		private UltraButton btnUpdate;
+		private UltraLabel ulLastUpdate = new UltraLabel { Name = "ulLastUpdate", Dock = System.Windows.Forms.DockStyle.Top, Height = 20 };
 		private System.Windows.Forms.OpenFileDialog ofdFirmware;
 		private System.Windows.Forms.BindingSource bsrcServerState;
 		private UltraButton ubSaveCurrent;
@@ -138,6 +144,7 @@ namespace Pridenia.PBS.ServerModule
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Name = "FirmwareUpdateView";
+			this.Controls.Add(this.ulLastUpdate);
 			this.inboxControlStyler1.SetStyleSettings(this,
 				new Infragistics.Win.AppStyling.Runtime.InboxControlStyleSettings(Infragistics.Win.DefaultableBoolean.Default));
 			this.pnlButtons.ClientArea.ResumeLayout(false);

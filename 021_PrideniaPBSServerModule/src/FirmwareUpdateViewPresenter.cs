@@ -77,6 +77,7 @@ namespace Pridenia.PBS.ServerModule
 		private void EnableUI()
 		{
 			View.EnableUI(UpdateGpf.SdCardExists && !UpdateGpf.SdCardReadOnly, CoreService.IsOfflineMode);
+			View.ShowLastUpdate(UpdateGpf.LastUpdateDate);
 		}
 
 		public void UpdateFirmware(string path)

@@ -1601,6 +1601,12 @@ namespace Pridenia.PBS.ServerModule.Properties {
             }
         }
         
+        internal static string FirmwareUpdateViewLastUpdate {
+            get {
+                return ResourceManager.GetString("FirmwareUpdateViewLastUpdate", resourceCulture);
+            }
+        }
+        
         internal static string ServerModuleFirmwareUpdateViewUploadSuccess {
             get {
                 return ResourceManager.GetString("ServerModuleFirmwareUpdateViewUploadSuccess", resourceCulture);
