@@ -54,9 +54,14 @@ namespace Pridenia.PBS.ServerModule
     {
       base.OnViewSet();
 
-      // Changes to the state entry after the view is set rebind the view. No initial Bind happens
-      // here, so the view stays empty until the entry changes.
+      // Changes to the state entry after the view is set rebind the view.
       WorkItem.State.StateChanged += State_StateChanged;
+    }
+
+    public override void OnViewReady()
+    {
+      base.OnViewReady();
+      Bind();
     }
 
     #endregion

@@ -1,0 +1,306 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Pridenia.Gdv.Simulation;
+using Pridenia.PBS.Core.General;
+using Xunit;
+using UserRole = Pridenia.PBS.Core.General.UserRole;
+using static Pridenia.PBS.Tests.ShellSession;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// The server module's SD card, update, settings and heater jobs, after a Service login to
+    /// PBS-EAST, checked on the device stand-in.
+    /// </summary>
+    [Collection("Shell server")]
+    public class ServerSdJobsTests : IDisposable
+    {
+        private readonly ShellSession _shell = ShellSession.Current;
+
+        public ServerSdJobsTests()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        public void Dispose()
+        {
+            ClickRibbon("Start");
+            _shell.WaitFor(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible) != null, "the Start tab");
+            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                _shell.LogOut();
+        }
+
+        private static PlantServer East => Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+
+        [Fact]
+        public void S08_SeveralSavedErrorListsAreDownloadedIntoOneFile()
+        {
+            ClickRibbon("Service");
+            ClickRibbon("Error info");
+            Control view = null;
+            _shell.WaitFor(() => (view = All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ErrorListView" && Shown(c))) != null, "the error list");
+            string folder = Device.SdPath(East, "/log");
+            File.WriteAllText(Path.Combine(folder, "200101_000000_errorlist.txt"), "TYPE=Pump");
+            File.WriteAllText(Path.Combine(folder, "200102_000000_errorlist.txt"), "TYPE=Pump");
+            string zip = Path.Combine(Path.GetTempPath(), "srv4-errors.zip");
+            File.Delete(zip);
+            try
+            {
+                _shell.Post(() => Presenter(view).GetType().GetMethod("LoadFromGsd").Invoke(Presenter(view), new object[] { zip }));
+                Assert.Contains(zip, _shell.AnswerDialog("OK"));
+                using (var archive = new Ionic.Zip.ZipFile(zip))
+                    Assert.True(archive.EntryFileNames.Count(n => n.EndsWith("_errorlist.txt")) >= 2);
+            }
+            finally
+            {
+                foreach (string list in Directory.GetFiles(folder, "20010*_errorlist.txt"))
+                    File.Delete(list);
+            }
+        }
+
+        [Fact]
+        public void S10_AFirmwareUpdateKeepsItsDate()
+        {
+            Control view = OpenSystemSettings("FirmwareUpdateView");
+            string firmware = Device.SdPath(East, "/firmware"), package = Path.Combine(Path.GetTempPath(), "package_V080104.gpf");
+            File.Copy(Path.Combine(firmware, "package_V080102.gpf"), package, true);
+            object presenter = Presenter(view);
+            _shell.Post(() => presenter.GetType().GetMethod("UpdateFirmware").Invoke(presenter, new object[] { package }));
+            Assert.Contains("next restart", _shell.AnswerDialog("OK"));
+            File.Delete(Path.Combine(firmware, "package_V080104.gpf"));
+            AssertDevice("GLB_CMD_Check_GPF", 1, (byte)1);
+            _shell.WaitFor(() => Child<Control>(view, "ulLastUpdate").Text.Contains(DateTime.Now.ToString("d")), "the last update date");
+        }
+
+        [Fact]
+        public void S17_AllPumpsOffShowsTheModeTheServerTookOn()
+        {
+            Control view = OpenSystemSettings("AllPumpsOffView");
+            UltraButton off = Child<UltraButton>(view, "btnAllPumpsOff"), automatic = Child<UltraButton>(view, "btnAllPumpsAutomatic");
+            _shell.WaitFor(() => off.Enabled && !automatic.Enabled, "automatic mode shown");
+            _shell.Ui(() => off.PerformClick());
+            AssertDevice("GLB_OutputSignal_Pumps_Off", 1, (byte)1);
+            _shell.WaitFor(() => !off.Enabled && automatic.Enabled, "the pumps off shown");
+            _shell.Ui(() => automatic.PerformClick());
+            AssertDevice("GLB_OutputSignal_Pumps_Automatic", 1, (byte)1);
+            _shell.WaitFor(() => off.Enabled && !automatic.Enabled, "automatic mode shown again");
+        }
+
+        [Fact]
+        public void S11_TheSdCardIsBackedUpIntoAFile()
+        {
+            SelectListRow("Device information");
+            Control view = FunctionBox("GSDBackupView");
+            string zip = Path.Combine(Path.GetTempPath(), "srv4-backup.zip");
+            File.Delete(zip);
+            _shell.Post(() => Presenter(view).GetType().GetMethod("BackupGSD").Invoke(Presenter(view), new object[] { zip }));
+            _shell.AnswerDialog("OK");
+            using (var archive = new Ionic.Zip.ZipFile(zip))
+                Assert.Contains(archive.EntryFileNames, n => n.EndsWith("package_V080102.gpf"));
+        }
+
+        [Fact]
+        public void S15_AConfigurationIsBackedUpAndItsUploadWarnsOfTheRestart()
+        {
+            Control view = OpenSystemSettings("ConfigurationUploadView");
+            string folder = Path.Combine(Path.GetTempPath(), "srv4-config");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            _shell.Post(() => Presenter(view).GetType().GetMethod("BackupConfiguration").Invoke(Presenter(view), new object[] { folder }));
+            _shell.AnswerDialog("OK");
+            string saved = Directory.GetFiles(folder).Single();
+            Assert.True(new FileInfo(saved).Length > 0);
+            // The upload restarts the server; it is only asked for here, not run.
+            _shell.Post(() => Presenter(view).GetType().GetMethod("UploadConfiguration").Invoke(Presenter(view), new object[] { saved }));
+            Assert.Contains("restart", _shell.AnswerDialog("Cancel"));
+        }
+
+        [Fact]
+        public void S16_TheOfflineDumpIsWrittenToTheFolderChosen()
+        {
+            Control view = OpenSystemSettings("PrepareOfflineModeView");
+            string folder = Path.Combine(Path.GetTempPath(), "srv4-offline");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            _shell.Post(() => Presenter(view).GetType().GetMethod("Start").Invoke(Presenter(view), new object[] { folder }));
+            string dump = Path.Combine(folder, "GSDArchive.dump");
+            _shell.WaitFor(() => File.Exists(dump) && Application.OpenForms.Cast<Form>().All(f => f == _shell.Shell || !f.Visible), "the dump written");
+            Assert.Contains("PBS-EAST", File.ReadAllText(dump));
+        }
+
+        [Fact]
+        public void S19_S21_S23_AHeaterCircuitShowsItsStatusAndTakesItsCurveAndManualMode()
+        {
+            SelectListRow("Radiators (1)");
+            object flow, design;
+            lock (Device.Sync) { flow = East.Get("HC_CtrlFlowTempSecCur", 1); design = East.Get("HC_CtrlHeatCurveFlowTempDim", 1); }
+            lock (Device.Sync) East.Set("HC_CtrlFlowTempSecCur", 1, 47.5f);
+            try
+            {
+                Control status = MiddleBox("HeaterCircuitIbnStatusInfoView");
+                _shell.WaitFor(() => All<Control>(status).Any(l => Shown(l) && (l.Text ?? "").Contains("47.5")), "the circuit's flow temperature");
+                Control curve = FunctionBox("HeaterCircuitHeatingCurveSettingsView");
+                _shell.Ui(() => Child<UltraNumericEditor>(curve, "uneDesignFeedTemp").Value = 61);
+                Click(curve, "ubAccept");
+                AssertDevice("HC_CtrlHeatCurveFlowTempDim", 1, v => Convert.ToSingle(v) == 61f);
+                Control manual = FunctionBox("ManualModeHeaterCircuitView");
+                _shell.Ui(() =>
+                {
+                    UltraComboEditor mode = Child<UltraComboEditor>(manual, "uceMode");
+                    mode.Value = mode.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "Set temperature").DataValue;
+                    // As a user's choice in the list commits it.
+                    manual.GetType().GetMethod("uceMode_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manual, new object[] { mode, EventArgs.Empty });
+                });
+                UltraNumericEditor temperature = Child<UltraNumericEditor>(manual, "uneSetTemperatur");
+                _shell.WaitFor(() => Shown(temperature), "the set temperature");
+                _shell.Ui(() => temperature.Value = 45);
+                _shell.WaitFor(() => Child<UltraButton>(manual, "ubStart").Enabled, "the start button");
+                Click(manual, "ubStart");
+                AssertDevice("HCC_ManualMode", 1, v => Convert.ToInt32(v) != 0);
+                AssertDevice("HCC_CtrlManualOperationFlowTempRef", 1, v => Convert.ToSingle(v) == 45f);
+                _shell.WaitFor(() => Child<UltraButton>(manual, "ubStop").Enabled, "the stop button");
+                Click(manual, "ubStop");
+                AssertDevice("HCC_ManualMode", 1, v => Convert.ToInt32(v) == 0);
+            }
+            finally
+            {
+                lock (Device.Sync) { East.Set("HC_CtrlFlowTempSecCur", 1, flow); East.Set("HC_CtrlHeatCurveFlowTempDim", 1, design); }
+            }
+        }
+
+        [Fact]
+        public void S20_S23_TheHeaterShowsItsStatusAndTakesItsManualMode()
+        {
+            Control manual = OpenSystemSettings("ManualModeHeaterView");
+            _shell.Ui(() => Child<UltraNumericEditor>(manual, "uneSetTemp").Value = 55);
+            _shell.WaitFor(() => Child<UltraButton>(manual, "ubStart").Enabled, "the start button");
+            Click(manual, "ubStart");
+            AssertDevice("Producer_ManualMode", 1, v => Convert.ToInt32(v) != 0);
+            AssertDevice("Producer_FlowTempRef_ManualValue", 1, v => Convert.ToSingle(v) == 55f);
+            _shell.WaitFor(() => Child<UltraButton>(manual, "ubStop").Enabled, "the stop button");
+            Click(manual, "ubStop");
+            AssertDevice("Producer_ManualMode", 1, v => Convert.ToInt32(v) == 0);
+            object set;
+            lock (Device.Sync) set = East.Get("Producer_FlowTempSet", 1);
+            lock (Device.Sync) East.Set("Producer_FlowTempSet", 1, 63.5f);
+            try
+            {
+                SelectListRow("Heater");
+                Control status = MiddleBox("HeaterStatusInfoView");
+                _shell.WaitFor(() => All<Control>(status).Any(l => Shown(l) && (l.Text ?? "").Contains("63.5")), "the heater's set temperature");
+            }
+            finally
+            {
+                lock (Device.Sync) East.Set("Producer_FlowTempSet", 1, set);
+            }
+        }
+
+        [Fact]
+        public void S26_APackageFileIsAnalyzedFromDiskAndFromTheServer()
+        {
+            Control view = OpenSystemSettings("GPFAnalyzeView");
+            string package = Path.Combine(Path.GetTempPath(), "srv4.gpf");
+            File.Copy(Path.Combine(Device.SdPath(East, "/firmware"), "package_V080102.gpf"), package, true);
+            object presenter = Presenter(view);
+            _shell.Ui(() => presenter.GetType().GetMethod("OpenGpfFromDisk", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(presenter, new object[] { package }));
+            _shell.WaitFor(() => All<Control>(view).Any(c => Shown(c) && (c.Text ?? "").Contains("srv4.gpf")), "the package from disk");
+            _shell.Ui(() => presenter.GetType().GetMethod("OpenGpfFromServer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(presenter, null));
+            _shell.WaitFor(() => All<Control>(view).Any(c => Shown(c) && (c.Text ?? "").Contains("package_V080102.gpf")), "the server's package");
+        }
+
+        private static object Presenter(Control view)
+        {
+            return view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+        }
+
+        /// <summary>Opens the system settings from the Service tab and returns the opened view of the type named.</summary>
+        private Control OpenSystemSettings(string viewType)
+        {
+            ClickRibbon("Service");
+            ClickRibbon("System settings");
+            Control view = null;
+            _shell.WaitFor(() => (view = All<Control>(_shell.Shell).Where(c => c.GetType().Name == "SystemSettingsLayoutView" && c.Visible)
+                .SelectMany(l => All<Control>(l)).FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
+            Expand(view);
+            _shell.WaitFor(() => view.Visible, viewType + " open");
+            return view;
+        }
+
+        /// <summary>Opens the function box of the selected element that holds the view named.</summary>
+        private Control FunctionBox(string viewType)
+        {
+            Control view = null;
+            _shell.WaitFor(() => (view = All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && BoxOf(c) != null && Shown(BoxOf(c)))) != null, viewType);
+            Expand(view);
+            _shell.WaitFor(() => Shown(view), viewType + " open");
+            return view;
+        }
+
+        /// <summary>Shows the selected element in the tree and opens its status box of the type named in the middle panel.</summary>
+        private Control MiddleBox(string viewType)
+        {
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Tree" && b.Visible).PerformClick());
+            Control view = null;
+            _shell.WaitFor(() => (view = All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && Shown(BoxOf(c) ?? c))) != null, viewType);
+            Expand(view);
+            return view;
+        }
+
+        /// <summary>Selects the row of the Service tab's all-elements list that names the element.</summary>
+        private void SelectListRow(string name)
+        {
+            ClickRibbon("Service");
+            ClickRibbon("Using system");
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
+            DataGridView grid = null;
+            _shell.WaitFor(() => (grid = All<DataGridView>(_shell.Shell).FirstOrDefault(g => Shown(g) && g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].FormattedValue, name)))) != null, "the row " + name);
+            _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[1].FormattedValue, name)).Cells[1]);
+        }
+
+        private void Expand(Control view)
+        {
+            _shell.Ui(() =>
+            {
+                for (Control c = view; c != null; c = c.Parent)
+                    if (c is UltraExpandableGroupBox)
+                        ((UltraExpandableGroupBox)c).Expanded = true;
+            });
+        }
+
+        private static Control BoxOf(Control c)
+        {
+            for (; c != null; c = c.Parent)
+                if (c is UltraExpandableGroupBox)
+                    return c;
+            return null;
+        }
+
+        private static bool Shown(Control c)
+        {
+            for (; c != null; c = c.Parent)
+                if (!c.Visible)
+                    return false;
+            return true;
+        }
+
+        private void ClickRibbon(string text)
+        {
+            _shell.Ui(() => All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == text && b.Available).PerformClick());
+        }
+
+        private T Child<T>(Control parent, string name) where T : Control
+        {
+            return _shell.Ui(() => _shell.Find<T>(parent, c => c.Name == name));
+        }
+
+        private void Click(Control view, string button)
+        {
+            _shell.Ui(() => Child<UltraButton>(view, button).PerformClick());
+        }
+    }
+}
