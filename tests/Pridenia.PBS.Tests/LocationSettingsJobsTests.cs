@@ -1,0 +1,328 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Core.Contract;
+using Pridenia.PBS.Core.General;
+using Xunit;
+using UserRole = Pridenia.PBS.Core.General.UserRole;
+using static Pridenia.PBS.Tests.ShellSession;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// LocationModule's settings and room-management jobs (issue 10: L13, L14, L15, L17, L19, L22)
+    /// done as a Service user on PBS-EAST; each save is read back from the device stand-in after
+    /// logging out and in again.
+    /// </summary>
+    [Collection("Shell location settings")]
+    public class LocationSettingsJobsTests : IDisposable
+    {
+        private readonly ShellSession _shell = ShellSession.Current;
+
+        public LocationSettingsJobsTests()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        public void Dispose()
+        {
+            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                LogOut();
+        }
+
+        [Fact]
+        public void L13_HeatOffOptimisationOfTheObjectIsSavedAndReadBackAfterLoggingInAgain()
+        {
+            var view = Open("Office building East", "Settings", "HeatOffOptimizationView");
+            var check = Control<UltraCheckEditor>(view, "uceInformation");
+            _shell.WaitFor(() => check.Visible && !check.Checked, "the heat-off optimisation check box");
+            _shell.Ui(() => check.Checked = true);
+            Apply(view);
+            AssertDevice("GLB_OptiHeatOff_Active", 1, true);
+
+            Relog();
+            view = Open("Office building East", "Settings", "HeatOffOptimizationView");
+            check = Control<UltraCheckEditor>(view, "uceInformation");
+            _shell.WaitFor(() => check.Checked, "the saved heat-off optimisation");
+            _shell.Ui(() => check.Checked = false);
+            Apply(view);
+            AssertDevice("GLB_OptiHeatOff_Active", 1, false);
+        }
+
+        [Fact]
+        public void L14_FlowTemperatureOptimisationOfARoomIsSavedAndReadBackAfterLoggingInAgain()
+        {
+            var view = Open("Office 1.02", "Settings", "FlowTempOptimizationView");
+            var check = Control<UltraCheckEditor>(view, "uceInformation");
+            _shell.WaitFor(() => check.Visible && !check.Checked, "the flow temperature optimisation check box");
+            _shell.Ui(() => check.Checked = true);
+            Apply(view);
+            AssertDevice("Room_OptiFlowTemp_Active", 4, true);
+
+            Relog();
+            view = Open("Office 1.02", "Settings", "FlowTempOptimizationView");
+            check = Control<UltraCheckEditor>(view, "uceInformation");
+            _shell.WaitFor(() => check.Checked, "the saved flow temperature optimisation");
+            _shell.Ui(() => check.Checked = false);
+            Apply(view);
+            AssertDevice("Room_OptiFlowTemp_Active", 4, false);
+        }
+
+        [Fact]
+        public void L15_ARoomGroupExcludedFromCentralCommandsIsSavedAndReadBackAfterLoggingInAgain()
+        {
+            var view = Open("First floor", "Settings", "ExcludeFromGlobalView");
+            var check = Control<UltraCheckEditor>(view, "chkExclude");
+            _shell.WaitFor(() => check.Visible && !check.Checked, "the exclude check box");
+            _shell.Ui(() => check.Checked = true);
+            Apply(view);
+            AssertDevice("RG_Exclude_From_Global", 2, true);
+
+            Relog();
+            view = Open("First floor", "Settings", "ExcludeFromGlobalView");
+            check = Control<UltraCheckEditor>(view, "chkExclude");
+            _shell.WaitFor(() => check.Checked, "the saved exclusion");
+            _shell.Ui(() => check.Checked = false);
+            Apply(view);
+            AssertDevice("RG_Exclude_From_Global", 2, false);
+        }
+
+        [Fact]
+        public void L17_AfterTheConfirmARoomIsResetToItsPresetValues()
+        {
+            var level = Load(() => TemperatureLevel.Get(RoomKey(1)), t => t.InheritActive);
+            _shell.Ui(() => { level.InheritActive = false; level.ComfortTemp = 23.5f; level.Save(); });
+            AssertDevice("Room_Comfort_Temp_Heating", 1, 23.5f);
+
+            var view = Open("Reception", "Settings", "PresetDetailView");
+            var ok = Control<UltraButton>(view, "ubOK");
+            // OK lies in the button strip inside the box.
+            Assert.True(_shell.Ui(() => ok.Visible && ok.Parent.Parent.Bottom <= view.Height));
+            _shell.Post(() => ok.PerformClick());
+            _shell.AnswerDialog("Yes");
+            AssertDevice("Room_Comfort_Temp_Heating", 1, 21f);
+
+            Relog();
+            level = Load(() => TemperatureLevel.Get(RoomKey(1)), t => !t.InheritActive && t.ComfortTemp == 21f);
+            _shell.Ui(() => { level.InheritActive = true; level.Save(); });
+            AssertDevice("Room_Min_Temp_Inherit", 1, true);
+        }
+
+        [Fact]
+        public void L19_ARoomMovedToAnotherGroupStaysThereAfterLoggingInAgain()
+        {
+            MoveRoom("Office 1.02", "Ground floor");
+            AssertDevice("Room_Roomgroup_Ref_ID", 4, (byte)1);
+
+            Relog();
+            MoveRoom("Office 1.02", "First floor", "Ground floor");
+            AssertDevice("Room_Roomgroup_Ref_ID", 4, (byte)2);
+        }
+
+        [Fact]
+        public void LR3_AMoveNeedsAFreeNameInTheNewGroupAndAConfirmWhenTheOldGroupsLastRoomLeaves()
+        {
+            var name = Load(() => NameDescription.Get(RoomKey(4)), n => n.Name == "Office 1.02");
+            _shell.Ui(() => { name.Name = "Reception"; name = name.Save(); });
+            AssertDevice("Room_Name", 4, "Reception");
+            // Ground floor already has a Reception: the room stays where it is.
+            string text = MoveRoom("Reception", "Ground floor", "First floor", "OK");
+            Assert.Contains("Reception", text);
+            AssertDevice("Room_Roomgroup_Ref_ID", 4, (byte)2);
+            _shell.Ui(() => { name.Name = "Office 1.02"; name.Save(); });
+            AssertDevice("Room_Name", 4, "Office 1.02");
+
+            // Once Office 1.01 has left, Office 1.02 is the first floor's last room; No keeps it there.
+            MoveRoom("Office 1.01", "Ground floor");
+            AssertDevice("Room_Roomgroup_Ref_ID", 3, (byte)1);
+            MoveRoom("Office 1.02", "Ground floor", answer: "No");
+            MoveRoom("Office 1.01", "First floor", "Ground floor");
+            AssertDevice("Room_Roomgroup_Ref_ID", 3, (byte)2);
+            AssertDevice("Room_Roomgroup_Ref_ID", 4, (byte)2);
+        }
+
+        [Fact]
+        public void LR4_NoRoomGroupIsCreatedBeyondTheLimitOfTheObjectModel()
+        {
+            uint limit = ObjectAmountManager.RoomGroupCount;
+            ObjectAmountManager.RoomGroupCount = 2;
+            try
+            {
+                var view = Open("Office building East", "Functions", "CreateRoomGroupView", "Room management");
+                var grid = Control<UltraGrid>(view, "ugRooms");
+                UltraGrid rooms = null;
+                _shell.WaitFor(() => (rooms = All<UltraGrid>(grid).FirstOrDefault(g => g.Visible && g.Rows.Count == 2
+                    && g.Rows.All(r => ((Room)r.ListObject).RoomGroupName == "Ground floor"))) != null, "the rooms of the ground floor");
+                var cells = _shell.Ui(() => _shell.Find<DataGridView>(rooms, v => true));
+                _shell.Ui(() => Click(cells, cells.GetCellDisplayRectangle(cells.Columns["CheckBox"].Index, 0, false)));
+                var create = Control<UltraButton>(view, "ubCreate");
+                // The tick counts once its edit ends, as when the user leaves the cell.
+                _shell.Ui(() => cells.EndEdit());
+                _shell.WaitFor(() => create.Enabled, "Create");
+                _shell.Post(() => create.PerformClick());
+                Assert.Contains("2", _shell.AnswerDialog("OK"));
+                Assert.False((bool)Api.GetDataPointValue(new Pridenia.Gdv.Core.DataPoint("RG_Active", 3)).Value);
+            }
+            finally
+            {
+                ObjectAmountManager.RoomGroupCount = limit;
+            }
+        }
+
+        [Fact]
+        public void L22_TheBuildingAndInstallerInformationIsSavedAndReadBackAfterLoggingInAgain()
+        {
+            var view = Open("Office building East", "Settings", "ExtendedObjectInfoView");
+            var customer = Control<UltraTextEditor>(view, "txtCustomer");
+            var order = Control<UltraTextEditor>(view, "txtOrderNumber");
+            _shell.WaitFor(() => customer.Text == "East Office Ltd.", "the customer");
+            _shell.Ui(() => { customer.Value = "East Office Holding"; order.Value = "A-2025-001"; });
+            Apply(view);
+            AssertDevice("GLB_Customer", 1, "East Office Holding");
+            AssertDevice("GLB_OrderNo", 1, "A-2025-001");
+
+            Relog();
+            view = Open("Office building East", "Settings", "ExtendedObjectInfoView");
+            customer = Control<UltraTextEditor>(view, "txtCustomer");
+            order = Control<UltraTextEditor>(view, "txtOrderNumber");
+            _shell.WaitFor(() => customer.Text == "East Office Holding" && order.Text == "A-2025-001", "the saved customer and order number");
+            _shell.Ui(() => { customer.Value = "East Office Ltd."; order.Value = "A-2024-017"; });
+            Apply(view);
+            AssertDevice("GLB_Customer", 1, "East Office Ltd.");
+        }
+
+        /// <summary>
+        /// Picks the room group in the room's move box and presses OK; answers the dialog that follows,
+        /// if one is named, and returns its text.
+        /// </summary>
+        private string MoveRoom(string room, string group, string from = null, string answer = null)
+        {
+            var view = Open(room, "Functions", "MoveRoomView", "Room management", from);
+            var grid = Control<UltraGrid>(view, "ugMoveRoom");
+            UltraGridRow row = null;
+            _shell.WaitFor(() => (row = grid.Rows.Cast<UltraGridRow>().FirstOrDefault(r => !r.Hidden && ((RoomGroup)r.ListObject).Name == group)) != null, "the group " + group + " to move to");
+            _shell.Ui(() => row.Cells["Selected"].Value = true);
+            var ok = Control<UltraButton>(view, "ubOk");
+            _shell.WaitFor(() => ok.Enabled, "OK");
+            if (answer == null)
+            {
+                _shell.Ui(() => ok.PerformClick());
+                return null;
+            }
+            _shell.Post(() => ok.PerformClick());
+            return _shell.AnswerDialog(answer);
+        }
+
+        private static void Click(Control control, System.Drawing.Rectangle r)
+        {
+            var args = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick", "OnClick" })
+                typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { handler == "OnClick" ? EventArgs.Empty : args });
+        }
+
+        private static string RoomKey(uint id)
+        {
+            return (int)DataObjectType.Room + "." + id;
+        }
+
+        /// <summary>Loads on the UI thread, as a screen does, and waits until the device's values have arrived.</summary>
+        private T Load<T>(Func<T> get, Func<T, bool> shows)
+        {
+            T item = _shell.Ui(get);
+            _shell.WaitFor(() => shows(item), "the device's values in " + item);
+            return item;
+        }
+
+        private void LogOut()
+        {
+            ClickRibbonTab("Start");
+            _shell.LogOut();
+        }
+
+        private void Relog()
+        {
+            LogOut();
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        /// <summary>Selects the tree node, shows the ribbon context and detail tab, and returns the view, its box expanded.</summary>
+        private Control Open(string node, string tab, string type, string ribbon = "Heating", string group = null)
+        {
+            ClickRibbonTab("Object management");
+            ClickRibbonTab(ribbon);
+            UltraTreeNode found = null;
+            _shell.WaitFor(() => (found = Nodes().FirstOrDefault(n => n.Text.EndsWith(": " + node) && (group == null || n.Parent.Text.EndsWith(": " + group)))) != null, "the tree node " + node);
+            _shell.Ui(() => found.Selected = true);
+            _shell.WaitFor(() => Views("DetailInfoNameView").Any(v => Shown(v) && All<Control>(v).Any(c => c.Visible && c.Text.Contains(node))), node + " in the detail");
+            RadioButton header = null;
+            _shell.WaitFor(() => (header = _shell.Find<RadioButton>(_shell.Shell, b => b.Text == tab && Shown(b))) != null, "the tab " + tab);
+            _shell.Ui(() => header.PerformClick());
+            Control view = null;
+            _shell.WaitFor(() => (view = Views(type).FirstOrDefault(v => Shown(v))) != null, "the view " + type);
+            _shell.Ui(() =>
+            {
+                for (Control c = view; c != null; c = c.Parent)
+                    if (c is UltraExpandableGroupBox)
+                        ((UltraExpandableGroupBox)c).Expanded = true;
+            });
+            return view;
+        }
+
+        private void Apply(Control view, string button = "ubAccept")
+        {
+            var b = Control<UltraButton>(view, button);
+            _shell.WaitFor(() => b.Enabled, button + " enabled");
+            _shell.Ui(() => b.PerformClick());
+        }
+
+        private T Control<T>(Control view, string name) where T : Control
+        {
+            return _shell.Ui(() => _shell.Find<T>(view, c => c.Name == name));
+        }
+
+        private IEnumerable<Control> Views(string type)
+        {
+            return All<Control>(_shell.Shell).Where(c => c.GetType().Name == type);
+        }
+
+        /// <summary>Shown (in front in its deck), or in a group that a click on its header expands.</summary>
+        private static bool Shown(Control c)
+        {
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is UltraExpandableGroupBox)
+                    c = p;
+            for (; c != null; c = c.Parent)
+                if (!c.Visible || c.Parent is Microsoft.Practices.CompositeUI.WinForms.DeckWorkspace && c.Parent.Controls.Cast<Control>().First(x => x.Visible) != c)
+                    return false;
+            return true;
+        }
+
+        private void ClickRibbonTab(string caption)
+        {
+            ToolStripItem tab = null;
+            _shell.WaitFor(() => (tab = All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == caption && i.Visible)) != null, "the ribbon tab " + caption);
+            _shell.Ui(() => tab.PerformClick());
+        }
+
+        private IEnumerable<UltraTreeNode> Nodes()
+        {
+            return All<UltraTree>(_shell.Shell).Where(t => t.Visible).SelectMany(t => Flatten(t.Nodes));
+        }
+
+        private static IEnumerable<UltraTreeNode> Flatten(IEnumerable<UltraTreeNode> nodes)
+        {
+            foreach (UltraTreeNode n in nodes)
+            {
+                yield return n;
+                foreach (UltraTreeNode c in Flatten(n.Nodes))
+                    yield return c;
+            }
+        }
+    }
+}
