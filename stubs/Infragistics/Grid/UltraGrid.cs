@@ -317,7 +317,8 @@ namespace Infragistics.Win.UltraWinGrid
             var v = c.View;
             if (v == null || v.DataGridView != _view) return;
             v.HeaderText = c.Header.Caption ?? c.Key;
-            v.Visible = !c.Hidden;
+            // A chaptered column is shown as the rows of its child band, never as cells.
+            v.Visible = !c.Hidden && !c.IsChaptered;
             bool fixedWidth = c.MaxWidth > 0 && c.MaxWidth <= Math.Max(c.MinWidth, 2);
             v.MinimumWidth = Math.Max(2, c.MinWidth);
             int w = fixedWidth ? c.MaxWidth : c.Width > 0 ? c.Width : 100;
