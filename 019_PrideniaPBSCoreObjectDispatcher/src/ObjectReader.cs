@@ -233,6 +233,8 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             var rooms = Items<Room>(DataObjectType.ListRoom).Where(r => r.RoomGroupRefId == Object.ComponentId).ToList();
             var roomIds = rooms.Select(r => r.ComponentId).ToList();
             Object.ParentName = objectInfo == null ? string.Empty : objectInfo.Name;
+            // Heat-up and heat-off optimisation are offered where the plant has them (GLB_OptiHeatOn_Available).
+            Object.HeatOptProjected = objectInfo != null && objectInfo.HeatOptProjected;
             Object.IsTeachedIn = true;
             Object.RoomCount = rooms.Count;
             Object.RoomCountExcludeFromGlobal = (byte)rooms.Count(r => r.ExcludeFromGlobal);
@@ -255,6 +257,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             var pumps = Items<Pump>(DataObjectType.Pumps).Where(p => p.Room_Ref_ID == Object.ComponentId).ToList();
             var ruis = Items<RUI>(DataObjectType.ListRUI).Where(r => r.RoomRefId == Object.ComponentId).ToList();
             Object.RoomGroupName = group == null ? string.Empty : group.Name;
+            Object.HeatOptProjected = Get<ObjectInfo>(DataObjectType.Object, 1)?.HeatOptProjected == true;
             Object.RoomGroupExcludeFromGlobal = group != null && group.ExcludeFromGlobal;
             Object.IsRoomGroupScheduleInheritActive = group != null && group.IsScheduleInheritActive;
             Object.IsTeachedIn = true;
