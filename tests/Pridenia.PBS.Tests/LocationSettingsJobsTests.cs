@@ -37,22 +37,27 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L13_HeatOffOptimisationOfTheObjectIsSavedAndReadBackAfterLoggingInAgain()
+        public void L13_ARoomGroupsOwnHeatOffOptimisationIsSavedAndReadBackAfterLoggingInAgain()
         {
-            var view = Open("Office building East", "Settings", "HeatOffOptimizationView");
+            var view = Open("First floor", "Settings", "HeatOffOptimizationView");
+            var inherit = Control<UltraCheckEditor>(view, "chInherit");
             var check = Control<UltraCheckEditor>(view, "uceInformation");
-            _shell.WaitFor(() => check.Visible && !check.Checked, "the heat-off optimisation check box");
+            _shell.WaitFor(() => inherit.Visible && inherit.Checked && !check.Enabled, "the heat-off optimisation taken from the object");
+            _shell.Ui(() => inherit.Checked = false);
+            _shell.WaitFor(() => check.Enabled, "the room group's own heat-off optimisation");
             _shell.Ui(() => check.Checked = true);
             Apply(view);
-            AssertDevice("GLB_OptiHeatOff_Active", 1, true);
+            AssertDevice("RG_OptiHeatOff_Active_Inherit", 2, false);
+            AssertDevice("RG_OptiHeatOff_Active", 2, true);
 
             Relog();
-            view = Open("Office building East", "Settings", "HeatOffOptimizationView");
+            view = Open("First floor", "Settings", "HeatOffOptimizationView");
+            inherit = Control<UltraCheckEditor>(view, "chInherit");
             check = Control<UltraCheckEditor>(view, "uceInformation");
-            _shell.WaitFor(() => check.Checked, "the saved heat-off optimisation");
-            _shell.Ui(() => check.Checked = false);
+            _shell.WaitFor(() => !inherit.Checked && check.Checked, "the saved heat-off optimisation");
+            _shell.Ui(() => inherit.Checked = true);
             Apply(view);
-            AssertDevice("GLB_OptiHeatOff_Active", 1, false);
+            AssertDevice("RG_OptiHeatOff_Active_Inherit", 2, true);
         }
 
         [Fact]
