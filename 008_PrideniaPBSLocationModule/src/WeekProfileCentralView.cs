@@ -209,8 +209,8 @@ namespace Pridenia.PBS.LocationModule
             // 
             // pnlButtons
             // 
-            this.pnlButtons.Location = new System.Drawing.Point(0, 20);
-            this.pnlButtons.Height = 30;
+            this.pnlButtons.Location = new System.Drawing.Point(0, 40);
+            this.pnlButtons.Height = 31;
             this.pnlButtons.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right));
@@ -233,7 +233,7 @@ namespace Pridenia.PBS.LocationModule
             splitContainerWeekProfile.Location = new System.Drawing.Point(0, 40);
             splitContainerWeekProfile.Width = 350;
             splitContainerWeekProfile.Height = 560;
-            splitContainerWeekProfile.SplitterDistance = splitContainerWeekProfile.Height - 230;
+            splitContainerWeekProfile.SplitterDistance = splitContainerWeekProfile.Height - 75;
             splitContainerWeekProfile.IsSplitterFixed = true;
             splitContainerWeekProfile.FixedPanel = FixedPanel.Panel1;
             splitContainerWeekProfile.Panel1.AutoScroll = true;

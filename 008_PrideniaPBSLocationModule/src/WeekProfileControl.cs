@@ -636,7 +636,7 @@ namespace Pridenia.PBS.LocationModule
             this.utcDay.Controls.Add(this.ultraTabPageControl7);
             this.utcDay.Name = "utcDay";
             this.utcDay.SharedControlsPage = this.ultraTabSharedControlsPage1;
-            this.utcDay.SpaceBeforeTabs = new Infragistics.Win.DefaultableInteger(30);
+            this.utcDay.SpaceBeforeTabs = new Infragistics.Win.DefaultableInteger(4);
             this.utcDay.StyleSetName = "WeekProfileStyle";
             this.utcDay.TabLayoutStyle = Infragistics.Win.UltraWinTabs.TabLayoutStyle.SingleRowFixed;
             ultraTab1.Key = "Monday";

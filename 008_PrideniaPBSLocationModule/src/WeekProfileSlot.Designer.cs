@@ -190,7 +190,10 @@ namespace Pridenia.PBS.LocationModule
             this.uneCoolingTemp.MinValue = new decimal(new int[] { 0, 0, 0, 0 });
             this.uneCoolingTemp.DataBindings.Add(new System.Windows.Forms.Binding("MinValue", this.bsTimeSlot, "TempCoolingMin", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.uneCoolingTemp.DataBindings.Add(new System.Windows.Forms.Binding("MaxValue", this.bsTimeSlot, "TempCoolingMax", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.uneCoolingTemp.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsTimeSlot, "TempCoolingNullable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            System.Windows.Forms.Binding coolingTempBinding = new System.Windows.Forms.Binding("Value", this.bsTimeSlot, "TempCoolingNullable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+            // The editor holds a decimal; Mono's binding cannot convert it to float? by itself.
+            coolingTempBinding.Parse += (sender, e) => { if (e.Value is decimal) e.Value = (float?)System.Convert.ToSingle(e.Value); };
+            this.uneCoolingTemp.DataBindings.Add(coolingTempBinding);
             this.uneCoolingTemp.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bsTimeSlot, "CoolingActivated", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.uneCoolingTemp.Name = "uneCoolingTemp";
             this.uneCoolingTemp.Nullable = true;

@@ -487,6 +487,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             AddReadOnlyDataPointToDictionary("CurrentSubnetmask", "GLB_Current_Subnetmask", TargetInfo.RegistrationMode.Middle);
             AddReadOnlyDataPointToDictionary("BootloaderVersion", "GLB_BootloaderVersion", TargetInfo.RegistrationMode.Middle);
             AddReadOnlyDataPointToDictionary("BACnetControlActive", "GLB_Building_Automation_Control", TargetInfo.RegistrationMode.Middle);
+            AddReadOnlyDataPointToDictionary("CurrentOperationMode", "GLB_CtrlHeatingCoolingStatus", TargetInfo.RegistrationMode.High);
             // These three upload-status points pass no RegistrationMode, so their polling rate is
             // whatever the base class applies by default.
             AddReadOnlyDataPointToDictionary("TotalRuiCountToBeUpdated", "GLB_NoOfTotalUploads");

@@ -149,7 +149,17 @@ namespace Infragistics.Win.UltraWinTabControl
         public Infragistics.Win.UltraWinTabs.TabLayoutStyle TabLayoutStyle { get; set; }
         public DefaultableInteger SpaceBeforeTabs { get => new DefaultableInteger(_strip.Padding.Left); set => _strip.Padding = new Padding(value.Value, 0, 0, 0); }
         public Size TabPadding { get; set; }
-        public Size TabSize { get; set; }
+        Size _tabSize;
+        /// <summary>A width above 0 gives every tab header that fixed width.</summary>
+        public Size TabSize { get => _tabSize; set { _tabSize = value; foreach (var t in Tabs) FitHeader(t); } }
+
+        void FitHeader(UltraTab tab)
+        {
+            if (_tabSize.Width <= 0) return;
+            tab.Header.AutoSize = false;
+            tab.Header.Width = _tabSize.Width;
+            tab.Header.Margin = new Padding(0, tab.Header.Margin.Top, 0, tab.Header.Margin.Bottom);
+        }
         public UltraTab SelectedTab => _active;
         public VisibleTabsCollection VisibleTabs => new VisibleTabsCollection(this);
 
@@ -177,6 +187,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
         internal void TabAdded(UltraTab tab)
         {
+            FitHeader(tab);
             _strip.Controls.Add(tab.Header);
             _strip.Controls.SetChildIndex(tab.Header, Tabs.IndexOf(tab));
             _pages.Controls.Add(tab.TabPage);

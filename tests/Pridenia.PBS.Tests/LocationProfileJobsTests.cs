@@ -1,0 +1,136 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Pridenia.PBS.Core.BusinessObjects;
+using Pridenia.PBS.Core.General;
+using Xunit;
+using static Pridenia.PBS.Tests.ShellSession;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// LocationModule's room functions and week profiles (issue 10's L4-L9), tried on PBS-EAST as a
+    /// Service user; each save is read back from the device stand-in.
+    /// </summary>
+    public partial class LocationJobsTests
+    {
+        [Fact]
+        public void LJ4_ARoomsComponentsBlinkUntilStopped()
+        {
+            OpenRoom("Office 1.01", "Functions");
+            ClickRibbonTab("Service");
+            var view = View("ComponentBlinkView");
+            // The buttons lie below the info text, inside the box.
+            Assert.True(_shell.Ui(() => Control<UltraButton>(view, "ubStart").Parent.Parent.Top >= 40 && view.Height >= 71));
+            Apply(view, "ubStart");
+            AssertDevice("Pump_IF_LED_MODE", 3, v => (Convert.ToInt32(v) & 12) >> 2 == 2);
+            AssertDevice("RUI_Commissioning_DeviceCheck", 1, true);
+            Apply(view, "ubStop");
+            AssertDevice("Pump_IF_LED_MODE", 3, v => (Convert.ToInt32(v) & 12) == 0);
+            AssertDevice("RUI_Commissioning_DeviceCheck", 1, false);
+        }
+
+        [Fact]
+        public void LJ5_OverdriveRunsRelativeForTheObjectAbsoluteForARoomAndIsNotOfferedToRoomsThatCannotCool()
+        {
+            OpenObject("Heating");
+            var view = View("OverdriveView");
+            _shell.Ui(() => Control<UltraNumericEditor>(view, "uneTemp").Value = 2);
+            Apply(view, "ubActivateChange");
+            AssertDevice("GLB_Exception_Active", 1, true);
+            AssertDevice("GLB_Exception_IsRelative", 1, true);
+            AssertDevice("GLB_Exception_Temp", 1, 2f);
+            Apply(view, "ubStop");
+            AssertDevice("GLB_Exception_Active", 1, false);
+
+            OpenRoom("Office 1.01", "Functions");
+            view = View("OverdriveView");
+            _shell.Ui(() => Control<UltraNumericEditor>(view, "uneTemp").Value = 23.5);
+            Apply(view, "ubActivateChange");
+            AssertDevice("Room_Exception_Active", 3, true);
+            AssertDevice("Room_Exception_IsRelative", 3, false);
+            AssertDevice("Room_Exception_Temp", 3, 23.5f);
+            Load(() => Overdrive.Get(RoomKey(3)), o => o.OverdriveActive && o.OverdriveTemp == 23.5f);
+            Apply(view, "ubStop");
+            AssertDevice("Room_Exception_Active", 3, false);
+
+            // While the system cools, a room without cooling is told overdrive is not available.
+            Api.WriteDataPointValue(new Pridenia.Gdv.Core.DataPoint("GLB_CtrlHeatingCoolingStatus", 1), (ushort)OperationModes.Cooling);
+            try
+            {
+                Load(() => SystemState.Instance, s => s.CurrentOperationMode == OperationModes.Cooling);
+                OpenRoom("Office 1.02", "Functions");
+                View("FunctionNotAvailableView");
+                Assert.DoesNotContain(Views("OverdriveView"), v => _shell.Ui(() => Shown(v)));
+            }
+            finally
+            {
+                Api.WriteDataPointValue(new Pridenia.Gdv.Core.DataPoint("GLB_CtrlHeatingCoolingStatus", 1), (ushort)OperationModes.Heating);
+            }
+            View("OverdriveView");
+        }
+
+        [Fact]
+        public void LJ6_PresentAndAbsentRunUntilTheEnteredEndTime()
+        {
+            OpenRoom("Office 1.02", "Functions");
+            var end = DateTime.Today.AddDays(1).AddHours(18).AddMinutes(30);
+            foreach (var job in new[] { "AttendanceView", "AbsentView" })
+            {
+                var view = View(job);
+                var time = Control<UltraDateTimeEditor>(view, "dtEndTime");
+                _shell.Ui(() => { Control<UltraDateTimeEditor>(view, "dtEndDate").Value = end.Date; time.Value = end; });
+                // The time editor shows hours and minutes.
+                Assert.Equal("18:30", _shell.Ui(() => time.Text));
+                Apply(view, "ubActivateChange");
+                var point = job == "AttendanceView" ? "Room_Present_" : "Room_Absent_";
+                AssertDevice(point + "Active", 4, true);
+                AssertDevice(point + "End", 4, v => v is DateTime && (DateTime)v == end);
+                Apply(view, "ubStop");
+                AssertDevice(point + "Active", 4, false);
+            }
+        }
+
+        [Fact]
+        public void LJ8_AWeekProfileSlotAddedOnSaturdayIsSavedAndReadBackAfterLoggingInAgain()
+        {
+            OpenRoom("Office 1.02", "Week profile");
+            var view = View("WeekProfileView");
+            var inherit = Control<UltraCheckEditor>(view, "chInherit");
+            _shell.WaitFor(() => inherit.Visible, "the inherit check box");
+            _shell.Ui(() => inherit.Checked = false);
+            // All seven day tabs lie inside the control; Saturday is picked as a click does.
+            var days = _shell.Ui(() => ShellSession.All<RadioButton>(view).Where(r => r.Visible && r.Tag is Infragistics.Win.UltraWinTabControl.UltraTab).ToList());
+            Assert.Equal(7, days.Count);
+            Assert.All(days, d => Assert.True(_shell.Ui(() => d.Right <= d.Parent.ClientSize.Width && d.Bottom <= d.Parent.ClientSize.Height), d.Text));
+            _shell.Ui(() => days[5].PerformClick());
+            int before = Load(() => WeekProfile.Get(RoomKey(4)), p => true).GetWeekDay(5).GetActiveSortedTimeSlots().Count;
+            Apply(view, "ubNewTimeSlot");
+            Apply(view);
+            AssertDevice("Room_Schedule_Inherit", 4, false);
+
+            ClickRibbonTab("Start");
+            _shell.LogOut();
+            _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
+            var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive && p.GetWeekDay(5).GetActiveSortedTimeSlots().Count == before + 1);
+            _shell.Ui(() => { profile.InheritActive = true; profile.Save(); });
+            AssertDevice("Room_Schedule_Inherit", 4, true);
+        }
+
+        [Fact]
+        public void LJ9_TheCentralWeekProfileIsActivatedAndStopped()
+        {
+            OpenObject("Heating");
+            var view = View("WeekProfileCentralView");
+            var stop = Control<UltraButton>(view, "ubStop");
+            // Activate and Stop show inside the box.
+            Assert.True(_shell.Ui(() => stop.Visible && stop.Height == 23 && stop.Parent.Parent.Bottom <= stop.Parent.Parent.Parent.ClientSize.Height));
+            Apply(view, "ubActivateChange");
+            AssertDevice("GLB_Schedule_Active", 1, true);
+            Apply(view, "ubStop");
+            AssertDevice("GLB_Schedule_Active", 1, false);
+        }
+    }
+}
