@@ -33,7 +33,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ5_OverdriveRunsRelativeForTheObjectAbsoluteForARoomAndIsNotOfferedToRoomsThatCannotCool()
+        public void LJ5_OverdriveRaisesTheObjectAndARoomUntilStoppedAndIsNotOfferedToRoomsThatCannotCool()
         {
             OpenObject("Heating");
             var view = View("OverdriveView");
@@ -47,12 +47,11 @@ namespace Pridenia.PBS.Tests
 
             OpenRoom("Office 1.01", "Functions");
             view = View("OverdriveView");
-            _shell.Ui(() => Control<UltraNumericEditor>(view, "uneTemp").Value = 23.5);
+            _shell.Ui(() => Control<UltraNumericEditor>(view, "uneTemp").Value = 1.5);
             Apply(view, "ubActivateChange");
             AssertDevice("Room_Exception_Active", 3, true);
-            AssertDevice("Room_Exception_IsRelative", 3, false);
-            AssertDevice("Room_Exception_Temp", 3, 23.5f);
-            Load(() => Overdrive.Get(RoomKey(3)), o => o.OverdriveActive && o.OverdriveTemp == 23.5f);
+            AssertDevice("Room_Exception_Temp", 3, 1.5f);
+            Load(() => Overdrive.Get(RoomKey(3)), o => o.OverdriveActive && o.OverdriveTemp == 1.5f);
             Apply(view, "ubStop");
             AssertDevice("Room_Exception_Active", 3, false);
 
@@ -60,6 +59,10 @@ namespace Pridenia.PBS.Tests
             Api.WriteDataPointValue(new Pridenia.Gdv.Core.DataPoint("GLB_CtrlHeatingCoolingStatus", 1), (ushort)OperationModes.Cooling);
             try
             {
+                AssertDevice("GLB_CtrlHeatingCoolingStatus", 1, (ushort)OperationModes.Cooling);
+                ClickRibbonTab("Start");
+                _shell.LogOut();
+                _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
                 Load(() => SystemState.Instance, s => s.CurrentOperationMode == OperationModes.Cooling);
                 OpenRoom("Office 1.02", "Functions");
                 View("FunctionNotAvailableView");
@@ -88,6 +91,11 @@ namespace Pridenia.PBS.Tests
                 var point = job == "AttendanceView" ? "Room_Present_" : "Room_Absent_";
                 AssertDevice(point + "Active", 4, true);
                 AssertDevice(point + "End", 4, v => v is DateTime && (DateTime)v == end);
+                // Read back as loaded afresh; Stop then starts from the running function.
+                if (job == "AttendanceView")
+                    Load(() => Present.Get(RoomKey(4)), p => p.PresentActive && p.PresentEnd == end);
+                else
+                    Load(() => Absent.Get(RoomKey(4)), a => a.AbsentActive && a.AbsentEnd == end);
                 Apply(view, "ubStop");
                 AssertDevice(point + "Active", 4, false);
             }
@@ -106,31 +114,34 @@ namespace Pridenia.PBS.Tests
             Assert.Equal(7, days.Count);
             Assert.All(days, d => Assert.True(_shell.Ui(() => d.Right <= d.Parent.ClientSize.Width && d.Bottom <= d.Parent.ClientSize.Height), d.Text));
             _shell.Ui(() => days[5].PerformClick());
-            int before = Load(() => WeekProfile.Get(RoomKey(4)), p => true).GetWeekDay(5).GetActiveSortedTimeSlots().Count;
+            Func<int> slots = () => _shell.Ui(() => ShellSession.All<Control>(view).Count(c => c.GetType().Name == "WeekProfileSlot" && c.Visible));
+            int before = slots();
             Apply(view, "ubNewTimeSlot");
+            _shell.WaitFor(() => slots() == before + 1, "the new slot");
             Apply(view);
             AssertDevice("Room_Schedule_Inherit", 4, false);
 
             ClickRibbonTab("Start");
             _shell.LogOut();
             _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
-            var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive && p.GetWeekDay(5).GetActiveSortedTimeSlots().Count == before + 1);
+            var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive);
+            Assert.Equal(before + 1, _shell.Ui(() => profile.GetWeekDay(5).GetActiveSortedTimeSlots().Count));
             _shell.Ui(() => { profile.InheritActive = true; profile.Save(); });
             AssertDevice("Room_Schedule_Inherit", 4, true);
         }
 
         [Fact]
-        public void LJ9_TheCentralWeekProfileIsActivatedAndStopped()
+        public void LJ9_TheCentralWeekProfileIsStoppedAndActivated()
         {
             OpenObject("Heating");
             var view = View("WeekProfileCentralView");
             var stop = Control<UltraButton>(view, "ubStop");
             // Activate and Stop show inside the box.
             Assert.True(_shell.Ui(() => stop.Visible && stop.Height == 23 && stop.Parent.Parent.Bottom <= stop.Parent.Parent.Parent.ClientSize.Height));
-            Apply(view, "ubActivateChange");
-            AssertDevice("GLB_Schedule_Active", 1, true);
             Apply(view, "ubStop");
             AssertDevice("GLB_Schedule_Active", 1, false);
+            Apply(view, "ubActivateChange");
+            AssertDevice("GLB_Schedule_Active", 1, true);
         }
     }
 }

@@ -163,14 +163,23 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTab SelectedTab => _active;
         public VisibleTabsCollection VisibleTabs => new VisibleTabsCollection(this);
 
+        /// <summary>While SelectedTabChanging runs, the clicked tab is already the active one and SelectedTab still the old one.</summary>
+        UltraTab _activating;
+
         public UltraTab ActiveTab
         {
-            get => _active;
+            get => _activating ?? _active;
             set
             {
                 if (_active == value) return;
                 var ch = new SelectedTabChangingEventArgs(value);
-                if (value != null && _active != null) { SelectedTabChanging?.Invoke(this, ch); if (ch.Cancel) return; }
+                if (value != null && _active != null)
+                {
+                    _activating = value;
+                    try { SelectedTabChanging?.Invoke(this, ch); }
+                    finally { _activating = null; }
+                    if (ch.Cancel) return;
+                }
                 if (_active != null) { _active.TabPage.Visible = false; _active.Header.Checked = false; }
                 _active = value;
                 if (_active != null) { _active.TabPage.Visible = true; _active.TabPage.BringToFront(); _active.Header.Checked = true; }
