@@ -124,8 +124,7 @@ namespace Pridenia.PBS.Tests
             ClickRibbonTab("Start");
             _shell.LogOut();
             _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
-            var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive);
-            Assert.Equal(before + 1, _shell.Ui(() => profile.GetWeekDay(5).GetActiveSortedTimeSlots().Count));
+            var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive && p.GetWeekDay(5).GetActiveSortedTimeSlots().Count == before + 1);
             _shell.Ui(() => { profile.InheritActive = true; profile.Save(); });
             AssertDevice("Room_Schedule_Inherit", 4, true);
         }
