@@ -3,8 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
+using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Interface;
 using Pridenia.PBS.Core.BusinessObjects;
-using Pridenia.PBS.Core.General;
 using Xunit;
 using static Pridenia.PBS.Tests.ShellSession;
 
@@ -56,7 +57,7 @@ namespace Pridenia.PBS.Tests
             AssertDevice("Room_Exception_Active", 3, false);
 
             // While the system cools, a room without cooling is told overdrive is not available.
-            Api.WriteDataPointValue(new Pridenia.Gdv.Core.DataPoint("GLB_CtrlHeatingCoolingStatus", 1), (ushort)OperationModes.Cooling);
+            Api.WriteDataPointValue(new DataPoint("GLB_CtrlHeatingCoolingStatus", 1), (ushort)OperationModes.Cooling);
             try
             {
                 AssertDevice("GLB_CtrlHeatingCoolingStatus", 1, (ushort)OperationModes.Cooling);
@@ -70,7 +71,7 @@ namespace Pridenia.PBS.Tests
             }
             finally
             {
-                Api.WriteDataPointValue(new Pridenia.Gdv.Core.DataPoint("GLB_CtrlHeatingCoolingStatus", 1), (ushort)OperationModes.Heating);
+                Api.WriteDataPointValue(new DataPoint("GLB_CtrlHeatingCoolingStatus", 1), (ushort)OperationModes.Heating);
             }
             View("OverdriveView");
         }
@@ -79,7 +80,11 @@ namespace Pridenia.PBS.Tests
         public void LJ6_PresentAndAbsentRunUntilTheEnteredEndTime()
         {
             OpenRoom("Office 1.02", "Functions");
-            var end = DateTime.Today.AddDays(1).AddHours(18).AddMinutes(30);
+            // Tomorrow 18:30 on the controller's clock (another test may have set it).
+            var clock = new DataPoint("GLB_CurrentTime_TimeOfDay", 1);
+            Api.SubscribeDataPoint(new DataPointSubscriptionRequest(clock, UpdateRate.Event, Ignore));
+            var now = (DateTime)Api.GetDataPointValue(clock).Value;
+            var end = now.Date.AddDays(1).AddHours(18).AddMinutes(30);
             foreach (var job in new[] { "AttendanceView", "AbsentView" })
             {
                 var view = View(job);
