@@ -149,18 +149,37 @@ namespace Infragistics.Win.UltraWinTabControl
         public Infragistics.Win.UltraWinTabs.TabLayoutStyle TabLayoutStyle { get; set; }
         public DefaultableInteger SpaceBeforeTabs { get => new DefaultableInteger(_strip.Padding.Left); set => _strip.Padding = new Padding(value.Value, 0, 0, 0); }
         public Size TabPadding { get; set; }
-        public Size TabSize { get; set; }
+        Size _tabSize;
+        /// <summary>A width above 0 gives every tab header that fixed width.</summary>
+        public Size TabSize { get => _tabSize; set { _tabSize = value; foreach (var t in Tabs) FitHeader(t); } }
+
+        void FitHeader(UltraTab tab)
+        {
+            if (_tabSize.Width <= 0) return;
+            tab.Header.AutoSize = false;
+            tab.Header.Width = _tabSize.Width;
+            tab.Header.Margin = new Padding(0, tab.Header.Margin.Top, 0, tab.Header.Margin.Bottom);
+        }
         public UltraTab SelectedTab => _active;
         public VisibleTabsCollection VisibleTabs => new VisibleTabsCollection(this);
 
+        /// <summary>While SelectedTabChanging runs, the clicked tab is already the active one and SelectedTab still the old one.</summary>
+        UltraTab _activating;
+
         public UltraTab ActiveTab
         {
-            get => _active;
+            get => _activating ?? _active;
             set
             {
                 if (_active == value) return;
                 var ch = new SelectedTabChangingEventArgs(value);
-                if (value != null && _active != null) { SelectedTabChanging?.Invoke(this, ch); if (ch.Cancel) return; }
+                if (value != null && _active != null)
+                {
+                    _activating = value;
+                    try { SelectedTabChanging?.Invoke(this, ch); }
+                    finally { _activating = null; }
+                    if (ch.Cancel) return;
+                }
                 if (_active != null) { _active.TabPage.Visible = false; _active.Header.Checked = false; }
                 _active = value;
                 if (_active != null) { _active.TabPage.Visible = true; _active.TabPage.BringToFront(); _active.Header.Checked = true; }
@@ -177,6 +196,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
         internal void TabAdded(UltraTab tab)
         {
+            FitHeader(tab);
             _strip.Controls.Add(tab.Header);
             _strip.Controls.SetChildIndex(tab.Header, Tabs.IndexOf(tab));
             _pages.Controls.Add(tab.TabPage);
