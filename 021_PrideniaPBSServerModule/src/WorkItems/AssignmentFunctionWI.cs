@@ -210,7 +210,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
                 return;
             }
 
-            if (DataObjectType.Composite != eventArgs.SecondData && DataObjectType.EndDevice != eventArgs.SecondData)
+            if (DataObjectType.Pump != eventArgs.SecondData && DataObjectType.RUI != eventArgs.SecondData)
             {
                 return;
             }
@@ -236,7 +236,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
                 return;
             }
 
-            if (DataObjectType.Composite != eventArgs.SecondData && DataObjectType.EndDevice != eventArgs.SecondData && DataObjectType.LocationDevice != eventArgs.SecondData)
+            if (DataObjectType.Pump != eventArgs.SecondData && DataObjectType.RUI != eventArgs.SecondData && DataObjectType.Gateway != eventArgs.SecondData)
             {
                 return;
             }

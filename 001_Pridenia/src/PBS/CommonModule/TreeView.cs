@@ -403,8 +403,8 @@ namespace Pridenia.PBS.CommonModule
                 case DataObjectType.Room:
                 case DataObjectType.RoomGroup:
                     break;
-                case DataObjectType.WindowArea:
-                case DataObjectType.RemoteTeleswitchUnit:
+                case DataObjectType.Pump:
+                case DataObjectType.RUI:
                     node.Override.ShowExpansionIndicator = ShowExpansionIndicator.CheckOnDisplay;
                     break;
                 default:

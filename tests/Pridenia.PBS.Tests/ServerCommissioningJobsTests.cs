@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Pridenia.Gdv.Core;
+using Pridenia.Gdv.Simulation;
+using Pridenia.PBS.Core.General;
+using Xunit;
+using UserRole = Pridenia.PBS.Core.General.UserRole;
+using static Pridenia.PBS.Tests.ShellSession;
+
+namespace Pridenia.PBS.Tests
+{
+    /// <summary>
+    /// The server module's commissioning jobs on the Service tab (room assignment, data-point entry,
+    /// the commissioning wizard, the I/O list), after a Service login to PBS-EAST, checked on the
+    /// device stand-in.
+    /// </summary>
+    [Collection("Shell server commissioning")]
+    public class ServerCommissioningJobsTests : IDisposable
+    {
+        private readonly ShellSession _shell = ShellSession.Current;
+
+        public ServerCommissioningJobsTests()
+        {
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        public void Dispose()
+        {
+            ClickRibbon("Start");
+            _shell.WaitFor(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible) != null, "the Start tab");
+            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                _shell.LogOut();
+        }
+
+        private static PlantServer East => Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+
+        [Fact]
+        public void V24_AWaitingPumpIsTaughtInAfterACancelledTeachIn()
+        {
+            Control briefing = OpenRoomAssignment();
+            try
+            {
+                // The briefing's activate button unlocks the trees.
+                Control trees = _shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentTreeWorkspaceView" && c.Visible));
+                Assert.False(_shell.Ui(() => trees.Enabled));
+                Click(briefing, "ubActivate");
+                _shell.WaitFor(() => trees.Enabled && !Child<UltraButton>(briefing, "ubActivate").Enabled, "the assignment mode");
+
+                // A teach-in cancelled while it runs releases the controller.
+                StartTeachIn("Office 1.02 floor");
+                AssertDevice("GLB_TeachInClaimed", 1, true);
+                Click(TeachInWindow(), "ubCancel");
+                AssertDevice("GLB_TeachInClaimed", 1, false);
+                _shell.WaitFor(() => TeachInWindow() == null, "the teach-in window closed");
+                AssertDevice("Pump_Serial_No", 4, 0UL);
+
+                // The waiting pump answers the next teach-in and the window closes by itself.
+                StartTeachIn("Office 1.02 floor");
+                AssertDevice("Pump_Serial_No", 4, 35202930835460UL);
+                _shell.WaitFor(() => TeachInWindow() == null, "the teach-in window closed");
+
+                Click(briefing, "ubDeActivate");
+                _shell.WaitFor(() => !trees.Enabled, "the assignment mode off");
+            }
+            finally
+            {
+                ResetPump4();
+            }
+        }
+
+        [Fact]
+        public void V24_ATeachInThatFailsTimesOutOrIsAbortedByTheDeviceIsReported()
+        {
+            Control briefing = OpenRoomAssignment();
+            Click(briefing, "ubActivate");
+            int timeout = Device.Plant.TeachInTimeoutMs;
+            try
+            {
+                // Failed: another device took the component meanwhile.
+                StartTeachIn("Office 1.02 floor");
+                lock (Device.Sync) East.Set("Pump_Serial_No", 4, 35202930835499UL);
+                Assert.Contains("failed", _shell.AnswerDialog("OK"));
+                lock (Device.Sync) East.Set("Pump_Serial_No", 4, 0UL);
+
+                // Timeout: no pump waits on the bus.
+                KeyValuePair<DeviceType, ulong> waiting;
+                lock (Device.Sync)
+                {
+                    waiting = East.Waiting.First(w => w.Key == DeviceType.Pump);
+                    East.Waiting.Remove(waiting);
+                    Device.Plant.TeachInTimeoutMs = 500;
+                }
+                StartTeachIn("Office 1.02 floor");
+                Assert.Contains("in time", _shell.AnswerDialog("OK"));
+                lock (Device.Sync)
+                {
+                    East.Waiting.Add(waiting);
+                    Device.Plant.TeachInTimeoutMs = timeout;
+                }
+
+                // Aborted: the controller ends the teach-in itself.
+                StartTeachIn("Office 1.02 floor");
+                lock (Device.Sync)
+                {
+                    var ticket = (TeachInTicket)typeof(PlantServer).GetField("_ticket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(East);
+                    Assert.True(East.CancelTeachIn(ticket));
+                }
+                Assert.Contains("aborted", _shell.AnswerDialog("OK"));
+                AssertDevice("Pump_Serial_No", 4, 0UL);
+            }
+            finally
+            {
+                Device.Plant.TeachInTimeoutMs = timeout;
+                ResetPump4();
+                Click(briefing, "ubDeActivate");
+            }
+        }
+
+        /// <summary>Switches the room assign mode on from the Service tab and returns its briefing.</summary>
+        private Control OpenRoomAssignment()
+        {
+            ClickRibbon("Service");
+            ClickRibbon("Room assign mode");
+            Control briefing = null;
+            _shell.WaitFor(() => (briefing = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentBriefingView" && c.Visible)) != null, "the assignment briefing");
+            return briefing;
+        }
+
+        /// <summary>Clicks the component's name in the planned-components tree and returns the teach-in window.</summary>
+        private Control StartTeachIn(string name)
+        {
+            System.Windows.Forms.TreeView tree = null;
+            TreeNode node = null;
+            _shell.WaitFor(() => (tree = ShellSession.All<System.Windows.Forms.TreeView>(_shell.Shell).FirstOrDefault(t => t.Visible && t.Enabled
+                && (node = Find(t.Nodes, n => n.Text.EndsWith(name))) != null && t.FindForm() == _shell.Shell && IsPlannedTree(t))) != null, "the planned " + name);
+            _shell.Post(() =>
+            {
+                node.EnsureVisible();
+                var at = node.Bounds;
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + at.Width / 2, at.Y + at.Height / 2, 0) });
+            });
+            Control dialog = null;
+            _shell.WaitFor(() => (dialog = TeachInWindow()) != null, "the teach-in window");
+            return dialog;
+        }
+
+        private static Control TeachInWindow() =>
+            Application.OpenForms.Cast<Form>().Where(f => f.Visible).SelectMany(f => ShellSession.All<Control>(f)).FirstOrDefault(c => c.GetType().Name == "RoomAssignView");
+
+        private static bool IsPlannedTree(Control tree)
+        {
+            for (Control c = tree; c != null; c = c.Parent)
+                if (c.Name == "Workspace://AssignmentProjectedTreeWS")
+                    return true;
+            return false;
+        }
+
+        private static TreeNode Find(TreeNodeCollection nodes, Func<TreeNode, bool> match) =>
+            nodes.Cast<TreeNode>().Select(n => match(n) ? n : Find(n.Nodes, match)).FirstOrDefault(n => n != null);
+
+        /// <summary>Puts pump 4 back to a component without device, its pump waiting on the bus.</summary>
+        private static void ResetPump4()
+        {
+            lock (Device.Sync)
+            {
+                ulong serial = (ulong)East.Get("Pump_Serial_No", 4);
+                East.Set("Pump_Serial_No", 4, 0UL);
+                if (serial == 35202930835460UL || !East.Waiting.Any(w => w.Key == DeviceType.Pump))
+                    East.Waiting.Add(new KeyValuePair<DeviceType, ulong>(DeviceType.Pump, 35202930835460UL));
+            }
+        }
+
+        /// <summary>Clicks a tab or a tool of the ribbon.</summary>
+        private void ClickRibbon(string text)
+        {
+            _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == text && b.Available).PerformClick());
+        }
+
+        private T Child<T>(Control parent, string name) where T : Control
+        {
+            return _shell.Ui(() => _shell.Find<T>(parent, c => c.Name == name));
+        }
+
+        private void Click(Control view, string button)
+        {
+            _shell.Ui(() => Child<UltraButton>(view, button).PerformClick());
+        }
+    }
+}
