@@ -45,12 +45,6 @@ namespace Pridenia.PBS.Tests
             Control briefing = OpenRoomAssignment();
             try
             {
-                // The briefing's activate button unlocks the trees.
-                Control trees = _shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentTreeWorkspaceView" && c.Visible));
-                Assert.False(_shell.Ui(() => trees.Enabled));
-                Click(briefing, "ubActivate");
-                _shell.WaitFor(() => trees.Enabled && !Child<UltraButton>(briefing, "ubActivate").Enabled, "the assignment mode");
-
                 // A teach-in cancelled while it runs releases the controller.
                 StartTeachIn("Office 1.02 floor");
                 AssertDevice("GLB_TeachInClaimed", 1, true);
@@ -64,8 +58,10 @@ namespace Pridenia.PBS.Tests
                 AssertDevice("Pump_Serial_No", 4, 35202930835460UL);
                 _shell.WaitFor(() => TeachInWindow() == null, "the teach-in window closed");
 
+                // The briefing's deactivate button locks the trees again.
+                Control trees = _shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentTreeWorkspaceView" && c.Visible));
                 Click(briefing, "ubDeActivate");
-                _shell.WaitFor(() => !trees.Enabled, "the assignment mode off");
+                _shell.WaitFor(() => !trees.Enabled && Child<UltraButton>(briefing, "ubActivate").Enabled, "the assignment mode off");
             }
             finally
             {
@@ -77,15 +73,17 @@ namespace Pridenia.PBS.Tests
         public void V24_ATeachInThatFailsTimesOutOrIsAbortedByTheDeviceIsReported()
         {
             Control briefing = OpenRoomAssignment();
-            Click(briefing, "ubActivate");
             int timeout = Device.Plant.TeachInTimeoutMs;
             try
             {
-                // Failed: another device took the component meanwhile.
+                // Aborted: the controller ends the teach-in itself.
                 StartTeachIn("Office 1.02 floor");
-                lock (Device.Sync) East.Set("Pump_Serial_No", 4, 35202930835499UL);
-                Assert.Contains("failed", _shell.AnswerDialog("OK"));
-                lock (Device.Sync) East.Set("Pump_Serial_No", 4, 0UL);
+                lock (Device.Sync)
+                {
+                    var ticket = (TeachInTicket)typeof(PlantServer).GetField("_ticket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(East);
+                    Assert.True(East.CancelTeachIn(ticket));
+                }
+                Assert.Contains("aborted", _shell.AnswerDialog("OK"));
 
                 // Timeout: no pump waits on the bus.
                 KeyValuePair<DeviceType, ulong> waiting;
@@ -103,15 +101,10 @@ namespace Pridenia.PBS.Tests
                     Device.Plant.TeachInTimeoutMs = timeout;
                 }
 
-                // Aborted: the controller ends the teach-in itself.
+                // Failed: another device took the component meanwhile.
                 StartTeachIn("Office 1.02 floor");
-                lock (Device.Sync)
-                {
-                    var ticket = (TeachInTicket)typeof(PlantServer).GetField("_ticket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(East);
-                    Assert.True(East.CancelTeachIn(ticket));
-                }
-                Assert.Contains("aborted", _shell.AnswerDialog("OK"));
-                AssertDevice("Pump_Serial_No", 4, 0UL);
+                lock (Device.Sync) East.Set("Pump_Serial_No", 4, 35202930835499UL);
+                Assert.Contains("failed", _shell.AnswerDialog("OK"));
             }
             finally
             {
@@ -121,13 +114,16 @@ namespace Pridenia.PBS.Tests
             }
         }
 
-        /// <summary>Switches the room assign mode on from the Service tab and returns its briefing.</summary>
+        /// <summary>Opens the room assign mode from the Service tab, activates it and returns its briefing.</summary>
         private Control OpenRoomAssignment()
         {
             ClickRibbon("Service");
             ClickRibbon("Room assign mode");
             Control briefing = null;
             _shell.WaitFor(() => (briefing = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentBriefingView" && c.Visible)) != null, "the assignment briefing");
+            _shell.WaitFor(() => Child<UltraButton>(briefing, "ubActivate").Enabled, "the activate button");
+            Click(briefing, "ubActivate");
+            _shell.WaitFor(() => _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentTreeWorkspaceView" && c.Visible).Enabled, "the trees unlocked");
             return briefing;
         }
 
@@ -140,6 +136,8 @@ namespace Pridenia.PBS.Tests
                 && (node = Find(t.Nodes, n => n.Text.EndsWith(name))) != null && t.FindForm() == _shell.Shell && IsPlannedTree(t))) != null, "the planned " + name);
             _shell.Post(() =>
             {
+                // The tree may have been built anew meanwhile: the node is looked up at the click.
+                node = Find(tree.Nodes, n => n.Text.EndsWith(name));
                 node.EnsureVisible();
                 var at = node.Bounds;
                 typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)

@@ -444,7 +444,9 @@ namespace Infragistics.Win.UltraWinTree
         static string TextOf(object item, UltraTreeColumnSet set)
         {
             var col = set?.NodeTextColumn;
-            return col != null ? Convert.ToString(Prop(item, col.Key)) : Convert.ToString(item);
+            // A formatted-text column holds markup (<font ...>); the node shows its plain text.
+            string text = col != null ? Convert.ToString(Prop(item, col.Key)) : Convert.ToString(item);
+            return text.Contains("<") ? System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(text, "<[^>]*>", "")) : text;
         }
     }
 }
