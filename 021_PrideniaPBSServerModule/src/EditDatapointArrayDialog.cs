@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Pridenia.PBS.Core.Contract;
 
@@ -12,6 +13,7 @@ namespace Pridenia.PBS.ServerModule
     {
         private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
         private readonly Type _elementType;
+        private readonly int[] _lengths;
 
         public EditDatapointArrayDialog(IDatapointInfo info, object value, bool write)
         {
@@ -20,6 +22,7 @@ namespace Pridenia.PBS.ServerModule
             StartPosition = FormStartPosition.CenterParent;
             Array array = value as Array;
             _elementType = array?.GetType().GetElementType() ?? typeof(string);
+            _lengths = array == null ? new[] { 0 } : Enumerable.Range(0, array.Rank).Select(array.GetLength).ToArray();
             _grid.Columns.Add("Index", "#");
             _grid.Columns.Add("Value", info.DatapointTypeName);
             _grid.Columns[0].ReadOnly = true;
@@ -43,9 +46,15 @@ namespace Pridenia.PBS.ServerModule
         {
             get
             {
-                Array result = Array.CreateInstance(_elementType, _grid.Rows.Count);
+                // The array keeps the shape it was read with; the rows fill it row by row.
+                Array result = Array.CreateInstance(_elementType, _lengths);
+                int[] index = new int[_lengths.Length];
                 for (int i = 0; i < result.Length; i++)
-                    result.SetValue(Convert.ChangeType(_grid.Rows[i].Cells[1].Value, _elementType), i);
+                {
+                    for (int d = _lengths.Length - 1, rest = i; d >= 0; rest /= _lengths[d], d--)
+                        index[d] = rest % _lengths[d];
+                    result.SetValue(Convert.ChangeType(_grid.Rows[i].Cells[1].Value, _elementType, System.Globalization.CultureInfo.CurrentCulture), index);
+                }
                 return result;
             }
         }

@@ -114,6 +114,44 @@ namespace Pridenia.PBS.Tests
             }
         }
 
+        [Fact]
+        public void V25_AnArrayIsChangedInItsDialogAndWrittenBack()
+        {
+            ClickRibbon("Service");
+            ClickRibbon("System settings");
+            Control view = null;
+            _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "EditDatapointEntryView" && c.FindForm() == _shell.Shell)) != null, "the data-point entry");
+            _shell.Ui(() =>
+            {
+                for (Control c = view; c != null; c = c.Parent)
+                    if (c is UltraExpandableGroupBox)
+                        ((UltraExpandableGroupBox)c).Expanded = true;
+                UltraComboEditor points = Child<UltraComboEditor>(view, "uceDatapointInfo");
+                points.Value = points.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "GLB_Schedule_Temperature_Heating").DataValue;
+            });
+            _shell.WaitFor(() => Child<UltraButton>(view, "ubChangeArrayValue").Visible && Child<UltraButton>(view, "ubChangeArrayValue").Enabled, "the array button");
+            _shell.Post(() => Child<UltraButton>(view, "ubChangeArrayValue").PerformClick());
+            Form dialog = null;
+            _shell.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "EditDatapointArrayDialog")) != null, "the array dialog");
+            try
+            {
+                DataGridView grid = _shell.Ui(() => ShellSession.All<DataGridView>(dialog).Single());
+                Assert.Equal(21, _shell.Ui(() => grid.Rows.Count));
+                _shell.Ui(() => grid.Rows[4].Cells[1].Value = "19.5");
+                _shell.Ui(() => _shell.Find<Button>(dialog, b => b.Text == "OK").PerformClick());
+                AssertDevice("GLB_Schedule_Temperature_Heating", 1, v => v is float[,] && ((float[,])v)[1, 1] == 19.5f && ((float[,])v)[1, 2] == 21f);
+            }
+            finally
+            {
+                if (_shell.Ui(() => dialog.Visible))
+                    _shell.Ui(() => dialog.Close());
+                var schedule = new float[7, 3];
+                foreach (int i in Enumerable.Range(0, 21))
+                    schedule[i / 3, i % 3] = 21f;
+                lock (Device.Sync) East.Set("GLB_Schedule_Temperature_Heating", 1, schedule);
+            }
+        }
+
         /// <summary>Opens the room assign mode from the Service tab, activates it and returns its briefing.</summary>
         private Control OpenRoomAssignment()
         {

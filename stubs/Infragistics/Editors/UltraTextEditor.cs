@@ -16,7 +16,9 @@ namespace Infragistics.Win.UltraWinEditors
         public event EventHandler AfterEnterEditMode;
         public event EventHandler AfterExitEditMode;
 
-        public object Value { get => Text; set => Text = value?.ToString() ?? string.Empty; }
+        // A value that is no text (an array) is kept and handed back while the text still shows it.
+        object _value;
+        public object Value { get => _value != null && !(_value is string) && _value.ToString() == Text ? _value : Text; set { _value = value; Text = value?.ToString() ?? string.Empty; } }
         public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
