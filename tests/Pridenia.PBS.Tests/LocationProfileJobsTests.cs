@@ -21,7 +21,7 @@ namespace Pridenia.PBS.Tests
         public void LJ4_ARoomsComponentsBlinkUntilStopped()
         {
             OpenRoom("Office 1.01", "Functions");
-            ClickRibbonTab("Service");
+            _shell.ClickRibbon("Service");
             var view = View("ComponentBlinkView");
             // The buttons lie below the info text, inside the box.
             Assert.True(_shell.Ui(() => Control<UltraButton>(view, "ubStart").Parent.Parent.Top >= 40 && view.Height >= 71));
@@ -61,7 +61,7 @@ namespace Pridenia.PBS.Tests
             try
             {
                 AssertDevice("GLB_CtrlHeatingCoolingStatus", 1, (ushort)OperationModes.Cooling);
-                ClickRibbonTab("Start");
+                _shell.ClickRibbon("Start");
                 _shell.LogOut();
                 _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
                 Load(() => SystemState.Instance, s => s.CurrentOperationMode == OperationModes.Cooling);
@@ -126,7 +126,7 @@ namespace Pridenia.PBS.Tests
             Apply(view);
             AssertDevice("Room_Schedule_Inherit", 4, false);
 
-            ClickRibbonTab("Start");
+            _shell.ClickRibbon("Start");
             _shell.LogOut();
             _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
             var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive && p.GetWeekDay(5).GetActiveSortedTimeSlots().Count == before + 1);

@@ -21,21 +21,8 @@ namespace Pridenia.PBS.Tests
     /// logging out and in again.
     /// </summary>
     [Collection("Shell location settings")]
-    public class LocationSettingsJobsTests : IDisposable
+    public class LocationSettingsJobsTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
-
-        public LocationSettingsJobsTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                LogOut();
-        }
-
         [Fact]
         public void L13_ARoomGroupsOwnHeatOffOptimisationIsSavedAndReadBackAfterLoggingInAgain()
         {
@@ -246,7 +233,7 @@ namespace Pridenia.PBS.Tests
 
         private void LogOut()
         {
-            ClickRibbonTab("Start");
+            _shell.ClickRibbon("Start");
             _shell.LogOut();
         }
 
@@ -259,8 +246,8 @@ namespace Pridenia.PBS.Tests
         /// <summary>Selects the tree node, shows the ribbon context and detail tab, and returns the view, its box expanded.</summary>
         private Control Open(string node, string tab, string type, string ribbon = "Heating", string group = null)
         {
-            ClickRibbonTab("Object management");
-            ClickRibbonTab(ribbon);
+            _shell.ClickRibbon("Object management");
+            _shell.ClickRibbon(ribbon);
             UltraTreeNode found = null;
             _shell.WaitFor(() => (found = Nodes().FirstOrDefault(n => n.Text.EndsWith(": " + node) && (group == null || n.Parent.Text.EndsWith(": " + group)))) != null, "the tree node " + node);
             _shell.Ui(() => found.Selected = true);
@@ -306,13 +293,6 @@ namespace Pridenia.PBS.Tests
                 if (!c.Visible || c.Parent is Microsoft.Practices.CompositeUI.WinForms.DeckWorkspace && c.Parent.Controls.Cast<Control>().First(x => x.Visible) != c)
                     return false;
             return true;
-        }
-
-        private void ClickRibbonTab(string caption)
-        {
-            ToolStripItem tab = null;
-            _shell.WaitFor(() => (tab = All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == caption && i.Visible)) != null, "the ribbon tab " + caption);
-            _shell.Ui(() => tab.PerformClick());
         }
 
         private IEnumerable<UltraTreeNode> Nodes()

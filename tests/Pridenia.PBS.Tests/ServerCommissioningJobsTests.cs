@@ -20,23 +20,8 @@ namespace Pridenia.PBS.Tests
     /// device stand-in.
     /// </summary>
     [Collection("Shell server commissioning")]
-    public class ServerCommissioningJobsTests : IDisposable
+    public class ServerCommissioningJobsTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
-
-        public ServerCommissioningJobsTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            ClickRibbon("Start");
-            _shell.WaitFor(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible) != null, "the Start tab");
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                _shell.LogOut();
-        }
-
         private static PlantServer East => Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
 
         [Fact]
@@ -117,8 +102,8 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void V25_AnArrayIsChangedInItsDialogAndWrittenBack()
         {
-            ClickRibbon("Service");
-            ClickRibbon("System settings");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("System settings");
             Control view = null;
             _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "EditDatapointEntryView" && c.FindForm() == _shell.Shell)) != null, "the data-point entry");
             _shell.Ui(() =>
@@ -155,8 +140,8 @@ namespace Pridenia.PBS.Tests
         /// <summary>Opens the room assign mode from the Service tab, activates it and returns its briefing.</summary>
         private Control OpenRoomAssignment()
         {
-            ClickRibbon("Service");
-            ClickRibbon("Room assign mode");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Room assign mode");
             Control briefing = null;
             _shell.WaitFor(() => (briefing = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentBriefingView" && c.Visible)) != null, "the assignment briefing");
             _shell.WaitFor(() => Child<UltraButton>(briefing, "ubActivate").Enabled, "the activate button");
@@ -213,11 +198,6 @@ namespace Pridenia.PBS.Tests
         }
 
         /// <summary>Clicks a tab or a tool of the ribbon.</summary>
-        private void ClickRibbon(string text)
-        {
-            _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == text && b.Available).PerformClick());
-        }
-
         private T Child<T>(Control parent, string name) where T : Control
         {
             return _shell.Ui(() => _shell.Find<T>(parent, c => c.Name == name));

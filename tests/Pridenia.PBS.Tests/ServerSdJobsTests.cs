@@ -18,30 +18,15 @@ namespace Pridenia.PBS.Tests
     /// PBS-EAST, checked on the device stand-in.
     /// </summary>
     [Collection("Shell server")]
-    public class ServerSdJobsTests : IDisposable
+    public class ServerSdJobsTests : ServiceLoginTests
     {
-        private readonly ShellSession _shell = ShellSession.Current;
-
-        public ServerSdJobsTests()
-        {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-        }
-
-        public void Dispose()
-        {
-            ClickRibbon("Start");
-            _shell.WaitFor(() => _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "ubDisconnect" && b.Visible) != null, "the Start tab");
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                _shell.LogOut();
-        }
-
         private static PlantServer East => Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
 
         [Fact]
         public void S08_SeveralSavedErrorListsAreDownloadedIntoOneFile()
         {
-            ClickRibbon("Service");
-            ClickRibbon("Error info");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Error info");
             Control view = null;
             _shell.WaitFor(() => (view = All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ErrorListView" && Shown(c))) != null, "the error list");
             string folder = Device.SdPath(East, "/log");
@@ -221,8 +206,8 @@ namespace Pridenia.PBS.Tests
         /// <summary>Opens the system settings from the Service tab and returns the opened view of the type named.</summary>
         private Control OpenSystemSettings(string viewType)
         {
-            ClickRibbon("Service");
-            ClickRibbon("System settings");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("System settings");
             Control view = null;
             _shell.WaitFor(() => (view = All<Control>(_shell.Shell).Where(c => c.GetType().Name == "SystemSettingsLayoutView" && c.Visible)
                 .SelectMany(l => All<Control>(l)).FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
@@ -254,8 +239,8 @@ namespace Pridenia.PBS.Tests
         /// <summary>Selects the row of the Service tab's all-elements list that names the element.</summary>
         private void SelectListRow(string name)
         {
-            ClickRibbon("Service");
-            ClickRibbon("Using system");
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Using system");
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
             DataGridView grid = null;
             _shell.WaitFor(() => (grid = All<DataGridView>(_shell.Shell).FirstOrDefault(g => Shown(g) && g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].FormattedValue, name)))) != null, "the row " + name);
@@ -286,11 +271,6 @@ namespace Pridenia.PBS.Tests
                 if (!c.Visible)
                     return false;
             return true;
-        }
-
-        private void ClickRibbon(string text)
-        {
-            _shell.Ui(() => All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == text && b.Available).PerformClick());
         }
 
         private T Child<T>(Control parent, string name) where T : Control
