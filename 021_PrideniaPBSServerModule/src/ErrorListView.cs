@@ -49,7 +49,18 @@ namespace Pridenia.PBS.ServerModule
             base.OnLoad(e);
         }
 
-        public void Bind(ErrorInfos errorInfos) { _list.DataSource = errorInfos; }
+        public void Bind(ErrorInfos errorInfos)
+        {
+            _list.DataSource = errorInfos;
+            // Only the columns that have an ErrorList_ caption are shown, under that caption.
+            foreach (UltraGridColumn column in _list.DisplayLayout.Bands[0].Columns)
+            {
+                string caption = Properties.Resources.ResourceManager.GetString("ErrorList_" + column.Key, Properties.Resources.Culture);
+                column.Hidden = caption == null;
+                if (caption != null)
+                    column.Header.Caption = caption;
+            }
+        }
 
         public void UpdateUI(bool enableSave, bool gsdInitializing)
         {

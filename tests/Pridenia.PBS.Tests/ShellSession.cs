@@ -55,6 +55,10 @@ namespace Pridenia.PBS.Tests
                     var colors = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "garvotor", "Colors.xml") };
                     typeof(Colors).GetField("_colorsConfig", BindingFlags.NonPublic | BindingFlags.Static)
                         .SetValue(null, ConfigurationManager.OpenMappedExeConfiguration(colors, ConfigurationUserLevel.None));
+                    // An exception on the UI thread would end Mono's message loop, and with it the
+                    // shell; it is kept and thrown by the next WaitFor, as a posted action's is.
+                    Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                    Application.ThreadException += (s, e) => { if (!IsCaretTimerFault(e.Exception)) _postedFailure = e.Exception; };
                     Type type = typeof(ShellForm).Assembly.GetType("Pridenia.PBS.Infrastructure.Shell.ShellApplication");
                     app = (FormShellApplication<WorkItem, ShellForm>)Activator.CreateInstance(type, true);
                     app.Run();
@@ -124,7 +128,12 @@ namespace Pridenia.PBS.Tests
         {
             try { return Ui(condition); }
             // Mono's Invoke hands the exception on inside a TargetInvocationException.
-            catch (Exception ex) when ((ex.InnerException ?? ex) is ArgumentNullException && (ex.InnerException ?? ex).StackTrace.Contains("KillTimer")) { return false; }
+            catch (Exception ex) when (IsCaretTimerFault(ex.InnerException ?? ex)) { return false; }
+        }
+
+        private static bool IsCaretTimerFault(Exception ex)
+        {
+            return ex is ArgumentNullException && ex.StackTrace != null && ex.StackTrace.Contains("KillTimer");
         }
 
         public void WaitFor(Func<bool> condition, string what)
@@ -134,7 +143,7 @@ namespace Pridenia.PBS.Tests
             {
                 Exception posted = Interlocked.Exchange(ref _postedFailure, null);
                 if (posted != null)
-                    throw new InvalidOperationException("A posted action failed while waiting for " + what + ".", posted);
+                    throw new InvalidOperationException("The UI thread threw while waiting for " + what + ".", posted);
                 if (DateTime.Now > end)
                     throw new TimeoutException("Waited in vain for " + what + "; open: " + Ui(() => string.Join(" | ",
                         Application.OpenForms.Cast<Form>().ToList().Select(f => f.Text + ": " + string.Join(" ", All<Control>(f).ToList().Where(c => c.Visible && (c is Label || c is TextBox)).Select(c => c.Text))))));
