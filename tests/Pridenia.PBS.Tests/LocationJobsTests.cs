@@ -283,7 +283,6 @@ namespace Pridenia.PBS.Tests
             return item;
         }
 
-        /// <summary>Clicks the ribbon tab with this caption.</summary>
         /// <summary>Selects the tree node with this text, as a click on it does.</summary>
         private void Select(string text)
         {

@@ -20,8 +20,7 @@ namespace Pridenia.PBS.Tests
     /// done as a Service user on PBS-EAST; each save is read back from the device stand-in after
     /// logging out and in again.
     /// </summary>
-    [Collection("Shell location settings")]
-    public class LocationSettingsJobsTests : ServiceLoginTests
+    public partial class LocationJobsTests
     {
         [Fact]
         public void L13_ARoomGroupsOwnHeatOffOptimisationIsSavedAndReadBackAfterLoggingInAgain()
@@ -218,19 +217,6 @@ namespace Pridenia.PBS.Tests
                 typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { handler == "OnClick" ? EventArgs.Empty : args });
         }
 
-        private static string RoomKey(uint id)
-        {
-            return (int)DataObjectType.Room + "." + id;
-        }
-
-        /// <summary>Loads on the UI thread, as a screen does, and waits until the device's values have arrived.</summary>
-        private T Load<T>(Func<T> get, Func<T, bool> shows)
-        {
-            T item = _shell.Ui(get);
-            _shell.WaitFor(() => shows(item), "the device's values in " + item);
-            return item;
-        }
-
         private void LogOut()
         {
             _shell.ClickRibbon("Start");
@@ -266,48 +252,5 @@ namespace Pridenia.PBS.Tests
             return view;
         }
 
-        private void Apply(Control view, string button = "ubAccept")
-        {
-            var b = Control<UltraButton>(view, button);
-            _shell.WaitFor(() => b.Enabled, button + " enabled");
-            _shell.Ui(() => b.PerformClick());
-        }
-
-        private T Control<T>(Control view, string name) where T : Control
-        {
-            return _shell.Ui(() => _shell.Find<T>(view, c => c.Name == name));
-        }
-
-        private IEnumerable<Control> Views(string type)
-        {
-            return All<Control>(_shell.Shell).Where(c => c.GetType().Name == type);
-        }
-
-        /// <summary>Shown (in front in its deck), or in a group that a click on its header expands.</summary>
-        private static bool Shown(Control c)
-        {
-            for (Control p = c; p != null; p = p.Parent)
-                if (p is UltraExpandableGroupBox)
-                    c = p;
-            for (; c != null; c = c.Parent)
-                if (!c.Visible || c.Parent is Microsoft.Practices.CompositeUI.WinForms.DeckWorkspace && c.Parent.Controls.Cast<Control>().First(x => x.Visible) != c)
-                    return false;
-            return true;
-        }
-
-        private IEnumerable<UltraTreeNode> Nodes()
-        {
-            return All<UltraTree>(_shell.Shell).Where(t => t.Visible).SelectMany(t => Flatten(t.Nodes));
-        }
-
-        private static IEnumerable<UltraTreeNode> Flatten(IEnumerable<UltraTreeNode> nodes)
-        {
-            foreach (UltraTreeNode n in nodes)
-            {
-                yield return n;
-                foreach (UltraTreeNode c in Flatten(n.Nodes))
-                    yield return c;
-            }
-        }
     }
 }

@@ -19,8 +19,7 @@ namespace Pridenia.PBS.Tests
     /// the commissioning wizard, the I/O list), after a Service login to PBS-EAST, checked on the
     /// device stand-in.
     /// </summary>
-    [Collection("Shell server commissioning")]
-    public class ServerCommissioningJobsTests : ServiceLoginTests
+    public partial class ServerJobsTests
     {
         private static PlantServer East => Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
 
@@ -197,15 +196,5 @@ namespace Pridenia.PBS.Tests
             }
         }
 
-        /// <summary>Clicks a tab or a tool of the ribbon.</summary>
-        private T Child<T>(Control parent, string name) where T : Control
-        {
-            return _shell.Ui(() => _shell.Find<T>(parent, c => c.Name == name));
-        }
-
-        private void Click(Control view, string button)
-        {
-            _shell.Ui(() => Child<UltraButton>(view, button).PerformClick());
-        }
     }
 }

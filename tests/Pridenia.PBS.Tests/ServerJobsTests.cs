@@ -23,7 +23,7 @@ namespace Pridenia.PBS.Tests
     /// the device stand-in.
     /// </summary>
     [Collection("Shell server")]
-    public class ServerJobsTests : ServiceLoginTests
+    public partial class ServerJobsTests : ServiceLoginTests
     {
 
         [Fact]
@@ -408,6 +408,7 @@ namespace Pridenia.PBS.Tests
         private void SelectListRow(string name)
         {
             _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Using system");
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
             DataGridView grid = null;
             _shell.WaitFor(() => (grid = ShellSession.All<DataGridView>(_shell.Shell).FirstOrDefault(g => Shown(g) && g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].FormattedValue, name)))) != null, "the row " + name);

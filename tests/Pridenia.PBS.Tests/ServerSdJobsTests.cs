@@ -17,11 +17,8 @@ namespace Pridenia.PBS.Tests
     /// The server module's SD card, update, settings and heater jobs, after a Service login to
     /// PBS-EAST, checked on the device stand-in.
     /// </summary>
-    [Collection("Shell server")]
-    public class ServerSdJobsTests : ServiceLoginTests
+    public partial class ServerJobsTests
     {
-        private static PlantServer East => Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
-
         [Fact]
         public void S08_SeveralSavedErrorListsAreDownloadedIntoOneFile()
         {
@@ -203,29 +200,6 @@ namespace Pridenia.PBS.Tests
             return view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
         }
 
-        /// <summary>Opens the system settings from the Service tab and returns the opened view of the type named.</summary>
-        private Control OpenSystemSettings(string viewType)
-        {
-            _shell.ClickRibbon("Service");
-            _shell.ClickRibbon("System settings");
-            Control view = null;
-            _shell.WaitFor(() => (view = All<Control>(_shell.Shell).Where(c => c.GetType().Name == "SystemSettingsLayoutView" && c.Visible)
-                .SelectMany(l => All<Control>(l)).FirstOrDefault(c => c.GetType().Name == viewType)) != null, viewType);
-            Expand(view);
-            _shell.WaitFor(() => view.Visible, viewType + " open");
-            return view;
-        }
-
-        /// <summary>Opens the function box of the selected element that holds the view named.</summary>
-        private Control FunctionBox(string viewType)
-        {
-            Control view = null;
-            _shell.WaitFor(() => (view = All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == viewType && BoxOf(c) != null && Shown(BoxOf(c)))) != null, viewType);
-            Expand(view);
-            _shell.WaitFor(() => Shown(view), viewType + " open");
-            return view;
-        }
-
         /// <summary>Shows the selected element in the tree and opens its status box of the type named in the middle panel.</summary>
         private Control MiddleBox(string viewType)
         {
@@ -236,51 +210,5 @@ namespace Pridenia.PBS.Tests
             return view;
         }
 
-        /// <summary>Selects the row of the Service tab's all-elements list that names the element.</summary>
-        private void SelectListRow(string name)
-        {
-            _shell.ClickRibbon("Service");
-            _shell.ClickRibbon("Using system");
-            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
-            DataGridView grid = null;
-            _shell.WaitFor(() => (grid = All<DataGridView>(_shell.Shell).FirstOrDefault(g => Shown(g) && g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].FormattedValue, name)))) != null, "the row " + name);
-            _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[1].FormattedValue, name)).Cells[1]);
-        }
-
-        private void Expand(Control view)
-        {
-            _shell.Ui(() =>
-            {
-                for (Control c = view; c != null; c = c.Parent)
-                    if (c is UltraExpandableGroupBox)
-                        ((UltraExpandableGroupBox)c).Expanded = true;
-            });
-        }
-
-        private static Control BoxOf(Control c)
-        {
-            for (; c != null; c = c.Parent)
-                if (c is UltraExpandableGroupBox)
-                    return c;
-            return null;
-        }
-
-        private static bool Shown(Control c)
-        {
-            for (; c != null; c = c.Parent)
-                if (!c.Visible)
-                    return false;
-            return true;
-        }
-
-        private T Child<T>(Control parent, string name) where T : Control
-        {
-            return _shell.Ui(() => _shell.Find<T>(parent, c => c.Name == name));
-        }
-
-        private void Click(Control view, string button)
-        {
-            _shell.Ui(() => Child<UltraButton>(view, button).PerformClick());
-        }
     }
 }

@@ -118,7 +118,6 @@ namespace Pridenia.PBS.Tests
             }));
         }
 
-        /// <summary>Waits until the condition holds on the UI thread.</summary>
         /// <summary>
         /// Mono keeps one caret timer for every thread; when two threads move a caret at once its
         /// owner thread is lost and the next caret move throws once in KillTimer. The condition is
@@ -136,6 +135,7 @@ namespace Pridenia.PBS.Tests
             return ex is ArgumentNullException && ex.StackTrace != null && ex.StackTrace.Contains("KillTimer");
         }
 
+        /// <summary>Waits until the condition holds on the UI thread.</summary>
         public void WaitFor(Func<bool> condition, string what)
         {
             DateTime end = DateTime.Now.AddSeconds(30);
