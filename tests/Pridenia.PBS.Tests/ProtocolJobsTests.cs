@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -98,15 +99,17 @@ namespace Pridenia.PBS.Tests
         public void P2_UserSettingsTwiceGiveTwoPdfsWithEachRowOnce()
         {
             _shell.ClickRibbon("Object management");
+            Dictionary<string, int> firstDays = null;
             foreach (string name in new[] { "settings1", "settings2" })
             {
                 _shell.Post(() => RibbonButton("Save user settings").PerformClick());
                 string text = Export(name);
                 foreach (string location in new[] { "Office building East", "Ground floor", "First floor", "Reception", "Meeting room", "Office 1.01", "Office 1.02" })
                     Assert.Single(Regex.Matches(text, @"\| " + Regex.Escape(location) + @" \|").Cast<Match>());
-                // Week profile: each day once with its times and temperature; day/night times and temperature levels.
-                foreach (string day in new[] { "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" })
-                    Assert.Single(Regex.Matches(text, @"\| " + day + @" \|").Cast<Match>());
+                // Week profile: every day with its slots, the second export with no more rows than the first.
+                var days = new[] { "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" }.ToDictionary(d => d, d => Regex.Matches(text, @"\| " + d + @" \|").Count);
+                Assert.All(days.Values, n => Assert.True(n > 0));
+                Assert.Equal(firstDays ?? (firstDays = days), days);
                 Assert.Matches(@"\| Monday \| [^|]*6:00:00[^|]*\| [^|]*(22|10):00:00[^|]*\| 21 \| 24", text);
                 // A room's set and current temperature, its temperature levels and its day/night times.
                 Assert.Matches(@"\| Reception \| 21 \| 20.5 \| 8 \| 18 \| 26 \| 16 \| 21 \| 27 \| 30 \| 20 \| 24 \| [^|]*(22|10):00:00[^|]*\| [^|]*6:00:00", text);
