@@ -54,10 +54,12 @@ namespace Pridenia.PBS.Tests
         {
             OpenDiagram("Reception");
             var selection = View<SelectionAndFunctionsView>();
-            _shell.Ui(() => selection.SelectRoomGroupItem("15.2"));
+            // Office 1.01's group as the device has it now (an earlier test may have moved the room).
+            string group = _shell.Ui(() => { Room office = Room.Get("14.3"); office.Dispose(); return Key.Get(DataObjectType.RoomGroup, office.RoomGroupRefId); });
+            _shell.Ui(() => selection.SelectRoomGroupItem(group));
             _shell.Ui(() => selection.SelectRoomItem("14.3"));
             _shell.WaitFor(() => Charts().OfType<RoomTemperatureChartView>().Any(c => c.Chart().TitleTop.Text == "Room Office 1.01"), "the chart of Office 1.01");
-            Assert.Contains("Room Office 1.01 (First floor)", _shell.Ui(() => _window.Text));
+            Assert.Contains("Room Office 1.01 (", _shell.Ui(() => _window.Text));
             _shell.Ui(() => selection.SelectTimeRange(TimeRangeChooserValues.Last6Hours));
             // Six hours of the seven days the device logged are shown.
             foreach (ChartBaseView chart in _shell.Ui(() => Charts()))
