@@ -237,19 +237,9 @@ namespace Pridenia.PBS.Tests
             UltraTreeNode found = null;
             _shell.WaitFor(() => (found = Nodes().FirstOrDefault(n => n.Text.EndsWith(": " + node) && (group == null || n.Parent.Text.EndsWith(": " + group)))) != null, "the tree node " + node);
             _shell.Ui(() => found.Selected = true);
-            _shell.WaitFor(() => Views("DetailInfoNameView").Any(v => Shown(v) && All<Control>(v).Any(c => c.Visible && c.Text.Contains(node))), node + " in the detail");
-            RadioButton header = null;
-            _shell.WaitFor(() => (header = _shell.Find<RadioButton>(_shell.Shell, b => b.Text == tab && Shown(b))) != null, "the tab " + tab);
-            _shell.Ui(() => header.PerformClick());
-            Control view = null;
-            _shell.WaitFor(() => (view = Views(type).FirstOrDefault(v => Shown(v))) != null, "the view " + type);
-            _shell.Ui(() =>
-            {
-                for (Control c = view; c != null; c = c.Parent)
-                    if (c is UltraExpandableGroupBox)
-                        ((UltraExpandableGroupBox)c).Expanded = true;
-            });
-            return view;
+            WaitForText("DetailInfoNameView", node);
+            ClickTab(tab);
+            return View(type);
         }
 
     }
