@@ -93,14 +93,30 @@ namespace Pridenia.PBS.Tests
             return _uiThread.Join(TimeSpan.FromSeconds(30));
         }
 
+        private static bool _uiLost;
+
+        /// <summary>
+        /// Runs the function on the UI thread. A UI thread that stops answering fails this test
+        /// and every later one at once, instead of keeping the run waiting.
+        /// </summary>
         public T Ui<T>(Func<T> func)
         {
-            return (T)Shell.Invoke(func);
+            if (!Shell.InvokeRequired)
+                return func();
+            if (_uiLost)
+                throw new InvalidOperationException("The UI thread stopped answering in an earlier test.");
+            IAsyncResult call = Shell.BeginInvoke(func);
+            if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(120)))
+            {
+                _uiLost = true;
+                throw new TimeoutException("The UI thread did not answer within 120 s.");
+            }
+            return (T)Shell.EndInvoke(call);
         }
 
         public void Ui(Action action)
         {
-            Shell.Invoke(action);
+            Ui(() => { action(); return true; });
         }
 
         private Exception _postedFailure;
@@ -136,9 +152,9 @@ namespace Pridenia.PBS.Tests
         }
 
         /// <summary>Waits until the condition holds on the UI thread.</summary>
-        public void WaitFor(Func<bool> condition, string what)
+        public void WaitFor(Func<bool> condition, string what, int seconds = 30)
         {
-            DateTime end = DateTime.Now.AddSeconds(30);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!UiCaretSafe(condition))
             {
                 Exception posted = Interlocked.Exchange(ref _postedFailure, null);
@@ -229,10 +245,16 @@ namespace Pridenia.PBS.Tests
                 .ForEach(f => Find<Button>(f, b => b.Text == "OK")?.PerformClick()));
         }
 
+        /// <summary>Closes the dialogs besides the shell that a failed test left open.</summary>
+        public void CloseDialogs()
+        {
+            Ui(() => Application.OpenForms.Cast<Form>().Where(f => f != Shell && f.Visible).ToList().ForEach(f => f.Close()));
+        }
+
         /// <summary>Waits until the login has connected and HomeModule has built its main screen.</summary>
         public void WaitForMainScreen()
         {
-            WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected && WorkItemOf("MainInstanceWI") != null, "the main screen");
+            WaitFor(() => ConnectionInterface.Instance.IsLocalServerConnected && WorkItemOf("MainInstanceWI") != null, "the main screen", 60);
         }
 
         /// <summary>The first work item of the type named, anywhere below the root.</summary>
@@ -325,7 +347,22 @@ namespace Pridenia.PBS.Tests
 
         protected ServiceLoginTests()
         {
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+            // xunit disposes no test whose constructor failed: a session or dialog that an
+            // earlier login left behind is ended first, and a failed login here ends its own.
+            _shell.CloseDialogs();
+            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                _shell.LogOut();
+            try
+            {
+                _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+            }
+            catch
+            {
+                _shell.CloseDialogs();
+                if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                    _shell.LogOut();
+                throw;
+            }
         }
 
         public virtual void Dispose()

@@ -324,9 +324,13 @@ namespace Pridenia.PBS.Tests
             }
             finally
             {
-                // A failure above leaves the session open; its exchange thread would keep the test run from ending.
+                // A failure above leaves the session open; its exchange thread would keep the test
+                // run from ending, so the session is ended even where the logout fails.
                 if (_shell.IsRunning && _shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                    _shell.LogOut();
+                {
+                    try { _shell.LogOut(); }
+                    finally { if (ConnectionInterface.Instance.IsLocalServerConnected) ConnectionInterface.Instance.Disconnect(); }
+                }
             }
         }
     }
