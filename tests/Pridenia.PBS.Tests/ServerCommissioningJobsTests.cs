@@ -136,6 +136,67 @@ namespace Pridenia.PBS.Tests
             }
         }
 
+        [Fact]
+        public void V27_TheWizardGoesThroughItsStepsWithNextBackAndStopWhileTheRibbonIsLocked()
+        {
+            _shell.ClickRibbon("Service");
+            _shell.ClickRibbon("Commissioning wizard");
+            Control briefing = null;
+            _shell.WaitFor(() => (briefing = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "CommissioningBriefingView" && c.Visible)) != null, "the wizard");
+            _shell.WaitFor(() => Child<UltraButton>(briefing, "btnStart").Enabled, "the start button");
+            Click(briefing, "btnStart");
+            try
+            {
+                _shell.WaitFor(() => !RibbonItem("Room assign mode").Enabled, "the ribbon locked");
+                WizardStep(null, "CommissioningWizCheckPrerequisiteView");
+                WizardStep("btnNext", "AssignmentTreeWorkspaceView");
+                WizardStep("btnBack", "CommissioningWizCheckPrerequisiteView");
+                WizardStep("btnNext", "AssignmentTreeWorkspaceView");
+
+                // The build check lists its one check; answering it completes the step.
+                Control build = WizardStep("btnNext", "CommissioningWizCheckBuildView");
+                Control check = _shell.Ui(() => ShellSession.All<Control>(build).Single(c => c.GetType().Name == "CommissioningWizCheckBuild"));
+                Assert.True(_shell.Ui(() => check.Visible && check.Bottom <= check.Parent.Height
+                    && _shell.Find<Control>(check, c => c.Name == "ulPrerequisiteText").Text == "Configuration checked against the build"));
+                _shell.Ui(() => Child<CheckBox>(check, "uceYes").Checked = true);
+                _shell.WaitFor(() => ActiveStepButton("btnNext").Text == "Next", "the build check completed");
+
+                // Deaeration shows its progress in the view and in the step while it runs.
+                WizardStep("btnNext", "CommissioningWizTestsView");
+                WizardStep("btnNext", "CommissioningWizBackupGSDView");
+                Control deaeration = WizardStep("btnNext", "CommissioningWizPumpsDeaerationView");
+                Click(deaeration, "ubStartDeaeration");
+                _shell.WaitFor(() => Child<ProgressBar>(deaeration, "upbProgress").Value > 0
+                    && ShellSession.All<ProgressBar>(ActiveStep()).Any(b => b.Visible && b.Value > 0), "the deaeration's progress");
+                Click(deaeration, "ubCancelDeaeration");
+                AssertDevice("GLB_FKT_RunmodePumpDeaeration", 1, (byte)0);
+            }
+            finally
+            {
+                // Stopped before all steps are done, the wizard asks first; then the ribbon is free.
+                _shell.Post(() => Child<UltraButton>(briefing, "btnStop").PerformClick());
+                _shell.AnswerDialog("No");
+            }
+            _shell.WaitFor(() => RibbonItem("Room assign mode").Enabled && Child<UltraButton>(briefing, "btnStart").Enabled, "the ribbon unlocked");
+        }
+
+        /// <summary>Clicks the active wizard step's button (none: stays) and returns the step's view once it shows.</summary>
+        private Control WizardStep(string button, string viewType)
+        {
+            if (button != null)
+                _shell.Ui(() => ActiveStepButton(button).PerformClick());
+            Control view = null;
+            _shell.WaitFor(() => (view = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == viewType && c.Visible)) != null, "the wizard's " + viewType);
+            return view;
+        }
+
+        private Control ActiveStep() => _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "WizardStepActive" && c.Visible);
+
+        private UltraButton ActiveStepButton(string name) => _shell.Find<UltraButton>(ActiveStep(), b => b.Name == name);
+
+        private ToolStripItem RibbonItem(string text) =>
+            _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text));
+
         /// <summary>Opens the room assign mode from the Service tab, activates it and returns its briefing.</summary>
         private Control OpenRoomAssignment()
         {

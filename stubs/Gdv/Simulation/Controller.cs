@@ -34,6 +34,7 @@ namespace Pridenia.Gdv.Simulation
     private TimeSpan _clock;
     private Timer _sdTest;
     private DateTime? _sweepSince;
+    private Timer _deaeration;
     private readonly Dictionary<string, Timer> _ioTests = new Dictionary<string, Timer>();
     private readonly Dictionary<string, object> _ioOrig = new Dictionary<string, object>();
 
@@ -133,6 +134,7 @@ namespace Pridenia.Gdv.Simulation
         _clock = (DateTime)Get("GLB_SetTime_TimeOfDay", 1) - DateTime.Now;
         Tick();
       }
+      else if (name == "GLB_FKT_RunmodePumpDeaeration") Deaeration((byte)v);
       else if (name.StartsWith("GLB_") && name.EndsWith("_ManualCtrl")) IoTest(name.Substring(0, name.Length - 11), (byte)v);
       else if (name == "GLB_SD_CARD_TEST" && (byte)v == 1) _sdTest = new Timer(_ => { lock (Device.Sync) SdCardTest(); }, null, 1000, Timeout.Infinite);
       else if (name == "GLB_CMD_ResetServer" && AwaitingRestart) Restarted.Set();
@@ -166,6 +168,36 @@ namespace Pridenia.Gdv.Simulation
       end = new Timer(_ => { lock (Device.Sync) if (_ioTests.TryGetValue(io, out Timer t) && t == end) { Set(io + "_ManualCtrl", 1, (byte)0); IoTest(io, 0); } },
         null, Math.Max(1, minutes) * (long)Plant.MinuteMs, Timeout.Infinite);
       _ioTests[io] = end;
+    }
+
+    // All pumps deaerate (GLB_FKT_RunmodePumpDeaeration = 1) as long as the longest deaeration of the active pumps
+    // (Pump_PumpDeaerationTotalRuntime): the controller sets that as GLB_PumpDeaerationTotalRuntime, counts its seconds
+    // (each lasting minuteMs / 60) in GLB_PumpDeaerationCurrentRuntime from 0, then puts the mode back to 0.
+    // Another mode written stops the run where it is.
+    private void Deaeration(byte mode)
+    {
+      _deaeration?.Dispose();
+      _deaeration = null;
+      if (mode != 1) return;
+      uint total = Enumerable.Range(1, (int)Plant.Points["Pump_Active"].Count).Where(i => (bool)Get("Pump_Active", (uint)i))
+        .Select(i => (uint)Get("Pump_PumpDeaerationTotalRuntime", (uint)i)).DefaultIfEmpty(0u).Max();
+      Set("GLB_PumpDeaerationTotalRuntime", 1, total);
+      Set("GLB_PumpDeaerationCurrentRuntime", 1, 0u);
+      DateTime since = DateTime.Now;
+      Timer run = null;
+      int period = Math.Max(200, Plant.MinuteMs / 60);
+      run = _deaeration = new Timer(_ =>
+      {
+        lock (Device.Sync)
+        {
+          if (_deaeration != run) return;
+          uint seconds = (uint)Math.Min(total, (DateTime.Now - since).TotalMilliseconds * 60 / Plant.MinuteMs);
+          Set("GLB_PumpDeaerationCurrentRuntime", 1, seconds);
+          if (seconds < total) return;
+          Set("GLB_FKT_RunmodePumpDeaeration", 1, (byte)0);
+          Deaeration(0);
+        }
+      }, null, period, period);
     }
 
     // The SD card test (GLB_SD_CARD_TEST = 1) writes and reads back a file on the card: 2 when it works,
