@@ -132,6 +132,8 @@ namespace Pridenia.PBS.Tests
             // Once Office 1.01 has left, Office 1.02 is the first floor's last room; No keeps it there.
             MoveRoom("Office 1.01", "Ground floor");
             AssertDevice("Room_Roomgroup_Ref_ID", 3, (byte)1);
+            // The first floor counts one room once the program has read the move back, as its tree shows.
+            _shell.WaitFor(() => Nodes().Any(n => n.Text.EndsWith(": Office 1.01") && n.Parent.Text.EndsWith(": Ground floor")), "Office 1.01 in the ground floor");
             MoveRoom("Office 1.02", "Ground floor", answer: "No");
             MoveRoom("Office 1.01", "First floor", "Ground floor");
             AssertDevice("Room_Roomgroup_Ref_ID", 3, (byte)2);
