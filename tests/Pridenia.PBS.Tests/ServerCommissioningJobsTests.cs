@@ -89,6 +89,12 @@ namespace Pridenia.PBS.Tests
                 StartTeachIn("Office 1.02 floor");
                 lock (Device.Sync) East.Set("Pump_Serial_No", 4, 35202930835499UL);
                 Assert.Contains("failed", _shell.AnswerDialog("OK"));
+
+                // The device leaves the component again: the next teach-in opens its window and the waiting pump answers it.
+                ResetPump4();
+                StartTeachIn("Office 1.02 floor");
+                AssertDevice("Pump_Serial_No", 4, 35202930835460UL);
+                _shell.WaitFor(() => TeachInWindow() == null, "the teach-in window closed");
             }
             finally
             {
