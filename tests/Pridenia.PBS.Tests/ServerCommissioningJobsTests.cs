@@ -92,6 +92,8 @@ namespace Pridenia.PBS.Tests
 
                 // The device leaves the component again: the next teach-in opens its window and the waiting pump answers it.
                 ResetPump4();
+                _shell.WaitFor(() => ShellSession.All<System.Windows.Forms.TreeView>(_shell.Shell).Any(t => IsPlannedTree(t) && Find(t.Nodes, n => n.Text.EndsWith("Office 1.02 floor")
+                    && !((Pridenia.PBS.Core.BusinessObjects.ComponentTreeItem)((Infragistics.Win.UltraWinTree.UltraTreeNode)n.Tag).ListObject).IsTeachedIn) != null), "the pump free in the planned tree");
                 StartTeachIn("Office 1.02 floor");
                 AssertDevice("Pump_Serial_No", 4, 35202930835460UL);
                 _shell.WaitFor(() => TeachInWindow() == null, "the teach-in window closed");
