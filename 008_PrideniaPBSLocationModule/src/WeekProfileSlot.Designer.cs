@@ -282,7 +282,8 @@ namespace Pridenia.PBS.LocationModule
             this.pnlBackground.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.uneCoolingTemp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uceCoolinActive)).EndInit();
-            this.ResumeLayout(false);
+            // Laid out here, so a slot added while the list is shown fills its size with its background.
+            this.ResumeLayout(true);
 
         }
 

@@ -310,7 +310,6 @@ private void InitializeComponent()
   // 
   this.splitContainerWeekProfile.Orientation = System.Windows.Forms.Orientation.Horizontal;
   this.splitContainerWeekProfile.Location = new Point(0, 40);
-  this.splitContainerWeekProfile.Width = this.Width;
   this.splitContainerWeekProfile.Height = 250;
   this.splitContainerWeekProfile.SplitterDistance = 190;
   this.splitContainerWeekProfile.IsSplitterFixed = true;
@@ -322,6 +321,8 @@ private void InitializeComponent()
   // 
   resources.ApplyResources(this, "$this");
   this.Height = 260;
+  // The split container takes the view's width once the view's own size is applied.
+  this.splitContainerWeekProfile.Width = this.Width;
   this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
   this.panelWeekProfile.Controls.Add(this.weekProfileControl1);
   this.Controls.Add(this.inheritanceLink1);
