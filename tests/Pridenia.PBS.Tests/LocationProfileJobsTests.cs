@@ -46,13 +46,15 @@ namespace Pridenia.PBS.Tests
             Apply(view, "ubStop");
             AssertDevice("GLB_Exception_Active", 1, false);
 
+            // A room's overdrive sets an absolute temperature, the object's raises it relatively.
             OpenRoom("Office 1.01", "Functions");
             view = View("OverdriveView");
-            _shell.Ui(() => Control<UltraNumericEditor>(view, "uneTemp").Value = 1.5);
+            _shell.Ui(() => Control<UltraNumericEditor>(view, "uneTemp").Value = 23.5);
             Apply(view, "ubActivateChange");
             AssertDevice("Room_Exception_Active", 3, true);
-            AssertDevice("Room_Exception_Temp", 3, 1.5f);
-            Load(() => Overdrive.Get(RoomKey(3)), o => o.OverdriveActive && o.OverdriveTemp == 1.5f);
+            AssertDevice("Room_Exception_IsRelative", 3, false);
+            AssertDevice("Room_Exception_Temp", 3, 23.5f);
+            Load(() => Overdrive.Get(RoomKey(3)), o => o.OverdriveActive && !o.IsOverdriveRelative && o.OverdriveTemp == 23.5f);
             Apply(view, "ubStop");
             AssertDevice("Room_Exception_Active", 3, false);
 
@@ -123,6 +125,14 @@ namespace Pridenia.PBS.Tests
             int before = slots();
             Apply(view, "ubNewTimeSlot");
             _shell.WaitFor(() => slots() == before + 1, "the new slot");
+            // The new slot shows whole, and the week diagram (24 h at 6 px an hour) stays in view above the buttons.
+            Assert.True(_shell.Ui(() => ShellSession.All<Control>(view).Where(c => c.GetType().Name == "WeekProfileSlot" && c.Visible).All(c => c.Controls[0].Width == c.Width)));
+            var diagram = Control<Control>(view, "diagram");
+            Func<Control, System.Drawing.Rectangle> inView = c => view.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
+            var shown = _shell.Ui(() => inView(diagram));
+            var scrolled = _shell.Ui(() => inView(diagram.Parent.Parent));
+            int buttons = _shell.Ui(() => inView(Control<UltraButton>(view, "ubAccept")).Top);
+            Assert.True(shown.Height >= 150 && scrolled.Contains(shown) && scrolled.Bottom <= buttons && scrolled.Right <= view.ClientSize.Width, shown + " in " + scrolled + " above " + buttons);
             Apply(view);
             AssertDevice("Room_Schedule_Inherit", 4, false);
 
