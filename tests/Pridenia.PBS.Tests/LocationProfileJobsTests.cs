@@ -127,6 +127,9 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => slots() == before + 1, "the new slot");
             // The new slot shows whole, and the week diagram (24 h at 6 px an hour) stays in view above the buttons.
             Assert.True(_shell.Ui(() => ShellSession.All<Control>(view).Where(c => c.GetType().Name == "WeekProfileSlot" && c.Visible).All(c => c.Controls[0].Width == c.Width)));
+            // Its times show on the 24-hour clock.
+            Assert.All(_shell.Ui(() => ShellSession.All<UltraDateTimeEditor>(view).Where(e => e.Visible && e.Name == "udtStart").ToList()),
+                e => Assert.Equal(_shell.Ui(() => ((DateTime)e.Value).ToString("HH:mm")), _shell.Ui(() => e.Text)));
             var diagram = Control<Control>(view, "diagram");
             Func<Control, System.Drawing.Rectangle> inView = c => view.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
             var shown = _shell.Ui(() => inView(diagram));

@@ -160,10 +160,11 @@ namespace Infragistics.Win.UltraWinEditors
             CustomFormat = _null ? " " : (_format ?? FormatOfMask(_mask) ?? CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
         }
 
-        static string FormatOfMask(string mask)
+        string FormatOfMask(string mask)
         {
             if (string.IsNullOrEmpty(mask)) return null;
-            var f = CultureInfo.CurrentCulture.DateTimeFormat;
+            // {date}/{time} follow the editor's FormatProvider where one is set, else the current culture.
+            var f = DateTimeFormatInfo.GetInstance(FormatProvider);
             bool hour = false;
             return System.Text.RegularExpressions.Regex.Replace(mask.Replace("{LOC}", string.Empty), @"\{date\}|\{time\}|\{longtime\}|h+|m+|[dy]+", m =>
             {
