@@ -49,6 +49,8 @@ namespace Pridenia.PBS.Tests
             }
             finally
             {
+                if (_shell.Ui(TeachInWindow) != null)
+                    Click(_shell.Ui(TeachInWindow), "ubCancel");
                 ResetPump4();
             }
         }
@@ -101,6 +103,9 @@ namespace Pridenia.PBS.Tests
             finally
             {
                 Device.Plant.TeachInTimeoutMs = timeout;
+                // A teach-in left running would keep the session from logging out.
+                if (_shell.Ui(TeachInWindow) != null)
+                    Click(_shell.Ui(TeachInWindow), "ubCancel");
                 ResetPump4();
                 Click(briefing, "ubDeActivate");
             }
@@ -223,6 +228,8 @@ namespace Pridenia.PBS.Tests
         {
             System.Windows.Forms.TreeView tree = null;
             TreeNode node = null;
+            // The window of the last teach-in must have gone, or it would be taken for the new one.
+            _shell.WaitFor(() => TeachInWindow() == null, "the last teach-in window closed");
             _shell.WaitFor(() => (tree = ShellSession.All<System.Windows.Forms.TreeView>(_shell.Shell).FirstOrDefault(t => t.Visible && t.Enabled
                 && (node = Find(t.Nodes, n => n.Text.EndsWith(name))) != null && t.FindForm() == _shell.Shell && IsPlannedTree(t))) != null, "the planned " + name);
             _shell.Post(() =>

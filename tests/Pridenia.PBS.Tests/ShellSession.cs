@@ -101,7 +101,8 @@ namespace Pridenia.PBS.Tests
         /// </summary>
         public T Ui<T>(Func<T> func)
         {
-            if (!Shell.InvokeRequired)
+            // A condition that asks the UI again runs on the UI thread already.
+            if (Thread.CurrentThread == _uiThread)
                 return func();
             if (_uiLost)
                 throw new InvalidOperationException("The UI thread stopped answering in an earlier test.");
