@@ -210,7 +210,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 if (value != _overdriveTemperatureActive)
                 {
                     _overdriveTemperatureActive = value;
-                    PropertyHasChanged("OverdriveTemperatureActive");
+                    // Only told, not marked dirty: a dirty shared state takes no more updates
+                    // from the controller (IsUpdateable), so the mode shown would stand still.
+                    OnPropertyChanged("OverdriveTemperatureActive");
                 }
             }
         }

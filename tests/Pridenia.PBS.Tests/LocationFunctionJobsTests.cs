@@ -81,6 +81,9 @@ namespace Pridenia.PBS.Tests
             var comfort = _shell.Ui(() => _shell.Find<UltraNumericEditor>(Control<Control>(view, "comfortTemp"), c => true));
             _shell.WaitFor(() => comfort.Enabled, "the comfort temperature editable");
             _shell.Ui(() => comfort.Value = 22.5);
+            // A comfort level above 30 typed in is refused: leaving the editor brings back 22.5.
+            _shell.Ui(() => { comfort.Text = "35"; comfort.Modified = true; ((UserControl)view).ValidateChildren(); });
+            Assert.Equal("22.5", _shell.Ui(() => comfort.Text));
             Apply(view);
             AssertDevice("Room_Min_Temp_Inherit", 3, v => Equals(v, false));
             AssertDevice("Room_Comfort_Temp_Heating", 3, v => Equals(v, 22.5f));

@@ -56,15 +56,13 @@ namespace Pridenia.PBS.Tests
             Apply(view, "ubStop");
             AssertDevice("Room_Exception_Active", 3, false);
 
-            // While the system cools, a room without cooling is told overdrive is not available.
+            // While the system cools, a room without cooling is told overdrive is not available;
+            // the views follow the device's change without a new login.
             Api.WriteDataPointValue(new DataPoint("GLB_CtrlHeatingCoolingStatus", 1), (ushort)OperationModes.Cooling);
             try
             {
-                AssertDevice("GLB_CtrlHeatingCoolingStatus", 1, (ushort)OperationModes.Cooling);
-                _shell.ClickRibbon("Start");
-                _shell.LogOut();
-                _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
-                Load(() => SystemState.Instance, s => s.CurrentOperationMode == OperationModes.Cooling);
+                OpenObject("Heating");
+                WaitForText("ObjectStatusInformationView", "Operation mode: Cooling mode");
                 OpenRoom("Office 1.02", "Functions");
                 View("FunctionNotAvailableView");
                 Assert.DoesNotContain(Views("OverdriveView"), v => _shell.Ui(() => Shown(v)));

@@ -80,12 +80,12 @@ namespace Pridenia.PBS.LocationModule.WorkItems
             get { return _systemState; }
             set
             {
-                // Same ownership rule as RoomItem: the old state object is unsubscribed and
-                // disposed, and the new one is watched for operation mode changes.
+                // The old state object is only unsubscribed: it is the shared instance, whose
+                // disposal would stop its updates for every view. The new one is watched for
+                // operation mode changes.
                 if (_systemState != null)
                 {
                     _systemState.PropertyChanged -= SystemState_PropertyChanged;
-                    _systemState.Dispose();
                 }
                 _systemState = value;
                 if (_systemState != null)

@@ -303,7 +303,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Automatic selection.
+        ///   Looks up a localized string similar to {0} (selected automatically).
         /// </summary>
         internal static string CurrentOperationModeAutomaticSelection {
             get {
@@ -330,7 +330,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual-(Protection mode).
+        ///   Looks up a localized string similar to {0} (selected manually).
         /// </summary>
         internal static string CurrentOperationModeManualSelection {
             get {
