@@ -303,7 +303,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} (selected automatically).
+        ///   Looks up a localized string similar to {0} (auto).
         /// </summary>
         internal static string CurrentOperationModeAutomaticSelection {
             get {
@@ -330,7 +330,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} (selected manually).
+        ///   Looks up a localized string similar to {0} (manual).
         /// </summary>
         internal static string CurrentOperationModeManualSelection {
             get {
