@@ -93,7 +93,8 @@ namespace Pridenia.PBS.Tests
             return _uiThread.Join(TimeSpan.FromSeconds(30));
         }
 
-        private static bool _uiLost;
+        /// <summary>Whether the UI thread stopped answering; the tests after that fail at once.</summary>
+        public static bool UiLost { get; private set; }
 
         /// <summary>
         /// Runs the function on the UI thread. A UI thread that stops answering fails this test
@@ -104,13 +105,21 @@ namespace Pridenia.PBS.Tests
             // A condition that asks the UI again runs on the UI thread already.
             if (Thread.CurrentThread == _uiThread)
                 return func();
-            if (_uiLost)
+            if (UiLost)
                 throw new InvalidOperationException("The UI thread stopped answering in an earlier test.");
             IAsyncResult call = Shell.BeginInvoke(func);
-            if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(120)))
+            if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
             {
-                _uiLost = true;
-                throw new TimeoutException("The UI thread did not answer within 120 s.");
+                // Mono drops a call whose window was destroyed meanwhile: where the UI thread still
+                // answers a new call and the first has not run, the first is made again.
+                IAsyncResult probe = Shell.BeginInvoke(new Action(() => { }));
+                if (probe.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(30)) && !call.IsCompleted)
+                    call = Shell.BeginInvoke(func);
+                if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
+                {
+                    UiLost = true;
+                    throw new TimeoutException("The UI thread did not answer within 150 s.");
+                }
             }
             return (T)Shell.EndInvoke(call);
         }

@@ -324,6 +324,10 @@ namespace Pridenia.PBS.Tests
             }
             finally
             {
+                // A UI thread that stopped answering can be neither closed nor unloaded, and would
+                // keep the test run from ending.
+                if (ShellSession.UiLost)
+                    System.Diagnostics.Process.GetCurrentProcess().Kill();
                 // A failure above leaves the session open; its exchange thread would keep the test
                 // run from ending, so the session is ended even where the logout fails.
                 if (_shell.IsRunning && _shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
