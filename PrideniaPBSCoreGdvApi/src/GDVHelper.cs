@@ -39,16 +39,17 @@ namespace Pridenia.PBS.Core.GdvApi
             }
         }
 
-        /// <summary>Subscribes a group in one call; ids already subscribed with this handler are skipped.</summary>
+        /// <summary>
+        /// Subscribes a group in one call. Ids already subscribed with this handler are asked for
+        /// again (and counted), so an object that joins a shared point gets its current value too.
+        /// </summary>
         public static void RegisterDataPointGroup(IGDVAPI api, List<IDatapointId> ids, ValueUpdateHandler handler)
         {
             var requests = new List<DataPointSubscriptionRequest>();
             foreach (IDatapointId id in ids)
             {
-                if (Count(id.Name, id.ComponentID, handler, 1) == 1)
-                {
-                    requests.Add(new DataPointSubscriptionRequest(CreateDataPoint(id.Name, id.ComponentID), id.UpdateRate, handler));
-                }
+                Count(id.Name, id.ComponentID, handler, 1);
+                requests.Add(new DataPointSubscriptionRequest(CreateDataPoint(id.Name, id.ComponentID), id.UpdateRate, handler));
             }
             if (requests.Count > 0)
             {

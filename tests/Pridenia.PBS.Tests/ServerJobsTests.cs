@@ -175,6 +175,10 @@ namespace Pridenia.PBS.Tests
             Control list = OpenServerIo("ServerInOutView");
             DataGridView grid = _shell.Ui(() => ShellSession.All<DataGridView>(list).Single());
             _shell.WaitFor(() => grid.Rows.Count > 0, "the I/O list");
+            object heater;
+            lock (Device.Sync) heater = Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Get("GLB_OutputSignal_AnalogOut_Heater", 1);
+            _shell.WaitFor(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.DataBoundItem is Pridenia.PBS.Core.BusinessObjects.ServerIO io
+                && io.KeyName == "AnalogOutHeater" && Equals(io.ListValue, heater)), "the heater's analog output as the device sets it");
             _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Heater (3-level)"))).Cells.Cast<DataGridViewCell>().First(c => c.Visible));
             Control test = null;
             _shell.WaitFor(() => (test = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ServerInOutTestView" && Child<Control>(c, "ulName")?.Text == "Heater (3-level)")) != null, "the I/O test of the heater");

@@ -38,17 +38,26 @@ namespace Infragistics.Win.Misc
                 if (AutoSize && p != Size) { Size = p; Parent?.PerformLayout(); }
             };
             Controls.Add(ClientArea);
+            ClientArea.SizeChanged += (s, e) => FitClientArea();
             ClientArea.Click += (s, e) => ClickClient?.Invoke(this, e);
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
         public UltraPanelClientArea ClientArea { get; }
 
-        // The client area fills the panel also when its size was set while layout was suspended.
+        // The client area fills the panel inside its border, also when the size was set while layout
+        // was suspended or while the panel was hidden, and when Mono hands it back the size its window
+        // had before (a window once sized 0 x 0 comes back as 3 x 3).
         protected override void OnSizeChanged(System.EventArgs e)
         {
             base.OnSizeChanged(e);
-            if (ClientArea != null && ClientArea.Dock == DockStyle.Fill) ClientArea.Bounds = DisplayRectangle;
+            FitClientArea();
+        }
+
+        void FitClientArea()
+        {
+            if (ClientArea != null && ClientArea.Dock == DockStyle.Fill)
+                ClientArea.Bounds = new Rectangle(Padding.Left, Padding.Top, System.Math.Max(0, Width - Padding.Horizontal), System.Math.Max(0, Height - Padding.Vertical));
         }
         /// <summary>Raised on a click on the client area (not on a child control).</summary>
         public event System.EventHandler ClickClient;
