@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
@@ -24,6 +26,7 @@ namespace Pridenia.PBS.CommonModule
         public FunctionBoxTypeBase()
         {
             pnlButtons = new UltraPanel { Name = "pnlButtons", Dock = DockStyle.Bottom, Height = 31 };
+            pnlButtons.ClientArea.SizeChanged += (s, e) => LayoutButtons();
             Controls.Add(pnlButtons);
             Size = new Size(350, 100);
         }
@@ -34,7 +37,28 @@ namespace Pridenia.PBS.CommonModule
             var button = new UltraButton { Name = name, Text = text, Size = new Size(110, 23) };
             button.Location = new Point(3 + pnlButtons.ClientArea.Controls.Count * 114, 4);
             pnlButtons.ClientArea.Controls.Add(button);
+            _buttons.Add(button);
+            LayoutButtons();
             return button;
+        }
+
+        private readonly List<UltraButton> _buttons = new List<UltraButton>();
+
+        /// <summary>
+        /// Each button is 110 wide where the strip has room; in a narrow box the strip's width is
+        /// shared out by the lengths of the buttons' texts, so all of them show.
+        /// </summary>
+        private void LayoutButtons()
+        {
+            int room = pnlButtons.ClientArea.Width - 3 - 4 * _buttons.Count;
+            if (_buttons.Count == 0 || room < _buttons.Count) return;
+            int[] need = _buttons.Select(b => TextRenderer.MeasureText(b.Text, b.Font).Width + 12).ToArray();
+            for (int i = 0, x = 3; i < _buttons.Count; i++)
+            {
+                int width = room >= 110 * _buttons.Count ? 110 : room * need[i] / need.Sum();
+                _buttons[i].Bounds = new Rectangle(x, 4, width, 23);
+                x += width + 4;
+            }
         }
 
         /// <summary>Adds the info text label docked at the top.</summary>
