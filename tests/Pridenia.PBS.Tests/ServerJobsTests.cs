@@ -286,6 +286,16 @@ namespace Pridenia.PBS.Tests
         public void J13_TheSdCardTestReportsItsResult()
         {
             SelectListRow("Device information");
+            // The card's state shows in the status box, inside each panel around it.
+            Control status = MiddleBox("GSDStatusInfoView");
+            _shell.WaitFor(() =>
+            {
+                Control label = Child<Control>(status, "ulbExistingGSD");
+                Rectangle shown = label.RectangleToScreen(label.ClientRectangle);
+                for (Control c = label.Parent; c != null && c.GetType().Name != "FlowWorkspace"; c = c.Parent)
+                    if (!c.RectangleToScreen(c.ClientRectangle).Contains(shown)) return false;
+                return Shown(label);
+            }, "the SD card's state in its status box");
             Control view = FunctionBox("GSDTestView");
             _shell.WaitFor(() => Child<UltraButton>(view, "btnStartTest").Enabled, "the test button");
             Click(view, "btnStartTest");
