@@ -89,8 +89,9 @@ namespace Pridenia.PBS.ServerModule
             
             if (_systemState != null)
             {
+                // Only unsubscribed: it is the shared instance, whose disposal would stop its
+                // updates for every other view.
                 _systemState.PropertyChanged -= PropertyChanged;
-                _systemState.Dispose();
                 _systemState = null;
             }
 
