@@ -123,7 +123,7 @@ namespace Pridenia.PBS.LocationModule
 		/// </summary>  
 		public void SetToolTipText(DataObjectType dataObjectType)
 		{
-			ToolTipText = dataObjectType == DataObjectType.Overdrive
+			ToolTipText = dataObjectType == DataObjectType.Room
 							   ? Resources.OverdriveInfoboxText
 							   : Resources.CentralOverdriveInfoboxText;
 		}

@@ -14,7 +14,6 @@ namespace Pridenia.PBS.LocationModule
         private const int START_X = 22;
         private const int START_Y = 6;
         private const int BAR_WIDTH = 28;
-        private const int GAP_WIDTH = 19;
 
         private readonly Font LEGEND_FONT = new Font("Segoe UI", 7, FontStyle.Regular);
         private readonly Color FONT_COLOR = Color.FromArgb(43, 90, 38); // #2B5A26
@@ -58,6 +57,15 @@ namespace Pridenia.PBS.LocationModule
                 if (_editedTimeSlot != null)
                     _editedTimeSlot.PropertyChanged += EditedTimeSlot_PropertyChanged;
             }
+        }
+
+        /// <summary>
+        /// The seven bars and eight gaps share the width left between the two hour scales, so
+        /// both scales stay clear of the bars (19 px gaps at 392 px, 13 px at 350 px).
+        /// </summary>
+        private int GapWidth
+        {
+            get { return (Width - 2 * START_X - 7 * BAR_WIDTH) / 8; }
         }
 
         public event EventHandler<TimeSlotEventArgs> TimeSlotClicked;
@@ -124,6 +132,13 @@ namespace Pridenia.PBS.LocationModule
             normalBarBrush.Dispose();
             selectedBarBrush.Dispose();
             selectionBorderPen.Dispose();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (_weekProfile != null)
+                RefreshDiagram();
         }
 
         protected override void OnClick(EventArgs e)
@@ -324,13 +339,14 @@ namespace Pridenia.PBS.LocationModule
         /// <summary>
         /// The scale is 10 minutes per pixel, so a whole day is 144 px, starting at Y 6. Integer
         /// division truncates. For example, 06:05–07:00 gives Y = 6 + 365/10 = 42 and Height =
-        /// 55/10 = 5. Columns step by 47 px: day 0 is at X 41 and day 1 at X 88.
+        /// 55/10 = 5. Columns step by BAR_WIDTH + GapWidth: at 392 px wide that is 47 px, day 0 at X 41
+        /// and day 1 at X 88.
         /// </summary>
         private Rectangle CalculateRectangle(int dayStartMinute, int dayEndMinute, int dayIndex)
         {
             return new Rectangle()
             {
-                X = START_X + dayIndex * BAR_WIDTH + (dayIndex + 1) * GAP_WIDTH,
+                X = START_X + dayIndex * BAR_WIDTH + (dayIndex + 1) * GapWidth,
                 Y = START_Y + dayStartMinute / 10,
                 Width = BAR_WIDTH,
                 Height = (dayEndMinute - dayStartMinute) / 10
