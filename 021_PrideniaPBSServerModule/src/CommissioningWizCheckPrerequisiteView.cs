@@ -20,6 +20,18 @@ namespace Pridenia.PBS.ServerModule
     public CommissioningWizCheckPrerequisiteView()
     {
       InitializeComponent();
+      ulpPrerequisiteList.SizeChanged += ulpPrerequisiteList_SizeChanged;
+    }
+
+    /// <summary>
+    /// The rows grow with their wrapped text, so the date and time part follows below the list
+    /// instead of at a fixed place the grown list would cover.
+    /// </summary>
+    private void ulpPrerequisiteList_SizeChanged(object sender, EventArgs e)
+    {
+      ulClockHeader.Top = ulpPrerequisiteList.Bottom + 16;
+      timeDateView.Top = ulClockHeader.Top + 25;
+      Height = Math.Max(Height, timeDateView.Bottom + 8);
     }
 
     /// <summary>
@@ -59,6 +71,9 @@ namespace Pridenia.PBS.ServerModule
           flag = !flag; // switch backcolor of prerequisiteControl
         }
       }
+      // The panel takes its size before the rows are placed; a second layout fits it to the
+      // placed rows, so the last row is not cut off.
+      this.ulpPrerequisiteList.ClientArea.PerformLayout();
     }
 
     public void EnableUI(bool enable)

@@ -112,7 +112,7 @@ namespace Pridenia.PBS.ServerModule
 
         /// <summary>
         /// Shows the overlay editor that signals values are not yet valid; it is brought to the
-        /// front so it covers the set temperature and analog output editors in the same panel.
+        /// front so it covers the analog output reading in the same panel.
         /// </summary>
         public void ShowNoValidValues(bool visible)
         {

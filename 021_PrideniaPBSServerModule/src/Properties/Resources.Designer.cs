@@ -1955,6 +1955,12 @@ namespace Pridenia.PBS.ServerModule.Properties {
             }
         }
         
+        internal static string ServerModuleWIServerStatusTitle {
+            get {
+                return ResourceManager.GetString("ServerModuleWIServerStatusTitle", resourceCulture);
+            }
+        }
+        
         internal static string ServerModuleWIServerToolTip {
             get {
                 return ResourceManager.GetString("ServerModuleWIServerToolTip", resourceCulture);

@@ -59,7 +59,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             
             // Items appear in the flow layout in the order they are shown: status label, status
             // info, function label, then the I/O test.
-            var info = new FlowSmartPartInfo(FlowDisplayTypes.FullSize);
+            var info = new FlowSmartPartInfo(FlowDisplayTypes.FullSize) { Title = Resources.ServerModuleWIServerStatusTitle };
             _serverStatusInfoView = SmartPartHelper<ServerStatusInfoView>.GetOrCreateSmartPart(this, SmartPartNames.ServerStatusInfoView);
             Workspaces[WorkspaceNames.DetailFlowLayoutWS].Show(_serverStatusInfoView, info);
 
