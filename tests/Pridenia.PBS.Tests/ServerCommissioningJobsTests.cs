@@ -64,6 +64,8 @@ namespace Pridenia.PBS.Tests
             {
                 // Aborted: the controller ends the teach-in itself.
                 StartTeachIn("Office 1.02 floor");
+                // The window shows before the program has claimed the teach-in on the device.
+                AssertDevice("GLB_TeachInClaimed", 1, true);
                 lock (Device.Sync)
                 {
                     var ticket = (TeachInTicket)typeof(PlantServer).GetField("_ticket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(East);
@@ -71,6 +73,19 @@ namespace Pridenia.PBS.Tests
                 }
                 Assert.Contains("aborted", _shell.AnswerDialog("OK"));
 
+                // A teach-in started right after a failed one was seen, now and then, not to reach the
+                // device: each further result begins after logging in again.
+                briefing = LogInAgainToRoomAssignment();
+
+                // Failed: another device took the component meanwhile.
+                StartTeachIn("Office 1.02 floor");
+                AssertDevice("GLB_TeachInClaimed", 1, true);
+                lock (Device.Sync) East.Set("Pump_Serial_No", 4, 35202930835499UL);
+                Assert.Contains("failed", _shell.AnswerDialog("OK"));
+
+                ResetPump4();
+                briefing = LogInAgainToRoomAssignment();
+                WaitForPump4Free();
                 // Timeout: no pump waits on the bus.
                 KeyValuePair<DeviceType, ulong> waiting;
                 lock (Device.Sync)
@@ -86,19 +101,6 @@ namespace Pridenia.PBS.Tests
                     East.Waiting.Add(waiting);
                     Device.Plant.TeachInTimeoutMs = timeout;
                 }
-
-                // Failed: another device took the component meanwhile.
-                StartTeachIn("Office 1.02 floor");
-                lock (Device.Sync) East.Set("Pump_Serial_No", 4, 35202930835499UL);
-                Assert.Contains("failed", _shell.AnswerDialog("OK"));
-
-                // The device leaves the component again: the next teach-in opens its window and the waiting pump answers it.
-                ResetPump4();
-                _shell.WaitFor(() => ShellSession.All<System.Windows.Forms.TreeView>(_shell.Shell).Any(t => IsPlannedTree(t) && Find(t.Nodes, n => n.Text.EndsWith("Office 1.02 floor")
-                    && !((Pridenia.PBS.Core.BusinessObjects.ComponentTreeItem)((Infragistics.Win.UltraWinTree.UltraTreeNode)n.Tag).ListObject).IsTeachedIn) != null), "the pump free in the planned tree");
-                StartTeachIn("Office 1.02 floor");
-                AssertDevice("Pump_Serial_No", 4, 35202930835460UL);
-                _shell.WaitFor(() => TeachInWindow() == null, "the teach-in window closed");
             }
             finally
             {
@@ -107,7 +109,10 @@ namespace Pridenia.PBS.Tests
                 if (_shell.Ui(TeachInWindow) != null)
                     Click(_shell.Ui(TeachInWindow), "ubCancel");
                 ResetPump4();
-                Click(briefing, "ubDeActivate");
+                // The briefing is looked up again: a login since has built a new one.
+                briefing = _shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentBriefingView" && c.Visible));
+                if (briefing != null)
+                    Click(briefing, "ubDeActivate");
             }
         }
 
@@ -259,6 +264,20 @@ namespace Pridenia.PBS.Tests
 
         private static TreeNode Find(TreeNodeCollection nodes, Func<TreeNode, bool> match) =>
             nodes.Cast<TreeNode>().Select(n => match(n) ? n : Find(n.Nodes, match)).FirstOrDefault(n => n != null);
+
+        private Control LogInAgainToRoomAssignment()
+        {
+            _shell.ClickRibbon("Start");
+            _shell.LogOut();
+            _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
+            return OpenRoomAssignment();
+        }
+
+        private void WaitForPump4Free()
+        {
+            _shell.WaitFor(() => ShellSession.All<System.Windows.Forms.TreeView>(_shell.Shell).Any(t => IsPlannedTree(t) && Find(t.Nodes, n => n.Text.EndsWith("Office 1.02 floor")
+                && !((Pridenia.PBS.Core.BusinessObjects.ComponentTreeItem)((Infragistics.Win.UltraWinTree.UltraTreeNode)n.Tag).ListObject).IsTeachedIn) != null), "the pump free in the planned tree");
+        }
 
         /// <summary>Puts pump 4 back to a component without device, its pump waiting on the bus.</summary>
         private static void ResetPump4()

@@ -59,6 +59,9 @@ namespace Pridenia.PBS.Tests
                     // shell; it is kept and thrown by the next WaitFor, as a posted action's is.
                     Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
                     Application.ThreadException += (s, e) => { if (!IsCaretTimerFault(e.Exception)) _postedFailure = e.Exception; };
+                    // Without a timer Mono's X11 loop waits in poll without a timeout, where the thread
+                    // cannot be aborted: the AppDomain unload at the end of the run would wait forever.
+                    new System.Windows.Forms.Timer { Interval = 500 }.Start();
                     Type type = typeof(ShellForm).Assembly.GetType("Pridenia.PBS.Infrastructure.Shell.ShellApplication");
                     app = (FormShellApplication<WorkItem, ShellForm>)Activator.CreateInstance(type, true);
                     app.Run();

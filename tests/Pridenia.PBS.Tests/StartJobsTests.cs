@@ -321,6 +321,11 @@ namespace Pridenia.PBS.Tests
                 _shell.AnswerDialog("Yes");
                 Assert.True(_shell.WaitForExit());
                 Assert.False(ConnectionInterface.Instance.IsLocalServerConnected);
+                // The program's fonts are finalized now, while libgdiplus still runs: left to the
+                // AppDomain unload, their finalizers crashed it there.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                GC.Collect();
             }
             finally
             {
