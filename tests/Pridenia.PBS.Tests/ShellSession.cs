@@ -258,10 +258,12 @@ namespace Pridenia.PBS.Tests
                 .ForEach(f => Find<Button>(f, b => b.Text == "OK")?.PerformClick()));
         }
 
-        /// <summary>Closes the dialogs besides the shell that a failed test left open.</summary>
-        public void CloseDialogs()
+        /// <summary>Closes the dialogs besides the shell that a failed test left open, and logs out its session.</summary>
+        public void EndLeftSession()
         {
             Ui(() => Application.OpenForms.Cast<Form>().Where(f => f != Shell && f.Visible).ToList().ForEach(f => f.Close()));
+            if (Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                LogOut();
         }
 
         /// <summary>Waits until the login has connected and HomeModule has built its main screen.</summary>
@@ -362,18 +364,14 @@ namespace Pridenia.PBS.Tests
         {
             // xunit disposes no test whose constructor failed: a session or dialog that an
             // earlier login left behind is ended first, and a failed login here ends its own.
-            _shell.CloseDialogs();
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                _shell.LogOut();
+            _shell.EndLeftSession();
             try
             {
                 _shell.LogIn("PBS-EAST", UserRole.Service, "service");
             }
             catch
             {
-                _shell.CloseDialogs();
-                if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                    _shell.LogOut();
+                _shell.EndLeftSession();
                 throw;
             }
         }
