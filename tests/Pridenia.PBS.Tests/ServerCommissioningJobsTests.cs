@@ -73,10 +73,6 @@ namespace Pridenia.PBS.Tests
                 }
                 Assert.Contains("aborted", _shell.AnswerDialog("OK"));
 
-                // A teach-in started right after a failed one was seen, now and then, not to reach the
-                // device: each further result begins after logging in again.
-                briefing = LogInAgainToRoomAssignment();
-
                 // Failed: another device took the component meanwhile.
                 StartTeachIn("Office 1.02 floor");
                 AssertDevice("GLB_TeachInClaimed", 1, true);
@@ -84,7 +80,6 @@ namespace Pridenia.PBS.Tests
                 Assert.Contains("failed", _shell.AnswerDialog("OK"));
 
                 ResetPump4();
-                briefing = LogInAgainToRoomAssignment();
                 WaitForPump4Free();
                 // Timeout: no pump waits on the bus.
                 KeyValuePair<DeviceType, ulong> waiting;
@@ -101,6 +96,10 @@ namespace Pridenia.PBS.Tests
                     East.Waiting.Add(waiting);
                     Device.Plant.TeachInTimeoutMs = timeout;
                 }
+
+                // Right after a failed one, the next teach-in takes the waiting pump.
+                StartTeachIn("Office 1.02 floor");
+                AssertDevice("Pump_Serial_No", 4, 35202930835460UL);
             }
             finally
             {
@@ -109,10 +108,7 @@ namespace Pridenia.PBS.Tests
                 if (_shell.Ui(TeachInWindow) != null)
                     Click(_shell.Ui(TeachInWindow), "ubCancel");
                 ResetPump4();
-                // The briefing is looked up again: a login since has built a new one.
-                briefing = _shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentBriefingView" && c.Visible));
-                if (briefing != null)
-                    Click(briefing, "ubDeActivate");
+                Click(briefing, "ubDeActivate");
             }
         }
 
@@ -233,8 +229,11 @@ namespace Pridenia.PBS.Tests
         {
             System.Windows.Forms.TreeView tree = null;
             TreeNode node = null;
-            // The window of the last teach-in must have gone, or it would be taken for the new one.
-            _shell.WaitFor(() => TeachInWindow() == null, "the last teach-in window closed");
+            // The last teach-in must have ended: its window would be taken for the new one. Mono
+            // ends a closed modal window's loop only at its next message, and a click posted before
+            // runs inside that loop, where the program shows the old, already loaded view again and
+            // starts no teach-in.
+            _shell.WaitFor(() => TeachInWindow() == null && !InModalLoop(), "the last teach-in ended");
             _shell.WaitFor(() => (tree = ShellSession.All<System.Windows.Forms.TreeView>(_shell.Shell).FirstOrDefault(t => t.Visible && t.Enabled
                 && (node = Find(t.Nodes, n => n.Text.EndsWith(name))) != null && t.FindForm() == _shell.Shell && IsPlannedTree(t))) != null, "the planned " + name);
             _shell.Post(() =>
@@ -264,14 +263,6 @@ namespace Pridenia.PBS.Tests
 
         private static TreeNode Find(TreeNodeCollection nodes, Func<TreeNode, bool> match) =>
             nodes.Cast<TreeNode>().Select(n => match(n) ? n : Find(n.Nodes, match)).FirstOrDefault(n => n != null);
-
-        private Control LogInAgainToRoomAssignment()
-        {
-            _shell.ClickRibbon("Start");
-            _shell.LogOut();
-            _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
-            return OpenRoomAssignment();
-        }
 
         private void WaitForPump4Free()
         {

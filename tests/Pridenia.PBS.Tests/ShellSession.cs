@@ -164,6 +164,14 @@ namespace Pridenia.PBS.Tests
             return ex is ArgumentNullException && ex.StackTrace != null && ex.StackTrace.Contains("KillTimer");
         }
 
+        /// <summary>
+        /// Whether the UI thread, asked from it, runs inside a modal window's loop. Mono ends a
+        /// closed modal window's loop only at its next message, so a hidden window's loop may still
+        /// run.
+        /// </summary>
+        public static bool InModalLoop() =>
+            new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod()?.Name == "ShowDialog");
+
         /// <summary>Waits until the condition holds on the UI thread.</summary>
         public void WaitFor(Func<bool> condition, string what, int seconds = 30)
         {
@@ -232,19 +240,29 @@ namespace Pridenia.PBS.Tests
         /// <summary>Clicks Disconnect in the login status panel of the Start tab and waits for the start screen to list the servers as free.</summary>
         public void LogOut()
         {
-            UltraButton disconnect = null;
+            // The Start tab may be left again by a late refresh before the posted click runs, and a
+            // button that can't be selected ignores it: while the session stays connected and no
+            // modal dialog shows, Disconnect is clicked again every 10 s.
+            DateTime nextClick = DateTime.MinValue;
             WaitFor(() =>
             {
-                disconnect = Find<UltraButton>(Shell, b => b.Name == "ubDisconnect" && b.Visible);
-                if (disconnect == null)
-                    All<ToolStrip>(Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == "Start" && i.Visible)?.PerformClick();
-                return disconnect != null;
-            }, "the Disconnect button on the Start tab");
-            Post(() => disconnect.PerformClick());
-            // A server row counts as connected until the list is next refreshed, and until then
-            // the login to it stays disabled.
-            WaitFor(() => Find<Control>(Shell, c => c.Name == "ulWithNoServerConnectedText" && c.Visible && c.Parent.Visible) != null
-                && Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer != true), "the logout");
+                if ((nextClick == DateTime.MinValue || ConnectionInterface.Instance.IsLocalServerConnected) && DateTime.Now >= nextClick
+                    && Application.OpenForms.Cast<Form>().All(f => f == Shell || !f.Visible || !f.Modal))
+                {
+                    UltraButton disconnect = Find<UltraButton>(Shell, b => b.Name == "ubDisconnect" && b.Visible);
+                    if (disconnect == null)
+                        All<ToolStrip>(Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == "Start" && i.Visible)?.PerformClick();
+                    else
+                    {
+                        nextClick = DateTime.Now.AddSeconds(10);
+                        Post(() => disconnect.PerformClick());
+                    }
+                }
+                // A server row counts as connected until the list is next refreshed, and until then
+                // the login to it stays disabled.
+                return Find<Control>(Shell, c => c.Name == "ulWithNoServerConnectedText" && c.Visible && c.Parent.Visible) != null
+                    && Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer != true);
+            }, "the logout", 45);
         }
 
         /// <summary>
