@@ -240,9 +240,9 @@ namespace Pridenia.PBS.Tests
         /// <summary>Clicks Disconnect in the login status panel of the Start tab and waits for the start screen to list the servers as free.</summary>
         public void LogOut()
         {
-            // The Start tab may be left again by a late refresh before the posted click runs, and a
-            // button that can't be selected ignores it: while the session stays connected and no
-            // modal dialog shows, Disconnect is clicked again every 10 s.
+            // A posted click can be lost: one posted while a closed modal window's loop still ran
+            // never disconnected. While the session stays connected and no modal dialog shows,
+            // Disconnect is clicked again every 10 s.
             DateTime nextClick = DateTime.MinValue;
             WaitFor(() =>
             {
