@@ -334,8 +334,9 @@ namespace Pridenia.PBS.Tests
                 if (ShellSession.UiLost)
                     System.Diagnostics.Process.GetCurrentProcess().Kill();
                 // A failure above leaves the session open; its exchange thread would keep the test
-                // run from ending, so the session is ended even where the logout fails.
-                if (_shell.IsRunning && _shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
+                // run from ending, so the session is ended even where the logout fails. A shell
+                // closed meanwhile takes no call, and the failure above is reported instead.
+                if (_shell.IsRunning && _shell.Shell.IsHandleCreated && _shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
                 {
                     try { _shell.LogOut(); }
                     finally { if (ConnectionInterface.Instance.IsLocalServerConnected) ConnectionInterface.Instance.Disconnect(); }

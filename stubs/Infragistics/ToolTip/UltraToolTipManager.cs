@@ -53,11 +53,11 @@ namespace Infragistics.Win.UltraWinToolTip
             return info;
         }
 
-        /// <summary>Shows the control's tooltip text beside the mouse pointer for the usual time.</summary>
+        /// <summary>Shows the control's tooltip text beside the mouse pointer for the usual time, where the control sits in a form.</summary>
         public void ShowToolTip(Control control)
         {
             var info = GetUltraToolTip(control);
-            if (string.IsNullOrEmpty(info.ToolTipText) || !control.IsHandleCreated) return;
+            if (string.IsNullOrEmpty(info.ToolTipText) || !control.IsHandleCreated || !(control.TopLevelControl is Form)) return;
             _tip.IsBalloon = DisplayStyle == ToolTipDisplayStyle.BalloonTip;
             _tip.ToolTipTitle = info.ToolTipTitle ?? string.Empty;
             Point p = control.PointToClient(Cursor.Position);
