@@ -263,10 +263,6 @@ namespace Pridenia.PBS.Tests
                 return Find<Control>(Shell, c => c.Name == "ulWithNoServerConnectedText" && c.Visible && c.Parent.Visible) != null
                     && Find<UltraGrid>(Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer != true);
             }, "the logout", 45);
-            // The session's views are gone: their fonts are finalized now, while the UI thread waits.
-            // libgdiplus frees a font on the finalizer thread, and crashed (a double free) while the
-            // UI thread drew text at the same time.
-            Ui(() => { GC.Collect(); GC.WaitForPendingFinalizers(); });
         }
 
         /// <summary>
