@@ -373,6 +373,15 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             infos.RoomIsFpActive = room.IsFpActive;
         }
 
+        /// <summary>Room, room group and operating hours are those of the pump or room unit taught in with the component's serial number.</summary>
+        public void Browse(Component Object)
+        {
+            var pump = Items<Pump>(DataObjectType.Pumps).FirstOrDefault(p => Object.SerialNumber != 0 && p.SerialNo == Object.SerialNumber);
+            var rui = Items<RUI>(DataObjectType.ListRUI).FirstOrDefault(r => Object.SerialNumber != 0 && r.SerialNo == Object.SerialNumber);
+            Object.OperatingHours = pump?.OperatingHours;
+            (Object.RoomName, Object.RoomGroupName) = RoomNames(pump?.Room_Ref_ID ?? rui?.RoomRefId);
+        }
+
         public void Browse(Gateway Object)
         {
             Object.IsTeachedIn = Object.SerialNo != 0;
@@ -544,6 +553,8 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             // The circuit's control is the active one that names the circuit's number.
             var hcc = Items<HeaterCircuitControl>(DataObjectType.HeaterCircuitControls).FirstOrDefault(c => c.IsActive && c.HcNumber == Object.ComponentId);
             Object.AssoziatedHeaterCircuitControlId = hcc == null ? 0 : hcc.ComponentId;
+            // The heater temperature is the heater's flow temperature.
+            Object.HeaterTemp = Get<Heater>(DataObjectType.Heater, 1)?.FlowTemperature ?? 0;
             if (hcc == null) return;
             Object.TempPrimary = hcc.TempPrimary;
             Object.ValveStrokePercentage = hcc.ValveStrokePercentage;
@@ -551,6 +562,13 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.MinValveStrokeValue = hcc.MinValveStrokeValue;
             Object.HCCManualMode = hcc.ManualModeSwitch;
             Object.HCCSetTemp = hcc.SetTemp;
+        }
+
+        /// <summary>A circuit control's analog output is the server's valve output of its number.</summary>
+        public void Browse(HeaterCircuitControl Object)
+        {
+            var status = Get<ServerStatus>(DataObjectType.Server, 1);
+            if (status != null) Object.AnalogOutValue = Object.ComponentId == 1 ? status.Mixer1AnalogOutValue : Object.ComponentId == 2 ? status.Mixer2AnalogOutValue : 0;
         }
 
         public void Browse(Heater Object)
@@ -571,8 +589,6 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
         public void Browse(NoObject Object) { }
         public void Browse(TimeOfDay Object) { }
-        public void Browse(Component Object) { }
-        public void Browse(HeaterCircuitControl Object) { }
         public void Browse(GSD Object) { }
         public void Browse(ServerIO Object) { }
         /// <summary>The device's current events as a list, each named after its component.</summary>

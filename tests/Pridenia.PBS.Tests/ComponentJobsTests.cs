@@ -140,6 +140,8 @@ namespace Pridenia.PBS.Tests
             Assert.Equal(new[] { "Reception radiator", "Meeting room radiator", "Office 1.01 floor", "Office 1.02 floor" }, ListNames("Pumps"));
             Assert.Equal(new[] { "Room unit 1.01", "Room unit 1.02", "Room sensor meeting room" }, ListNames("Room units"));
             Assert.Equal(new[] { "Room sensor meeting room" }, ListNames("Room temperature sensors"));
+            DataGridView sensors = ShowList("Room temperature sensors");
+            _shell.WaitFor(() => Equals(TypeDescriptor.GetProperties(sensors.Rows[0].DataBoundItem)["HardwareVersionNumberFormatted"].GetValue(sensors.Rows[0].DataBoundItem), "V1.10"), "the sensor's hardware version");
             Assert.Equal(new[] { "KNX gateway" }, ListNames("Gateways"));
         }
 

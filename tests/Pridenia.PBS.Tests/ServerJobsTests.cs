@@ -308,7 +308,7 @@ namespace Pridenia.PBS.Tests
         {
             UltraGrid grid = OpenList("Heater circuits", "HeaterCircuitListView");
             _shell.WaitFor(() => grid.Rows.Cast<UltraGridRow>().Any(r => Equals(r.Cells["Name"].Value, "Radiators (1)") && Equals(r.Cells["TempPrimary"].Value, 58.5f)
-                && Equals(r.Cells["ValveStrokePercentage"].Value, 35) && Equals(r.Cells["AnalogOutValue"].Value, 35.5f)), "the radiator circuit's control values");
+                && Equals(r.Cells["ValveStrokePercentage"].Value, 35) && Equals(r.Cells["AnalogOutValue"].Value, 35.5f) && Equals(r.Cells["HeaterTemp"].Value, 65f)), "the radiator circuit's control values");
         }
 
         [Fact]
@@ -345,7 +345,9 @@ namespace Pridenia.PBS.Tests
         public void J28_TheComponentAndWindowContactListsHaveARowEach()
         {
             UltraGrid components = OpenList("Components", "ComponentListView");
-            _shell.WaitFor(() => components.Rows.Count == 5, "the five bus components");
+            _shell.WaitFor(() => components.Rows.Count == 6, "the six bus components");
+            _shell.WaitFor(() => components.Rows.Cast<UltraGridRow>().Any(r => Equals(r.Cells["RoomName"].Value, "Reception") && Equals(r.Cells["RoomGroupName"].Value, "Ground floor")
+                && Equals(r.Cells["OperatingHours"].Value, 4123u) && Equals(r.Cells["CANVersionNumberFormatted"].Value, "V1.001")), "the reception pump's room, group, hours and CAN version");
             Assert.Equal("Serial number", _shell.Ui(() => components.DisplayLayout.Bands[0].Columns["SerialNumberHex"].Header.Caption));
             UltraGrid contacts = OpenList("Window contacts", "WindowContactListView");
             _shell.WaitFor(() => contacts.Rows.Count == 2, "the two window contacts");

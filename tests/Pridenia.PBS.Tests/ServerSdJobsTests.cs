@@ -131,6 +131,7 @@ namespace Pridenia.PBS.Tests
                 Click(curve, "ubAccept");
                 AssertDevice("HC_CtrlHeatCurveFlowTempDim", 1, v => Convert.ToSingle(v) == 61f);
                 Control manual = FunctionBox("ManualModeHeaterCircuitView");
+                _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 35.5f, "the circuit's analog output");
                 _shell.Ui(() =>
                 {
                     UltraComboEditor mode = Child<UltraComboEditor>(manual, "uceMode");
