@@ -22,6 +22,6 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         MediumSmall = Small,
         Large = Big,
         Normal = NoResize,
-        Tiny = Small
+        Tiny = NoResize
     }
 }
