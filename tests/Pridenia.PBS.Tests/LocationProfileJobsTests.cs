@@ -151,8 +151,8 @@ namespace Pridenia.PBS.Tests
             OpenObject("Heating");
             var view = View("WeekProfileCentralView");
             var stop = Control<UltraButton>(view, "ubStop");
-            // Activate and Stop show inside the box.
-            Assert.True(_shell.Ui(() => stop.Visible && stop.Height == 23 && stop.Parent.Parent.Bottom <= stop.Parent.Parent.Parent.ClientSize.Height));
+            // Activate and Stop show whole inside the box: their strip keeps its 31 px.
+            Assert.True(_shell.Ui(() => stop.Visible && stop.Height == 23 && stop.Parent.Parent.Height == 31 && stop.Parent.Parent.Bottom <= stop.Parent.Parent.Parent.ClientSize.Height));
             Apply(view, "ubStop");
             AssertDevice("GLB_Schedule_Active", 1, false);
             Apply(view, "ubActivateChange");
