@@ -205,6 +205,8 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.ComponentWithErrorCount = pumps.Count(p => p.HasError) + ruis.Count(r => r.HasError);
             SetComponentFigures(Object, pumps, ruis);
             SetHeatingMode(Object, null);
+            // The level's set temperature is in force while a mode (its own or a central one) sets it.
+            Object.IsSetTemperatureValid = Object.HeatingMode != HeatingModes.Off;
         }
 
         public void Browse(RoomGroup Object)
@@ -228,6 +230,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                 Items<RUI>(DataObjectType.ListRUI).Where(r => roomIds.Contains(r.RoomRefId)).ToList());
             Inherit(Object, objectInfo);
             SetHeatingMode(Object, objectInfo);
+            Object.IsSetTemperatureValid = Object.HeatingMode != HeatingModes.Off;
         }
 
         public void Browse(Room Object)

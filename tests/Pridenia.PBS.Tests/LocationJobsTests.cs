@@ -34,10 +34,12 @@ namespace Pridenia.PBS.Tests
             // The middle shows the object's status, the right its function tabs.
             OpenObject("Heating");
             WaitForText("ObjectStatusInformationView", "Boiler room");
+            WaitForText("ObjectStatusInformationView", "21.0 °C until ");
             Assert.NotNull(View("OverdriveView"));
             Select("First floor");
             WaitForText("DetailInfoNameView", "First floor");
             WaitForText("RoomGroupStatusInformationView", "Offices");
+            WaitForText("RoomGroupStatusInformationView", "21.0 °C until ");
             Assert.NotNull(View("AttendanceView"));
             Select("Office 1.01");
             WaitForText("DetailInfoNameView", "Office 1.01");
