@@ -82,6 +82,8 @@ namespace Pridenia.PBS.Tests
         public void P1_ErrorProtocolHoldsTheCommentAndTheCurrentErrors()
         {
             _shell.ClickRibbon("Service");
+            // The error info opens right after room assign mode.
+            _shell.ClickRibbon("Room assign mode");
             _shell.ClickRibbon("Error info");
             UltraButton button = null;
             _shell.WaitFor(() => (button = _shell.Find<UltraButton>(_shell.Shell, b => b.Name == "btnSaveErrorProtocol" && b.Visible && b.Enabled)) != null, "the error protocol button");

@@ -192,6 +192,8 @@ namespace Pridenia.PBS.Tests
                 _shell.AnswerDialog("No");
             }
             _shell.WaitFor(() => RibbonItem("Room assign mode").Enabled && Child<UltraButton>(briefing, "btnStart").Enabled, "the ribbon unlocked");
+            // The system settings open right after the wizard, in the Service tab it was run from.
+            OpenSystemSettings("EditDateTimeView");
         }
 
         /// <summary>Clicks the active wizard step's button (none: stays) and returns the step's view once it shows.</summary>

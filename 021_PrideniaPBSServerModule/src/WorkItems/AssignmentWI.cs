@@ -179,9 +179,13 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             {
                 // Another ribbon button was activated, so this mode is turned off and its layout
                 // hidden.
+                bool ending = _visible;
                 _currentContext = eventArgs.Data;
                 _roomAssignModeButton.Checked = false;
                 ShowTab();
+                // Leaving the shown mode gives back the context that selecting the Service tab sets.
+                if (ending && SetContext != null)
+                    SetContext(this, new EventArgs<UIContext>(UIContext.ComponentCommissioning));
             }
         }
 

@@ -591,6 +591,9 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             FireCommissioningWizardFinished();
             FireRibbonUnlock();
             SetSystemState(false);
+            // Gives back the context that selecting the Service tab sets, which Start replaced.
+            if (SetContext != null)
+                SetContext(this, new EventArgs<UIContext>(UIContext.ComponentCommissioning));
         }
 
         /// <summary>
