@@ -132,7 +132,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
         VALVE_STROKE_WITH_TIMEOUT = 0x04,
         SetTemperature = SET_TEMPERATUR,
         ValveStroke = VALVE_STROKE,
-        AnalogOut = VALVE_STROKE
+        // No switch code of the device: the view tells the analog output apart from valve stroke.
+        AnalogOut = 0x05
     }
     #endregion
 

@@ -131,13 +131,14 @@ namespace Pridenia.PBS.Tests
                 Click(curve, "ubAccept");
                 AssertDevice("HC_CtrlHeatCurveFlowTempDim", 1, v => Convert.ToSingle(v) == 61f);
                 Control manual = FunctionBox("ManualModeHeaterCircuitView");
-                _shell.Ui(() =>
+                Action<string> choose = text => _shell.Ui(() =>
                 {
                     UltraComboEditor mode = Child<UltraComboEditor>(manual, "uceMode");
-                    mode.Value = mode.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == "Set temperature").DataValue;
+                    mode.Value = mode.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == text).DataValue;
                     // As a user's choice in the list commits it.
                     manual.GetType().GetMethod("uceMode_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manual, new object[] { mode, EventArgs.Empty });
                 });
+                choose("Set temperature");
                 UltraNumericEditor temperature = Child<UltraNumericEditor>(manual, "uneSetTemperatur");
                 _shell.WaitFor(() => Shown(temperature), "the set temperature");
                 _shell.Ui(() => temperature.Value = 45);
@@ -148,6 +149,9 @@ namespace Pridenia.PBS.Tests
                 _shell.WaitFor(() => Child<UltraButton>(manual, "ubStop").Enabled, "the stop button");
                 Click(manual, "ubStop");
                 AssertDevice("HCC_ManualMode", 1, v => Convert.ToInt32(v) == 0);
+                // Valve stroke shows its own input.
+                choose("Valve stroke");
+                _shell.WaitFor(() => Shown(Child<UltraNumericEditor>(manual, "uneValveStroke")), "the valve stroke");
             }
             finally
             {
