@@ -52,7 +52,8 @@ namespace Pridenia.PBS.Core.Contract
         NTCSensors = 33, GroupRoot = 34, CentralUnit = 35, CentralOff = 36, HeaterUnit = 37, HeaterUnitCircuit3 = 38,
         RoomAssignment = 39, Location_Overdrive = 41, LocationObject = 42,
         CentralContractPartner = 43, Optional = 44, SiteInfo = 45, ZoneInfo = 46, Cascade = 47, Zone = 48,
-        DayNightEnds = 49, Heatcircle = 50, HeatingCircuitGroup = 52, WindowArea = 53,
+        // The copy targets' levels: room groups (heat circles), with their rooms below for a room.
+        Heatcircle = RoomGroup, DayNightEnds = Room, HeatingCircuitGroup = 52, WindowArea = 53,
         RemoteTeleswitchUnit = 54, BusDevice = 55, ServerDevice = 56, All = 58,
         Composite = 59, EndDevice = 60, LocationDevice = 61, Group = 62, HKIOSYS = 63,
         AllComponents = 64, ConfigurableComponents = 65, MdtRtsRuiComponents = 66, DataObjectMainHub = 67,
