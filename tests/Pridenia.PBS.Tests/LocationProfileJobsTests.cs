@@ -123,6 +123,10 @@ namespace Pridenia.PBS.Tests
             int before = slots();
             Apply(view, "ubNewTimeSlot");
             _shell.WaitFor(() => slots() == before + 1, "the new slot");
+            // A click on its link offers to copy it to other days.
+            var link = _shell.Ui(() => ShellSession.All<Control>(view).First(c => c.Name == "uflTimeSlotAction" && c.Visible && c.Text == "Copy to other days"));
+            _shell.Post(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty }));
+            _shell.AnswerDialog("Cancel");
             // The new slot shows whole, and the week diagram (24 h at 6 px an hour) stays in view above the buttons.
             Assert.True(_shell.Ui(() => ShellSession.All<Control>(view).Where(c => c.GetType().Name == "WeekProfileSlot" && c.Visible).All(c => c.Controls[0].Width == c.Width)));
             // Its times show on the 24-hour clock.
