@@ -95,6 +95,9 @@ namespace Pridenia.PBS.Tests
                 UltraGrid contacts = null, ios = null;
                 _shell.WaitFor(() => (contacts = _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugWindoContacts" && g.Visible)) != null
                     && (ios = _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServerIO" && g.Visible)) != null, "the tests step");
+                // The pump power test gives its answer itself: its Yes and No boxes take no click.
+                Control pumpTest = _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "CommissioningPumpPowerTestView" && c.Visible);
+                Assert.False(_shell.Ui(() => ShellSession.All<CheckBox>(pumpTest).Any(b => b.Enabled)));
                 Func<string, UltraGridRow> contact = name => contacts.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["ParentName"].Value == name);
                 Assert.Equal(false, _shell.Ui(() => contact("Room unit 1.01").Cells["WindowOpen"].Value));
                 lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set("RUI_Window_Open", 1, true);
