@@ -176,8 +176,10 @@ namespace Pridenia.PBS.Tests
                 _shell.WaitFor(() => ActiveStepButton("btnNext").Text == "Next", "the build check completed");
 
                 // Deaeration shows its progress in the view and in the step while it runs.
-                WizardStep("btnNext", "CommissioningWizTestsView");
+                Control tests = WizardStep("btnNext", "CommissioningWizTestsView");
                 WizardStep("btnNext", "CommissioningWizBackupGSDView");
+                // The tests step, once passed, starts none of its tests.
+                Assert.False(_shell.Ui(() => ShellSession.All<UltraButton>(tests).Any(b => b.Name == "btnStartTest" && b.Enabled)));
                 Control deaeration = WizardStep("btnNext", "CommissioningWizPumpsDeaerationView");
                 Click(deaeration, "ubStartDeaeration");
                 _shell.WaitFor(() => Child<ProgressBar>(deaeration, "upbProgress").Value > 0

@@ -28,7 +28,8 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         OneColumn = ExpandableGroup,
         Custom = ExpandableGroup,
         FlowLayout = Panel,
-        Size50Percent = Panel,
+        // The wizard's test rows stay the workspace's own children: its tests step finds them there.
+        Size50Percent = UserControl,
         Normal = ExpandableGroup, WholeRow = ExpandableGroup, FixedSize = ExpandableGroup, ComplexFunction = ExpandableGroup,
         OnlyculDevice = ExpandableGroup, OnlyWeb = ExpandableGroup, Window = ExpandableGroup, InNewTab = ExpandableGroup,
         // The trend charts ask for a flow item that does not wrap; the trend workspace lays them out itself.
