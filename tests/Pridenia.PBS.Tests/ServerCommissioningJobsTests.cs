@@ -176,8 +176,10 @@ namespace Pridenia.PBS.Tests
                 _shell.WaitFor(() => ActiveStepButton("btnNext").Text == "Next", "the build check completed");
 
                 // Deaeration shows its progress in the view and in the step while it runs.
-                WizardStep("btnNext", "CommissioningWizTestsView");
+                Control tests = WizardStep("btnNext", "CommissioningWizTestsView");
                 WizardStep("btnNext", "CommissioningWizBackupGSDView");
+                // The tests step, once passed, starts none of its tests.
+                Assert.False(_shell.Ui(() => ShellSession.All<UltraButton>(tests).Any(b => b.Name == "btnStartTest" && b.Enabled)));
                 Control deaeration = WizardStep("btnNext", "CommissioningWizPumpsDeaerationView");
                 Click(deaeration, "ubStartDeaeration");
                 _shell.WaitFor(() => Child<ProgressBar>(deaeration, "upbProgress").Value > 0
@@ -192,6 +194,8 @@ namespace Pridenia.PBS.Tests
                 _shell.AnswerDialog("No");
             }
             _shell.WaitFor(() => RibbonItem("Room assign mode").Enabled && Child<UltraButton>(briefing, "btnStart").Enabled, "the ribbon unlocked");
+            // The system settings open right after the wizard, in the Service tab it was run from.
+            OpenSystemSettings("EditDateTimeView");
         }
 
         /// <summary>Clicks the active wizard step's button (none: stays) and returns the step's view once it shows.</summary>
