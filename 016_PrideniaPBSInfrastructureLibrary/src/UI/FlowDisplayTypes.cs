@@ -26,7 +26,8 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         FullSize = ExpandableGroup,
         Row = ExpandableGroup,
         OneColumn = ExpandableGroup,
-        Custom = ExpandableGroup,
+        // The server's status layout brings its own boxes and is placed as itself, without a title.
+        Custom = UserControl,
         FlowLayout = Panel,
         // The wizard's test rows stay the workspace's own children: its tests step finds them there.
         Size50Percent = UserControl,
