@@ -300,7 +300,8 @@ namespace Pridenia.Gdv.Simulation
       Set("GLB_TeachInClaimed", 1, false);
     }
 
-    // Cyclic work of the controller: its clock, and the runtime of a running chimney sweep (seconds).
+    // Cyclic work of the controller: its clock, the runtime of a running chimney sweep (seconds) and the next
+    // switching times.
     public void Tick()
     {
       bool sweeping = (byte)Get("GLB_FKT_RunmodeChimneySweep", 1) == 1;
@@ -314,6 +315,26 @@ namespace Pridenia.Gdv.Simulation
       }
       if (!Offline && !Frozen.Contains(Plant.Points["GLB_CurrentTime_TimeOfDay"].Key(1)))
         Set("GLB_CurrentTime_TimeOfDay", 1, new DateTime((DateTime.Now + _clock).Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond));
+      foreach (string prefix in Offline ? new string[0] : new[] { "GLB_", "RG_", "Room_" })
+        for (uint id = 1; id <= Plant.Points[prefix + "NextScheduleTime"].Count; id++)
+          if (prefix == "GLB_" || (bool)Get(prefix + "Active", id)) Set(prefix + "NextScheduleTime", id, NextScheduleTime(prefix, id));
+    }
+
+    // The next switching time of the object (GLB_), a room group (RG_) or a room (Room_): the next start or end
+    // of an active slot, after the controller's clock, in the week profile in force (one that inherits takes
+    // the profile of the level above); without one the point's default.
+    private DateTime NextScheduleTime(string prefix, uint id)
+    {
+      if (prefix == "Room_" && (bool)Get("Room_Schedule_Inherit", id)) return NextScheduleTime("RG_", (byte)Get("Room_Roomgroup_Ref_ID", id));
+      if (prefix == "RG_" && (bool)Get("RG_Schedule_Inherit", id)) return NextScheduleTime("GLB_", 1);
+      var active = (bool[,])Get(prefix + "Schedule_TimeRangeActive", id);
+      DateTime[,] start = (DateTime[,])Get(prefix + "Schedule_Time_Start", id), end = (DateTime[,])Get(prefix + "Schedule_Time_End", id);
+      DateTime now = Clock, monday = now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7));
+      return Enumerable.Range(0, 14).SelectMany(d => Enumerable.Range(0, 3).Where(i => active[d % 7, i]).SelectMany(i => new[]
+        {
+          monday.AddDays(d) + start[d % 7, i].TimeOfDay,
+          monday.AddDays(end[d % 7, i].TimeOfDay <= start[d % 7, i].TimeOfDay ? d + 1 : d) + end[d % 7, i].TimeOfDay,
+        })).Where(t => t > now).DefaultIfEmpty((DateTime)Plant.Points[prefix + "NextScheduleTime"].Default).Min();
     }
 
     // After a restart an uploaded package is installed.
