@@ -123,6 +123,9 @@ namespace Pridenia.PBS.Tests
             int before = slots();
             Apply(view, "ubNewTimeSlot");
             _shell.WaitFor(() => slots() == before + 1, "the new slot");
+            // A second slot follows the first on the same day (saving joins the two).
+            Apply(view, "ubNewTimeSlot");
+            _shell.WaitFor(() => slots() == before + 2, "the second slot");
             // The new slot shows whole, and the week diagram (24 h at 6 px an hour) stays in view above the buttons.
             Assert.True(_shell.Ui(() => ShellSession.All<Control>(view).Where(c => c.GetType().Name == "WeekProfileSlot" && c.Visible).All(c => c.Controls[0].Width == c.Width)));
             // Its times show on the 24-hour clock.
@@ -140,7 +143,8 @@ namespace Pridenia.PBS.Tests
             _shell.ClickRibbon("Start");
             _shell.LogOut();
             _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
-            var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive && p.GetWeekDay(5).GetActiveSortedTimeSlots().Count == before + 1);
+            var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive && p.GetWeekDay(5).GetActiveSortedTimeSlots().Count == before + 1
+                && p.GetWeekDay(5).GetActiveSortedTimeSlots().All(t => !t.IsEndSmallerThenStart));
             _shell.Ui(() => { profile.InheritActive = true; profile.Save(); });
             AssertDevice("Room_Schedule_Inherit", 4, true);
         }
