@@ -135,9 +135,20 @@ namespace Pridenia.PBS.Tests
             // The first floor counts one room once the program has read the move back, as its tree shows.
             _shell.WaitFor(() => Nodes().Any(n => n.Text.EndsWith(": Office 1.01") && n.Parent.Text.EndsWith(": Ground floor")), "Office 1.01 in the ground floor");
             MoveRoom("Office 1.02", "Ground floor", answer: "No");
-            MoveRoom("Office 1.01", "First floor", "Ground floor");
-            AssertDevice("Room_Roomgroup_Ref_ID", 3, (byte)2);
             AssertDevice("Room_Roomgroup_Ref_ID", 4, (byte)2);
+            // Yes moves it, and the controller deletes the emptied group.
+            MoveRoom("Office 1.02", "Ground floor", answer: "Yes");
+            AssertDevice("RG_Active", 2, false);
+            // The device gets the first floor back as the plant has it, for the tests that follow.
+            lock (Pridenia.Gdv.Simulation.Device.Sync)
+            {
+                var east = Pridenia.Gdv.Simulation.Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+                east.Set("RG_Name", 2, "First floor");
+                east.Set("RG_Description", 2, "Offices");
+                east.Set("RG_Active", 2, true);
+                east.Set("Room_Roomgroup_Ref_ID", 3, (byte)2);
+                east.Set("Room_Roomgroup_Ref_ID", 4, (byte)2);
+            }
         }
 
         [Fact]

@@ -234,13 +234,17 @@ namespace Pridenia.Gdv.Simulation
       return (short)free;
     }
 
-    // Status: 1 moved, 2 already in the group, 3 room not active, 4 group not active.
+    // Status: 1 moved, 2 already in the group, 3 room not active, 4 group not active. A group left without
+    // an active room is deleted (its points back to their defaults, so inactive).
     private byte MoveRoom(uint room, ushort group)
     {
       if (!(bool)Get("Room_Active", room)) return 3;
       if (group < 1 || group > Plant.Points["RG_Active"].Count || !(bool)Get("RG_Active", group)) return 4;
-      if ((byte)Get("Room_Roomgroup_Ref_ID", room) == group) return 2;
+      byte old = (byte)Get("Room_Roomgroup_Ref_ID", room);
+      if (old == group) return 2;
       Set("Room_Roomgroup_Ref_ID", room, (byte)group);
+      if (!Enumerable.Range(1, (int)Plant.Points["Room_Active"].Count).Any(r => (bool)Get("Room_Active", (uint)r) && (byte)Get("Room_Roomgroup_Ref_ID", (uint)r) == old))
+        foreach (PlantPoint p in Plant.PointList.Where(p => p.Prefix == "RG_")) Set(p.Name, old, ValueConverter.Copy(p.Default));
       return 1;
     }
 
