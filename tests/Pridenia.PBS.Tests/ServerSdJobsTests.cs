@@ -97,9 +97,10 @@ namespace Pridenia.PBS.Tests
             _shell.AnswerDialog("OK");
             string saved = Directory.GetFiles(folder).Single();
             Assert.True(new FileInfo(saved).Length > 0);
-            // The upload restarts the server; it is only asked for here, not run.
+            // The upload restarts the server as its warning says, and the program logs out.
             _shell.Post(() => Presenter(view).GetType().GetMethod("UploadConfiguration").Invoke(Presenter(view), new object[] { saved }));
-            Assert.Contains("restart", _shell.AnswerDialog("Cancel"));
+            Assert.Contains("restart", _shell.AnswerDialog("OK"));
+            Assert.Contains("logged out", _shell.AnswerDialog("OK"));
         }
 
         [Fact]

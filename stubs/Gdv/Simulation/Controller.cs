@@ -137,8 +137,8 @@ namespace Pridenia.Gdv.Simulation
       else if (name == "GLB_FKT_RunmodePumpDeaeration") Deaeration((byte)v);
       else if (name.StartsWith("GLB_") && name.EndsWith("_ManualCtrl")) IoTest(name.Substring(0, name.Length - 11), (byte)v);
       else if (name == "GLB_SD_CARD_TEST" && (byte)v == 1) _sdTest = new Timer(_ => { lock (Device.Sync) SdCardTest(); }, null, 1000, Timeout.Infinite);
-      else if (name == "GLB_CMD_ResetServer" && AwaitingRestart) Restarted.Set();
-      else if (name == "GLB_CMD_ResetServer")
+      else if ((name == "GLB_CMD_ResetServer" || name == "GLB_CMD_DeleteSystemDatabase") && AwaitingRestart) Restarted.Set();
+      else if (name == "GLB_CMD_ResetServer" || name == "GLB_CMD_DeleteSystemDatabase")
       {
         Restart();
         Session?.DeviceRestarted(this);
