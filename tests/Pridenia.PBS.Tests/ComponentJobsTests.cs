@@ -185,14 +185,22 @@ namespace Pridenia.PBS.Tests
             var start = Find<UltraButton>(view, "ubStartPowerInputMode");
             var grid = Find<UltraGrid>(view, "ugCanPumpList");
             Assert.True(_shell.Ui(() => start.Bottom <= grid.Top), "Start above the grid");
-            _shell.Ui(() => start.PerformClick());
-            AssertDevice("GLB_CMD_AllPumpsMaxPower", 1, true);
-            _shell.WaitFor(() => grid.Rows.Count == 3 && Find<UltraButton>(view, "ubCancelPowerInputMode").Enabled, "the CAN pumps under test");
+            int minute = Pridenia.Gdv.Simulation.Device.Plant.MinuteMs;
+            Pridenia.Gdv.Simulation.Device.Plant.MinuteMs = 5000;
+            try
+            {
+                _shell.Ui(() => start.PerformClick());
+                AssertDevice("GLB_CMD_AllPumpsMaxPower", 1, true);
+                _shell.WaitFor(() => grid.Rows.Count == 3 && Find<UltraButton>(view, "ubCancelPowerInputMode").Enabled, "the CAN pumps under test");
 
-            // The controller ends the test when its time is up.
-            Api.WriteDataPointValue(new DataPoint("GLB_CMD_AllPumpsMaxPower", 1), false);
-            _shell.WaitFor(() => start.Enabled && Find<Control>(view, "ulLastResult").Visible && Find<Control>(view, "ulLastResult").Text.StartsWith("Last result: "), "the time of the result");
-            _shell.WaitFor(() => grid.Rows[2].Appearance.BackColor != grid.Rows[0].Appearance.BackColor, "the pump with too low a voltage marked");
+                // The controller ends the test when its time is up (a minute lasting 5 s here).
+                _shell.WaitFor(() => start.Enabled && Find<Control>(view, "ulLastResult").Visible && Find<Control>(view, "ulLastResult").Text.StartsWith("Last result: "), "the time of the result");
+                _shell.WaitFor(() => grid.Rows[2].Appearance.BackColor != grid.Rows[0].Appearance.BackColor, "the pump with too low a voltage marked");
+            }
+            finally
+            {
+                Pridenia.Gdv.Simulation.Device.Plant.MinuteMs = minute;
+            }
 
             _shell.Ui(() => start.PerformClick());
             AssertDevice("GLB_CMD_AllPumpsMaxPower", 1, true);

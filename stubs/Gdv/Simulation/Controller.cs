@@ -35,6 +35,7 @@ namespace Pridenia.Gdv.Simulation
     private Timer _sdTest;
     private DateTime? _sweepSince;
     private Timer _deaeration;
+    private Timer _powerTest;
     private readonly Dictionary<string, Timer> _ioTests = new Dictionary<string, Timer>();
     private readonly Dictionary<string, object> _ioOrig = new Dictionary<string, object>();
 
@@ -135,6 +136,7 @@ namespace Pridenia.Gdv.Simulation
         Tick();
       }
       else if (name == "GLB_FKT_RunmodePumpDeaeration") Deaeration((byte)v);
+      else if (name == "GLB_CMD_AllPumpsMaxPower") PowerTest((bool)v);
       else if (name.StartsWith("GLB_") && name.EndsWith("_ManualCtrl")) IoTest(name.Substring(0, name.Length - 11), (byte)v);
       else if (name == "GLB_SD_CARD_TEST" && (byte)v == 1) _sdTest = new Timer(_ => { lock (Device.Sync) SdCardTest(); }, null, 1000, Timeout.Infinite);
       else if ((name == "GLB_CMD_ResetServer" || name == "GLB_CMD_DeleteSystemDatabase") && AwaitingRestart) Restarted.Set();
@@ -198,6 +200,17 @@ namespace Pridenia.Gdv.Simulation
           Deaeration(0);
         }
       }, null, period, period);
+    }
+
+    // The power-input test (GLB_CMD_AllPumpsMaxPower) runs the pumps at full power for GLB_AllPumpsMaxPowerTimeout
+    // minutes; then the controller ends it (the point back to false), and the pumps' CAN values stand as its result.
+    // Written false, it stops at once.
+    private void PowerTest(bool on)
+    {
+      _powerTest?.Dispose();
+      Timer end = null;
+      end = _powerTest = !on ? null : new Timer(_ => { lock (Device.Sync) if (_powerTest == end) { _powerTest = null; Set("GLB_CMD_AllPumpsMaxPower", 1, false); } },
+        null, Math.Max(1, (int)(ushort)Get("GLB_AllPumpsMaxPowerTimeout", 1)) * (long)Plant.MinuteMs, Timeout.Infinite);
     }
 
     // The SD card test (GLB_SD_CARD_TEST = 1) writes and reads back a file on the card: 2 when it works,
