@@ -387,7 +387,8 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start");
             _shell.Ui(() => Find<UltraButton>(view, "ubStart").PerformClick());
             AssertDevice("Pump_FKT_RunmodePumpDeaeration", 1, (byte)2);
-            _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled && Find<Control>(view, "ulInfoText").Text == "00:00:00 of 00:10:00", "the run time");
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled && Find<Control>(view, "ulInfoText").Text.EndsWith(" of 00:10:00")
+                && !Find<Control>(view, "ulInfoText").Text.StartsWith("00:00:00"), "the run time counting");
             _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
             AssertDevice("Pump_FKT_RunmodePumpDeaeration", 1, (byte)0);
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled && Find<Control>(view, "ulInfoText").Text == "Not running", "stopped");

@@ -34,8 +34,8 @@ namespace Pridenia.Gdv.Simulation
     private TimeSpan _clock;
     private Timer _sdTest;
     private DateTime? _sweepSince;
-    private Timer _deaeration;
     private Timer _powerTest;
+    private readonly Dictionary<string, Timer> _deaerations = new Dictionary<string, Timer>();
     private readonly Dictionary<string, Timer> _ioTests = new Dictionary<string, Timer>();
     private readonly Dictionary<string, object> _ioOrig = new Dictionary<string, object>();
 
@@ -135,7 +135,7 @@ namespace Pridenia.Gdv.Simulation
         _clock = (DateTime)Get("GLB_SetTime_TimeOfDay", 1) - DateTime.Now;
         Tick();
       }
-      else if (name == "GLB_FKT_RunmodePumpDeaeration") Deaeration((byte)v);
+      else if (name == "GLB_FKT_RunmodePumpDeaeration" || name == "Pump_FKT_RunmodePumpDeaeration") Deaeration(prefix, id, (byte)v);
       else if (name == "GLB_CMD_AllPumpsMaxPower") PowerTest((bool)v);
       else if (name.StartsWith("GLB_") && name.EndsWith("_ManualCtrl")) IoTest(name.Substring(0, name.Length - 11), (byte)v);
       else if (name == "GLB_SD_CARD_TEST" && (byte)v == 1) _sdTest = new Timer(_ => { lock (Device.Sync) SdCardTest(); }, null, 1000, Timeout.Infinite);
@@ -174,30 +174,33 @@ namespace Pridenia.Gdv.Simulation
 
     // All pumps deaerate (GLB_FKT_RunmodePumpDeaeration = 1) as long as the longest deaeration of the active pumps
     // (Pump_PumpDeaerationTotalRuntime): the controller sets that as GLB_PumpDeaerationTotalRuntime, counts its seconds
-    // (each lasting minuteMs / 60) in GLB_PumpDeaerationCurrentRuntime from 0, then puts the mode back to 0.
-    // Another mode written stops the run where it is.
-    private void Deaeration(byte mode)
+    // (each lasting minuteMs / 60) in GLB_PumpDeaerationCurrentRuntime from 0, then puts the mode back to 0. A single
+    // pump deaerates (Pump_FKT_RunmodePumpDeaeration = 2) for its own Pump_PumpDeaerationTotalRuntime, counted alike
+    // in its Pump_PumpDeaerationCurrentRuntime. Another mode written stops the run where it is.
+    private void Deaeration(string prefix, uint id, byte mode)
     {
-      _deaeration?.Dispose();
-      _deaeration = null;
-      if (mode != 1) return;
-      uint total = Enumerable.Range(1, (int)Plant.Points["Pump_Active"].Count).Where(i => (bool)Get("Pump_Active", (uint)i))
+      string key = prefix + id;
+      if (_deaerations.TryGetValue(key, out Timer running)) running.Dispose();
+      _deaerations.Remove(key);
+      if (mode != (prefix == "GLB_" ? 1 : 2)) return;
+      uint total = prefix == "Pump_" ? (uint)Get("Pump_PumpDeaerationTotalRuntime", id)
+        : Enumerable.Range(1, (int)Plant.Points["Pump_Active"].Count).Where(i => (bool)Get("Pump_Active", (uint)i))
         .Select(i => (uint)Get("Pump_PumpDeaerationTotalRuntime", (uint)i)).DefaultIfEmpty(0u).Max();
-      Set("GLB_PumpDeaerationTotalRuntime", 1, total);
-      Set("GLB_PumpDeaerationCurrentRuntime", 1, 0u);
+      Set(prefix + "PumpDeaerationTotalRuntime", id, total);
+      Set(prefix + "PumpDeaerationCurrentRuntime", id, 0u);
       DateTime since = DateTime.Now;
       Timer run = null;
       int period = Math.Max(200, Plant.MinuteMs / 60);
-      run = _deaeration = new Timer(_ =>
+      run = _deaerations[key] = new Timer(_ =>
       {
         lock (Device.Sync)
         {
-          if (_deaeration != run) return;
+          if (!_deaerations.TryGetValue(key, out Timer t) || t != run) return;
           uint seconds = (uint)Math.Min(total, (DateTime.Now - since).TotalMilliseconds * 60 / Plant.MinuteMs);
-          Set("GLB_PumpDeaerationCurrentRuntime", 1, seconds);
+          Set(prefix + "PumpDeaerationCurrentRuntime", id, seconds);
           if (seconds < total) return;
-          Set("GLB_FKT_RunmodePumpDeaeration", 1, (byte)0);
-          Deaeration(0);
+          Set(prefix + "FKT_RunmodePumpDeaeration", id, (byte)0);
+          Deaeration(prefix, id, 0);
         }
       }, null, period, period);
     }
