@@ -73,9 +73,11 @@ namespace Pridenia.PBS.Tests
             Control view = OpenSystemSettings("ChimneySweepView");
             Click(view, "ubActivate");
             AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)1);
+            AssertDevice("GLB_OutputSignal_ChimneySweep", 1, (byte)1);
             _shell.WaitFor(() => Child<UltraButton>(view, "ubStop").Enabled, "the stop button");
             Click(view, "ubStop");
             AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)0);
+            AssertDevice("GLB_OutputSignal_ChimneySweep", 1, (byte)0);
             _shell.WaitFor(() => Child<UltraButton>(view, "ubActivate").Enabled, "the activate button");
         }
 

@@ -137,6 +137,7 @@ namespace Pridenia.Gdv.Simulation
       }
       else if (name == "GLB_FKT_RunmodePumpDeaeration" || name == "Pump_FKT_RunmodePumpDeaeration") Deaeration(prefix, id, (byte)v);
       else if (name == "GLB_CMD_AllPumpsMaxPower") PowerTest((bool)v);
+      else if (name == "GLB_FKT_RunmodeChimneySweep") Set("GLB_OutputSignal_ChimneySweep", 1, (byte)((byte)v == 1 ? 1 : 0));
       else if (name.StartsWith("GLB_") && name.EndsWith("_ManualCtrl")) IoTest(name.Substring(0, name.Length - 11), (byte)v);
       else if (name == "GLB_SD_CARD_TEST" && (byte)v == 1) _sdTest = new Timer(_ => { lock (Device.Sync) SdCardTest(); }, null, 1000, Timeout.Infinite);
       else if ((name == "GLB_CMD_ResetServer" || name == "GLB_CMD_DeleteSystemDatabase") && AwaitingRestart) Restarted.Set();
