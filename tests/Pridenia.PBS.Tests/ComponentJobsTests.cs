@@ -187,14 +187,22 @@ namespace Pridenia.PBS.Tests
             var start = Find<UltraButton>(view, "ubStartPowerInputMode");
             var grid = Find<UltraGrid>(view, "ugCanPumpList");
             Assert.True(_shell.Ui(() => start.Bottom <= grid.Top), "Start above the grid");
-            _shell.Ui(() => start.PerformClick());
-            AssertDevice("GLB_CMD_AllPumpsMaxPower", 1, true);
-            _shell.WaitFor(() => grid.Rows.Count == 3 && Find<UltraButton>(view, "ubCancelPowerInputMode").Enabled, "the CAN pumps under test");
+            int minute = Pridenia.Gdv.Simulation.Device.Plant.MinuteMs;
+            Pridenia.Gdv.Simulation.Device.Plant.MinuteMs = 5000;
+            try
+            {
+                _shell.Ui(() => start.PerformClick());
+                AssertDevice("GLB_CMD_AllPumpsMaxPower", 1, true);
+                _shell.WaitFor(() => grid.Rows.Count == 3 && Find<UltraButton>(view, "ubCancelPowerInputMode").Enabled, "the CAN pumps under test");
 
-            // The controller ends the test when its time is up.
-            Api.WriteDataPointValue(new DataPoint("GLB_CMD_AllPumpsMaxPower", 1), false);
-            _shell.WaitFor(() => start.Enabled && Find<Control>(view, "ulLastResult").Visible && Find<Control>(view, "ulLastResult").Text.StartsWith("Last result: "), "the time of the result");
-            _shell.WaitFor(() => grid.Rows[2].Appearance.BackColor != grid.Rows[0].Appearance.BackColor, "the pump with too low a voltage marked");
+                // The controller ends the test when its time is up (a minute lasting 5 s here).
+                _shell.WaitFor(() => start.Enabled && Find<Control>(view, "ulLastResult").Visible && Find<Control>(view, "ulLastResult").Text.StartsWith("Last result: "), "the time of the result");
+                _shell.WaitFor(() => grid.Rows[2].Appearance.BackColor != grid.Rows[0].Appearance.BackColor, "the pump with too low a voltage marked");
+            }
+            finally
+            {
+                Pridenia.Gdv.Simulation.Device.Plant.MinuteMs = minute;
+            }
 
             _shell.Ui(() => start.PerformClick());
             AssertDevice("GLB_CMD_AllPumpsMaxPower", 1, true);
@@ -381,7 +389,8 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start");
             _shell.Ui(() => Find<UltraButton>(view, "ubStart").PerformClick());
             AssertDevice("Pump_FKT_RunmodePumpDeaeration", 1, (byte)2);
-            _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled && Find<Control>(view, "ulInfoText").Text == "00:00:00 of 00:10:00", "the run time");
+            _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled && Find<Control>(view, "ulInfoText").Text.EndsWith(" of 00:10:00")
+                && !Find<Control>(view, "ulInfoText").Text.StartsWith("00:00:00"), "the run time counting");
             _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
             AssertDevice("Pump_FKT_RunmodePumpDeaeration", 1, (byte)0);
             _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled && Find<Control>(view, "ulInfoText").Text == "Not running", "stopped");

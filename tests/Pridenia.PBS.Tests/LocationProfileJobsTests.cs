@@ -127,6 +127,9 @@ namespace Pridenia.PBS.Tests
             var link = _shell.Ui(() => ShellSession.All<Control>(view).First(c => c.Name == "uflTimeSlotAction" && c.Visible && c.Text == "Copy to other days"));
             _shell.Post(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty }));
             _shell.AnswerDialog("Cancel");
+            // A second slot follows the first on the same day (saving joins the two).
+            Apply(view, "ubNewTimeSlot");
+            _shell.WaitFor(() => slots() == before + 2, "the second slot");
             // The new slot shows whole, and the week diagram (24 h at 6 px an hour) stays in view above the buttons.
             Assert.True(_shell.Ui(() => ShellSession.All<Control>(view).Where(c => c.GetType().Name == "WeekProfileSlot" && c.Visible).All(c => c.Controls[0].Width == c.Width)));
             // Its times show on the 24-hour clock.
@@ -144,7 +147,8 @@ namespace Pridenia.PBS.Tests
             _shell.ClickRibbon("Start");
             _shell.LogOut();
             _shell.LogIn("PBS-EAST", Core.General.UserRole.Service, "service");
-            var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive && p.GetWeekDay(5).GetActiveSortedTimeSlots().Count == before + 1);
+            var profile = Load(() => WeekProfile.Get(RoomKey(4)), p => !p.InheritActive && p.GetWeekDay(5).GetActiveSortedTimeSlots().Count == before + 1
+                && p.GetWeekDay(5).GetActiveSortedTimeSlots().All(t => !t.IsEndSmallerThenStart));
             _shell.Ui(() => { profile.InheritActive = true; profile.Save(); });
             AssertDevice("Room_Schedule_Inherit", 4, true);
         }

@@ -34,7 +34,8 @@ namespace Pridenia.Gdv.Simulation
     private TimeSpan _clock;
     private Timer _sdTest;
     private DateTime? _sweepSince;
-    private Timer _deaeration;
+    private Timer _powerTest;
+    private readonly Dictionary<string, Timer> _deaerations = new Dictionary<string, Timer>();
     private readonly Dictionary<string, Timer> _ioTests = new Dictionary<string, Timer>();
     private readonly Dictionary<string, object> _ioOrig = new Dictionary<string, object>();
 
@@ -134,11 +135,13 @@ namespace Pridenia.Gdv.Simulation
         _clock = (DateTime)Get("GLB_SetTime_TimeOfDay", 1) - DateTime.Now;
         Tick();
       }
-      else if (name == "GLB_FKT_RunmodePumpDeaeration") Deaeration((byte)v);
+      else if (name == "GLB_FKT_RunmodePumpDeaeration" || name == "Pump_FKT_RunmodePumpDeaeration") Deaeration(prefix, id, (byte)v);
+      else if (name == "GLB_CMD_AllPumpsMaxPower") PowerTest((bool)v);
+      else if (name == "GLB_FKT_RunmodeChimneySweep") Set("GLB_OutputSignal_ChimneySweep", 1, (byte)((byte)v == 1 ? 1 : 0));
       else if (name.StartsWith("GLB_") && name.EndsWith("_ManualCtrl")) IoTest(name.Substring(0, name.Length - 11), (byte)v);
       else if (name == "GLB_SD_CARD_TEST" && (byte)v == 1) _sdTest = new Timer(_ => { lock (Device.Sync) SdCardTest(); }, null, 1000, Timeout.Infinite);
-      else if (name == "GLB_CMD_ResetServer" && AwaitingRestart) Restarted.Set();
-      else if (name == "GLB_CMD_ResetServer")
+      else if ((name == "GLB_CMD_ResetServer" || name == "GLB_CMD_DeleteSystemDatabase") && AwaitingRestart) Restarted.Set();
+      else if (name == "GLB_CMD_ResetServer" || name == "GLB_CMD_DeleteSystemDatabase")
       {
         Restart();
         Session?.DeviceRestarted(this);
@@ -172,32 +175,46 @@ namespace Pridenia.Gdv.Simulation
 
     // All pumps deaerate (GLB_FKT_RunmodePumpDeaeration = 1) as long as the longest deaeration of the active pumps
     // (Pump_PumpDeaerationTotalRuntime): the controller sets that as GLB_PumpDeaerationTotalRuntime, counts its seconds
-    // (each lasting minuteMs / 60) in GLB_PumpDeaerationCurrentRuntime from 0, then puts the mode back to 0.
-    // Another mode written stops the run where it is.
-    private void Deaeration(byte mode)
+    // (each lasting minuteMs / 60) in GLB_PumpDeaerationCurrentRuntime from 0, then puts the mode back to 0. A single
+    // pump deaerates (Pump_FKT_RunmodePumpDeaeration = 2) for its own Pump_PumpDeaerationTotalRuntime, counted alike
+    // in its Pump_PumpDeaerationCurrentRuntime. Another mode written stops the run where it is.
+    private void Deaeration(string prefix, uint id, byte mode)
     {
-      _deaeration?.Dispose();
-      _deaeration = null;
-      if (mode != 1) return;
-      uint total = Enumerable.Range(1, (int)Plant.Points["Pump_Active"].Count).Where(i => (bool)Get("Pump_Active", (uint)i))
+      string key = prefix + id;
+      if (_deaerations.TryGetValue(key, out Timer running)) running.Dispose();
+      _deaerations.Remove(key);
+      if (mode != (prefix == "GLB_" ? 1 : 2)) return;
+      uint total = prefix == "Pump_" ? (uint)Get("Pump_PumpDeaerationTotalRuntime", id)
+        : Enumerable.Range(1, (int)Plant.Points["Pump_Active"].Count).Where(i => (bool)Get("Pump_Active", (uint)i))
         .Select(i => (uint)Get("Pump_PumpDeaerationTotalRuntime", (uint)i)).DefaultIfEmpty(0u).Max();
-      Set("GLB_PumpDeaerationTotalRuntime", 1, total);
-      Set("GLB_PumpDeaerationCurrentRuntime", 1, 0u);
+      Set(prefix + "PumpDeaerationTotalRuntime", id, total);
+      Set(prefix + "PumpDeaerationCurrentRuntime", id, 0u);
       DateTime since = DateTime.Now;
       Timer run = null;
       int period = Math.Max(200, Plant.MinuteMs / 60);
-      run = _deaeration = new Timer(_ =>
+      run = _deaerations[key] = new Timer(_ =>
       {
         lock (Device.Sync)
         {
-          if (_deaeration != run) return;
+          if (!_deaerations.TryGetValue(key, out Timer t) || t != run) return;
           uint seconds = (uint)Math.Min(total, (DateTime.Now - since).TotalMilliseconds * 60 / Plant.MinuteMs);
-          Set("GLB_PumpDeaerationCurrentRuntime", 1, seconds);
+          Set(prefix + "PumpDeaerationCurrentRuntime", id, seconds);
           if (seconds < total) return;
-          Set("GLB_FKT_RunmodePumpDeaeration", 1, (byte)0);
-          Deaeration(0);
+          Set(prefix + "FKT_RunmodePumpDeaeration", id, (byte)0);
+          Deaeration(prefix, id, 0);
         }
       }, null, period, period);
+    }
+
+    // The power-input test (GLB_CMD_AllPumpsMaxPower) runs the pumps at full power for GLB_AllPumpsMaxPowerTimeout
+    // minutes; then the controller ends it (the point back to false), and the pumps' CAN values stand as its result.
+    // Written false, it stops at once.
+    private void PowerTest(bool on)
+    {
+      _powerTest?.Dispose();
+      Timer end = null;
+      end = _powerTest = !on ? null : new Timer(_ => { lock (Device.Sync) if (_powerTest == end) { _powerTest = null; Set("GLB_CMD_AllPumpsMaxPower", 1, false); } },
+        null, Math.Max(1, (int)(ushort)Get("GLB_AllPumpsMaxPowerTimeout", 1)) * (long)Plant.MinuteMs, Timeout.Infinite);
     }
 
     // The SD card test (GLB_SD_CARD_TEST = 1) writes and reads back a file on the card: 2 when it works,
@@ -234,13 +251,17 @@ namespace Pridenia.Gdv.Simulation
       return (short)free;
     }
 
-    // Status: 1 moved, 2 already in the group, 3 room not active, 4 group not active.
+    // Status: 1 moved, 2 already in the group, 3 room not active, 4 group not active. A group left without
+    // an active room is deleted (its points back to their defaults, so inactive).
     private byte MoveRoom(uint room, ushort group)
     {
       if (!(bool)Get("Room_Active", room)) return 3;
       if (group < 1 || group > Plant.Points["RG_Active"].Count || !(bool)Get("RG_Active", group)) return 4;
-      if ((byte)Get("Room_Roomgroup_Ref_ID", room) == group) return 2;
+      byte old = (byte)Get("Room_Roomgroup_Ref_ID", room);
+      if (old == group) return 2;
       Set("Room_Roomgroup_Ref_ID", room, (byte)group);
+      if (!Enumerable.Range(1, (int)Plant.Points["Room_Active"].Count).Any(r => (bool)Get("Room_Active", (uint)r) && (byte)Get("Room_Roomgroup_Ref_ID", (uint)r) == old))
+        foreach (PlantPoint p in Plant.PointList.Where(p => p.Prefix == "RG_")) Set(p.Name, old, ValueConverter.Copy(p.Default));
       return 1;
     }
 
@@ -300,7 +321,8 @@ namespace Pridenia.Gdv.Simulation
       Set("GLB_TeachInClaimed", 1, false);
     }
 
-    // Cyclic work of the controller: its clock, and the runtime of a running chimney sweep (seconds).
+    // Cyclic work of the controller: its clock, the runtime of a running chimney sweep (seconds) and the next
+    // switching times.
     public void Tick()
     {
       bool sweeping = (byte)Get("GLB_FKT_RunmodeChimneySweep", 1) == 1;
@@ -314,6 +336,26 @@ namespace Pridenia.Gdv.Simulation
       }
       if (!Offline && !Frozen.Contains(Plant.Points["GLB_CurrentTime_TimeOfDay"].Key(1)))
         Set("GLB_CurrentTime_TimeOfDay", 1, new DateTime((DateTime.Now + _clock).Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond));
+      foreach (string prefix in Offline ? new string[0] : new[] { "GLB_", "RG_", "Room_" })
+        for (uint id = 1; id <= Plant.Points[prefix + "NextScheduleTime"].Count; id++)
+          if (prefix == "GLB_" || (bool)Get(prefix + "Active", id)) Set(prefix + "NextScheduleTime", id, NextScheduleTime(prefix, id));
+    }
+
+    // The next switching time of the object (GLB_), a room group (RG_) or a room (Room_): the next start or end
+    // of an active slot, after the controller's clock, in the week profile in force (one that inherits takes
+    // the profile of the level above); without one the point's default.
+    private DateTime NextScheduleTime(string prefix, uint id)
+    {
+      if (prefix == "Room_" && (bool)Get("Room_Schedule_Inherit", id)) return NextScheduleTime("RG_", (byte)Get("Room_Roomgroup_Ref_ID", id));
+      if (prefix == "RG_" && (bool)Get("RG_Schedule_Inherit", id)) return NextScheduleTime("GLB_", 1);
+      var active = (bool[,])Get(prefix + "Schedule_TimeRangeActive", id);
+      DateTime[,] start = (DateTime[,])Get(prefix + "Schedule_Time_Start", id), end = (DateTime[,])Get(prefix + "Schedule_Time_End", id);
+      DateTime now = Clock, monday = now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7));
+      return Enumerable.Range(0, 14).SelectMany(d => Enumerable.Range(0, 3).Where(i => active[d % 7, i]).SelectMany(i => new[]
+        {
+          monday.AddDays(d) + start[d % 7, i].TimeOfDay,
+          monday.AddDays(end[d % 7, i].TimeOfDay <= start[d % 7, i].TimeOfDay ? d + 1 : d) + end[d % 7, i].TimeOfDay,
+        })).Where(t => t > now).DefaultIfEmpty((DateTime)Plant.Points[prefix + "NextScheduleTime"].Default).Min();
     }
 
     // After a restart an uploaded package is installed.
