@@ -382,8 +382,11 @@ namespace Pridenia.PBS.Tests
             Control view = OpenSystemSettings("ChimneySweepView");
             Click(view, "ubActivate");
             AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)1);
+            // The device counts from the cycle that first sees the sweep: two cycles 1.1 s apart.
+            var server = Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+            lock (Device.Sync) server.Tick();
             System.Threading.Thread.Sleep(1100);
-            lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Tick();
+            lock (Device.Sync) server.Tick();
             AssertDevice("GLB_ChimneySweepCurrentRuntime", 1, v => v is uint && (uint)v >= 1);
             _shell.WaitFor(() => Child<UltraButton>(view, "ubStop").Enabled, "the stop button");
             Click(view, "ubStop");
