@@ -27,6 +27,9 @@ namespace Pridenia.PBS.ServerModule
 
         public GSDBrowseView()
         {
+            // A list to browse, not to edit: a double click opens the folder; directories show ">>".
+            _list.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
+            _list.CreationFilter = new AddDirectoryPrefix();
             Controls.Add(_list);
             Controls.Add(_newDir);
             _path = AddInfoText();

@@ -270,8 +270,16 @@ namespace Pridenia.PBS.Tests
             UltraGrid grid = Child<UltraGrid>(view, "ugDirList");
             Func<string[]> names = () => _shell.Ui(() => grid.Rows.Cast<UltraGridRow>().Select(r => ((Pridenia.PBS.Core.Contract.DirEntry)r.ListObject).Name).ToArray());
             _shell.WaitFor(() => names().Contains("service.txt") && names().Contains("firmware"), "the card's root folder");
-            object presenter = view.GetType().GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
-            _shell.Ui(() => presenter.GetType().GetMethod("ChangeDirectory", new[] { typeof(string) }).Invoke(presenter, new object[] { "firmware" }));
+            // A folder shows ">>" before its name; a double click on its row, selected already, opens it, no cell editor.
+            int row = Array.IndexOf(names(), "firmware");
+            Assert.Equal(">>firmware", _shell.Ui(() => grid.Rows[row].Cells["Name"].Text));
+            var cells = _shell.Ui(() => _shell.Find<DataGridView>(grid, v => true));
+            Rectangle cell = _shell.Ui(() => cells.GetCellDisplayRectangle(cells.Columns["Name"].Index, row, false));
+            _shell.Ui(() => Cursor.Position = cells.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2)));
+            foreach (int clicks in new[] { 1, 1 })
+                _shell.Ui(() => Mouse(cells, cell, clicks));
+            Assert.False(_shell.Ui(() => cells.IsCurrentCellInEditMode));
+            _shell.Ui(() => Mouse(cells, cell, 2));
             _shell.WaitFor(() => names().Contains("package_V080102.gpf"), "the firmware folder");
             string folder = Path.Combine(Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/firmware"), "old");
             if (Directory.Exists(folder)) Directory.Delete(folder);
@@ -471,6 +479,14 @@ namespace Pridenia.PBS.Tests
         private void Click(Control view, string button)
         {
             _shell.Ui(() => Child<UltraButton>(view, button).PerformClick());
+        }
+
+        /// <summary>A left click (clicks 2: a double click's second click) in the middle of the rectangle of the control, as the mouse gives it.</summary>
+        private static void Mouse(Control control, Rectangle r, int clicks)
+        {
+            var args = new MouseEventArgs(MouseButtons.Left, clicks, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string handler in clicks == 1 ? new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick", "OnClick" } : new[] { "OnMouseDown", "OnDoubleClick", "OnMouseDoubleClick", "OnMouseUp" })
+                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { handler.Contains("Mouse") ? args : EventArgs.Empty });
         }
     }
 }

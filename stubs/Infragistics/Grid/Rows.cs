@@ -183,6 +183,9 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public CellUIElement(Control control, UltraGridCell cell, System.Func<System.Drawing.Rectangle> rect) : base(control, cell, rect) { }
         public UltraGridCell Cell => Context as UltraGridCell;
+        /// <summary>The cell, its column or its row, as asked.</summary>
+        public override object GetContext(System.Type type) =>
+            type != null && type.IsInstanceOfType(Cell?.Column) ? Cell.Column : type != null && type.IsInstanceOfType(Cell?.Row) ? Cell.Row : base.GetContext(type);
     }
 
     public class ChildBandsCollection

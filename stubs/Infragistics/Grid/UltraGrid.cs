@@ -89,6 +89,8 @@ namespace Infragistics.Win.UltraWinGrid
         public RowsCollection Rows { get; }
         public Selected Selected { get; }
         public IUIElementDrawFilter DrawFilter { get; set; }
+        /// <summary>Handed the text element of each cell drawn: the text it leaves is shown, the value stays.</summary>
+        public IUIElementCreationFilter CreationFilter { get; set; }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
 
@@ -377,6 +379,12 @@ namespace Infragistics.Win.UltraWinGrid
             else if (editor is EditorWithText et && et.Owner != null) { e.Value = editor.GetText(e.Value); e.FormattingApplied = true; }
             else if (e.Value is DateTime dt && (cell.Style == ColumnStyle.Time || cell.Style == ColumnStyle.DateTime)) { e.Value = cell.Style == ColumnStyle.Time ? dt.ToShortTimeString() : dt.ToString("g"); e.FormattingApplied = true; }
             else if (c.Format != null && e.Value is IFormattable f) { e.Value = f.ToString(c.Format, null); e.FormattingApplied = true; }
+            if (CreationFilter != null && _view.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)
+            {
+                var text = new TextUIElement(new CellUIElement(_view, cell, null), Convert.ToString(e.Value));
+                if (!CreationFilter.BeforeCreateChildElements(text)) CreationFilter.AfterCreateChildElements(text);
+                if (text.Text != Convert.ToString(e.Value)) { e.Value = text.Text; e.FormattingApplied = true; }
+            }
             Apply(e.CellStyle, row.PeekAppearance, false);
             if (row.CellAppearances.TryGetValue(c, out var ca)) Apply(e.CellStyle, ca, false);
             if (row.IsActiveRow) Apply(e.CellStyle, DisplayLayout.Override.Peek("ActiveRowAppearance"), true);

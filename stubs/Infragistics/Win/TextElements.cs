@@ -7,6 +7,13 @@ namespace Infragistics.Win
         public TextUIElementBase(System.Windows.Forms.Control control, object context, System.Func<System.Drawing.Rectangle> rect) : base(control, context, rect) { }
     }
 
+    /// <summary>The text of an element (a grid cell's text): what it shows, which a creation filter may change.</summary>
+    public class TextUIElement : TextUIElementBase
+    {
+        public TextUIElement(UIElement parent, string text) : base(parent.Control, null, () => parent.Rect) { Parent = parent; Text = text; }
+        public string Text { get; set; }
+    }
+
     public class TextSectionUIElement : TextUIElementBase
     {
         public TextSectionUIElement(System.Windows.Forms.Control control, object context, System.Func<System.Drawing.Rectangle> rect) : base(control, context, rect) { }

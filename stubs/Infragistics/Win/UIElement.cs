@@ -57,6 +57,13 @@ namespace Infragistics.Win
         public ImageAndTextUIElementEx(Control control) : base(control, control, () => control.ClientRectangle) { }
     }
 
+    /// <summary>Asked before and after a control creates the child elements of an element (the grid asks it about each cell's text).</summary>
+    public interface IUIElementCreationFilter
+    {
+        bool BeforeCreateChildElements(UIElement parent);
+        void AfterCreateChildElements(UIElement parent);
+    }
+
     public interface IUIElementDrawFilter
     {
         DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams);
