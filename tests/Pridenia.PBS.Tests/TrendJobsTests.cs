@@ -173,6 +173,10 @@ namespace Pridenia.PBS.Tests
             var errors = _shell.Ui(() => ShellSession.All<CurrentErrorListInfoView>(window).Single());
             _shell.WaitFor(() => ShellSession.All<UltraGrid>(errors).Single().Rows.Count > 0, "the current errors");
             Assert.Contains("Additional data", _shell.Ui(() => window.Text));
+            // The I/O and window-contact lists show the columns of their designed bands only.
+            Func<Control, string[]> columns = v => ShellSession.All<DataGridView>(v).First().Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name).ToArray();
+            Assert.Equal(new[] { "IoName", "Connection", "Projected", "ListValue" }, _shell.Ui(() => columns(ShellSession.All<CommonModule.ServerIoStatusView>(window).Single())));
+            Assert.Equal(new[] { "ParentName", "WindowOpen" }, _shell.Ui(() => columns(ShellSession.All<CommonModule.WindowContactStatusListView>(window).Single())));
             _shell.Ui(() => window.Close());
         }
 

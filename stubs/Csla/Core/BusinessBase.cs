@@ -33,13 +33,14 @@ namespace Csla.Core
     protected ValidationRules ValidationRules => _rules ?? (_rules = new ValidationRules(this));
     protected virtual void AddBusinessRules() { }
 
-    public virtual bool IsNew => _isNew;
-    public virtual bool IsDirty => _isDirty;
-    public virtual bool IsDeleted => _isDeleted;
-    public bool IsChild => _isChild;
-    public virtual bool IsValid => ValidationRules.BrokenRules.ErrorCount == 0;
-    public virtual bool IsSavable => IsDirty && IsValid;
-    public virtual BrokenRulesCollection BrokenRulesCollection => ValidationRules.BrokenRules;
+    // The state flags are not browsable: bound lists and grids show no column for them.
+    [Browsable(false)] public virtual bool IsNew => _isNew;
+    [Browsable(false)] public virtual bool IsDirty => _isDirty;
+    [Browsable(false)] public virtual bool IsDeleted => _isDeleted;
+    [Browsable(false)] public bool IsChild => _isChild;
+    [Browsable(false)] public virtual bool IsValid => ValidationRules.BrokenRules.ErrorCount == 0;
+    [Browsable(false)] public virtual bool IsSavable => IsDirty && IsValid;
+    [Browsable(false)] public virtual BrokenRulesCollection BrokenRulesCollection => ValidationRules.BrokenRules;
     protected int EditLevel => _undo.Count;
 
     protected virtual void MarkNew() { _isNew = true; _isDeleted = false; MarkDirty(); }

@@ -246,7 +246,13 @@ namespace Infragistics.Win.UltraWinGrid
         internal string DefaultCaption { get; set; }
         internal System.Windows.Forms.DataGridViewColumn View { get; set; }
 
-        public bool Hidden { get => _hidden; set { if (_hidden == value) return; _hidden = value; Changed(); NotifyPropChange(PropertyIds.Hidden); } }
+        /// <summary>Added from the bound list to a designed band: hidden while the layout's NewColumnLoadStyle is Hide, unless code sets Hidden.</summary>
+        internal bool Loaded { get; set; }
+        public bool Hidden
+        {
+            get => _hidden || Loaded && Band?.Layout?.NewColumnLoadStyle == NewColumnLoadStyle.Hide;
+            set { if (Hidden == value) return; Loaded = false; _hidden = value; Changed(); NotifyPropChange(PropertyIds.Hidden); }
+        }
         /// <summary>A column holding a child list (shown as a child band, not as cells).</summary>
         public bool IsChaptered => DataType != null && DataType != typeof(string) && typeof(System.Collections.IEnumerable).IsAssignableFrom(DataType);
         public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }

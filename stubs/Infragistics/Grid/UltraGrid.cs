@@ -227,7 +227,7 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (PropertyDescriptor p in props)
             {
                 if (!band.Columns.Exists(p.Name))
-                    band.Columns.Add(new UltraGridColumn(p.Name) { Hidden = designed && DisplayLayout.NewColumnLoadStyle == NewColumnLoadStyle.Hide });
+                    band.Columns.Add(new UltraGridColumn(p.Name) { Loaded = designed });
                 var c = band.Columns[p.Name];
                 c.DataType = p.PropertyType;
                 c.DefaultCaption = p.DisplayName;
@@ -240,7 +240,7 @@ namespace Infragistics.Win.UltraWinGrid
             itemType = null;
             if (src is BindingSource bs)
             {
-                if (bs.DataSource is Type dt && string.IsNullOrEmpty(bs.DataMember)) { itemType = ElementType(dt) ?? dt; return TypeDescriptor.GetProperties(itemType); }
+                if (bs.DataSource is Type dt && string.IsNullOrEmpty(bs.DataMember)) { itemType = ElementType(dt) ?? dt; return Browsable(itemType); }
                 src = bs.List;
             }
             else
@@ -254,8 +254,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (t == null) return PropertyDescriptorCollection.Empty;
             itemType = ElementType(t) ?? t;
             if (itemType == typeof(object) && src is System.Collections.IList l && l.Count > 0 && l[0] != null) itemType = l[0].GetType();
-            return TypeDescriptor.GetProperties(itemType);
+            return Browsable(itemType);
         }
+
+        /// <summary>The browsable properties of an item type, as a bound list gives them.</summary>
+        static PropertyDescriptorCollection Browsable(Type t) => TypeDescriptor.GetProperties(t, new Attribute[] { BrowsableAttribute.Yes });
 
         static Type ElementType(Type t)
         {
