@@ -299,7 +299,7 @@ namespace Infragistics.Win.UltraWinGrid
             _view.BackgroundColor = back.IsEmpty ? SystemColors.Window : back;
             foreach (var c in band.Columns.OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList())
             {
-                DataGridViewColumn v = c.DataType == typeof(bool) && c.ValueList == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                DataGridViewColumn v = (c.DataType == typeof(bool) || c.DataType == typeof(bool?)) && c.ValueList == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 v.Name = c.Key; v.DataPropertyName = c.Key; v.Tag = c;
                 v.SortMode = o.HeaderClickAction == HeaderClickAction.SortSingle || o.HeaderClickAction == HeaderClickAction.SortMulti ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                 c.View = v;
