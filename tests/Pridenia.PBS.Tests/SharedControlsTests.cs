@@ -78,8 +78,8 @@ namespace Pridenia.PBS.Tests
             var cells = _shell.Ui(() => _shell.Find<DataGridView>(rooms, v => true));
             foreach (int row in new[] { 0, 1 })
                 _shell.Ui(() => Click(cells, cells.GetCellDisplayRectangle(cells.Columns["CheckBox"].Index, row, false)));
+            // The ticks alone enable Create: each tick commits its edit.
             var create = Find<UltraButton>(view, "ubCreate");
-            _shell.Ui(() => create.Focus());
             _shell.WaitFor(() => create.Enabled, "Create");
             _shell.Post(() => create.PerformClick());
             // Both rooms leave their group, which the program asks about.

@@ -219,9 +219,13 @@ namespace Infragistics.Win.UltraWinGrid
                     copy.Header.VisiblePosition = c.Header.VisiblePosition;
                 }
             _grid.CreateControl();
+            // Each row starts with the default values, also one that the list adds or the view rebuilds later.
+            _grid.InitializeRow += (s, e) =>
+            {
+                foreach (var c in band.Columns.Where(c => c.DefaultCellValue != null))
+                    if (e.Row.Cells[c].Value == null) e.Row.Cells[c].Value = c.DefaultCellValue;
+            };
             _grid.DataSource = System.ComponentModel.TypeDescriptor.GetProperties(row.ListObject)[key]?.GetValue(row.ListObject);
-            foreach (var c in band.Columns.Where(c => c.DefaultCellValue != null))
-                foreach (var r in Rows) if (r.Cells[c].Value == null) r.Cells[c].Value = c.DefaultCellValue;
         }
         public RowsCollection Rows => _grid.Rows;
         internal UltraGrid Grid => _grid;

@@ -42,6 +42,13 @@ namespace Infragistics.Win.UltraWinGrid
             _view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(Wrap(_view.Rows[e.RowIndex]))); };
             _view.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn c) AfterCellUpdate?.Invoke(this, new CellEventArgs(new UltraGridCell(Wrap(_view.Rows[e.RowIndex]), c))); };
             _view.CurrentCellDirtyStateChanged += (s, e) => { if (_view.IsCurrentCellDirty && ActiveCell != null) CellChange?.Invoke(this, new CellEventArgs(ActiveCell)); };
+            // A check box the click toggled changes its cell and commits the edit at once.
+            _view.CellContentClick += (s, e) =>
+            {
+                if (!(_view.CurrentCell is DataGridViewCheckBoxCell) || !_view.IsCurrentCellInEditMode) return;
+                if (ActiveCell != null) CellChange?.Invoke(this, new CellEventArgs(ActiveCell));
+                _view.EndEdit();
+            };
             _view.CellEndEdit += (s, e) => AfterExitEditMode?.Invoke(this, EventArgs.Empty);
             _view.ColumnHeaderMouseClick += (s, e) => OnHeaderClick(e);
             _view.MouseDown += (s, e) => OnMouseDown(e);
