@@ -107,6 +107,9 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => ShellSession.All<TextBox>(AllView()).First(b => (((DataGridViewColumn)b.Tag).Tag as UltraGridColumn)?.Key == "TypeName").Text = "Pump");
             // The bus pumps, then the CAN pumps of the teach-in tree (named as the pumps taught in with them).
             Assert.Equal(new[] { "Reception radiator", "Meeting room radiator", "Office 1.01 floor", "Office 1.02 floor", "Reception radiator", "Meeting room radiator", "Office 1.01 floor" }, Names());
+            // A filter that matches no row shows none, not even the selected one.
+            _shell.Ui(() => ShellSession.All<TextBox>(AllView()).First(b => (((DataGridViewColumn)b.Tag).Tag as UltraGridColumn)?.Key == "TypeName").Text = "No such type");
+            Assert.Empty(Names());
             _shell.Ui(() => ShellSession.All<Button>(AllView()).First(b => b.Text == "x").PerformClick());
             Assert.Equal(all, Names().Length);
 

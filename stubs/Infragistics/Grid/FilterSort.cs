@@ -158,18 +158,32 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>
         /// The view cannot hide the row at its list position: the position moves to a row that stays
-        /// shown, without raising the grid's events or changing the selection.
+        /// shown, without raising the grid's events or changing the selection. With no such row, no
+        /// cell stays current (false).
         /// </summary>
         internal bool MoveCurrentOff(DataGridViewRow row)
         {
             var to = Rows.FirstOrDefault(r => r.ViewRow != row && r.ViewRow.Visible && !r.Hidden && (_columnFilters == null || _columnFilters.Matches(r)));
             var cell = to?.ViewRow.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
-            if (cell == null) return false;
             var selected = _view.SelectedRows.Cast<DataGridViewRow>().ToList();
             _suppress++;
             try { _view.CurrentCell = cell; _view.ClearSelection(); selected.ForEach(r => r.Selected = true); }
             finally { _suppress--; }
-            return true;
+            return cell != null;
+        }
+
+        /// <summary>Hides the row at the list position, which the view's row keeps shown, as its band hides a row.</summary>
+        internal static readonly Action<DataGridViewRow, bool> SetBandVisible = BandVisibleSetter();
+
+        static Action<DataGridViewRow, bool> BandVisibleSetter()
+        {
+            var m = new System.Reflection.Emit.DynamicMethod("SetBandVisible", null, new[] { typeof(DataGridViewRow), typeof(bool) }, typeof(UltraGrid).Module, true);
+            var il = m.GetILGenerator();
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_1);
+            il.Emit(System.Reflection.Emit.OpCodes.Call, typeof(DataGridViewBand).GetProperty("Visible").GetSetMethod());
+            il.Emit(System.Reflection.Emit.OpCodes.Ret);
+            return (Action<DataGridViewRow, bool>)m.CreateDelegate(typeof(Action<DataGridViewRow, bool>));
         }
 
         /// <summary>Builds the text boxes of the filter row, one under each visible column.</summary>

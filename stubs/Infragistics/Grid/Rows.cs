@@ -68,7 +68,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             bool visible = !_hidden && !_filteredOut;
             if (ViewRow.Visible == visible) return;
-            try { ViewRow.Visible = visible; } catch (System.InvalidOperationException) { if (_grid.MoveCurrentOff(ViewRow)) ViewRow.Visible = visible; }
+            try { ViewRow.Visible = visible; } catch (System.InvalidOperationException) { if (_grid.MoveCurrentOff(ViewRow)) ViewRow.Visible = visible; else UltraGrid.SetBandVisible(ViewRow, visible); }
         }
 
         /// <summary>Makes this row the active (current) row; with row selection this also selects it.</summary>
