@@ -68,7 +68,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             bool visible = !_hidden && !_filteredOut;
             if (ViewRow.Visible == visible) return;
-            try { ViewRow.Visible = visible; } catch (System.InvalidOperationException) { if (_grid.MoveCurrentOff(ViewRow)) ViewRow.Visible = visible; }
+            try { ViewRow.Visible = visible; } catch (System.InvalidOperationException) { if (_grid.MoveCurrentOff(ViewRow)) ViewRow.Visible = visible; else UltraGrid.SetBandVisible(ViewRow, visible); }
         }
 
         /// <summary>Makes this row the active (current) row; with row selection this also selects it.</summary>
@@ -183,6 +183,9 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public CellUIElement(Control control, UltraGridCell cell, System.Func<System.Drawing.Rectangle> rect) : base(control, cell, rect) { }
         public UltraGridCell Cell => Context as UltraGridCell;
+        /// <summary>The cell, its column or its row, as asked.</summary>
+        public override object GetContext(System.Type type) =>
+            type != null && type.IsInstanceOfType(Cell?.Column) ? Cell.Column : type != null && type.IsInstanceOfType(Cell?.Row) ? Cell.Row : base.GetContext(type);
     }
 
     public class ChildBandsCollection
@@ -216,9 +219,13 @@ namespace Infragistics.Win.UltraWinGrid
                     copy.Header.VisiblePosition = c.Header.VisiblePosition;
                 }
             _grid.CreateControl();
+            // Each row starts with the default values, also one that the list adds or the view rebuilds later.
+            _grid.InitializeRow += (s, e) =>
+            {
+                foreach (var c in band.Columns.Where(c => c.DefaultCellValue != null))
+                    if (e.Row.Cells[c].Value == null) e.Row.Cells[c].Value = c.DefaultCellValue;
+            };
             _grid.DataSource = System.ComponentModel.TypeDescriptor.GetProperties(row.ListObject)[key]?.GetValue(row.ListObject);
-            foreach (var c in band.Columns.Where(c => c.DefaultCellValue != null))
-                foreach (var r in Rows) if (r.Cells[c].Value == null) r.Cells[c].Value = c.DefaultCellValue;
         }
         public RowsCollection Rows => _grid.Rows;
         internal UltraGrid Grid => _grid;

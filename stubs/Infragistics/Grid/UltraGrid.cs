@@ -42,6 +42,13 @@ namespace Infragistics.Win.UltraWinGrid
             _view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(Wrap(_view.Rows[e.RowIndex]))); };
             _view.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _view.Columns[e.ColumnIndex].Tag is UltraGridColumn c) AfterCellUpdate?.Invoke(this, new CellEventArgs(new UltraGridCell(Wrap(_view.Rows[e.RowIndex]), c))); };
             _view.CurrentCellDirtyStateChanged += (s, e) => { if (_view.IsCurrentCellDirty && ActiveCell != null) CellChange?.Invoke(this, new CellEventArgs(ActiveCell)); };
+            // A check box the click toggled changes its cell and commits the edit at once.
+            _view.CellContentClick += (s, e) =>
+            {
+                if (!(_view.CurrentCell is DataGridViewCheckBoxCell) || !_view.IsCurrentCellInEditMode) return;
+                if (ActiveCell != null) CellChange?.Invoke(this, new CellEventArgs(ActiveCell));
+                _view.EndEdit();
+            };
             _view.CellEndEdit += (s, e) => AfterExitEditMode?.Invoke(this, EventArgs.Empty);
             _view.ColumnHeaderMouseClick += (s, e) => OnHeaderClick(e);
             _view.MouseDown += (s, e) => OnMouseDown(e);
@@ -89,6 +96,8 @@ namespace Infragistics.Win.UltraWinGrid
         public RowsCollection Rows { get; }
         public Selected Selected { get; }
         public IUIElementDrawFilter DrawFilter { get; set; }
+        /// <summary>Handed the text element of each cell drawn: the text it leaves is shown, the value stays.</summary>
+        public IUIElementCreationFilter CreationFilter { get; set; }
         public string StyleSetName { get; set; }
         public bool UseAppStyling { get; set; } = true;
 
@@ -225,7 +234,7 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (PropertyDescriptor p in props)
             {
                 if (!band.Columns.Exists(p.Name))
-                    band.Columns.Add(new UltraGridColumn(p.Name) { Hidden = designed && DisplayLayout.NewColumnLoadStyle == NewColumnLoadStyle.Hide });
+                    band.Columns.Add(new UltraGridColumn(p.Name) { Loaded = designed });
                 var c = band.Columns[p.Name];
                 c.DataType = p.PropertyType;
                 c.DefaultCaption = p.DisplayName;
@@ -238,7 +247,7 @@ namespace Infragistics.Win.UltraWinGrid
             itemType = null;
             if (src is BindingSource bs)
             {
-                if (bs.DataSource is Type dt && string.IsNullOrEmpty(bs.DataMember)) { itemType = ElementType(dt) ?? dt; return TypeDescriptor.GetProperties(itemType); }
+                if (bs.DataSource is Type dt && string.IsNullOrEmpty(bs.DataMember)) { itemType = ElementType(dt) ?? dt; return Browsable(itemType); }
                 src = bs.List;
             }
             else
@@ -252,8 +261,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (t == null) return PropertyDescriptorCollection.Empty;
             itemType = ElementType(t) ?? t;
             if (itemType == typeof(object) && src is System.Collections.IList l && l.Count > 0 && l[0] != null) itemType = l[0].GetType();
-            return TypeDescriptor.GetProperties(itemType);
+            return Browsable(itemType);
         }
+
+        /// <summary>The browsable properties of an item type, as a bound list gives them.</summary>
+        static PropertyDescriptorCollection Browsable(Type t) => TypeDescriptor.GetProperties(t, new Attribute[] { BrowsableAttribute.Yes });
 
         static Type ElementType(Type t)
         {
@@ -294,7 +306,7 @@ namespace Infragistics.Win.UltraWinGrid
             _view.BackgroundColor = back.IsEmpty ? SystemColors.Window : back;
             foreach (var c in band.Columns.OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList())
             {
-                DataGridViewColumn v = c.DataType == typeof(bool) && c.ValueList == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                DataGridViewColumn v = (c.DataType == typeof(bool) || c.DataType == typeof(bool?)) && c.ValueList == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 v.Name = c.Key; v.DataPropertyName = c.Key; v.Tag = c;
                 v.SortMode = o.HeaderClickAction == HeaderClickAction.SortSingle || o.HeaderClickAction == HeaderClickAction.SortMulti ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                 c.View = v;
@@ -377,6 +389,12 @@ namespace Infragistics.Win.UltraWinGrid
             else if (editor is EditorWithText et && et.Owner != null) { e.Value = editor.GetText(e.Value); e.FormattingApplied = true; }
             else if (e.Value is DateTime dt && (cell.Style == ColumnStyle.Time || cell.Style == ColumnStyle.DateTime)) { e.Value = cell.Style == ColumnStyle.Time ? dt.ToShortTimeString() : dt.ToString("g"); e.FormattingApplied = true; }
             else if (c.Format != null && e.Value is IFormattable f) { e.Value = f.ToString(c.Format, null); e.FormattingApplied = true; }
+            if (CreationFilter != null && _view.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)
+            {
+                var text = new TextUIElement(new CellUIElement(_view, cell, null), Convert.ToString(e.Value));
+                if (!CreationFilter.BeforeCreateChildElements(text)) CreationFilter.AfterCreateChildElements(text);
+                if (text.Text != Convert.ToString(e.Value)) { e.Value = text.Text; e.FormattingApplied = true; }
+            }
             Apply(e.CellStyle, row.PeekAppearance, false);
             if (row.CellAppearances.TryGetValue(c, out var ca)) Apply(e.CellStyle, ca, false);
             if (row.IsActiveRow) Apply(e.CellStyle, DisplayLayout.Override.Peek("ActiveRowAppearance"), true);
