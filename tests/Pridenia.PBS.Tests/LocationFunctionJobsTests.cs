@@ -104,7 +104,8 @@ namespace Pridenia.PBS.Tests
             var check = Control<UltraCheckEditor>(view, "uceInformation");
             _shell.WaitFor(() => check.Visible && check.Checked, "the heat-up optimisation check box");
             // Nothing of the box lies under its button strip.
-            Assert.True(_shell.Ui(() => check.Parent.Parent.Bottom <= Control<UltraButton>(view, "ubAccept").Parent.Parent.Top));
+            var strip = Control<UltraButton>(view, "ubAccept").Parent.Parent;
+            Assert.True(_shell.Ui(() => check.Parent.Parent.Bottom <= strip.Top), _shell.Ui(() => check.Parent.Parent.Bounds + " above " + strip.Bounds + " in " + view.Bounds));
             _shell.Ui(() => check.Checked = false);
             Apply(view);
             AssertDevice("GLB_OptiHeatOn_Active", 1, v => Equals(v, false));
