@@ -120,6 +120,15 @@ namespace Pridenia.PBS.Tests
             DateTime? line = _shell.Ui(() => (DateTime?)Get(room, "helpLine"));
             Assert.NotNull(line);
             Assert.Equal(line, _shell.Ui(() => (DateTime?)Get(pump, "helpLine")));
+
+            // A series switched off in the chart's menu (the object manager's) is redrawn at once.
+            bool redrawn = false;
+            _shell.Ui(() =>
+            {
+                room.Chart().Invalidated += (s, e) => redrawn = true;
+                typeof(ChartBaseView).GetMethod("SeriesItem_CheckedChanged", Any).Invoke(room, new object[] { new ToolStripMenuItem { Tag = room.Chart().CompositeChart.Series[0] }, EventArgs.Empty });
+            });
+            Assert.True(redrawn);
         }
 
         [Fact]

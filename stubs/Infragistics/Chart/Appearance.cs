@@ -21,7 +21,10 @@ namespace Infragistics.UltraChart.Data.Series
     public abstract class SeriesBase : ISeries
     {
         public string Label { get; set; }
-        public bool Visible { get; set; } = true;
+        /// <summary>Shown or hidden; the chart that holds the series draws itself anew at once.</summary>
+        public bool Visible { get => _visible; set { _visible = value; Changed?.Invoke(); } }
+        bool _visible = true;
+        internal Action Changed;
         public Infragistics.UltraChart.Resources.Appearance.PaintElementCollection PEs { get; } = new Infragistics.UltraChart.Resources.Appearance.PaintElementCollection();
     }
 }
@@ -187,7 +190,12 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public ChartLayerAppearance FromKey(string key) => Find(l => l.Key == key);
     }
 
-    public class SeriesCollection : List<ISeries> { }
+    /// <summary>The chart's series: each one added redraws the chart when it changes.</summary>
+    public class SeriesCollection : List<ISeries>
+    {
+        internal Action Changed;
+        public new void Add(ISeries series) { base.Add(series); if (series is SeriesBase s) s.Changed = Changed; }
+    }
 
     public class CompositeChartAppearance
     {

@@ -44,6 +44,7 @@ namespace Infragistics.Win.UltraWinChart
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
             BackColor = Color.White;
+            CompositeChart.Series.Changed = Invalidate;
         }
 
         public AxisAppearance Axis { get; } = new AxisAppearance();
