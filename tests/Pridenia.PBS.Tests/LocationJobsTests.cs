@@ -50,7 +50,13 @@ namespace Pridenia.PBS.Tests
         {
             OpenObject("Service");
             var view = View("ManualPumpModeView");
-            _shell.Ui(() => Control<UltraNumericEditor>(view, "uneSpeed").Value = 1500);
+            var speed = Control<UltraNumericEditor>(view, "uneSpeed");
+            // Typed: the digits that would pass the editor's maximum of 5000 are refused.
+            _shell.Ui(() => speed.SelectAll());
+            _shell.Type(speed, "99999");
+            Assert.Equal("999", _shell.Ui(() => speed.Text));
+            _shell.Ui(() => speed.SelectAll());
+            _shell.Type(speed, "1500");
             _shell.Post(() => Control<UltraButton>(view, "ubStart").PerformClick());
             _shell.AnswerDialog("OK");
             for (uint pump = 1; pump <= 4; pump++)

@@ -132,6 +132,13 @@ namespace Pridenia.PBS.Tests
             Ui(() => { action(); return true; });
         }
 
+        /// <summary>Types the text into the control as the keyboard does: one character message per key.</summary>
+        public void Type(Control control, string text)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            Ui(() => { foreach (char c in text) wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero) }); });
+        }
+
         private Exception _postedFailure;
 
         /// <summary>

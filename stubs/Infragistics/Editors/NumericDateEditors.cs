@@ -1,5 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinEditors.UltraNumericEditor (a TextBox that holds a number
-// between MinValue and MaxValue, takes typed text as its value only inside them, and raises
+// between MinValue and MaxValue, refuses a typed digit above MaxValue, takes typed text as its value only inside them, and raises
 // ValidationError for bad input) and UltraDateTimeEditor
 // (a DateTimePicker whose Value may be null when Nullable; it edits and shows the fields of its MaskInput).
 using System;
@@ -99,6 +99,13 @@ namespace Infragistics.Win.UltraWinEditors
             if (Equals(v, _value)) return;
             _value = v;
             ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            // A digit that would take the number above MaxValue is refused as it is typed.
+            string text = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.KeyChar.ToString());
+            if (char.IsDigit(e.KeyChar) && MaxValue != null && decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out var d) && d > Convert.ToDecimal(MaxValue)) e.Handled = true;
         }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); AfterEnterEditMode?.Invoke(this, EventArgs.Empty); }
         public void BeginInit() { }
