@@ -161,11 +161,9 @@ namespace Pridenia.PBS.Tests
             OpenObject("Service");
             var view = View("EditDateTimeView");
             var time = new DateTime(2031, 3, 4, 5, 6, 0);
-            _shell.Ui(() =>
-            {
-                Control<UltraDateTimeEditor>(view, "udtDate").Value = time.Date;
-                Control<UltraDateTimeEditor>(view, "udtTime").Value = time;
-            });
+            // Typed field after field, as into the real editors' masks (dd/mm/yyyy, hh:mm).
+            _shell.Type(Control<UltraDateTimeEditor>(view, "udtDate"), "04032031");
+            _shell.Type(Control<UltraDateTimeEditor>(view, "udtTime"), "0506");
             _shell.Ui(() => Control<UltraButton>(view, "ubAccept").PerformClick());
             AssertDevice("GLB_SetTime_TimeOfDay", 1, v => Equals(v, time));
             AssertDevice("GLB_CurrentTime_TimeOfDay", 1, v => v is DateTime && ((DateTime)v - time).Duration() < TimeSpan.FromMinutes(1));

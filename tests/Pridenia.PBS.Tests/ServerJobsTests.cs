@@ -31,11 +31,8 @@ namespace Pridenia.PBS.Tests
         {
             Control view = OpenSystemSettings("EditDateTimeView");
             var time = new DateTime(2031, 3, 4, 5, 6, 0);
-            _shell.Ui(() =>
-            {
-                Child<UltraDateTimeEditor>(view, "udtDate").DateTime = time.Date;
-                Child<UltraDateTimeEditor>(view, "udtTime").DateTime = time;
-            });
+            _shell.Type(Child<UltraDateTimeEditor>(view, "udtDate"), "04032031");
+            _shell.Type(Child<UltraDateTimeEditor>(view, "udtTime"), "0506");
             Click(view, "ubAccept");
             AssertDevice("GLB_SetTime_TimeOfDay", 1, time);
             AssertDevice("GLB_CurrentTime_TimeOfDay", 1, v => v is DateTime && ((DateTime)v - time).Duration() < TimeSpan.FromMinutes(1));

@@ -1,10 +1,12 @@
 // Stand-in for Infragistics.Win.UltraWinEditors.UltraNumericEditor (a TextBox that holds a number
 // between MinValue and MaxValue, refuses a typed digit above MaxValue, takes typed text as its value only inside them, and raises
 // ValidationError for bad input) and UltraDateTimeEditor
-// (a DateTimePicker whose Value may be null when Nullable; it edits and shows the fields of its MaskInput).
+// (a DateTimePicker whose Value may be null when Nullable; it edits and shows the fields of its MaskInput, typed
+// field by field, and drops down a calendar of the month).
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinMaskedEdit;
 
@@ -122,7 +124,15 @@ namespace Infragistics.Win.UltraWinEditors
         readonly AppearanceSlot _ap;
         bool _null;
         string _format;
-        public UltraDateTimeEditor() { _ap = new AppearanceSlot(this); }
+        public UltraDateTimeEditor()
+        {
+            _ap = new AppearanceSlot(this);
+            // Mono's drop-down calendar draws a day's name or number only where a whole line of its font fits the cell,
+            // and its cells are lower than that: it showed no days. They are drawn without that limit.
+            var calendar = typeof(DateTimePicker).GetField("month_calendar", Mono).GetValue(this);
+            ((System.Drawing.StringFormat)typeof(MonthCalendar).GetField("centered_format", Mono).GetValue(calendar)).FormatFlags &= ~System.Drawing.StringFormatFlags.LineLimit;
+        }
+        const BindingFlags Mono = BindingFlags.Instance | BindingFlags.NonPublic;
 
         public event EventHandler AfterEnterEditMode;
 
@@ -188,6 +198,20 @@ namespace Infragistics.Win.UltraWinEditors
             if (_null && Focused) { _null = false; ShowValue(); }
             base.OnValueChanged(eventargs);
         }
+
+        /// <summary>Typed digits fill the mask's fields from the first one on, moving to the next field when one is full
+        /// (Mono's picker takes digits only into a field clicked before, and stays in it).</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            bool digit = char.IsDigit(e.KeyChar);
+            if (digit && Part() < 0) Picker("SelectNextPart");
+            int part = Part();
+            base.OnKeyPress(e);
+            // A full last field stays where it is.
+            if (digit && (int)typeof(DateTimePicker).GetField("editing_part_index", Mono).GetValue(this) < 0 && Picker("SelectNextPart") < part) Picker("SelectPreviousPart");
+        }
+        int Part() => (int)typeof(DateTimePicker).GetMethod("GetSelectedPartIndex", Mono).Invoke(this, null);
+        int Picker(string method) { typeof(DateTimePicker).GetMethod(method, Mono).Invoke(this, null); return Part(); }
 
         /// <summary>Selection actions have no text to act on in a date picker; they only report success.</summary>
         public bool PerformAction(MaskedEditAction action, bool shift, bool control) => action != MaskedEditAction.None;
