@@ -52,7 +52,13 @@ namespace Pridenia.PBS.Tests
         {
             OpenObject("Service");
             var view = View("ManualPumpModeView");
-            _shell.Ui(() => Control<UltraNumericEditor>(view, "uneSpeed").Value = 1500);
+            var speed = Control<UltraNumericEditor>(view, "uneSpeed");
+            // Typed: the digits that would pass the editor's maximum of 5000 are refused.
+            _shell.Ui(() => speed.SelectAll());
+            _shell.Type(speed, "99999");
+            Assert.Equal("999", _shell.Ui(() => speed.Text));
+            _shell.Ui(() => speed.SelectAll());
+            _shell.Type(speed, "1500");
             _shell.Post(() => Control<UltraButton>(view, "ubStart").PerformClick());
             _shell.AnswerDialog("OK");
             for (uint pump = 1; pump <= 4; pump++)
@@ -157,11 +163,9 @@ namespace Pridenia.PBS.Tests
             OpenObject("Service");
             var view = View("EditDateTimeView");
             var time = new DateTime(2031, 3, 4, 5, 6, 0);
-            _shell.Ui(() =>
-            {
-                Control<UltraDateTimeEditor>(view, "udtDate").Value = time.Date;
-                Control<UltraDateTimeEditor>(view, "udtTime").Value = time;
-            });
+            // Typed field after field, as into the real editors' masks (dd/mm/yyyy, hh:mm).
+            _shell.Type(Control<UltraDateTimeEditor>(view, "udtDate"), "04032031");
+            _shell.Type(Control<UltraDateTimeEditor>(view, "udtTime"), "0506");
             _shell.Ui(() => Control<UltraButton>(view, "ubAccept").PerformClick());
             AssertDevice("GLB_SetTime_TimeOfDay", 1, v => Equals(v, time));
             AssertDevice("GLB_CurrentTime_TimeOfDay", 1, v => v is DateTime && ((DateTime)v - time).Duration() < TimeSpan.FromMinutes(1));
