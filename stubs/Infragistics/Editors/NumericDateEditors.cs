@@ -210,6 +210,8 @@ namespace Infragistics.Win.UltraWinEditors
             // A full last field stays where it is.
             if (digit && (int)typeof(DateTimePicker).GetField("editing_part_index", Mono).GetValue(this) < 0 && Picker("SelectNextPart") < part) Picker("SelectPreviousPart");
         }
+        /// <summary>A click takes the keyboard, as the editor does (Mono's picker only selects the field clicked).</summary>
+        protected override void OnMouseDown(MouseEventArgs e) { Focus(); base.OnMouseDown(e); }
         int Part() => (int)typeof(DateTimePicker).GetMethod("GetSelectedPartIndex", Mono).Invoke(this, null);
         int Picker(string method) { typeof(DateTimePicker).GetMethod(method, Mono).Invoke(this, null); return Part(); }
 
