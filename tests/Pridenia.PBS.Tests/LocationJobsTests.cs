@@ -53,6 +53,7 @@ namespace Pridenia.PBS.Tests
             OpenObject("Service");
             var view = View("ManualPumpModeView");
             var speed = Control<UltraNumericEditor>(view, "uneSpeed");
+            _shell.Ui(() => Control<UltraComboEditor>(view, "uceMode").Value = PumpManualModes.Speed);
             // Typed: the digits that would pass the editor's maximum of 5000 are refused.
             _shell.Ui(() => speed.SelectAll());
             _shell.Type(speed, "99999");

@@ -178,6 +178,7 @@ namespace Pridenia.PBS.Tests
             lock (Device.Sync) East.Set("Producer_FlowTempSet", 1, 63.5f);
             try
             {
+                LogInAfresh();
                 SelectListRow("Heater");
                 Control status = MiddleBox("HeaterStatusInfoView");
                 _shell.WaitFor(() => All<Control>(status).Any(l => Shown(l) && (l.Text ?? "").Contains("63.5")), "the heater's set temperature");

@@ -214,6 +214,7 @@ namespace Pridenia.PBS.Tests
         /// </summary>
         public void FillLocalLogin(string serverName, UserRole role, string password)
         {
+            Login = null;
             WaitFor(() => ServerNames().Contains(serverName), "the server list");
             WaitFor(() =>
             {
@@ -242,7 +243,11 @@ namespace Pridenia.PBS.Tests
             FillLocalLogin(serverName, role, password);
             ClickConnect();
             WaitForMainScreen();
+            Login = serverName + " " + role;
         }
+
+        /// <summary>The server and role that LogIn last logged in with; null once another login began.</summary>
+        public string Login { get; private set; }
 
         /// <summary>Clicks Disconnect in the login status panel of the Start tab and waits for the start screen to list the servers as free.</summary>
         public void LogOut()
@@ -283,10 +288,21 @@ namespace Pridenia.PBS.Tests
                 .ForEach(f => Find<Button>(f, b => b.Text == "OK")?.PerformClick()));
         }
 
+        /// <summary>Closes the dialogs besides the shell that a failed test left open; returns whether there were any.</summary>
+        public bool CloseLeftDialogs()
+        {
+            return Ui(() =>
+            {
+                var left = Application.OpenForms.Cast<Form>().Where(f => f != Shell && f.Visible).ToList();
+                left.ForEach(f => f.Close());
+                return left.Count > 0;
+            });
+        }
+
         /// <summary>Closes the dialogs besides the shell that a failed test left open, and logs out its session.</summary>
         public void EndLeftSession()
         {
-            Ui(() => Application.OpenForms.Cast<Form>().Where(f => f != Shell && f.Visible).ToList().ForEach(f => f.Close()));
+            CloseLeftDialogs();
             if (Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
                 LogOut();
         }
@@ -378,17 +394,30 @@ namespace Pridenia.PBS.Tests
     }
 
     /// <summary>
-    /// The tests of a class derived from this each begin after a Service login on PBS-EAST, made as
-    /// a user makes it, and log out again at their end.
+    /// The tests of a class derived from this share one Service login on PBS-EAST, made as a user
+    /// makes it before the class's first test, and again before a test where it has ended or
+    /// another login took its place. It is logged out at the class's end.
     /// </summary>
-    public abstract class ServiceLoginTests : IDisposable
+    public abstract class ServiceLoginTests : IDisposable, Xunit.IClassFixture<ServiceLoginTests.ClassLogout>
     {
         protected readonly ShellSession _shell = ShellSession.Current;
 
         protected ServiceLoginTests()
         {
             // xunit disposes no test whose constructor failed: a session or dialog that an
-            // earlier login left behind is ended first, and a failed login here ends its own.
+            // earlier test left behind is ended first, and a failed login here ends its own.
+            if (_shell.Login == "PBS-EAST " + UserRole.Service && _shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected) && !_shell.CloseLeftDialogs())
+            {
+                // The screen as the login leaves it: Service's system, Object management's Heating
+                // beside the tree, and the Start tab in front.
+                _shell.ClickRibbon("Service");
+                _shell.ClickRibbon("Using system");
+                _shell.ClickRibbon("Object management");
+                _shell.ClickRibbon("Heating");
+                _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Tree" && b.Tag is Infragistics.Win.UltraWinTabControl.UltraTab)?.PerformClick());
+                _shell.ClickRibbon("Start");
+                return;
+            }
             _shell.EndLeftSession();
             try
             {
@@ -401,10 +430,29 @@ namespace Pridenia.PBS.Tests
             }
         }
 
+        /// <summary>
+        /// Logs out and in again, for a test that needs the screen as a new login builds it (no
+        /// element selected in the tree).
+        /// </summary>
+        protected void LogInAfresh()
+        {
+            _shell.LogOut();
+            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+        }
+
+        /// <summary>A test that leaves a dialog open (one that failed) ends its session.</summary>
         public virtual void Dispose()
         {
-            if (_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected))
-                _shell.LogOut();
+            if (_shell.CloseLeftDialogs())
+                _shell.EndLeftSession();
+        }
+
+        public sealed class ClassLogout : IDisposable
+        {
+            public void Dispose()
+            {
+                ShellSession.Current.EndLeftSession();
+            }
         }
     }
 }
