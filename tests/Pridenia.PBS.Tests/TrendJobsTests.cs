@@ -252,7 +252,8 @@ namespace Pridenia.PBS.Tests
             OpenDiagram("Reception");
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GdvSd", "A1B2C3D4", "log", "values");
             string file = Path.Combine(folder, "test_values.gz");
-            DateTime t = DateTime.Now.AddMinutes(-1);
+            // Stamped by the device's clock, as its own lines are, so that the later charts keep their week.
+            DateTime t = MeasuredValues.Get().LastUpdate.AddMinutes(-1);
             string stamp = t.ToString("dd.MM.yyyy HH:mm:ss");
             WriteGz(file, stamp + ";1;401;9;2000\n" + stamp + ";1;401;9;2100\nBuffer full\n" + stamp + ";1;401;9;2200\n");
             WriteGz(file.Replace("test_", "test2_"), stamp + ";1;402;9;1900\nnot a line\n" + stamp + ";1;402;9;1800\n");
