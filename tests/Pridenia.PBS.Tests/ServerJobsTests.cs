@@ -442,8 +442,6 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
             DataGridView grid = null;
             _shell.WaitFor(() => (grid = ShellSession.All<DataGridView>(_shell.Shell).FirstOrDefault(g => Shown(g) && g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].FormattedValue, name)))) != null, "the row " + name);
-            // A row that an earlier test left selected is chosen again after another one, as a click would show it.
-            _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => !Equals(r.Cells[1].FormattedValue, name)).Cells[1]);
             _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[1].FormattedValue, name)).Cells[1]);
         }
 

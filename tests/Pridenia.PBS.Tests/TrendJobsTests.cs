@@ -63,7 +63,7 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => selection.SelectTimeRange(TimeRangeChooserValues.Last6Hours));
             // Six hours of the seven days the device logged are shown.
             foreach (ChartBaseView chart in _shell.Ui(() => Charts()))
-                _shell.WaitFor(() => AxisX(chart).ScrollScale.Scale >= 6 / 170.0 && AxisX(chart).ScrollScale.Scale <= 6 / 144.0, "six hours in " + chart.GetType().Name + ", now " + _shell.Ui(() => AxisX(chart).ScrollScale.Scale));
+                _shell.WaitFor(() => { double scale = AxisX(chart).ScrollScale.Scale; return scale >= 6 / 170.0 && scale <= 6 / 144.0; }, "six hours of the week in " + chart.GetType().Name);
         }
 
         [Fact]
