@@ -6,8 +6,8 @@ namespace Pridenia.PBS.Core.Contract
         None = 0, Off = None,
         Heating = 1, HeatingMode = Heating, AdditionalHeatingActive = Heating,
         HeatingPlus = 2, PlusHeatingMode = HeatingPlus, AdditionalHeatingWithAutomaticHeatingOn = HeatingPlus,
-        QuickHeatingUp = 3, QuickHeatingUpMode = QuickHeatingUp, AutomaticHeatingOnFast = QuickHeatingUp,
-        QuickHeatingUpPlus = 4, QuickHeatingUpPlusMode = QuickHeatingUpPlus, AdditionalHeatingWithAutomaticHeatingOnFast = QuickHeatingUpPlus,
+        QuickHeatingUp = 3, QuickHeatingUpMode = QuickHeatingUp, QuickHeating = QuickHeatingUp, AutomaticHeatingOnFast = QuickHeatingUp,
+        QuickHeatingUpPlus = 4, QuickHeatingUpPlusMode = QuickHeatingUpPlus, QuickHeatingPlus = QuickHeatingUpPlus, AdditionalHeatingWithAutomaticHeatingOnFast = QuickHeatingUpPlus,
         Cooling = 5, CoolingMode = Cooling, AutomaticHeatingOnCool = Cooling,
         AdditionalTempControl = 6, AdditionalTempControlMode = AdditionalTempControl, OnlyAdditionalHeatingActive = AdditionalTempControl,
         HeatingUpOpt = 7, HeatingUpOptMode = HeatingUpOpt, AdditionalHeatingOnlyAutomaticHeatingOnHeatingUpActive = HeatingUpOpt,
@@ -20,13 +20,14 @@ namespace Pridenia.PBS.Core.Contract
     public enum HeatingModes
     {
         Off = 0, Frost = Off,
-        TimeProgram = 1, Auto = TimeProgram,
-        PermanentOn = 2, Comfort = PermanentOn,
-        PermanentOff = 3, Vacation = PermanentOff,
-        PermanentOverride = 4,
+        TimeProgram = 1, Auto = TimeProgram, Schedule = TimeProgram,
+        PermanentOn = 2, Comfort = PermanentOn, Present = PermanentOn,
+        PermanentOff = 3, Vacation = PermanentOff, Absent = PermanentOff,
+        PermanentOverride = 4, Exception = PermanentOverride,
         TimeProgramCentral = 5, PermanentOnCentral = 6, PermanentOffCentral = 7, PermanentOverrideCentral = 8,
+        CentralSchedule = TimeProgramCentral, CentralPresent = PermanentOnCentral, CentralAbsent = PermanentOffCentral, CentralException = PermanentOverrideCentral,
         /// <summary>The mode is not set on this level.</summary>
-        NotVisible = 9, InactiveBeforeStart = NotVisible, KaltLuft = NotVisible, HIT_RELEASE = NotVisible,
+        NotVisible = 9, InactiveBeforeStart = NotVisible, KaltLuft = NotVisible, HIT_RELEASE = NotVisible, NotFromThisLevel = NotVisible,
         Cooling = 10, Eco = 11, Day = 12,
     }
 

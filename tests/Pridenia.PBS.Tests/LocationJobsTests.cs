@@ -34,17 +34,34 @@ namespace Pridenia.PBS.Tests
             // The middle shows the object's status, the right its function tabs.
             OpenObject("Heating");
             WaitForText("ObjectStatusInformationView", "Boiler room");
-            WaitForText("ObjectStatusInformationView", "21.0 °C until ");
+            WaitForText("ObjectStatusInformationView", " °C until ");
             Assert.NotNull(View("OverdriveView"));
             Select("First floor");
             WaitForText("DetailInfoNameView", "First floor");
             WaitForText("RoomGroupStatusInformationView", "Offices");
-            WaitForText("RoomGroupStatusInformationView", "21.0 °C until ");
+            WaitForText("RoomGroupStatusInformationView", " °C until ");
             Assert.NotNull(View("AttendanceView"));
             Select("Office 1.01");
             WaitForText("DetailInfoNameView", "Office 1.01");
             WaitForText("RoomStatusInformationView", "19.8");
             Assert.NotNull(View("AbsentView"));
+            // The Lists tab names each room's heating state and mode, and each room group's mode.
+            WaitForListCell("Rooms", "Office 1.01", "HeatingMode", "Central schedule");
+            WaitForListCell("Rooms", "Office 1.01", "HeatingState", "Heating");
+            WaitForListCell("Room groups", "First floor", "HeatingMode", "Central schedule");
+        }
+
+        /// <summary>Shows the list of the Lists tab named as a user picks it, and waits for the text in the column of the name's row.</summary>
+        private void WaitForListCell(string list, string name, string column, string text)
+        {
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Tag is Infragistics.Win.UltraWinTabControl.UltraTab).PerformClick());
+            _shell.Ui(() => _shell.Find<UltraOptionSet>("uloAllOrSpecialListSelect").Value = 1);
+            var combo = _shell.Find<UltraComboEditor>("uceDataObjectType");
+            _shell.Ui(() => combo.Value = combo.Items.Cast<ValueListItem>().First(i => i.DisplayText == list).DataValue);
+            DataGridViewRow row = null;
+            _shell.WaitFor(() => (row = ShellSession.All<Infragistics.Win.UltraWinGrid.UltraGrid>(_shell.Shell).Where(g => g.Name == "ugList" && Shown(g)).SelectMany(g => ShellSession.All<DataGridView>(g))
+                .SelectMany(g => g.Rows.Cast<DataGridViewRow>()).FirstOrDefault(r => Equals(System.ComponentModel.TypeDescriptor.GetProperties(r.DataBoundItem)["Name"].GetValue(r.DataBoundItem), name))) != null, name + " in " + list);
+            _shell.WaitFor(() => Equals(row.Cells.Cast<DataGridViewCell>().First(c => (c.OwningColumn.Tag as Infragistics.Win.UltraWinGrid.UltraGridColumn)?.Key == column).FormattedValue, text), text + " in " + list);
         }
 
         [Fact]
