@@ -200,6 +200,11 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             Object.RoomHeatingCount = rooms.Count(IsHeating);
             Object.RoomCoolingCount = rooms.Count(r => r.HeatingState == HeatingState.Cooling);
             Object.RoomQuickHeatingUpCount = rooms.Count(r => r.QuickHeatingUp);
+            // The rooms per heating mode are the sums of the room groups' counts.
+            Object.RoomCountSchedule = (byte)groups.Sum(g => g.RoomCountSchedule);
+            Object.RoomCountPresent = (byte)groups.Sum(g => g.RoomCountPresent);
+            Object.RoomCountAbsent = (byte)groups.Sum(g => g.RoomCountAbsent);
+            Object.RoomCountException = (byte)groups.Sum(g => g.RoomCountException);
             Object.PumpsManualModeActiveCount = pumps.Count(p => p.ManualMode);
             Object.NotTeachtedInComponentCount = pumps.Count(p => !p.IsTeachedIn) + ruis.Count(r => !r.IsTeachedIn);
             Object.ComponentWithErrorCount = pumps.Count(p => p.HasError) + ruis.Count(r => r.HasError);

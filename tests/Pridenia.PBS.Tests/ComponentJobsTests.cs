@@ -385,15 +385,19 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void K7_SinglePumpDeaerationStartsAndStopsThePumpAndShowsItsRunTime()
         {
-            Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "SinglePumpDeaerationView", "Functions");
-            _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start");
-            _shell.Ui(() => Find<UltraButton>(view, "ubStart").PerformClick());
-            AssertDevice("Pump_FKT_RunmodePumpDeaeration", 1, (byte)2);
-            _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled && Find<Control>(view, "ulInfoText").Text.EndsWith(" of 00:10:00")
-                && !Find<Control>(view, "ulInfoText").Text.StartsWith("00:00:00"), "the run time counting");
-            _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
-            AssertDevice("Pump_FKT_RunmodePumpDeaeration", 1, (byte)0);
-            _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled && Find<Control>(view, "ulInfoText").Text == "Not running", "stopped");
+            // Each pump deaerates for its own time.
+            foreach (var pump in new[] { Tuple.Create("Reception radiator", 1u, "00:10:00"), Tuple.Create("Meeting room radiator", 2u, "00:08:00") })
+            {
+                Control view = Open("Pump: " + pump.Item1, "PumpDetailChildWI", "SinglePumpDeaerationView", "Functions");
+                _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start");
+                _shell.Ui(() => Find<UltraButton>(view, "ubStart").PerformClick());
+                AssertDevice("Pump_FKT_RunmodePumpDeaeration", pump.Item2, (byte)2);
+                _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled && Find<Control>(view, "ulInfoText").Text.EndsWith(" of " + pump.Item3)
+                    && !Find<Control>(view, "ulInfoText").Text.StartsWith("00:00:00"), "the run time counting");
+                _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
+                AssertDevice("Pump_FKT_RunmodePumpDeaeration", pump.Item2, (byte)0);
+                _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled && Find<Control>(view, "ulInfoText").Text == "Not running", "stopped");
+            }
         }
 
         [Fact]
@@ -471,16 +475,20 @@ namespace Pridenia.PBS.Tests
         public void K18_WindowContactOnOffSwitchesThePumpsVentDetector()
         {
             Control view = Open("Window contact", "WindowContactPumpDetailChildWI", "WindowContactOnOffView", "Functions", parent: "Pump: Office 1.01 floor");
+            Control state = Find<Control>(Open("Window contact", null, "WindowContactIbnStatusInfoView", parent: "Pump: Office 1.01 floor"), "ulWindowOpen");
             var on = Find<UltraCheckEditor>(view, "uceWindowContactOnOff");
             _shell.WaitFor(() => on.Checked, "switched on");
             _shell.Ui(() => on.Checked = false);
             _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
             _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
             AssertDevice("Pump_VentDetector_Active", 3, false);
+            // The contact's status follows in its colour: red while deactivated, not once on again.
+            _shell.WaitFor(() => state.ForeColor == System.Drawing.Color.Red, "the deactivated contact in red");
             _shell.Ui(() => on.Checked = true);
             _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
             _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
             AssertDevice("Pump_VentDetector_Active", 3, true);
+            _shell.WaitFor(() => state.Text.StartsWith("Window") && state.ForeColor != System.Drawing.Color.Red, "the contact's state in its colour");
         }
 
         [Fact]

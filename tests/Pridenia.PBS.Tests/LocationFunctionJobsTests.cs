@@ -43,10 +43,10 @@ namespace Pridenia.PBS.Tests
         public void LJ2_ARoomsStatusTellsTheNextSwitchingTimeAndThePumpsError()
         {
             OpenRoom("Office 1.02", "Functions");
-            // The set temperature line is filled from its format, never the format's own words; the next
-            // switching time is the start or end of the object's slot (06:00-22:00) that the room inherits.
-            _shell.WaitFor(() => Views("RoomStatusInformationView").Any(v => ShellSession.All<Control>(v).Any(c => c.Visible && c.Text.StartsWith("21.0 °C until ")
-                && (c.Text.EndsWith("06:00") || c.Text.EndsWith("22:00")))), "the set temperature until the next switching time");
+            // The set temperature line is filled from its format, never the format's own words: the object's
+            // schedule that the room inherits gives 21 °C in its slot until 22:00, else the economy 18 °C until 06:00.
+            _shell.WaitFor(() => Views("RoomStatusInformationView").Any(v => ShellSession.All<Control>(v).Any(c => c.Visible
+                && (c.Text.StartsWith("21.0 °C until ") && c.Text.EndsWith("22:00") || c.Text.StartsWith("18.0 °C until ") && c.Text.EndsWith("06:00")))), "the set temperature until the next switching time");
             // On the Service tab the pump's current event shows as the room's error.
             _shell.ClickRibbon("Service");
             _shell.WaitFor(() => Views("RoomStatusInformationView").Any(v => Shown(v) && ShellSession.All<Control>(v).Any(c => c.Visible && c.GetType().Name == "ErrorTextPanel")), "the room's error text");

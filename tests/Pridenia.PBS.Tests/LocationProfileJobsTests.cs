@@ -54,6 +54,7 @@ namespace Pridenia.PBS.Tests
             AssertDevice("Room_Exception_Active", 3, true);
             AssertDevice("Room_Exception_IsRelative", 3, false);
             AssertDevice("Room_Exception_Temp", 3, 23.5f);
+            WaitForText("RoomStatusInformationView", "23.5 °C until ");
             Load(() => Overdrive.Get(RoomKey(3)), o => o.OverdriveActive && !o.IsOverdriveRelative && o.OverdriveTemp == 23.5f);
             Apply(view, "ubStop");
             AssertDevice("Room_Exception_Active", 3, false);
@@ -96,6 +97,19 @@ namespace Pridenia.PBS.Tests
                 var point = job == "AttendanceView" ? "Room_Present_" : "Room_Absent_";
                 AssertDevice(point + "Active", 4, true);
                 AssertDevice(point + "End", 4, v => v is DateTime && (DateTime)v == end);
+                // The room's status tells the mode's temperature until its end; the room list and the group count a present room.
+                WaitForText("RoomStatusInformationView", job == "AttendanceView" ? "18:30" : "18.0 °C until ");
+                WaitForText("RoomStatusInformationView", "18:30");
+                if (job == "AttendanceView")
+                {
+                    WaitForListCell("Rooms", "Office 1.02", "HeatingMode", "Present");
+                    _shell.ClickRibbon("Object management");
+                    _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Tree" && b.Tag is Infragistics.Win.UltraWinTabControl.UltraTab).PerformClick());
+                    Select("First floor");
+                    _shell.WaitFor(() => Views("RoomGroupStatusInformationView").Any(v => Shown(v) && ShellSession.All<Control>(v).Any(c => c.Name == "lblPresent" && c.Text == "1/2")), "one of the group's two rooms present");
+                    OpenRoom("Office 1.02", "Functions");
+                    view = View(job);
+                }
                 // Read back as loaded afresh; Stop then starts from the running function.
                 if (job == "AttendanceView")
                     Load(() => Present.Get(RoomKey(4)), p => p.PresentActive && p.PresentEnd == end);

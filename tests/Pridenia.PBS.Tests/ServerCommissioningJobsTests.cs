@@ -40,6 +40,9 @@ namespace Pridenia.PBS.Tests
                 // The waiting pump answers the next teach-in and the window closes by itself.
                 StartTeachIn("Office 1.02 floor");
                 AssertDevice("Pump_Serial_No", 4, 35202930835460UL);
+                // The pump taught in tells its firmware, and its device is on the bus.
+                AssertDevice("Pump_IF_SOFTWARE_VERSION", 4, (ushort)112);
+                AssertDevice("CAN_Device_Status", 7, (byte)1);
                 _shell.WaitFor(() => TeachInWindow() == null, "the teach-in window closed");
 
                 // The briefing's deactivate button locks the trees again.
@@ -100,6 +103,9 @@ namespace Pridenia.PBS.Tests
                 // Right after a failed one, the next teach-in takes the waiting pump.
                 StartTeachIn("Office 1.02 floor");
                 AssertDevice("Pump_Serial_No", 4, 35202930835460UL);
+                // The pump taught in tells its firmware, and its device is on the bus.
+                AssertDevice("Pump_IF_SOFTWARE_VERSION", 4, (ushort)112);
+                AssertDevice("CAN_Device_Status", 7, (byte)1);
             }
             finally
             {
@@ -281,6 +287,7 @@ namespace Pridenia.PBS.Tests
             {
                 ulong serial = (ulong)East.Get("Pump_Serial_No", 4);
                 East.Set("Pump_Serial_No", 4, 0UL);
+                East.Set("CAN_Device_Status", 7, (byte)0);
                 if (serial == 35202930835460UL || !East.Waiting.Any(w => w.Key == DeviceType.Pump))
                     East.Waiting.Add(new KeyValuePair<DeviceType, ulong>(DeviceType.Pump, 35202930835460UL));
             }

@@ -154,6 +154,14 @@ namespace Pridenia.PBS.Tests
                 // Valve stroke shows its own input.
                 choose("Valve stroke");
                 _shell.WaitFor(() => Shown(Child<UltraNumericEditor>(manual, "uneValveStroke")), "the valve stroke");
+                // The circuit's valve output follows the stroke (40 % of its 10 V) and goes back when the mode ends.
+                _shell.Ui(() => Child<UltraNumericEditor>(manual, "uneValveStroke").Value = 40);
+                _shell.WaitFor(() => Child<UltraButton>(manual, "ubStart").Enabled, "the start button");
+                Click(manual, "ubStart");
+                _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 4f, "the analog output of the stroke");
+                _shell.WaitFor(() => Child<UltraButton>(manual, "ubStop").Enabled, "the stop button");
+                Click(manual, "ubStop");
+                _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 35.5f, "the analog output back");
             }
             finally
             {

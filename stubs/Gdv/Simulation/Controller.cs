@@ -99,6 +99,7 @@ namespace Pridenia.Gdv.Simulation
         }
       }
       foreach (DataWrite w in parameters) Set(w.DataPoint.Name, (uint)w.DataPoint.ComponentID, w.Value);
+      foreach (DataWrite w in parameters.Concat(triggers)) PumpInterface(w.DataPoint.Name, (uint)w.DataPoint.ComponentID, w.Value);
       foreach (DataWrite w in triggers)
       {
         uint id = (uint)w.DataPoint.ComponentID;
@@ -107,6 +108,7 @@ namespace Pridenia.Gdv.Simulation
         if (freeze) Frozen.Add(Plant.Points[w.DataPoint.Name].Key(id));
         Command(w.DataPoint.Name, id, w.Value, old);
       }
+      States();
       return null;
     }
 
@@ -139,6 +141,7 @@ namespace Pridenia.Gdv.Simulation
       else if (name == "GLB_CMD_AllPumpsMaxPower") PowerTest((bool)v);
       else if (name == "GLB_FKT_RunmodeChimneySweep") Set("GLB_OutputSignal_ChimneySweep", 1, (byte)((byte)v == 1 ? 1 : 0));
       else if (name.StartsWith("GLB_") && name.EndsWith("_ManualCtrl")) IoTest(name.Substring(0, name.Length - 11), (byte)v);
+      else if (name == "HCC_ManualMode") ValveStroke(id, (byte)v);
       else if (name == "GLB_SD_CARD_TEST" && (byte)v == 1) _sdTest = new Timer(_ => { lock (Device.Sync) SdCardTest(); }, null, 1000, Timeout.Infinite);
       else if ((name == "GLB_CMD_ResetServer" || name == "GLB_CMD_DeleteSystemDatabase") && AwaitingRestart) Restarted.Set();
       else if (name == "GLB_CMD_ResetServer" || name == "GLB_CMD_DeleteSystemDatabase")
@@ -171,6 +174,42 @@ namespace Pridenia.Gdv.Simulation
       end = new Timer(_ => { lock (Device.Sync) if (_ioTests.TryGetValue(io, out Timer t) && t == end) { Set(io + "_ManualCtrl", 1, (byte)0); IoTest(io, 0); } },
         null, Math.Max(1, minutes) * (long)Plant.MinuteMs, Timeout.Infinite);
       _ioTests[io] = end;
+    }
+
+    // A heater circuit control's manual valve stroke (HCC_ManualMode 3, or 4 for HCC_ManualDuration minutes) puts
+    // HCC_ManualValue (the stroke's fraction, 0-1) on the valve output of its number (0-10 V); when the mode ends the
+    // output goes back.
+    private void ValveStroke(uint id, byte mode)
+    {
+      string output = "GLB_OutputSignal_AnalogOut_Valve" + id, key = "HCC_" + id;
+      if (!Plant.Points.ContainsKey(output)) return;
+      if (_ioTests.TryGetValue(key, out Timer running)) running.Dispose();
+      _ioTests.Remove(key);
+      if (mode != 3 && mode != 4)
+      {
+        if (_ioOrig.TryGetValue(key, out object before)) Set(output, 1, before);
+        _ioOrig.Remove(key);
+        return;
+      }
+      if (!_ioOrig.ContainsKey(key)) _ioOrig[key] = Get(output, 1);
+      Set(output, 1, (float)Get("HCC_ManualValue", id) * 10);
+      if (mode != 4) return;
+      Timer end = null;
+      end = new Timer(_ => { lock (Device.Sync) if (_ioTests.TryGetValue(key, out Timer t) && t == end) { Set("HCC_ManualMode", id, (byte)0); ValveStroke(id, 0); } },
+        null, Math.Max(1, (int)(ushort)Get("HCC_ManualDuration", id)) * (long)Plant.MinuteMs, Timeout.Infinite);
+      _ioTests[key] = end;
+    }
+
+    // A CAN pump and the pump taught in with its serial are one pump's interface: the control mode written to one
+    // shows in the other.
+    private void PumpInterface(string name, uint id, object v)
+    {
+      bool can = name == "CAN_Pump_IF_PUMP_CTRL_MODE";
+      if (!can && name != "Pump_IF_PUMP_CTRL_MODE") return;
+      ulong serial = (ulong)Get(can ? "CAN_Serial_No" : "Pump_Serial_No", id);
+      string other = can ? "Pump_" : "CAN_";
+      for (uint i = 1; serial != 0 && i <= Plant.Points[other + "Serial_No"].Count; i++)
+        if ((ulong)Get(other + "Serial_No", i) == serial) Set(can ? "Pump_IF_PUMP_CTRL_MODE" : "CAN_Pump_IF_PUMP_CTRL_MODE", i, v);
     }
 
     // All pumps deaerate (GLB_FKT_RunmodePumpDeaeration = 1) as long as the longest deaeration of the active pumps
@@ -304,12 +343,28 @@ namespace Pridenia.Gdv.Simulation
       else if (result == null)
       {
         Set(SerialPoint(ticket.DeviceType), (uint)ticket.ComponentID, Waiting[i].Value);
+        Announce(ticket.DeviceType, (uint)ticket.ComponentID, Waiting[i].Value);
         Waiting.RemoveAt(i);
         result = TeachInResult.OK;
       }
       Set("GLB_TeachInClaimed", 1, false);
       Session?.DeviceTeachInResult(ticket, result.Value);
       return true;
+    }
+
+    // A device taught in joins the bus: its CAN entry (off while it waited) is active and assigned, and the
+    // component tells the device's firmware as a planned one does.
+    private void Announce(DeviceType type, uint id, ulong serial)
+    {
+      for (uint c = 1; c <= Plant.Points["CAN_Serial_No"].Count; c++)
+        if ((ulong)Get("CAN_Serial_No", c) == serial)
+        {
+          Set("CAN_Device_Status", c, (byte)1);
+          Set("CAN_FKT_Commissioning_Is_Assigned", c, true);
+          uint firmware = (uint)Get("CAN_Device_FirmwareVersion", c);
+          if (type == DeviceType.Pump) Set("Pump_IF_SOFTWARE_VERSION", id, (ushort)firmware);
+          else if (type == DeviceType.RUI) Set("RUI_FirmwareVersion", id, firmware);
+        }
     }
 
     // The client went away: a teach-in it claimed ends without a result.
@@ -321,8 +376,8 @@ namespace Pridenia.Gdv.Simulation
       Set("GLB_TeachInClaimed", 1, false);
     }
 
-    // Cyclic work of the controller: its clock, the runtime of a running chimney sweep (seconds) and the next
-    // switching times.
+    // Cyclic work of the controller: its clock, the runtime of a running chimney sweep (seconds) and what the
+    // modes in force give.
     public void Tick()
     {
       bool sweeping = (byte)Get("GLB_FKT_RunmodeChimneySweep", 1) == 1;
@@ -336,9 +391,105 @@ namespace Pridenia.Gdv.Simulation
       }
       if (!Offline && !Frozen.Contains(Plant.Points["GLB_CurrentTime_TimeOfDay"].Key(1)))
         Set("GLB_CurrentTime_TimeOfDay", 1, new DateTime((DateTime.Now + _clock).Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond));
-      foreach (string prefix in Offline ? new string[0] : new[] { "GLB_", "RG_", "Room_" })
+      States();
+    }
+
+    // What the mode in force on each level gives: its set temperatures and next switching time, a room's run
+    // mode state (2 heating while colder than its set temperature, 5 cooling while warmer in cooling mode) and
+    // each room group's count of rooms per mode.
+    private void States()
+    {
+      if (Offline) return;
+      bool cooling = (ushort)Get("GLB_CtrlHeatingCoolingStatus", 1) == 2;
+      uint groups = Plant.Points["RG_Active"].Count;
+      var counts = new int[groups + 1, 5];
+      foreach (string prefix in new[] { "GLB_", "RG_", "Room_" })
         for (uint id = 1; id <= Plant.Points[prefix + "NextScheduleTime"].Count; id++)
-          if (prefix == "GLB_" || (bool)Get(prefix + "Active", id)) Set(prefix + "NextScheduleTime", id, NextScheduleTime(prefix, id));
+        {
+          if (prefix != "GLB_" && !(bool)Get(prefix + "Active", id)) continue;
+          InForce f = ModeInForce(prefix, id);
+          Set(prefix + "SetTemperature_Heating", id, f.Heating);
+          Set(prefix + "SetTemperature_Cooling", id, f.Cooling);
+          Set(prefix + "SetTemperature", id, cooling ? f.Cooling : f.Heating);
+          Set(prefix + "NextScheduleTime", id, f.Next);
+          if (prefix != "Room_") continue;
+          float current = (float)Get("Room_FKT_CurrentTemperature", id);
+          Set("Room_FKT_RoomRunModeState", id, (byte)(!cooling && current < f.Heating ? 2 : cooling && current > f.Cooling ? 5 : 0));
+          byte group = (byte)Get("Room_Roomgroup_Ref_ID", id);
+          if (group >= 1 && group <= groups) counts[group, f.Mode]++;
+        }
+      string[] modes = { "Schedule", "Present", "Absent", "Exception" };
+      for (uint g = 1; g <= groups; g++)
+        if ((bool)Get("RG_Active", g))
+          for (int m = 1; m <= 4; m++) Set("RG_Rooms_" + modes[m - 1], g, (byte)counts[g, m]);
+    }
+
+    // Mode: 1 schedule, 2 present, 3 absent, 4 overdrive (exception), 0 none; set temperatures for heating and
+    // cooling; the end of what is in force.
+    private struct InForce { public int Mode; public float Heating, Cooling; public DateTime Next; }
+
+    // A level's own overdrive, absence, presence or schedule, in this order; without one a room group or room
+    // follows the level above (its central mode), the object its economy temperature. A relative overdrive
+    // raises what is in force without it; overdrive, presence and absence last until their end.
+    private InForce ModeInForce(string prefix, uint id, bool overdrive = true)
+    {
+      DateTime now = Clock;
+      Func<string, float> temp = name => (float)Get(prefix + name, id);
+      Func<string, InForce, DateTime> end = (name, under) => (DateTime)Get(prefix + name, id) > now ? (DateTime)Get(prefix + name, id) : under.Next;
+      if (overdrive && (bool)Get(prefix + "Exception_Active", id))
+      {
+        InForce under = ModeInForce(prefix, id, false);
+        float t = temp("Exception_Temp");
+        bool relative = (bool)Get(prefix + "Exception_IsRelative", id);
+        return new InForce { Mode = 4, Heating = relative ? under.Heating + t : t, Cooling = relative ? under.Cooling + t : t, Next = end("Exception_End", under) };
+      }
+      InForce none = new InForce { Next = (DateTime)Plant.Points[prefix + "NextScheduleTime"].Default };
+      if ((bool)Get(prefix + "Absent_Active", id))
+        return new InForce { Mode = 3, Heating = temp("Absent_Temp_Heating"), Cooling = temp("Absent_Temp_Cooling"), Next = end("Absent_End", none) };
+      if ((bool)Get(prefix + "Present_Active", id))
+      {
+        TimeSpan time = now.TimeOfDay;
+        string part = time >= ((DateTime)Get(prefix + "Present_Night_End", id)).TimeOfDay && time < ((DateTime)Get(prefix + "Present_Day_End", id)).TimeOfDay ? "Present_Day_Temp" : "Present_Night_Temp";
+        return new InForce { Mode = 2, Heating = temp(part + "_Heating"), Cooling = temp(part + "_Cooling"), Next = end("Present_End", none) };
+      }
+      if ((bool)Get(prefix + "Schedule_Active", id))
+      {
+        float[] slot = SlotTemperatures(prefix, id);
+        return new InForce { Mode = 1, Heating = slot?[0] ?? Level(prefix, id, "Economy_Temp_Heating"), Cooling = slot?[1] ?? Level(prefix, id, "Economy_Temp_Cooling"), Next = NextScheduleTime(prefix, id) };
+      }
+      if (prefix == "GLB_") return new InForce { Heating = temp("Economy_Temp_Heating"), Cooling = temp("Economy_Temp_Cooling"), Next = none.Next };
+      byte group = prefix == "Room_" ? (byte)Get("Room_Roomgroup_Ref_ID", id) : (byte)0;
+      return group >= 1 && group <= Plant.Points["RG_Active"].Count && (bool)Get("RG_Active", group) ? ModeInForce("RG_", group) : ModeInForce("GLB_", 1);
+    }
+
+    // A temperature level of a room group or room that inherits it (<level>_Inherit) is the level above's.
+    private float Level(string prefix, uint id, string name)
+    {
+      string inherit = prefix + name.Substring(0, name.LastIndexOf('_')) + "_Inherit";
+      if (prefix == "GLB_" || !Plant.Points.ContainsKey(inherit) || !(bool)Get(inherit, id)) return (float)Get(prefix + name, id);
+      byte group = prefix == "Room_" ? (byte)Get("Room_Roomgroup_Ref_ID", id) : (byte)0;
+      return group >= 1 && group <= Plant.Points["RG_Active"].Count ? Level("RG_", group, name) : Level("GLB_", 1, name);
+    }
+
+    // The heating and cooling temperature of the active slot the controller's clock lies in, in the week profile
+    // in force; null outside the slots.
+    private float[] SlotTemperatures(string prefix, uint id)
+    {
+      if (prefix == "Room_" && (bool)Get("Room_Schedule_Inherit", id)) return SlotTemperatures("RG_", (byte)Get("Room_Roomgroup_Ref_ID", id));
+      if (prefix == "RG_" && (bool)Get("RG_Schedule_Inherit", id)) return SlotTemperatures("GLB_", 1);
+      var active = (bool[,])Get(prefix + "Schedule_TimeRangeActive", id);
+      DateTime[,] start = (DateTime[,])Get(prefix + "Schedule_Time_Start", id), end = (DateTime[,])Get(prefix + "Schedule_Time_End", id);
+      DateTime now = Clock, monday = now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7));
+      foreach (int d in new[] { -1, 0, 1, 2, 3, 4, 5, 6 })
+        for (int i = 0; i < 3; i++)
+        {
+          int day = (d + 7) % 7;
+          if (!active[day, i]) continue;
+          DateTime from = monday.AddDays(d) + start[day, i].TimeOfDay, to = monday.AddDays(end[day, i].TimeOfDay <= start[day, i].TimeOfDay ? d + 1 : d) + end[day, i].TimeOfDay;
+          if (now >= from && now < to)
+            return new[] { ((float[,])Get(prefix + "Schedule_Temperature_Heating", id))[day, i], ((float[,])Get(prefix + "Schedule_Temperature_Cooling", id))[day, i] };
+        }
+      return null;
     }
 
     // The next switching time of the object (GLB_), a room group (RG_) or a room (Room_): the next start or end
