@@ -33,6 +33,8 @@ namespace Pridenia.PBS.Core.Contract
         public DirEntry(string name, bool isDir) { Name = name; IsDir = isDir; }
 
         public string Name { get; private set; }
+        /// <summary>Not a column of the card's list: the ">>" before a name tells folders apart.</summary>
+        [System.ComponentModel.Browsable(false)]
         public bool IsDir { get; private set; }
 
         /// <summary>Directories first, then by name.</summary>

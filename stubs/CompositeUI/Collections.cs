@@ -71,6 +71,14 @@ namespace Microsoft.Practices.CompositeUI.Collections
             if (_markSmartPart) _owner.MarkedSmartParts.Add(item);
             try { _owner.BuildItem(item.GetType(), item, id); }
             catch { Local.Remove(entry); throw; }
+            Watch(item);
+        }
+
+        /// <summary>A component disposed elsewhere (a view whose window was closed) leaves the WorkItem.</summary>
+        private void Watch(object item)
+        {
+            var component = item as System.ComponentModel.IComponent;
+            if (component != null) component.Disposed += (s, e) => { if (Local.RemoveAll(kv => ReferenceEquals(kv.Value, s)) > 0) _owner.MarkedSmartParts.Remove(s); };
         }
 
         public TTypeToBuild AddNew<TTypeToBuild>() where TTypeToBuild : TItem { return (TTypeToBuild)AddNew(typeof(TTypeToBuild), null); }
@@ -84,6 +92,7 @@ namespace Microsoft.Practices.CompositeUI.Collections
             object item = _owner.BuildItem(typeToBuild, null, id);
             Local.Add(new KeyValuePair<string, object>(id, item));
             if (_markSmartPart) _owner.MarkedSmartParts.Add(item);
+            Watch(item);
             return (TItem)item;
         }
 

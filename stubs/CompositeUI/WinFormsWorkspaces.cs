@@ -119,7 +119,8 @@ namespace Microsoft.Practices.CompositeUI.WinForms
     }
 
     /// <summary>Shows each smart part in a form of its own; closing the form closes the smart part
-    /// (after SmartPartClosing, which may cancel). The smart part is taken out of the form, not disposed.</summary>
+    /// (after SmartPartClosing, which may cancel). The smart part is taken out of the form; one whose modeless
+    /// window the user closed is disposed with it, as a closed form disposes its controls.</summary>
     public class WindowWorkspace : Workspace<Control, WindowSmartPartInfo>
     {
         private readonly Dictionary<Control, Form> _windows = new Dictionary<Control, Form>();
@@ -205,7 +206,7 @@ namespace Microsoft.Practices.CompositeUI.WinForms
             _windows.Remove(smartPart);
             smartPart.Disposed -= ControlDisposed;
             form.Controls.Remove(smartPart);
-            if (form == _closingForm) return;
+            if (form == _closingForm) { if (!form.Modal) smartPart.Dispose(); return; }
             _closingForm = form;
             try { form.Close(); if (!form.Modal) form.Dispose(); } finally { _closingForm = null; }
         }

@@ -186,6 +186,14 @@ namespace Pridenia.PBS.Tests
             Func<Control, string[]> columns = v => ShellSession.All<DataGridView>(v).First().Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name).ToArray();
             Assert.Equal(new[] { "IoName", "Connection", "Projected", "ListValue" }, _shell.Ui(() => columns(ShellSession.All<CommonModule.ServerIoStatusView>(window).Single())));
             Assert.Equal(new[] { "ParentName", "WindowOpen" }, _shell.Ui(() => columns(ShellSession.All<CommonModule.WindowContactStatusListView>(window).Single())));
+            // Closed with its close box, the window opens again from the button, each time.
+            for (int i = 0; i < 2; i++)
+            {
+                Form closed = window;
+                _shell.Ui(() => closed.Close());
+                _shell.Ui(() => _shell.Find<UltraButton>(View<SelectionAndFunctionsView>(), b => b.Name == "btShowAdditionalData").PerformClick());
+                _shell.WaitFor(() => (window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != closed && f.Visible && ShellSession.All<AdditionalDataView>(f).Any())) != null, "the additional data window again");
+            }
             _shell.Ui(() => window.Close());
         }
 

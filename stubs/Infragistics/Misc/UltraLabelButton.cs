@@ -22,7 +22,9 @@ namespace Infragistics.Win.Misc
         public AppearanceBase Appearance { get => _ap.Value; set => _ap.Value = value; }
         public bool WrapText { get => _wrap; set { _wrap = value; AutoEllipsis = !value; Invalidate(); } }
         public string StyleSetName { get; set; }
-        public bool UseAppStyling { get; set; } = true;
+        /// <summary>Turned on again, the application's styling takes the colour back from the one set while it was off.</summary>
+        public bool UseAppStyling { get => _styled; set { if (value && !_styled) Appearance.ForeColor = Color.Empty; _styled = value; } }
+        bool _styled = true;
         public new UIElementBorderStyle BorderStyle
         {
             get => _border;
