@@ -301,6 +301,8 @@ namespace Pridenia.PBS.Tests
         {
             TeachIn("11.4");
             Unteach(Open("Pump: Office 1.02 floor", "PumpDetailMiddleChildWI", "UnTeachComponentView"), "Pump_Serial_No", 4);
+            // The waiting pump that joined the bus with the teach-in leaves it again, as the plant has it.
+            lock (Pridenia.Gdv.Simulation.Device.Sync) Pridenia.Gdv.Simulation.Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set("CAN_Device_Status", 7, (byte)0);
             // The gateway's panels show in the middle once the Tree tab is back beside its list row.
             Control gateway = OpenGateway("UnTeachGatewayComponentView");
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Tree" && b.Tag is UltraTab).PerformClick());
@@ -379,6 +381,17 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
             AssertDevice("Pump_SpeedRef_ManualCtrl", 1, (byte)PumpManualModes.Auto);
             _shell.WaitFor(() => PumpModeState.Get("11.1").Mode == Pumpstate.Automatic, "automatic read back");
+
+            // The same pump under Teach-in: switched off there, it reads Off in the object tree too.
+            view = Open("Reception radiator", null, "PumpOffView", "Functions", key: "17.1");
+            mode = Find<UltraOptionSet>(view, "uloAutomatikOffSetting");
+            foreach (var state in new[] { Pumpstate.Off, Pumpstate.Automatic })
+            {
+                _shell.Ui(() => mode.Value = (int)state);
+                _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
+                _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
+                _shell.WaitFor(() => PumpModeState.Get("11.1").Mode == state, state + " in the object tree");
+            }
             _shell.WaitForAutomaticMode();
         }
 

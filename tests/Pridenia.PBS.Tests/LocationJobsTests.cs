@@ -13,6 +13,7 @@ using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
 using Pridenia.Gdv.Core;
 using Pridenia.Gdv.Interface;
+using Pridenia.Gdv.Simulation;
 using Pridenia.PBS.Core.General;
 using Xunit;
 using UserRole = Pridenia.PBS.Core.General.UserRole;
@@ -45,10 +46,20 @@ namespace Pridenia.PBS.Tests
             WaitForText("DetailInfoNameView", "Office 1.01");
             WaitForText("RoomStatusInformationView", "19.8");
             Assert.NotNull(View("AbsentView"));
-            // The Lists tab names each room's heating state and mode, and each room group's mode.
-            WaitForListCell("Rooms", "Office 1.01", "HeatingMode", "Central schedule");
-            WaitForListCell("Rooms", "Office 1.01", "HeatingState", "Heating");
-            WaitForListCell("Room groups", "First floor", "HeatingMode", "Central schedule");
+            // The Lists tab names each room's heating state and mode, and each room group's mode; a room
+            // colder than any set temperature heats.
+            var east = Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+            lock (Device.Sync) { east.Set("Room_FKT_CurrentTemperature", 3, 15f); east.Tick(); }
+            try
+            {
+                WaitForListCell("Rooms", "Office 1.01", "HeatingMode", "Central schedule");
+                WaitForListCell("Rooms", "Office 1.01", "HeatingState", "Heating");
+                WaitForListCell("Room groups", "First floor", "HeatingMode", "Central schedule");
+            }
+            finally
+            {
+                lock (Device.Sync) { east.Set("Room_FKT_CurrentTemperature", 3, 19.8f); east.Tick(); }
+            }
         }
 
         /// <summary>Shows the list of the Lists tab named as a user picks it, and waits for the text in the column of the name's row.</summary>
@@ -101,6 +112,9 @@ namespace Pridenia.PBS.Tests
             var combo = Control<UltraComboEditor>(view, "ceMode");
             object summer = _shell.Ui(() => combo.Items.Cast<ValueListItem>().Select(i => i.DataValue).First(v => !Equals(v, combo.Value)));
             _shell.Ui(() => combo.Value = summer);
+            // "Based on" is offered in automatic mode only, and follows the mode chosen.
+            var basedOn = Control<UltraComboEditor>(view, "ceBasedOn");
+            _shell.WaitFor(() => basedOn.Enabled == (Convert.ToInt32(summer) == (int)SummerWinterSwitch.Automatic), "Based on following the mode");
             _shell.Ui(() => Control<UltraButton>(view, "ubAccept").PerformClick());
             AssertDevice("HC_CtrlHeatingCoolingMode", 1, v => Equals(Convert.ToInt32(v), Convert.ToInt32(summer)));
             AssertDevice("HC_CtrlHeatingCoolingMode", 2, v => Equals(Convert.ToInt32(v), Convert.ToInt32(summer)));

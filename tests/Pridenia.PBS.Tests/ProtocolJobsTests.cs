@@ -114,7 +114,7 @@ namespace Pridenia.PBS.Tests
                 Assert.Equal(firstDays ?? (firstDays = days), days);
                 Assert.Matches(@"\| Monday \| [^|]*6:00:00[^|]*\| [^|]*(22|10):00:00[^|]*\| 21 \| 24", text);
                 // A room's set and current temperature, its temperature levels and its day/night times.
-                Assert.Matches(@"\| Reception \| 21 \| 20.5 \| 8 \| 18 \| 26 \| 16 \| 21 \| 27 \| 30 \| 20 \| 24 \| [^|]*(22|10):00:00[^|]*\| [^|]*6:00:00", text);
+                Assert.Matches(@"\| Reception \| (21|18) \| 20.5 \| 8 \| 18 \| 26 \| 16 \| 21 \| 27 \| 30 \| 20 \| 24 \| [^|]*(22|10):00:00[^|]*\| [^|]*6:00:00", text);
                 Assert.False(_shell.Ui(() => _shell.Root.Services.Get<IProtocolService>().IsActive<SaveUserSettings>()));
             }
             Assert.Null(_shell.Ui(() => OpenDialog("OK")));

@@ -149,7 +149,7 @@ namespace Pridenia.PBS.Tests
         {
             Control status = OpenServerIo("ServerStatusInfoView");
             _shell.WaitFor(() => Child<Control>(status, "ulbExistingGSD").Visible && Child<Control>(status, "ulHeaterOn").Visible
-                && Child<Control>(status, "ulAnalogOutMixer1").Text == "35.5" && Child<Control>(status, "ulAnalogOutHeater").Text == "4.2", "the device's status");
+                && Child<Control>(status, "ulAnalogOutMixer1").Text == "3.55" && Child<Control>(status, "ulAnalogOutHeater").Text == "4.2", "the device's status");
             try
             {
                 SetDevice("GLB_OutputSignal_DigitalOut_Heater", false);

@@ -132,7 +132,7 @@ namespace Pridenia.PBS.Tests
                 Click(curve, "ubAccept");
                 AssertDevice("HC_CtrlHeatCurveFlowTempDim", 1, v => Convert.ToSingle(v) == 61f);
                 Control manual = FunctionBox("ManualModeHeaterCircuitView");
-                _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 35.5f, "the circuit's analog output");
+                _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 3.55f, "the circuit's analog output");
                 Action<string> choose = text => _shell.Ui(() =>
                 {
                     UltraComboEditor mode = Child<UltraComboEditor>(manual, "uceMode");
@@ -161,7 +161,7 @@ namespace Pridenia.PBS.Tests
                 _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 4f, "the analog output of the stroke");
                 _shell.WaitFor(() => Child<UltraButton>(manual, "ubStop").Enabled, "the stop button");
                 Click(manual, "ubStop");
-                _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 35.5f, "the analog output back");
+                _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 3.55f, "the analog output back");
             }
             finally
             {

@@ -70,7 +70,12 @@ namespace Pridenia.PBS.Infrastructure.Library.Data
 					PropertyChanged(this, new PropertyChangedEventArgs("EqualsValue"));		// also report as value of comparison changed
 				}
 			}
+			// Mono's Binding on a plain object listens for the property's own Changed event only.
+			if (EqualsValueChanged != null && (e.PropertyName == _propertyName || string.IsNullOrEmpty(e.PropertyName)))
+				EqualsValueChanged(this, EventArgs.Empty);
 		}
+
+		public event EventHandler EqualsValueChanged;
 
 		#region public routines
 

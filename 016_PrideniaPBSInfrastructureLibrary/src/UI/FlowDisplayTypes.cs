@@ -25,7 +25,8 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         Compact = ExpandableGroup,
         FullSize = ExpandableGroup,
         Row = ExpandableGroup,
-        OneColumn = ExpandableGroup,
+        // A heater circuit's status on the server is placed as itself, as the other status views are.
+        OneColumn = UserControl,
         // The server's status layout brings its own boxes and is placed as itself, without a title.
         Custom = UserControl,
         FlowLayout = Panel,

@@ -200,16 +200,24 @@ namespace Pridenia.Gdv.Simulation
       _ioTests[key] = end;
     }
 
-    // A CAN pump and the pump taught in with its serial are one pump's interface: the control mode written to one
-    // shows in the other.
+    // A CAN pump and the pump taught in with its serial are one pump's interface: the control mode and manual mode
+    // written to one show in the other.
+    private static readonly string[][] PumpPoints =
+    {
+      new[] { "CAN_Pump_IF_PUMP_CTRL_MODE", "Pump_IF_PUMP_CTRL_MODE" },
+      new[] { "CAN_PumpSpeedRef_ManualCtrl", "Pump_SpeedRef_ManualCtrl" },
+      new[] { "CAN_PumpSpeedRef_ManualValue", "Pump_SpeedRef_ManualValue" },
+    };
+
     private void PumpInterface(string name, uint id, object v)
     {
-      bool can = name == "CAN_Pump_IF_PUMP_CTRL_MODE";
-      if (!can && name != "Pump_IF_PUMP_CTRL_MODE") return;
+      string[] pair = PumpPoints.FirstOrDefault(p => p.Contains(name));
+      if (pair == null) return;
+      bool can = name == pair[0];
       ulong serial = (ulong)Get(can ? "CAN_Serial_No" : "Pump_Serial_No", id);
       string other = can ? "Pump_" : "CAN_";
       for (uint i = 1; serial != 0 && i <= Plant.Points[other + "Serial_No"].Count; i++)
-        if ((ulong)Get(other + "Serial_No", i) == serial) Set(can ? "Pump_IF_PUMP_CTRL_MODE" : "CAN_Pump_IF_PUMP_CTRL_MODE", i, v);
+        if ((ulong)Get(other + "Serial_No", i) == serial) Set(pair[can ? 1 : 0], i, v);
     }
 
     // All pumps deaerate (GLB_FKT_RunmodePumpDeaeration = 1) as long as the longest deaeration of the active pumps

@@ -257,6 +257,8 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsChaptered => DataType != null && DataType != typeof(string) && typeof(System.Collections.IEnumerable).IsAssignableFrom(DataType);
         public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
         public int Width { get => View != null && View.Width > 0 ? View.Width : _width; set { _width = value; Changed(); } }
+        /// <summary>The width the designer or code gave, not the one shown.</summary>
+        internal int DesignedWidth => _width;
         public int MinWidth { get => _min; set { _min = value; Changed(); } }
         public int MaxWidth { get => _max; set { _max = value; Changed(); } }
         public string Format { get => _format; set { _format = value; View?.DataGridView?.Invalidate(); } }

@@ -313,6 +313,9 @@ namespace Infragistics.Win.UltraWinGrid
                 _view.Columns.Add(v);
                 ApplyColumn(c);
             }
+            // ExtendLastColumn: the last shown column takes the room the others leave.
+            var last = _view.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+            if (DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
 
         static void Style(DataGridViewCellStyle s, AppearanceBase a)
@@ -333,7 +336,7 @@ namespace Infragistics.Win.UltraWinGrid
             v.Visible = !c.Hidden && !c.IsChaptered;
             bool fixedWidth = c.MaxWidth > 0 && c.MaxWidth <= Math.Max(c.MinWidth, 2);
             v.MinimumWidth = Math.Max(2, c.MinWidth);
-            int w = fixedWidth ? c.MaxWidth : c.Width > 0 ? c.Width : 100;
+            int w = fixedWidth ? c.MaxWidth : c.DesignedWidth > 0 ? c.DesignedWidth : 100;
             if (fixedWidth) { v.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; v.Resizable = DataGridViewTriState.False; }
             v.FillWeight = Math.Max(1, w);
             v.Width = Math.Max(v.MinimumWidth, w);
