@@ -69,10 +69,10 @@ namespace Pridenia.PBS.Tests
             _shell.Ui(() => _shell.Find<UltraOptionSet>("uloAllOrSpecialListSelect").Value = 1);
             var combo = _shell.Find<UltraComboEditor>("uceDataObjectType");
             _shell.Ui(() => combo.Value = combo.Items.Cast<ValueListItem>().First(i => i.DisplayText == list).DataValue);
-            DataGridViewRow row = null;
-            _shell.WaitFor(() => (row = ShellSession.All<Infragistics.Win.UltraWinGrid.UltraGrid>(_shell.Shell).Where(g => g.Name == "ugList" && Shown(g)).SelectMany(g => ShellSession.All<DataGridView>(g))
-                .SelectMany(g => g.Rows.Cast<DataGridViewRow>()).FirstOrDefault(r => Equals(System.ComponentModel.TypeDescriptor.GetProperties(r.DataBoundItem)["Name"].GetValue(r.DataBoundItem), name))) != null, name + " in " + list);
-            _shell.WaitFor(() => Equals(row.Cells.Cast<DataGridViewCell>().First(c => (c.OwningColumn.Tag as Infragistics.Win.UltraWinGrid.UltraGridColumn)?.Key == column).FormattedValue, text), text + " in " + list);
+            // The row and its cell are looked up afresh each time: the list rebuilds its columns as its data arrives.
+            _shell.WaitFor(() => Equals(ShellSession.All<Infragistics.Win.UltraWinGrid.UltraGrid>(_shell.Shell).Where(g => g.Name == "ugList" && Shown(g)).SelectMany(g => ShellSession.All<DataGridView>(g))
+                .SelectMany(g => g.Rows.Cast<DataGridViewRow>()).Where(r => r.DataBoundItem != null && Equals(System.ComponentModel.TypeDescriptor.GetProperties(r.DataBoundItem)["Name"]?.GetValue(r.DataBoundItem), name))
+                .SelectMany(r => r.Cells.Cast<DataGridViewCell>()).FirstOrDefault(c => (c.OwningColumn?.Tag as Infragistics.Win.UltraWinGrid.UltraGridColumn)?.Key == column)?.FormattedValue, text), text + " in " + list + " for " + name);
         }
 
         [Fact]
