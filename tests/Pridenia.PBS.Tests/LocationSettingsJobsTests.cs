@@ -211,7 +211,11 @@ namespace Pridenia.PBS.Tests
             var grid = Control<UltraGrid>(view, "ugMoveRoom");
             UltraGridRow row = null;
             _shell.WaitFor(() => (row = grid.Rows.Cast<UltraGridRow>().FirstOrDefault(r => !r.Hidden && ((RoomGroup)r.ListObject).Name == group)) != null, "the group " + group + " to move to");
-            _shell.Ui(() => row.Cells["Selected"].Value = true);
+            // A click on the group's cell ticks it (one still ticked from a move not made stays), and the tick shows.
+            DataGridView rows = _shell.Ui(() => ShellSession.All<DataGridView>(grid).First());
+            DataGridViewCell tick = _shell.Ui(() => rows.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem == row.ListObject).Cells["Selected"]);
+            _shell.Ui(() => { if (!Equals(tick.Value, true)) Click(rows, rows.GetCellDisplayRectangle(tick.ColumnIndex, tick.RowIndex, false)); });
+            _shell.WaitFor(() => Equals(tick.Value, true) && Equals(tick.FormattedValue, true) && !Equals(tick.EditedFormattedValue, false), "the group ticked");
             var ok = Control<UltraButton>(view, "ubOk");
             _shell.WaitFor(() => ok.Enabled, "OK");
             if (answer == null)

@@ -340,7 +340,8 @@ namespace Infragistics.Win.UltraWinGrid
             if (fixedWidth) { v.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; v.Resizable = DataGridViewTriState.False; }
             v.FillWeight = Math.Max(1, w);
             v.Width = Math.Max(v.MinimumWidth, w);
-            v.ReadOnly = c.CellActivation != Activation.AllowEdit;
+            // An option set shown in the cell is chosen by the code's own toggle, not by the click.
+            v.ReadOnly = c.CellActivation != Activation.AllowEdit || c.EditorComponent is Infragistics.Win.UltraWinEditors.UltraOptionSet;
             v.DefaultCellStyle.WrapMode = c.CellMultiLine == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
         }
 
