@@ -79,6 +79,9 @@ namespace Pridenia.PBS.Tests
         public void L2_ManualPumpModeRunsAllPumpsOfTheObjectAtTheSetSpeedUntilStopped()
         {
             OpenObject("Service");
+            // The object's status shows its rows whole, also the teach-in rows the Service tab adds after it was first shown.
+            _shell.WaitFor(() => Views("ObjectStatusInformationView").Where(Shown).SelectMany(v => ShellSession.All<Control>(v).Where(c => c.Visible && c.Text.Contains("Boiler room")).Select(c => Whole(c, v))).Any(w => w),
+                "the object's description whole");
             var view = View("ManualPumpModeView");
             var speed = Control<UltraNumericEditor>(view, "uneSpeed");
             _shell.Ui(() => Control<UltraComboEditor>(view, "uceMode").Value = PumpManualModes.Speed);
@@ -286,6 +289,16 @@ namespace Pridenia.PBS.Tests
                     c = p;
             for (; c != null; c = c.Parent)
                 if (!c.Visible || c.Parent is Microsoft.Practices.CompositeUI.WinForms.DeckWorkspace && c.Parent.Controls.Cast<Control>().First(x => x.Visible) != c)
+                    return false;
+            return true;
+        }
+
+        /// <summary>Lies whole inside the client area of each control around it, up to the view.</summary>
+        private static bool Whole(Control c, Control view)
+        {
+            var shown = c.Parent.RectangleToScreen(c.Bounds);
+            for (Control p = c.Parent; p != view.Parent; p = p.Parent)
+                if (!p.RectangleToScreen(p.ClientRectangle).Contains(shown))
                     return false;
             return true;
         }

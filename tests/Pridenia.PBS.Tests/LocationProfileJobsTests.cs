@@ -98,7 +98,8 @@ namespace Pridenia.PBS.Tests
                 AssertDevice(point + "Active", 4, true);
                 AssertDevice(point + "End", 4, v => v is DateTime && (DateTime)v == end);
                 // The room's status tells the mode's temperature until its end; the room list and the group count a present room.
-                WaitForText("RoomStatusInformationView", job == "AttendanceView" ? "18:30" : "18.0 °C until ");
+                if (job == "AbsentView")
+                    WaitForText("RoomStatusInformationView", "18.0 °C until ");
                 WaitForText("RoomStatusInformationView", "18:30");
                 if (job == "AttendanceView")
                 {

@@ -16,7 +16,7 @@ using static Pridenia.PBS.Tests.ShellSession;
 namespace Pridenia.PBS.Tests
 {
     /// <summary>
-    /// LocationModule's settings and room-management jobs (issue 10: L13, L14, L15, L17, L19, L22)
+    /// LocationModule's settings and room-management jobs (issue 10: L13, L14, L15, L17, L18, L19, L22)
     /// done as a Service user on PBS-EAST; each save is read back from the device stand-in after
     /// logging out and in again.
     /// </summary>
@@ -103,6 +103,41 @@ namespace Pridenia.PBS.Tests
             level = Load(() => TemperatureLevel.Get(RoomKey(1)), t => !t.InheritActive && t.ComfortTemp == 21f);
             _shell.Ui(() => { level.InheritActive = true; level.Save(); });
             AssertDevice("Room_Min_Temp_Inherit", 1, true);
+        }
+
+        [Fact]
+        public void L18_ARoomsSettingIsCopiedToSingleRoomsOfTheOtherGroups()
+        {
+            var east = Pridenia.Gdv.Simulation.Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+            lock (Pridenia.Gdv.Simulation.Device.Sync) east.Set("Room_Schedule_Inherit", 1, false);
+            try
+            {
+                var view = Open("Reception", "Copy", "CopyConfigurationView");
+                Tick(view, "schedule");
+                // The rooms stand below their groups: one room of each group is ticked.
+                Tick(view, "Meeting room");
+                Tick(view, "Office 1.01");
+                Apply(view);
+                AssertDevice("Room_Schedule_Inherit", 2, false);
+                AssertDevice("Room_Schedule_Inherit", 3, false);
+                AssertDevice("Room_Schedule_Inherit", 4, true);
+            }
+            finally
+            {
+                lock (Pridenia.Gdv.Simulation.Device.Sync)
+                    for (uint room = 1; room <= 3; room++) east.Set("Room_Schedule_Inherit", room, true);
+            }
+        }
+
+        /// <summary>Clicks the check cell of the row with this name in the view's grids (a child row too), as a user ticks it.</summary>
+        private void Tick(Control view, string name)
+        {
+            DataGridViewCell cell = null;
+            _shell.WaitFor(() => (cell = ShellSession.All<DataGridView>(view).SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                .Where(r => r.Visible && r.DataBoundItem != null && Equals(System.ComponentModel.TypeDescriptor.GetProperties(r.DataBoundItem)["Name"]?.GetValue(r.DataBoundItem), name))
+                .Select(r => r.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible && c.OwningColumn.DataPropertyName == "Selected")).FirstOrDefault(c => c != null)) != null, name + " to tick");
+            _shell.Ui(() => Click(cell.DataGridView, cell.DataGridView.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false)));
+            _shell.WaitFor(() => Equals(cell.Value, true), name + " ticked");
         }
 
         [Fact]

@@ -60,11 +60,12 @@ namespace Pridenia.PBS.LocationModule.Views
         private static void ShowColumns(UltraGridLayout layout, params string[] keys)
         {
             layout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
-            foreach (UltraGridColumn c in layout.Bands[0].Columns)
-            {
-                c.Hidden = Array.IndexOf(keys, c.Key) < 0;
-                c.CellActivation = c.Key == "Selected" ? Activation.AllowEdit : Activation.NoEdit;
-            }
+            foreach (UltraGridBand band in layout.Bands)
+                foreach (UltraGridColumn c in band.Columns)
+                {
+                    c.Hidden = Array.IndexOf(keys, c.Key) < 0;
+                    c.CellActivation = c.Key == "Selected" ? Activation.AllowEdit : Activation.NoEdit;
+                }
         }
 
         public void Bind(SettingsItem settingsItem)
@@ -76,6 +77,8 @@ namespace Pridenia.PBS.LocationModule.Views
         {
             _parentKey = parentKey;
             ugTargets.DataSource = locations;
+            // A room group's rooms are shown below it, so single rooms can be chosen.
+            ugTargets.Rows.ExpandAll(true);
         }
 
         public void EnableSave(bool state)

@@ -158,8 +158,7 @@ namespace Pridenia.Gdv.Simulation
     {
       string target = Plant.Points.ContainsKey("GLB_OutputSignal_" + io.Substring(4)) ? "GLB_OutputSignal_" + io.Substring(4) : io;
       if (!Plant.Points.ContainsKey(target) || !Plant.Points.ContainsKey(io + "_ManualValue")) return;
-      if (_ioTests.TryGetValue(io, out Timer running)) running.Dispose();
-      _ioTests.Remove(io);
+      StopTimed(io);
       if (mode == 0)
       {
         if (target != io) Set(target, 1, Get(io, 1));
@@ -170,10 +169,23 @@ namespace Pridenia.Gdv.Simulation
       if (target == io && !_ioOrig.ContainsKey(io)) _ioOrig[io] = Get(io, 1);
       Set(target, 1, Get(io + "_ManualValue", 1));
       int minutes = Plant.Points.ContainsKey(io + "_ManualDuration") ? (ushort)Get(io + "_ManualDuration", 1) : 0;
-      Timer end = null;
-      end = new Timer(_ => { lock (Device.Sync) if (_ioTests.TryGetValue(io, out Timer t) && t == end) { Set(io + "_ManualCtrl", 1, (byte)0); IoTest(io, 0); } },
+      EndTimed(io, minutes, () => { Set(io + "_ManualCtrl", 1, (byte)0); IoTest(io, 0); });
+    }
+
+    // A timed manual mode (an I/O test, a valve stroke) ends after its minutes (at least one) unless stopped or
+    // started again before.
+    private void EndTimed(string key, int minutes, Action end)
+    {
+      Timer timer = null;
+      timer = new Timer(_ => { lock (Device.Sync) if (_ioTests.TryGetValue(key, out Timer t) && t == timer) end(); },
         null, Math.Max(1, minutes) * (long)Plant.MinuteMs, Timeout.Infinite);
-      _ioTests[io] = end;
+      _ioTests[key] = timer;
+    }
+
+    private void StopTimed(string key)
+    {
+      if (_ioTests.TryGetValue(key, out Timer running)) running.Dispose();
+      _ioTests.Remove(key);
     }
 
     // A heater circuit control's manual valve stroke (HCC_ManualMode 3, or 4 for HCC_ManualDuration minutes) puts
@@ -183,8 +195,7 @@ namespace Pridenia.Gdv.Simulation
     {
       string output = "GLB_OutputSignal_AnalogOut_Valve" + id, key = "HCC_" + id;
       if (!Plant.Points.ContainsKey(output)) return;
-      if (_ioTests.TryGetValue(key, out Timer running)) running.Dispose();
-      _ioTests.Remove(key);
+      StopTimed(key);
       if (mode != 3 && mode != 4)
       {
         if (_ioOrig.TryGetValue(key, out object before)) Set(output, 1, before);
@@ -193,11 +204,7 @@ namespace Pridenia.Gdv.Simulation
       }
       if (!_ioOrig.ContainsKey(key)) _ioOrig[key] = Get(output, 1);
       Set(output, 1, (float)Get("HCC_ManualValue", id) * 10);
-      if (mode != 4) return;
-      Timer end = null;
-      end = new Timer(_ => { lock (Device.Sync) if (_ioTests.TryGetValue(key, out Timer t) && t == end) { Set("HCC_ManualMode", id, (byte)0); ValveStroke(id, 0); } },
-        null, Math.Max(1, (int)(ushort)Get("HCC_ManualDuration", id)) * (long)Plant.MinuteMs, Timeout.Infinite);
-      _ioTests[key] = end;
+      if (mode == 4) EndTimed(key, (ushort)Get("HCC_ManualDuration", id), () => { Set("HCC_ManualMode", id, (byte)0); ValveStroke(id, 0); });
     }
 
     // A CAN pump and the pump taught in with its serial are one pump's interface: the control mode and manual mode
@@ -214,10 +221,15 @@ namespace Pridenia.Gdv.Simulation
       string[] pair = PumpPoints.FirstOrDefault(p => p.Contains(name));
       if (pair == null) return;
       bool can = name == pair[0];
-      ulong serial = (ulong)Get(can ? "CAN_Serial_No" : "Pump_Serial_No", id);
-      string other = can ? "Pump_" : "CAN_";
-      for (uint i = 1; serial != 0 && i <= Plant.Points[other + "Serial_No"].Count; i++)
-        if ((ulong)Get(other + "Serial_No", i) == serial) Set(pair[can ? 1 : 0], i, v);
+      foreach (uint i in WithSerial(can ? "Pump_" : "CAN_", (ulong)Get(can ? "CAN_Serial_No" : "Pump_Serial_No", id)))
+        Set(pair[can ? 1 : 0], i, v);
+    }
+
+    // The components of a group (Pump_, RUI_, CAN_ ...) that hold this device serial; none for serial 0.
+    private IEnumerable<uint> WithSerial(string prefix, ulong serial)
+    {
+      for (uint i = 1; serial != 0 && i <= Plant.Points[prefix + "Serial_No"].Count; i++)
+        if ((ulong)Get(prefix + "Serial_No", i) == serial) yield return i;
     }
 
     // All pumps deaerate (GLB_FKT_RunmodePumpDeaeration = 1) as long as the longest deaeration of the active pumps
@@ -364,8 +376,7 @@ namespace Pridenia.Gdv.Simulation
     // component tells the device's firmware as a planned one does.
     private void Announce(DeviceType type, uint id, ulong serial)
     {
-      for (uint c = 1; c <= Plant.Points["CAN_Serial_No"].Count; c++)
-        if ((ulong)Get("CAN_Serial_No", c) == serial)
+      foreach (uint c in WithSerial("CAN_", serial))
         {
           Set("CAN_Device_Status", c, (byte)1);
           Set("CAN_FKT_Commissioning_Is_Assigned", c, true);
@@ -443,7 +454,7 @@ namespace Pridenia.Gdv.Simulation
     {
       DateTime now = Clock;
       Func<string, float> temp = name => (float)Get(prefix + name, id);
-      Func<string, InForce, DateTime> end = (name, under) => (DateTime)Get(prefix + name, id) > now ? (DateTime)Get(prefix + name, id) : under.Next;
+      Func<string, InForce, DateTime> end = (name, under) => { var e = (DateTime)Get(prefix + name, id); return e > now ? e : under.Next; };
       if (overdrive && (bool)Get(prefix + "Exception_Active", id))
       {
         InForce under = ModeInForce(prefix, id, false);
@@ -466,8 +477,16 @@ namespace Pridenia.Gdv.Simulation
         return new InForce { Mode = 1, Heating = slot?[0] ?? Level(prefix, id, "Economy_Temp_Heating"), Cooling = slot?[1] ?? Level(prefix, id, "Economy_Temp_Cooling"), Next = NextScheduleTime(prefix, id) };
       }
       if (prefix == "GLB_") return new InForce { Heating = temp("Economy_Temp_Heating"), Cooling = temp("Economy_Temp_Cooling"), Next = none.Next };
+      var above = Above(prefix, id);
+      return ModeInForce(above.Key, above.Value);
+    }
+
+    // The level above a room (its group, or the object for a room without an active group) or a room group (the object).
+    private KeyValuePair<string, uint> Above(string prefix, uint id)
+    {
       byte group = prefix == "Room_" ? (byte)Get("Room_Roomgroup_Ref_ID", id) : (byte)0;
-      return group >= 1 && group <= Plant.Points["RG_Active"].Count && (bool)Get("RG_Active", group) ? ModeInForce("RG_", group) : ModeInForce("GLB_", 1);
+      return group >= 1 && group <= Plant.Points["RG_Active"].Count && (bool)Get("RG_Active", group)
+        ? new KeyValuePair<string, uint>("RG_", group) : new KeyValuePair<string, uint>("GLB_", 1);
     }
 
     // A temperature level of a room group or room that inherits it (<level>_Inherit) is the level above's.
@@ -475,28 +494,43 @@ namespace Pridenia.Gdv.Simulation
     {
       string inherit = prefix + name.Substring(0, name.LastIndexOf('_')) + "_Inherit";
       if (prefix == "GLB_" || !Plant.Points.ContainsKey(inherit) || !(bool)Get(inherit, id)) return (float)Get(prefix + name, id);
-      byte group = prefix == "Room_" ? (byte)Get("Room_Roomgroup_Ref_ID", id) : (byte)0;
-      return group >= 1 && group <= Plant.Points["RG_Active"].Count ? Level("RG_", group, name) : Level("GLB_", 1, name);
+      var above = Above(prefix, id);
+      return Level(above.Key, above.Value, name);
     }
 
-    // The heating and cooling temperature of the active slot the controller's clock lies in, in the week profile
-    // in force; null outside the slots.
-    private float[] SlotTemperatures(string prefix, uint id)
+    // One active slot of a week profile on a day counted from this week's Monday: its start and end (past
+    // midnight when it ends no later than it starts), and where its temperatures stand.
+    private struct Slot { public DateTime From, To; public string Prefix; public uint Id; public int Day, Index; }
+
+    // The active slots of the week profile in force (a level that inherits its schedule takes the one above)
+    // on the days counted from this week's Monday.
+    private IEnumerable<Slot> Slots(string prefix, uint id, int firstDay, int days)
     {
-      if (prefix == "Room_" && (bool)Get("Room_Schedule_Inherit", id)) return SlotTemperatures("RG_", (byte)Get("Room_Roomgroup_Ref_ID", id));
-      if (prefix == "RG_" && (bool)Get("RG_Schedule_Inherit", id)) return SlotTemperatures("GLB_", 1);
+      if (prefix != "GLB_" && (bool)Get(prefix + "Schedule_Inherit", id))
+      {
+        var above = Above(prefix, id);
+        return Slots(above.Key, above.Value, firstDay, days);
+      }
       var active = (bool[,])Get(prefix + "Schedule_TimeRangeActive", id);
       DateTime[,] start = (DateTime[,])Get(prefix + "Schedule_Time_Start", id), end = (DateTime[,])Get(prefix + "Schedule_Time_End", id);
       DateTime now = Clock, monday = now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7));
-      foreach (int d in new[] { -1, 0, 1, 2, 3, 4, 5, 6 })
-        for (int i = 0; i < 3; i++)
+      return Enumerable.Range(firstDay, days).SelectMany(d => Enumerable.Range(0, 3).Select(i => new { d, day = (d % 7 + 7) % 7, i }))
+        .Where(x => active[x.day, x.i]).Select(x => new Slot
         {
-          int day = (d + 7) % 7;
-          if (!active[day, i]) continue;
-          DateTime from = monday.AddDays(d) + start[day, i].TimeOfDay, to = monday.AddDays(end[day, i].TimeOfDay <= start[day, i].TimeOfDay ? d + 1 : d) + end[day, i].TimeOfDay;
-          if (now >= from && now < to)
-            return new[] { ((float[,])Get(prefix + "Schedule_Temperature_Heating", id))[day, i], ((float[,])Get(prefix + "Schedule_Temperature_Cooling", id))[day, i] };
-        }
+          From = monday.AddDays(x.d) + start[x.day, x.i].TimeOfDay,
+          To = monday.AddDays(end[x.day, x.i].TimeOfDay <= start[x.day, x.i].TimeOfDay ? x.d + 1 : x.d) + end[x.day, x.i].TimeOfDay,
+          Prefix = prefix, Id = id, Day = x.day, Index = x.i,
+        }).ToList();
+    }
+
+    // The heating and cooling temperature of the active slot the controller's clock lies in, in the week profile
+    // in force (from last Sunday's slot on, which may run past midnight); null outside the slots.
+    private float[] SlotTemperatures(string prefix, uint id)
+    {
+      DateTime now = Clock;
+      foreach (Slot s in Slots(prefix, id, -1, 8))
+        if (now >= s.From && now < s.To)
+          return new[] { ((float[,])Get(s.Prefix + "Schedule_Temperature_Heating", s.Id))[s.Day, s.Index], ((float[,])Get(s.Prefix + "Schedule_Temperature_Cooling", s.Id))[s.Day, s.Index] };
       return null;
     }
 
@@ -505,16 +539,9 @@ namespace Pridenia.Gdv.Simulation
     // the profile of the level above); without one the point's default.
     private DateTime NextScheduleTime(string prefix, uint id)
     {
-      if (prefix == "Room_" && (bool)Get("Room_Schedule_Inherit", id)) return NextScheduleTime("RG_", (byte)Get("Room_Roomgroup_Ref_ID", id));
-      if (prefix == "RG_" && (bool)Get("RG_Schedule_Inherit", id)) return NextScheduleTime("GLB_", 1);
-      var active = (bool[,])Get(prefix + "Schedule_TimeRangeActive", id);
-      DateTime[,] start = (DateTime[,])Get(prefix + "Schedule_Time_Start", id), end = (DateTime[,])Get(prefix + "Schedule_Time_End", id);
-      DateTime now = Clock, monday = now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7));
-      return Enumerable.Range(0, 14).SelectMany(d => Enumerable.Range(0, 3).Where(i => active[d % 7, i]).SelectMany(i => new[]
-        {
-          monday.AddDays(d) + start[d % 7, i].TimeOfDay,
-          monday.AddDays(end[d % 7, i].TimeOfDay <= start[d % 7, i].TimeOfDay ? d + 1 : d) + end[d % 7, i].TimeOfDay,
-        })).Where(t => t > now).DefaultIfEmpty((DateTime)Plant.Points[prefix + "NextScheduleTime"].Default).Min();
+      DateTime now = Clock;
+      return Slots(prefix, id, 0, 14).SelectMany(s => new[] { s.From, s.To }).Where(t => t > now)
+        .DefaultIfEmpty((DateTime)Plant.Points[prefix + "NextScheduleTime"].Default).Min();
     }
 
     // After a restart an uploaded package is installed.

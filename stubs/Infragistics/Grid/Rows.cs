@@ -194,7 +194,7 @@ namespace Infragistics.Win.UltraWinGrid
         readonly Dictionary<string, UltraGridChildBand> _bands = new Dictionary<string, UltraGridChildBand>();
         internal ChildBandsCollection(UltraGridRow row) { _row = row; }
         public UltraGridChildBand this[string key] => _bands.TryGetValue(key, out var b) ? b : _bands[key] = new UltraGridChildBand(_row, key);
-        /// <summary>The grids of the designed child bands that are not hidden and whose list the item has.</summary>
+        /// <summary>The grids of the child bands (designed or given by the data) that are not hidden and whose list the item has.</summary>
         internal IEnumerable<UltraGrid> Shown => _row.Grid.DisplayLayout.Bands.Where(b => b.Index > 0 && !b.Hidden && _row.ListObject != null
             && System.ComponentModel.TypeDescriptor.GetProperties(_row.ListObject)[b.Key] != null).Select(b => this[b.Key].Grid);
     }

@@ -239,6 +239,17 @@ namespace Infragistics.Win.UltraWinGrid
                 c.DataType = p.PropertyType;
                 c.DefaultCaption = p.DisplayName;
             }
+            // Without designed child bands, each list property of the items is a child band, as the data gives it.
+            if (bands.Count > 1) return;
+            foreach (PropertyDescriptor p in props)
+            {
+                var items = p.PropertyType == typeof(string) || !typeof(System.Collections.IList).IsAssignableFrom(p.PropertyType) ? null : ElementType(p.PropertyType);
+                if (items == null || bands.Exists(p.Name)) continue;
+                var child = new UltraGridBand(p.Name, 0);
+                bands.Add(child);
+                foreach (PropertyDescriptor cp in Browsable(items))
+                    child.Columns.Add(new UltraGridColumn(cp.Name) { DataType = cp.PropertyType, DefaultCaption = cp.DisplayName });
+            }
         }
 
         /// <summary>Properties of the items of a bound source (list, BindingSource, IListSource, ITypedList or list type).</summary>
@@ -314,8 +325,8 @@ namespace Infragistics.Win.UltraWinGrid
                 ApplyColumn(c);
             }
             // ExtendLastColumn: the last shown column takes the room the others leave.
-            var last = _view.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-            if (DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            var last = DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn ? _view.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None) : null;
+            if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
 
         static void Style(DataGridViewCellStyle s, AppearanceBase a)

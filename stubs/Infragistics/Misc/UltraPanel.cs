@@ -8,6 +8,14 @@ namespace Infragistics.Win.Misc
 {
     public class UltraPanelClientArea : Panel
     {
+        internal System.Action AfterLayout;
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            AfterLayout?.Invoke();
+        }
+
         public override Size GetPreferredSize(Size proposedSize)
         {
             int w = 0, h = 0;
@@ -32,7 +40,8 @@ namespace Infragistics.Win.Misc
             // The appearance's background picture is drawn behind the content (a front panel, say).
             _ap = new AppearanceSlot(this, a => { if (ClientArea != null) ClientArea.BackgroundImage = a.ImageBackground; });
             ClientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
-            ClientArea.Layout += (s, e) =>
+            // Measured once the client area's own layout (a flow layout manager's, say) has placed the content.
+            ClientArea.AfterLayout = () =>
             {
                 var p = GetPreferredSize(Size.Empty);
                 if (AutoSize && p != Size) { Size = p; Parent?.PerformLayout(); }
