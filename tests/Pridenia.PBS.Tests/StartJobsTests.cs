@@ -316,6 +316,8 @@ namespace Pridenia.PBS.Tests
                 Assert.Contains("Do you really want to close the program?", _shell.AnswerDialog("No"));
                 Assert.True(_shell.Ui(() => _shell.Shell.Visible));
                 Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected));
+                // Mono ends the answered confirm's modal loop only at a later message; a close asked inside it finds no new confirm.
+                _shell.WaitFor(() => !ShellSession.InModalLoop(), "the confirm's loop ended");
 
                 _shell.Post(() => _shell.Shell.Close());
                 _shell.AnswerDialog("Yes");
