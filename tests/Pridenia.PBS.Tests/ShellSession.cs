@@ -110,10 +110,6 @@ namespace Pridenia.PBS.Tests
                 return func();
             if (UiLost)
                 throw new InvalidOperationException("The UI thread stopped answering in an earlier test.");
-            // Mono now and then destroys and creates the shell's window again (around a modal dialog): a call
-            // waits for the window to come back; a closed shell throws at once.
-            for (int i = 0; i < 100 && !Shell.IsHandleCreated && !Shell.IsDisposed; i++)
-                Thread.Sleep(50);
             IAsyncResult call = Shell.BeginInvoke(func);
             if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
             {

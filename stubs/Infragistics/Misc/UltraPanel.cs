@@ -8,12 +8,11 @@ namespace Infragistics.Win.Misc
 {
     public class UltraPanelClientArea : Panel
     {
-        internal System.Action AfterLayout;
-
+        // Measured once the client area's own layout (a flow layout manager's, say) has placed the content.
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            AfterLayout?.Invoke();
+            (Parent as UltraPanel)?.FollowContent();
         }
 
         public override Size GetPreferredSize(Size proposedSize)
@@ -40,12 +39,6 @@ namespace Infragistics.Win.Misc
             // The appearance's background picture is drawn behind the content (a front panel, say).
             _ap = new AppearanceSlot(this, a => { if (ClientArea != null) ClientArea.BackgroundImage = a.ImageBackground; });
             ClientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
-            // Measured once the client area's own layout (a flow layout manager's, say) has placed the content.
-            ClientArea.AfterLayout = () =>
-            {
-                var p = GetPreferredSize(Size.Empty);
-                if (AutoSize && p != Size) { Size = p; Parent?.PerformLayout(); }
-            };
             Controls.Add(ClientArea);
             ClientArea.SizeChanged += (s, e) => FitClientArea();
             ClientArea.Click += (s, e) => ClickClient?.Invoke(this, e);
@@ -53,6 +46,13 @@ namespace Infragistics.Win.Misc
         }
 
         public UltraPanelClientArea ClientArea { get; }
+
+        /// <summary>An auto-sized panel takes the size its content asks for.</summary>
+        internal void FollowContent()
+        {
+            var p = GetPreferredSize(Size.Empty);
+            if (AutoSize && p != Size) { Size = p; Parent?.PerformLayout(); }
+        }
 
         // The client area fills the panel inside its border, also when the size was set while layout
         // was suspended or while the panel was hidden, and when Mono hands it back the size its window
