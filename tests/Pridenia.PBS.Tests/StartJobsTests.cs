@@ -63,6 +63,9 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => _shell.ServerNames().Length == 3, "the server list");
             Assert.Equal("Start", _shell.Ui(() => RibbonTabs().First().Caption));
             Assert.Equal(new[] { "PBS-EAST", "PBS-NORTH", "PBS-WEST" }, _shell.Ui(() => _shell.ServerNames()));
+            // The list's columns share its whole width, as its layout resizes all columns to fit.
+            var grid = _shell.Find<DataGridView>(_shell.Shell, g => g.Visible && g.Columns.Contains("ServerName"));
+            _shell.WaitFor(() => grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) >= grid.ClientSize.Width - 4, "the server list's columns filling its width");
             Assert.Equal("Log in to a server in the local network.", Visible("ulInfoText").Text);
             Assert.NotNull(Visible("ulNoDongleFound"));
             Assert.NotNull(Visible("ulWithNoServerConnectedText"));

@@ -256,7 +256,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>A column holding a child list (shown as a child band, not as cells).</summary>
         public bool IsChaptered => DataType != null && DataType != typeof(string) && typeof(System.Collections.IEnumerable).IsAssignableFrom(DataType);
         public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
-        public int Width { get => View != null && View.Width > 0 ? View.Width : _width; set { _width = value; Changed(); } }
+        public int Width { get => View != null && View.Visible && View.Width > 0 ? View.Width : _width; set { _width = value; Changed(); } }
         /// <summary>The width the designer or code gave, not the one shown.</summary>
         internal int DesignedWidth => _width;
         public int MinWidth { get => _min; set { _min = value; Changed(); } }

@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinGrid
             DisplayLayout = new UltraGridLayout(this);
             Rows = new RowsCollection(this);
             Selected = new Selected(this);
-            _view = new DataGridView
+            _view = new GridView
             {
                 Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AllowUserToResizeRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false,
@@ -327,6 +327,8 @@ namespace Infragistics.Win.UltraWinGrid
             // ExtendLastColumn: the last shown column takes the room the others leave.
             var last = DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn ? _view.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None) : null;
             if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            // Mono shares the room out among filling columns again only on a layout after their widths are set.
+            _view.PerformLayout();
         }
 
         static void Style(DataGridViewCellStyle s, AppearanceBase a)
@@ -350,10 +352,12 @@ namespace Infragistics.Win.UltraWinGrid
             int w = fixedWidth ? c.MaxWidth : c.DesignedWidth > 0 ? c.DesignedWidth : 100;
             if (fixedWidth) { v.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; v.Resizable = DataGridViewTriState.False; }
             v.FillWeight = Math.Max(1, w);
-            v.Width = Math.Max(v.MinimumWidth, w);
+            // Mono counts a hidden column's width when it works out the columns that fit.
+            v.Width = v.Visible ? Math.Max(v.MinimumWidth, w) : v.MinimumWidth;
             // An option set shown in the cell is chosen by the code's own toggle, not by the click.
             v.ReadOnly = c.CellActivation != Activation.AllowEdit || c.EditorComponent is Infragistics.Win.UltraWinEditors.UltraOptionSet;
             v.DefaultCellStyle.WrapMode = c.CellMultiLine == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
+            if (v.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) _view.PerformLayout();
         }
 
         internal void RaiseInitializeRows(bool reinit)
@@ -459,5 +463,29 @@ namespace Infragistics.Win.UltraWinGrid
             }
             e.Handled = true;
         }
+    }
+
+    /// <summary>
+    /// Mono's grid scrolls the cell pressed on a row shown only in part into view, and then takes the
+    /// release, the click and a check box's toggle at the mouse's place, on the cell that now lies
+    /// there; the release and the click are handed on where the pressed cell has moved to.
+    /// </summary>
+    sealed class GridView : DataGridView
+    {
+        Point _moved;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            var hit = HitTest(e.X, e.Y);
+            Point before = hit.Type == DataGridViewHitTestType.Cell ? GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false).Location : Point.Empty;
+            base.OnMouseDown(e);
+            bool cell = hit.Type == DataGridViewHitTestType.Cell && hit.RowIndex < Rows.Count && hit.ColumnIndex < Columns.Count;
+            Point after = cell ? GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false).Location : Point.Empty;
+            _moved = new Point(after.X - before.X, after.Y - before.Y);
+        }
+
+        MouseEventArgs Moved(MouseEventArgs e) => _moved.IsEmpty ? e : new MouseEventArgs(e.Button, e.Clicks, e.X + _moved.X, e.Y + _moved.Y, e.Delta);
+        protected override void OnMouseUp(MouseEventArgs e) => base.OnMouseUp(Moved(e));
+        protected override void OnMouseClick(MouseEventArgs e) => base.OnMouseClick(Moved(e));
     }
 }
