@@ -477,11 +477,15 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnMouseDown(MouseEventArgs e)
         {
             var hit = HitTest(e.X, e.Y);
-            Point before = hit.Type == DataGridViewHitTestType.Cell ? GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false).Location : Point.Empty;
+            bool onCell = hit.Type == DataGridViewHitTestType.Cell;
+            Point before = onCell ? GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false).Location : Point.Empty;
             base.OnMouseDown(e);
-            bool cell = hit.Type == DataGridViewHitTestType.Cell && hit.RowIndex < Rows.Count && hit.ColumnIndex < Columns.Count;
-            Point after = cell ? GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false).Location : Point.Empty;
-            _moved = new Point(after.X - before.X, after.Y - before.Y);
+            _moved = Point.Empty;
+            if (onCell && hit.RowIndex < Rows.Count && hit.ColumnIndex < Columns.Count)
+            {
+                Point after = GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false).Location;
+                _moved = new Point(after.X - before.X, after.Y - before.Y);
+            }
         }
 
         MouseEventArgs Moved(MouseEventArgs e) => _moved.IsEmpty ? e : new MouseEventArgs(e.Button, e.Clicks, e.X + _moved.X, e.Y + _moved.Y, e.Delta);
