@@ -27,6 +27,8 @@ namespace Pridenia.PBS.ServerModule
             AddButton("btnOpenFile", Properties.Resources.GpfAnalyzeOpenFile).Click += (s, e) => OpenFile();
             _fromServer = AddButton("btnFromServer", Properties.Resources.GpfAnalyzeFromServer);
             _fromServer.Click += (s, e) => _presenter.OpenGpfFromServer();
+            // The list fills the room between the info text and the buttons, so its scroll bar shows.
+            _files.BringToFront();
             Height = 220;
         }
 

@@ -138,6 +138,11 @@ namespace Pridenia.PBS.Tests
         public void K1_TheListsOfPumpsRoomUnitsSensorsAndGatewaysShowTheirComponents()
         {
             Assert.Equal(new[] { "Reception radiator", "Meeting room radiator", "Office 1.01 floor", "Office 1.02 floor" }, ListNames("Pumps"));
+            // The window contact's state shows whole in its column, which has no designed width.
+            DataGridView pumps = ShowList("Pumps");
+            var windows = _shell.Ui(() => pumps.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IsWindowOpen"]).Where(c => !string.IsNullOrEmpty(c.FormattedValue as string))
+                .Select(c => TextRenderer.MeasureText((string)c.FormattedValue, pumps.Font).Width < c.OwningColumn.Width).ToList());
+            Assert.True(windows.Count > 0 && windows.All(fits => fits), "the window contact's state whole");
             Assert.Equal(new[] { "Room unit 1.01", "Room unit 1.02", "Room sensor meeting room" }, ListNames("Room units"));
             Assert.Equal(new[] { "Room sensor meeting room" }, ListNames("Room temperature sensors"));
             DataGridView sensors = ShowList("Room temperature sensors");

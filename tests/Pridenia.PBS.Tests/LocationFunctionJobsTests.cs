@@ -68,7 +68,8 @@ namespace Pridenia.PBS.Tests
             Assert.True(_shell.Ui(() => tree.Parent.Parent.Height > 100 && tree.Parent.Parent.Parent.Height > 100), "the tree's panel is laid out");
             _shell.Ui(() => room.Selected = true);
             var status = View("LocationIbnStatusInfoView");
-            _shell.WaitFor(() => ShellSession.All<DataGridView>(status).Any(g => g.Visible && g.Rows.Count > 1), "the commissioning status table");
+            var flow = _shell.Ui(() => { Control p = status; while (p.GetType().Name != "FlowWorkspace") p = p.Parent; return p; });
+            _shell.WaitFor(() => ShellSession.All<DataGridView>(status).Any(g => g.Visible && g.Rows.Count > 1 && Whole(g, flow)), "the commissioning status table, shown whole");
             _shell.Ui(() => _shell.Find<Button>(_shell.Shell, b => b.Text == "Deactivate" && b.Visible).PerformClick());
         }
 

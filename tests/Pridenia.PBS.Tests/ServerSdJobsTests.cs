@@ -208,6 +208,9 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => All<Control>(view).Any(c => Shown(c) && (c.Text ?? "").Contains("srv4.gpf")), "the package from disk");
             _shell.Ui(() => presenter.GetType().GetMethod("OpenGpfFromServer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(presenter, null));
             _shell.WaitFor(() => All<Control>(view).Any(c => Shown(c) && (c.Text ?? "").Contains("package_V080102.gpf")), "the server's package");
+            // Its files list ends above the buttons, so the scroll bar to its further columns shows.
+            Control files = _shell.Find<Control>(view, c => c.Name == "ugFiles"), buttons = _shell.Find<Control>(view, c => c.Name == "pnlButtons");
+            Assert.True(_shell.Ui(() => files.Bottom <= buttons.Top), "the files list above the buttons");
         }
 
         private static object Presenter(Control view)

@@ -33,7 +33,9 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         // The wizard's test rows stay the workspace's own children: its tests step finds them there.
         Size50Percent = UserControl,
         Normal = ExpandableGroup, WholeRow = ExpandableGroup, FixedSize = ExpandableGroup, ComplexFunction = ExpandableGroup,
-        OnlyculDevice = ExpandableGroup, OnlyWeb = ExpandableGroup, Window = ExpandableGroup, InNewTab = ExpandableGroup,
+        OnlyculDevice = ExpandableGroup, OnlyWeb = ExpandableGroup, InNewTab = ExpandableGroup,
+        // The commissioning status of a location has no title: it is placed in a frame of its own.
+        Window = Panel,
         // The trend charts ask for a flow item that does not wrap; the trend workspace lays them out itself.
         NoWrap = UserControl,
         WithIcon = UserControl, Fill = UserControl, SectionHeader = UserControl, Free = UserControl

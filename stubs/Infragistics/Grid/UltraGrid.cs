@@ -324,9 +324,10 @@ namespace Infragistics.Win.UltraWinGrid
                 _view.Columns.Add(v);
                 ApplyColumn(c);
             }
-            // ExtendLastColumn: the last shown column takes the room the others leave.
-            var last = DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn ? _view.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None) : null;
-            if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            // ExtendLastColumn: the last shown column takes the room the others leave (Mono's GetLastColumn finds none).
+            var last = DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn ? _view.Columns.Cast<DataGridViewColumn>().LastOrDefault(v => v.Visible) : null;
+            // It keeps at least its own width where the others leave less.
+            if (last != null) { last.MinimumWidth = Math.Max(last.MinimumWidth, last.Width); last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; }
             // Mono shares the room out among filling columns again only on a layout after their widths are set.
             _view.PerformLayout();
         }
@@ -349,7 +350,7 @@ namespace Infragistics.Win.UltraWinGrid
             v.Visible = !c.Hidden && !c.IsChaptered;
             bool fixedWidth = c.MaxWidth > 0 && c.MaxWidth <= Math.Max(c.MinWidth, 2);
             v.MinimumWidth = Math.Max(2, c.MinWidth);
-            int w = fixedWidth ? c.MaxWidth : c.DesignedWidth > 0 ? c.DesignedWidth : 100;
+            int w = fixedWidth ? c.MaxWidth : c.DesignedWidth > 0 ? c.DesignedWidth : UndesignedWidth(c);
             if (fixedWidth) { v.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; v.Resizable = DataGridViewTriState.False; }
             v.FillWeight = Math.Max(1, w);
             // Mono counts a hidden column's width when it works out the columns that fit.
@@ -359,6 +360,11 @@ namespace Infragistics.Win.UltraWinGrid
             v.DefaultCellStyle.WrapMode = c.CellMultiLine == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
             if (v.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) _view.PerformLayout();
         }
+
+        // A column given no width is sized by its data: wide enough for each text of its value list.
+        int UndesignedWidth(UltraGridColumn c) =>
+            c.ValueList == null || c.ValueList.DisplayStyle == ValueListDisplayStyle.Picture ? 100
+                : c.ValueList.ValueListItems.Select(i => TextRenderer.MeasureText(i.DisplayText, _view.Font).Width + 8).Concat(new[] { 100 }).Max();
 
         internal void RaiseInitializeRows(bool reinit)
         {
