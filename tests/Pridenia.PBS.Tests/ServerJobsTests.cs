@@ -104,13 +104,7 @@ namespace Pridenia.PBS.Tests
                 Assert.Equal(4.5f, _shell.Ui(() => ios.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["KeyName"].Value == "OutDoorTempSensor").Cells["Value"].Value));
                 // Both lists show their designed columns side by side, the last one taking the room left, each value whole.
                 foreach (var list in new[] { contacts, ios })
-                    Assert.True(_shell.Ui(() =>
-                    {
-                        var view = ShellSession.All<DataGridView>(list).First();
-                        var shown = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
-                        return (view.RowHeadersVisible ? view.RowHeadersWidth : 0) + shown.Sum(c => c.Width) <= view.ClientSize.Width
-                            && view.Rows.Cast<DataGridViewRow>().All(r => TextRenderer.MeasureText(Convert.ToString(r.Cells[shown.Last().Index].FormattedValue), view.Font, Size.Empty, TextFormatFlags.NoPadding).Width < shown.Last().Width - 2);
-                    }), list.Name + " shows its columns whole");
+                    Assert.True(_shell.Ui(() => ShellSession.ColumnsWhole(list)), list.Name + " shows its columns whole");
                 // A test's help mark shows its tooltip and hides it again (without user32 under Mono).
                 _shell.Ui(() =>
                 {

@@ -380,6 +380,15 @@ namespace Pridenia.PBS.Tests
             Ui(() => item.PerformClick());
         }
 
+        /// <summary>The list's shown columns fit side by side, and each value of its last column shows whole.</summary>
+        public static bool ColumnsWhole(Control list)
+        {
+            var view = All<DataGridView>(list).First();
+            var shown = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            return (view.RowHeadersVisible ? view.RowHeadersWidth : 0) + shown.Sum(c => c.Width) <= view.ClientSize.Width
+                && view.Rows.Cast<DataGridViewRow>().All(r => TextRenderer.MeasureText(Convert.ToString(r.Cells[shown.Last().Index].FormattedValue), view.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width < shown.Last().Width - 2);
+        }
+
         public static IEnumerable<T> All<T>(Control parent) where T : Control
         {
             foreach (Control child in parent.Controls.Cast<Control>().ToList())

@@ -186,6 +186,7 @@ namespace Pridenia.PBS.Tests
             Func<Control, string[]> columns = v => ShellSession.All<DataGridView>(v).First().Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name).ToArray();
             Assert.Equal(new[] { "IoName", "Connection", "Projected", "ListValue" }, _shell.Ui(() => columns(ShellSession.All<CommonModule.ServerIoStatusView>(window).Single())));
             Assert.Equal(new[] { "ParentName", "WindowOpen" }, _shell.Ui(() => columns(ShellSession.All<CommonModule.WindowContactStatusListView>(window).Single())));
+            Assert.True(_shell.Ui(() => ShellSession.ColumnsWhole(ShellSession.All<CommonModule.ServerIoStatusView>(window).Single()) && ShellSession.ColumnsWhole(ShellSession.All<CommonModule.WindowContactStatusListView>(window).Single())), "each value whole");
             // Closed with its close box, the window opens again from the button, each time.
             for (int i = 0; i < 2; i++)
             {
