@@ -121,6 +121,13 @@ namespace Pridenia.PBS.Tests
                 AssertDevice("Room_Schedule_Inherit", 2, false);
                 AssertDevice("Room_Schedule_Inherit", 3, false);
                 AssertDevice("Room_Schedule_Inherit", 4, true);
+                // The first click on a setting the grid shows only in part ticks that one; a second takes it off.
+                Func<DataGridViewRow, string> name = r => System.ComponentModel.TypeDescriptor.GetProperties(r.DataBoundItem)["Name"].GetValue(r.DataBoundItem) as string;
+                string cut = _shell.Ui(() => ShellSession.All<DataGridView>(view).Where(g => g.Rows.Cast<DataGridViewRow>().Any(r => name(r) == "schedule"))
+                    .SelectMany(g => g.Rows.Cast<DataGridViewRow>().Where(r => g.GetRowDisplayRectangle(r.Index, false).Top < g.ClientSize.Height && g.GetRowDisplayRectangle(r.Index, false).Bottom > g.ClientSize.Height))
+                    .Select(name).First());
+                Tick(view, cut);
+                Tick(view, cut, false);
             }
             finally
             {
@@ -129,15 +136,15 @@ namespace Pridenia.PBS.Tests
             }
         }
 
-        /// <summary>Clicks the check cell of the row with this name in the view's grids (a child row too), as a user ticks it.</summary>
-        private void Tick(Control view, string name)
+        /// <summary>Clicks the shown part of the check cell of the row with this name in the view's grids (a child row too), as a user ticks it.</summary>
+        private void Tick(Control view, string name, bool ticked = true)
         {
             DataGridViewCell cell = null;
             _shell.WaitFor(() => (cell = ShellSession.All<DataGridView>(view).SelectMany(g => g.Rows.Cast<DataGridViewRow>())
                 .Where(r => r.Visible && r.DataBoundItem != null && Equals(System.ComponentModel.TypeDescriptor.GetProperties(r.DataBoundItem)["Name"]?.GetValue(r.DataBoundItem), name))
                 .Select(r => r.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible && c.OwningColumn.DataPropertyName == "Selected")).FirstOrDefault(c => c != null)) != null, name + " to tick");
-            _shell.Ui(() => Click(cell.DataGridView, cell.DataGridView.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false)));
-            _shell.WaitFor(() => Equals(cell.Value, true), name + " ticked");
+            _shell.Ui(() => Click(cell.DataGridView, System.Drawing.Rectangle.Intersect(cell.DataGridView.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false), cell.DataGridView.ClientRectangle)));
+            _shell.WaitFor(() => Equals(cell.Value, ticked), name + (ticked ? " ticked" : " unticked"));
         }
 
         [Fact]
