@@ -326,8 +326,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             // ExtendLastColumn: the last shown column takes the room the others leave (Mono's GetLastColumn finds none).
             var last = DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn ? _view.Columns.Cast<DataGridViewColumn>().LastOrDefault(v => v.Visible) : null;
-            // It keeps at least its own width where the others leave less.
-            if (last != null) { last.MinimumWidth = Math.Max(last.MinimumWidth, last.Width); last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; }
+            if (last != null) { last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; ApplyColumn((UltraGridColumn)last.Tag); }
             // Mono shares the room out among filling columns again only on a layout after their widths are set.
             _view.PerformLayout();
         }
@@ -355,6 +354,8 @@ namespace Infragistics.Win.UltraWinGrid
             v.FillWeight = Math.Max(1, w);
             // Mono counts a hidden column's width when it works out the columns that fit.
             v.Width = v.Visible ? Math.Max(v.MinimumWidth, w) : v.MinimumWidth;
+            // An extended last column keeps at least its own width where the others leave less.
+            if (v.AutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) v.MinimumWidth = Math.Max(v.MinimumWidth, w);
             // An option set shown in the cell is chosen by the code's own toggle, not by the click.
             v.ReadOnly = c.CellActivation != Activation.AllowEdit || c.EditorComponent is Infragistics.Win.UltraWinEditors.UltraOptionSet;
             v.DefaultCellStyle.WrapMode = c.CellMultiLine == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
