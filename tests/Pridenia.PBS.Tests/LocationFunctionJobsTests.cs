@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
@@ -5,6 +6,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using Pridenia.PBS.Core.BusinessObjects;
 using Pridenia.PBS.Core.Contract;
+using Pridenia.Gdv.Simulation;
 using Xunit;
 using static Pridenia.PBS.Tests.ShellSession;
 
@@ -42,11 +44,41 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void LJ2_ARoomsStatusTellsTheNextSwitchingTimeAndThePumpsError()
         {
+            // At 22:30 the object's schedule (21 °C from 06:00 to 22:00) has ended: its line tells the economy 18 °C
+            // until tomorrow's 06:00, date and time shown whole.
+            SetDeviceClock(DateTime.Today.AddHours(22.5));
+            OpenObject("Heating");
+            _shell.WaitFor(() => Views("ObjectStatusInformationView").Any(v => Shown(v) && ShellSession.All<Control>(v).Any(c => c.Name == "lblSetTemp" && c.Visible
+                && c.Text.StartsWith("18.0 °C until ") && c.Text.EndsWith("06:00") && TextRenderer.MeasureText(c.Text, c.Font, new System.Drawing.Size(c.Width, 0), TextFormatFlags.WordBreak).Height <= c.Height)), "the object's set temperature until tomorrow's 06:00, whole");
+            // Under the central schedule a room with its own week profile (22 °C all day) takes its own slot.
+            var east = Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+            string[] points = { "Room_Schedule_Inherit", "Room_Schedule_TimeRangeActive", "Room_Schedule_Time_Start", "Room_Schedule_Time_End", "Room_Schedule_Temperature_Heating" };
+            object[] before;
+            lock (Device.Sync)
+            {
+                before = points.Select(p => east.Get(p, 3)).ToArray();
+                var active = new bool[7, 3];
+                var midnight = new DateTime[7, 3];
+                var warm = new float[7, 3];
+                for (int d = 0; d < 7; d++) { active[d, 0] = true; midnight[d, 0] = new DateTime(1984, 1, 1); warm[d, 0] = 22f; }
+                object[] own = { false, active, midnight, midnight, warm };
+                for (int i = 0; i < points.Length; i++) east.Set(points[i], 3, own[i]);
+                east.Tick();
+            }
+            try
+            {
+                OpenRoom("Office 1.01", "Functions");
+                WaitForText("RoomStatusInformationView", "22.0 °C until ");
+            }
+            finally
+            {
+                lock (Device.Sync) { for (int i = 0; i < points.Length; i++) east.Set(points[i], 3, before[i]); east.Tick(); }
+            }
+            // The set temperature line is filled from its format, never the format's own words: a room that inherits
+            // takes the object's schedule.
             OpenRoom("Office 1.02", "Functions");
-            // The set temperature line is filled from its format, never the format's own words: the object's
-            // schedule that the room inherits gives 21 °C in its slot until 22:00, else the economy 18 °C until 06:00.
             _shell.WaitFor(() => Views("RoomStatusInformationView").Any(v => ShellSession.All<Control>(v).Any(c => c.Visible
-                && (c.Text.StartsWith("21.0 °C until ") && c.Text.EndsWith("22:00") || c.Text.StartsWith("18.0 °C until ") && c.Text.EndsWith("06:00")))), "the set temperature until the next switching time");
+                && c.Text.StartsWith("18.0 °C until ") && c.Text.EndsWith("06:00"))), "the set temperature until the next switching time");
             // On the Service tab the pump's current event shows as the room's error.
             _shell.ClickRibbon("Service");
             _shell.WaitFor(() => Views("RoomStatusInformationView").Any(v => Shown(v) && ShellSession.All<Control>(v).Any(c => c.Visible && c.GetType().Name == "ErrorTextPanel")), "the room's error text");

@@ -256,6 +256,13 @@ namespace Pridenia.PBS.Tests
             }
         }
 
+        /// <summary>Sets the controller's clock as the program does (the time, then its command).</summary>
+        private static void SetDeviceClock(DateTime time)
+        {
+            Api.WriteDataPointValue(new DataPoint("GLB_SetTime_TimeOfDay", 1), time);
+            Api.WriteDataPointValue(new DataPoint("GLB_SetTime_Command", 1), (byte)1);
+        }
+
         /// <summary>Selects the object in the tree and shows the ribbon context named.</summary>
         private void OpenObject(string context, string tab = "Functions")
         {

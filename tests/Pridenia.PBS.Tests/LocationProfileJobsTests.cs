@@ -5,6 +5,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Pridenia.Gdv.Core;
 using Pridenia.Gdv.Interface;
+using Pridenia.Gdv.Simulation;
 using Pridenia.PBS.Core.BusinessObjects;
 using Xunit;
 using static Pridenia.PBS.Tests.ShellSession;
@@ -56,8 +57,18 @@ namespace Pridenia.PBS.Tests
             AssertDevice("Room_Exception_Temp", 3, 23.5f);
             WaitForText("RoomStatusInformationView", "23.5 °C until ");
             Load(() => Overdrive.Get(RoomKey(3)), o => o.OverdriveActive && !o.IsOverdriveRelative && o.OverdriveTemp == 23.5f);
-            Apply(view, "ubStop");
+            // The room list names it as the panels do.
+            WaitForListCell("Rooms", "Office 1.01", "HeatingMode", "Overdrive");
+            _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Tree" && b.Tag is Infragistics.Win.UltraWinTabControl.UltraTab).PerformClick());
+            OpenRoom("Office 1.01", "Functions");
+            view = View("OverdriveView");
+            // Once the controller's clock passes its end the overdrive ends by itself, and Stop is no longer offered.
+            DateTime end;
+            lock (Device.Sync) end = (DateTime)Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Get("Room_Exception_End", 3);
+            SetDeviceClock(end.AddMinutes(1));
             AssertDevice("Room_Exception_Active", 3, false);
+            var stop = Control<UltraButton>(view, "ubStop");
+            _shell.WaitFor(() => !stop.Enabled, "Stop no longer offered");
 
             // While the system cools, a room without cooling is told overdrive is not available;
             // the views follow the device's change without a new login.

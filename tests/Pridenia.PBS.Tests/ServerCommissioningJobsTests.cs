@@ -44,6 +44,17 @@ namespace Pridenia.PBS.Tests
                 AssertDevice("Pump_IF_SOFTWARE_VERSION", 4, (ushort)112);
                 AssertDevice("CAN_Device_Status", 7, (byte)1);
                 _shell.WaitFor(() => TeachInWindow() == null, "the teach-in window closed");
+                // The pump's status tells its device's hardware version as soon as it tells the device's serial number.
+                string hardware = null;
+                _shell.WaitFor(() =>
+                {
+                    Control pump = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(v => v.GetType().Name == "PumpIbnStatusInfoView" && v.Visible);
+                    if (pump == null || Child<Control>(pump, "ulSerialNo").Text != "200452300004")
+                        return false;
+                    hardware = Child<Control>(pump, "ulbHWVersion").Text;
+                    return true;
+                }, "the pump's serial number");
+                Assert.Equal("V1.002", hardware);
 
                 // The briefing's deactivate button locks the trees again.
                 Control trees = _shell.Ui(() => _shell.Find<Control>(_shell.Shell, c => c.GetType().Name == "AssignmentTreeWorkspaceView" && c.Visible));
@@ -251,6 +262,8 @@ namespace Pridenia.PBS.Tests
                 // The tree may have been built anew meanwhile: the node is looked up at the click.
                 node = Find(tree.Nodes, n => n.Text.EndsWith(name));
                 node.EnsureVisible();
+                // The press selects the node, as a user's does.
+                tree.SelectedNode = node;
                 var at = node.Bounds;
                 typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + at.Width / 2, at.Y + at.Height / 2, 0) });

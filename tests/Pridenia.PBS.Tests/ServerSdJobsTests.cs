@@ -159,9 +159,12 @@ namespace Pridenia.PBS.Tests
                 _shell.WaitFor(() => Child<UltraButton>(manual, "ubStart").Enabled, "the start button");
                 Click(manual, "ubStart");
                 _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 4f, "the analog output of the stroke");
+                // So does the valve stroke in the circuit's status.
+                Func<string, bool> stroke = value => All<Control>(status).Any(l => l.Name == "ulValveStroke" && Shown(l) && l.Text.Contains(value));
+                _shell.WaitFor(() => stroke("40.0"), "the manual valve stroke in the status");
                 _shell.WaitFor(() => Child<UltraButton>(manual, "ubStop").Enabled, "the stop button");
                 Click(manual, "ubStop");
-                _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 3.55f, "the analog output back");
+                _shell.WaitFor(() => Convert.ToSingle(Child<UltraNumericEditor>(manual, "uneAnalogOut").Value) == 3.55f && stroke("35.5"), "the analog output and valve stroke back");
             }
             finally
             {

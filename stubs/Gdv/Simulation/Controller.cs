@@ -189,8 +189,8 @@ namespace Pridenia.Gdv.Simulation
     }
 
     // A heater circuit control's manual valve stroke (HCC_ManualMode 3, or 4 for HCC_ManualDuration minutes) puts
-    // HCC_ManualValue (the stroke's fraction, 0-1) on the valve output of its number (0-10 V); when the mode ends the
-    // output goes back.
+    // HCC_ManualValue (the stroke's fraction, 0-1) on the valve output of its number (0-10 V) and, in percent, on the
+    // circuit's set stroke (HCC_ValveStrokeSet); when the mode ends both go back.
     private void ValveStroke(uint id, byte mode)
     {
       string output = "GLB_OutputSignal_AnalogOut_Valve" + id, key = "HCC_" + id;
@@ -199,11 +199,18 @@ namespace Pridenia.Gdv.Simulation
       if (mode != 3 && mode != 4)
       {
         if (_ioOrig.TryGetValue(key, out object before)) Set(output, 1, before);
+        if (_ioOrig.TryGetValue(key + "_Set", out object set)) Set("HCC_ValveStrokeSet", id, set);
         _ioOrig.Remove(key);
+        _ioOrig.Remove(key + "_Set");
         return;
       }
-      if (!_ioOrig.ContainsKey(key)) _ioOrig[key] = Get(output, 1);
+      if (!_ioOrig.ContainsKey(key))
+      {
+        _ioOrig[key] = Get(output, 1);
+        _ioOrig[key + "_Set"] = Get("HCC_ValveStrokeSet", id);
+      }
       Set(output, 1, (float)Get("HCC_ManualValue", id) * 10);
+      Set("HCC_ValveStrokeSet", id, (float)Get("HCC_ManualValue", id) * 100);
       if (mode == 4) EndTimed(key, (ushort)Get("HCC_ManualDuration", id), () => { Set("HCC_ManualMode", id, (byte)0); ValveStroke(id, 0); });
     }
 
@@ -345,6 +352,9 @@ namespace Pridenia.Gdv.Simulation
       if (_ticket != null) throw new InvalidOperationException("Teach-in is claimed by ticket " + _ticket);
       var ticket = _ticket = new TeachInTicket(++_tickets, type, componentId);
       bool found = Waiting.Any(w => w.Key == type);
+      if (found)
+        foreach (uint c in WithSerial("CAN_", Waiting.First(w => w.Key == type).Value))
+          Set("CAN_Device_Status", c, (byte)1);
       _teachIn = new Timer(_ => { lock (Device.Sync) EndTeachIn(ticket, null); }, null, found ? Plant.TeachInDelayMs : Plant.TeachInTimeoutMs, Timeout.Infinite);
       Set("GLB_TeachInClaimed", 1, true);
       return ticket;
@@ -372,13 +382,12 @@ namespace Pridenia.Gdv.Simulation
       return true;
     }
 
-    // A device taught in joins the bus: its CAN entry (off while it waited) is active and assigned, and the
-    // component tells the device's firmware as a planned one does.
+    // A device answering a teach-in joins the bus when the teach-in starts (its CAN entry, off while it waited, is
+    // active); taught in, its entry is assigned and the component tells the device's firmware as a planned one does.
     private void Announce(DeviceType type, uint id, ulong serial)
     {
       foreach (uint c in WithSerial("CAN_", serial))
         {
-          Set("CAN_Device_Status", c, (byte)1);
           Set("CAN_FKT_Commissioning_Is_Assigned", c, true);
           uint firmware = (uint)Get("CAN_Device_FirmwareVersion", c);
           if (type == DeviceType.Pump) Set("Pump_IF_SOFTWARE_VERSION", id, (ushort)firmware);
@@ -422,6 +431,12 @@ namespace Pridenia.Gdv.Simulation
       bool cooling = (ushort)Get("GLB_CtrlHeatingCoolingStatus", 1) == 2;
       uint groups = Plant.Points["RG_Active"].Count;
       var counts = new int[groups + 1, 5];
+      DateTime now = Clock;
+      foreach (string prefix in new[] { "GLB_", "RG_", "Room_" })
+        for (uint id = 1; id <= Plant.Points[prefix + "NextScheduleTime"].Count; id++)
+          foreach (string mode in new[] { "Exception", "Present", "Absent" })
+            if ((bool)Get(prefix + mode + "_Active", id) && (DateTime)Get(prefix + mode + "_End", id) <= now)
+              Set(prefix + mode + "_Active", id, false);
       foreach (string prefix in new[] { "GLB_", "RG_", "Room_" })
         for (uint id = 1; id <= Plant.Points[prefix + "NextScheduleTime"].Count; id++)
         {
@@ -448,37 +463,39 @@ namespace Pridenia.Gdv.Simulation
     private struct InForce { public int Mode; public float Heating, Cooling; public DateTime Next; }
 
     // A level's own overdrive, absence, presence or schedule, in this order; without one a room group or room
-    // follows the level above (its central mode), the object its economy temperature. A relative overdrive
-    // raises what is in force without it; overdrive, presence and absence last until their end.
+    // follows the level above (its central mode; under a central schedule in its own week profile), the object its
+    // economy temperature. A relative overdrive raises what is in force without it; overdrive, presence and
+    // absence last until their end, when States ends them.
     private InForce ModeInForce(string prefix, uint id, bool overdrive = true)
     {
       DateTime now = Clock;
       Func<string, float> temp = name => (float)Get(prefix + name, id);
-      Func<string, InForce, DateTime> end = (name, under) => { var e = (DateTime)Get(prefix + name, id); return e > now ? e : under.Next; };
+      Func<string, DateTime> end = name => (DateTime)Get(prefix + name, id);
       if (overdrive && (bool)Get(prefix + "Exception_Active", id))
       {
         InForce under = ModeInForce(prefix, id, false);
         float t = temp("Exception_Temp");
         bool relative = (bool)Get(prefix + "Exception_IsRelative", id);
-        return new InForce { Mode = 4, Heating = relative ? under.Heating + t : t, Cooling = relative ? under.Cooling + t : t, Next = end("Exception_End", under) };
+        return new InForce { Mode = 4, Heating = relative ? under.Heating + t : t, Cooling = relative ? under.Cooling + t : t, Next = end("Exception_End") };
       }
-      InForce none = new InForce { Next = (DateTime)Plant.Points[prefix + "NextScheduleTime"].Default };
       if ((bool)Get(prefix + "Absent_Active", id))
-        return new InForce { Mode = 3, Heating = temp("Absent_Temp_Heating"), Cooling = temp("Absent_Temp_Cooling"), Next = end("Absent_End", none) };
+        return new InForce { Mode = 3, Heating = temp("Absent_Temp_Heating"), Cooling = temp("Absent_Temp_Cooling"), Next = end("Absent_End") };
       if ((bool)Get(prefix + "Present_Active", id))
       {
         TimeSpan time = now.TimeOfDay;
         string part = time >= ((DateTime)Get(prefix + "Present_Night_End", id)).TimeOfDay && time < ((DateTime)Get(prefix + "Present_Day_End", id)).TimeOfDay ? "Present_Day_Temp" : "Present_Night_Temp";
-        return new InForce { Mode = 2, Heating = temp(part + "_Heating"), Cooling = temp(part + "_Cooling"), Next = end("Present_End", none) };
+        return new InForce { Mode = 2, Heating = temp(part + "_Heating"), Cooling = temp(part + "_Cooling"), Next = end("Present_End") };
       }
-      if ((bool)Get(prefix + "Schedule_Active", id))
+      Func<InForce> schedule = () =>
       {
         float[] slot = SlotTemperatures(prefix, id);
         return new InForce { Mode = 1, Heating = slot?[0] ?? Level(prefix, id, "Economy_Temp_Heating"), Cooling = slot?[1] ?? Level(prefix, id, "Economy_Temp_Cooling"), Next = NextScheduleTime(prefix, id) };
-      }
-      if (prefix == "GLB_") return new InForce { Heating = temp("Economy_Temp_Heating"), Cooling = temp("Economy_Temp_Cooling"), Next = none.Next };
+      };
+      if ((bool)Get(prefix + "Schedule_Active", id)) return schedule();
+      if (prefix == "GLB_") return new InForce { Heating = temp("Economy_Temp_Heating"), Cooling = temp("Economy_Temp_Cooling"), Next = (DateTime)Plant.Points[prefix + "NextScheduleTime"].Default };
       var above = Above(prefix, id);
-      return ModeInForce(above.Key, above.Value);
+      InForce central = ModeInForce(above.Key, above.Value);
+      return central.Mode == 1 ? schedule() : central;
     }
 
     // The level above a room (its group, or the object for a room without an active group) or a room group (the object).
