@@ -51,7 +51,7 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => Views("ObjectStatusInformationView").Any(v => Shown(v) && ShellSession.All<Control>(v).Any(c => c.Name == "lblSetTemp" && c.Visible
                 && c.Text.StartsWith("18.0 °C until ") && c.Text.EndsWith("06:00") && TextRenderer.MeasureText(c.Text, c.Font, new System.Drawing.Size(c.Width, 0), TextFormatFlags.WordBreak).Height <= c.Height)), "the object's set temperature until tomorrow's 06:00, whole");
             // Under the central schedule a room with its own week profile (22 °C all day) takes its own slot.
-            var east = Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+            var east = East;
             string[] points = { "Room_Schedule_Inherit", "Room_Schedule_TimeRangeActive", "Room_Schedule_Time_Start", "Room_Schedule_Time_End", "Room_Schedule_Temperature_Heating" };
             object[] before;
             lock (Device.Sync)

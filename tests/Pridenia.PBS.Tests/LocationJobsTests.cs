@@ -48,7 +48,7 @@ namespace Pridenia.PBS.Tests
             Assert.NotNull(View("AbsentView"));
             // The Lists tab names each room's heating state and mode, and each room group's mode; a room
             // colder than any set temperature heats.
-            var east = Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+            var east = East;
             lock (Device.Sync) { east.Set("Room_FKT_CurrentTemperature", 3, 15f); east.Tick(); }
             try
             {
@@ -255,6 +255,8 @@ namespace Pridenia.PBS.Tests
                 Key = e.FirstData;
             }
         }
+
+        private static PlantServer East => Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
 
         /// <summary>Sets the controller's clock as the program does (the time, then its command).</summary>
         private static void SetDeviceClock(DateTime time)

@@ -64,7 +64,7 @@ namespace Pridenia.PBS.Tests
             view = View("OverdriveView");
             // Once the controller's clock passes its end the overdrive ends by itself, and Stop is no longer offered.
             DateTime end;
-            lock (Device.Sync) end = (DateTime)Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Get("Room_Exception_End", 3);
+            lock (Device.Sync) end = (DateTime)East.Get("Room_Exception_End", 3);
             SetDeviceClock(end.AddMinutes(1));
             AssertDevice("Room_Exception_Active", 3, false);
             var stop = Control<UltraButton>(view, "ubStop");

@@ -108,7 +108,7 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void L18_ARoomsSettingIsCopiedToSingleRoomsOfTheOtherGroups()
         {
-            var east = Pridenia.Gdv.Simulation.Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+            var east = East;
             lock (Pridenia.Gdv.Simulation.Device.Sync) east.Set("Room_Schedule_Inherit", 1, false);
             try
             {
@@ -184,7 +184,7 @@ namespace Pridenia.PBS.Tests
             // The device gets the first floor back as the plant has it, for the tests that follow.
             lock (Pridenia.Gdv.Simulation.Device.Sync)
             {
-                var east = Pridenia.Gdv.Simulation.Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+                var east = East;
                 east.Set("RG_Name", 2, "First floor");
                 east.Set("RG_Description", 2, "Offices");
                 east.Set("RG_Active", 2, true);

@@ -209,8 +209,9 @@ namespace Pridenia.Gdv.Simulation
         _ioOrig[key] = Get(output, 1);
         _ioOrig[key + "_Set"] = Get("HCC_ValveStrokeSet", id);
       }
-      Set(output, 1, (float)Get("HCC_ManualValue", id) * 10);
-      Set("HCC_ValveStrokeSet", id, (float)Get("HCC_ManualValue", id) * 100);
+      float stroke = (float)Get("HCC_ManualValue", id);
+      Set(output, 1, stroke * 10);
+      Set("HCC_ValveStrokeSet", id, stroke * 100);
       if (mode == 4) EndTimed(key, (ushort)Get("HCC_ManualDuration", id), () => { Set("HCC_ManualMode", id, (byte)0); ValveStroke(id, 0); });
     }
 
@@ -351,9 +352,10 @@ namespace Pridenia.Gdv.Simulation
       Resolve(new DataPoint(SerialPoint(type), componentId));
       if (_ticket != null) throw new InvalidOperationException("Teach-in is claimed by ticket " + _ticket);
       var ticket = _ticket = new TeachInTicket(++_tickets, type, componentId);
-      bool found = Waiting.Any(w => w.Key == type);
+      int waiting = Waiting.FindIndex(w => w.Key == type);
+      bool found = waiting >= 0;
       if (found)
-        foreach (uint c in WithSerial("CAN_", Waiting.First(w => w.Key == type).Value))
+        foreach (uint c in WithSerial("CAN_", Waiting[waiting].Value))
           Set("CAN_Device_Status", c, (byte)1);
       _teachIn = new Timer(_ => { lock (Device.Sync) EndTeachIn(ticket, null); }, null, found ? Plant.TeachInDelayMs : Plant.TeachInTimeoutMs, Timeout.Infinite);
       Set("GLB_TeachInClaimed", 1, true);
@@ -434,13 +436,12 @@ namespace Pridenia.Gdv.Simulation
       DateTime now = Clock;
       foreach (string prefix in new[] { "GLB_", "RG_", "Room_" })
         for (uint id = 1; id <= Plant.Points[prefix + "NextScheduleTime"].Count; id++)
+        {
+          if (prefix != "GLB_" && !(bool)Get(prefix + "Active", id)) continue;
+          // A mode whose end has passed ends; the levels above come first, so a central mode has ended too.
           foreach (string mode in new[] { "Exception", "Present", "Absent" })
             if ((bool)Get(prefix + mode + "_Active", id) && (DateTime)Get(prefix + mode + "_End", id) <= now)
               Set(prefix + mode + "_Active", id, false);
-      foreach (string prefix in new[] { "GLB_", "RG_", "Room_" })
-        for (uint id = 1; id <= Plant.Points[prefix + "NextScheduleTime"].Count; id++)
-        {
-          if (prefix != "GLB_" && !(bool)Get(prefix + "Active", id)) continue;
           InForce f = ModeInForce(prefix, id);
           Set(prefix + "SetTemperature_Heating", id, f.Heating);
           Set(prefix + "SetTemperature_Cooling", id, f.Cooling);
