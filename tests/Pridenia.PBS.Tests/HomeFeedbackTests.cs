@@ -51,23 +51,28 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void H10_APumpInManualModeIsWarnedOfAfterLoginAndOnLogout()
         {
+            // The warning after a login looks within 8 s of it: the pump is in manual mode before the login.
+            _shell.LogOut();
             ManualMode(1);
-            Assert.Contains("The system is in manual mode.", _shell.AnswerDialog("OK"));
-            _shell.WaitFor(() => Feedback("FeedbackProgressView") == "System is in manual mode (Service function)!", "the manual mode notice");
+            try
+            {
+                _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+                Assert.Contains("The system is in manual mode.", _shell.AnswerDialog("OK"));
+                _shell.WaitFor(() => Feedback("FeedbackProgressView") == "System is in manual mode (Service function)!", "the manual mode notice");
 
-            ClickDisconnect();
-            Assert.Contains("still in manual mode", _shell.AnswerDialog("Cancel"));
-            Thread.Sleep(500);
-            Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected && _shell.WorkItemOf("MainInstanceWI") != null));
+                ClickDisconnect();
+                Assert.Contains("still in manual mode", _shell.AnswerDialog("Cancel"));
+                Thread.Sleep(500);
+                Assert.True(_shell.Ui(() => ConnectionInterface.Instance.IsLocalServerConnected && _shell.WorkItemOf("MainInstanceWI") != null));
 
-            ClickDisconnect();
-            _shell.AnswerDialog("OK");
-            _shell.WaitFor(() => _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer == false), "the logout");
-
-            _shell.LogIn("PBS-EAST", UserRole.Service, "service");
-            Assert.Contains("The system is in manual mode.", _shell.AnswerDialog("OK"));
-            ManualMode(0);
-            _shell.WaitFor(() => !SystemState.Instance.ManualModeActive, "the automatic mode");
+                ClickDisconnect();
+                _shell.AnswerDialog("OK");
+                _shell.WaitFor(() => _shell.Find<UltraGrid>(_shell.Shell, g => g.Name == "ugServer" && g.Visible).Rows.Cast<UltraGridRow>().All(r => (r.ListObject as Server)?.IsConnectedWithThisServer == false), "the logout");
+            }
+            finally
+            {
+                ManualMode(0);
+            }
         }
 
         [Fact]
@@ -81,9 +86,11 @@ namespace Pridenia.PBS.Tests
             Assert.Contains("has not sent any events", _shell.AnswerDialog("OK"));
         }
 
+        /// <summary>Writes pump 1's manual mode as the device takes a write, logged in or not.</summary>
         private static void ManualMode(byte mode)
         {
-            Api.WriteDataPointValue(new DataPoint("Pump_SpeedRef_ManualCtrl", 1), mode);
+            PlantServer east = Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+            lock (Device.Sync) east.Apply(new DataWrite[0], new[] { new DataWrite(new DataPoint("Pump_SpeedRef_ManualCtrl", 1), mode) }, false);
         }
 
         private void ClickDisconnect()

@@ -258,6 +258,11 @@ namespace Pridenia.PBS.Tests
             DateTime nextClick = DateTime.MinValue;
             WaitFor(() =>
             {
+                // A test that failed with a pump in manual mode leaves the question on the logout:
+                // the logout goes on, and the tests after it are not held up.
+                Form manualMode = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Manual mode active");
+                if (manualMode != null)
+                    Find<Button>(manualMode, b => b.Text == "OK")?.PerformClick();
                 if ((nextClick == DateTime.MinValue || ConnectionInterface.Instance.IsLocalServerConnected) && DateTime.Now >= nextClick
                     && Application.OpenForms.Cast<Form>().All(f => f == Shell || !f.Visible || !f.Modal))
                 {
