@@ -307,7 +307,7 @@ namespace Pridenia.PBS.Tests
             TeachIn("11.4");
             Unteach(Open("Pump: Office 1.02 floor", "PumpDetailMiddleChildWI", "UnTeachComponentView"), "Pump_Serial_No", 4);
             // The waiting pump that joined the bus with the teach-in leaves it again, as the plant has it.
-            lock (Pridenia.Gdv.Simulation.Device.Sync) Pridenia.Gdv.Simulation.Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set("CAN_Device_Status", 7, (byte)0);
+            lock (Pridenia.Gdv.Simulation.Device.Sync) East.Set("CAN_Device_Status", 7, (byte)0);
             // The gateway's panels show in the middle once the Tree tab is back beside its list row.
             Control gateway = OpenGateway("UnTeachGatewayComponentView");
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Tree" && b.Tag is UltraTab).PerformClick());

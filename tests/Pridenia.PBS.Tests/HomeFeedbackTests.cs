@@ -89,8 +89,7 @@ namespace Pridenia.PBS.Tests
         /// <summary>Writes pump 1's manual mode as the device takes a write, logged in or not.</summary>
         private static void ManualMode(byte mode)
         {
-            PlantServer east = Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
-            lock (Device.Sync) east.Apply(new DataWrite[0], new[] { new DataWrite(new DataPoint("Pump_SpeedRef_ManualCtrl", 1), mode) }, false);
+            lock (Device.Sync) East.Apply(new DataWrite[0], new[] { new DataWrite(new DataPoint("Pump_SpeedRef_ManualCtrl", 1), mode) }, false);
         }
 
         private void ClickDisconnect()

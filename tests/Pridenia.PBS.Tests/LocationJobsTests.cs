@@ -256,8 +256,6 @@ namespace Pridenia.PBS.Tests
             }
         }
 
-        private static PlantServer East => Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
-
         /// <summary>Sets the controller's clock as the program does (the time, then its command).</summary>
         private static void SetDeviceClock(DateTime time)
         {

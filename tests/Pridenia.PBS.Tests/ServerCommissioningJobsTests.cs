@@ -21,8 +21,6 @@ namespace Pridenia.PBS.Tests
     /// </summary>
     public partial class ServerJobsTests
     {
-        private static PlantServer East => Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
-
         [Fact]
         public void V24_AWaitingPumpIsTaughtInAfterACancelledTeachIn()
         {

@@ -99,7 +99,7 @@ namespace Pridenia.PBS.Tests
                 Assert.False(_shell.Ui(() => ShellSession.All<CheckBox>(pumpTest).Any(b => b.Enabled)));
                 Func<string, UltraGridRow> contact = name => contacts.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["ParentName"].Value == name);
                 Assert.Equal(false, _shell.Ui(() => contact("Room unit 1.01").Cells["WindowOpen"].Value));
-                lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set("RUI_Window_Open", 1, true);
+                lock (Device.Sync) East.Set("RUI_Window_Open", 1, true);
                 _shell.WaitFor(() => Equals(contact("Room unit 1.01").Cells["WindowOpen"].Value, true), "the open window in the list");
                 Assert.Equal(4.5f, _shell.Ui(() => ios.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["KeyName"].Value == "OutDoorTempSensor").Cells["Value"].Value));
                 // Both lists show their designed columns side by side, the last one taking the room left, each value whole.
@@ -120,7 +120,7 @@ namespace Pridenia.PBS.Tests
             }
             finally
             {
-                lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set("RUI_Window_Open", 1, false);
+                lock (Device.Sync) East.Set("RUI_Window_Open", 1, false);
                 _shell.Post(() => _shell.Find<UltraButton>(briefing, b => b.Name == "btnStop").PerformClick());
                 _shell.AnswerDialog("No");
             }
@@ -181,7 +181,7 @@ namespace Pridenia.PBS.Tests
             DataGridView grid = _shell.Ui(() => ShellSession.All<DataGridView>(list).Single());
             _shell.WaitFor(() => grid.Rows.Count > 0, "the I/O list");
             object heater;
-            lock (Device.Sync) heater = Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Get("GLB_OutputSignal_AnalogOut_Heater", 1);
+            lock (Device.Sync) heater = East.Get("GLB_OutputSignal_AnalogOut_Heater", 1);
             _shell.WaitFor(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.DataBoundItem is Pridenia.PBS.Core.BusinessObjects.ServerIO io
                 && io.KeyName == "AnalogOutHeater" && Equals(io.ListValue, heater)), "the heater's analog output as the device sets it");
             _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, "Heater (3-level)"))).Cells.Cast<DataGridViewCell>().First(c => c.Visible));
@@ -230,7 +230,7 @@ namespace Pridenia.PBS.Tests
             _shell.ClickRibbon("Error info");
             Control view = null;
             _shell.WaitFor(() => (view = ShellSession.All<Control>(_shell.Shell).FirstOrDefault(c => c.GetType().Name == "ErrorListView" && Shown(c))) != null, "the error list");
-            string folder = Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/");
+            string folder = Device.SdPath(East, "/");
             // The test starts with no saved list on the card, so one list is downloaded.
             foreach (string old in Directory.GetFiles(folder, "*_errorlist.txt", SearchOption.AllDirectories))
                 File.Delete(old);
@@ -286,7 +286,7 @@ namespace Pridenia.PBS.Tests
             Assert.False(_shell.Ui(() => cells.IsCurrentCellInEditMode));
             _shell.Ui(() => Mouse(cells, cell, 2));
             _shell.WaitFor(() => names().Contains("package_V080102.gpf"), "the firmware folder");
-            string folder = Path.Combine(Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/firmware"), "old");
+            string folder = Path.Combine(Device.SdPath(East, "/firmware"), "old");
             if (Directory.Exists(folder)) Directory.Delete(folder);
             _shell.Ui(() => Child<UltraTextEditor>(view, "uteNewDirectory").Text = "old");
             _shell.WaitFor(() => Child<UltraButton>(view, "btnCreateDir").Enabled, "the create button");
@@ -377,7 +377,7 @@ namespace Pridenia.PBS.Tests
             File.WriteAllText(text, "no package");
             _shell.Post(() => presenter.GetType().GetMethod("UpdateFirmware").Invoke(presenter, new object[] { text }));
             Assert.Contains("not a valid", _shell.AnswerDialog("OK"));
-            string firmware = Device.SdPath(Device.Plant.Servers.First(s => s.Name == "PBS-EAST"), "/firmware");
+            string firmware = Device.SdPath(East, "/firmware");
             File.Copy(Path.Combine(firmware, "package_V080102.gpf"), package, true);
             _shell.Post(() => presenter.GetType().GetMethod("UpdateFirmware").Invoke(presenter, new object[] { package }));
             Assert.Contains("next restart", _shell.AnswerDialog("OK"));
@@ -392,7 +392,7 @@ namespace Pridenia.PBS.Tests
             Click(view, "ubActivate");
             AssertDevice("GLB_FKT_RunmodeChimneySweep", 1, (byte)1);
             // The device counts from the cycle that first sees the sweep: two cycles 1.1 s apart.
-            var server = Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+            var server = East;
             lock (Device.Sync) server.Tick();
             System.Threading.Thread.Sleep(1100);
             lock (Device.Sync) server.Tick();
@@ -478,7 +478,7 @@ namespace Pridenia.PBS.Tests
 
         private static void SetDevice(string name, object value)
         {
-            lock (Device.Sync) Device.Plant.Servers.First(s => s.Name == "PBS-EAST").Set(name, 1, value);
+            lock (Device.Sync) East.Set(name, 1, value);
         }
 
         /// <summary>Clicks a tab or a tool of the ribbon.</summary>

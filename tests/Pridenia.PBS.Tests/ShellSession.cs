@@ -356,6 +356,9 @@ namespace Pridenia.PBS.Tests
             get { return (IGdvApi)ConnectionInterface.Instance.GetGdvApi(); }
         }
 
+        /// <summary>PBS-EAST on the device stand-in, for the tests that set or read its values directly.</summary>
+        internal static Pridenia.Gdv.Simulation.PlantServer East => Pridenia.Gdv.Simulation.Device.Plant.Servers.First(s => s.Name == "PBS-EAST");
+
         public static void Ignore(ValueUpdateData data)
         {
         }
