@@ -403,15 +403,18 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void K7_SinglePumpDeaerationStartsAndStopsThePumpAndShowsItsRunTime()
         {
-            // Each pump deaerates for its own time.
-            foreach (var pump in new[] { Tuple.Create("Reception radiator", 1u, "00:10:00"), Tuple.Create("Meeting room radiator", 2u, "00:08:00") })
+            // Each pump deaerates for its own time; under Teach-in a CAN pump runs the pump taught in with its
+            // serial, and the object tree's pump shows that run.
+            foreach (var pump in new[] { Tuple.Create("Pump: Reception radiator", 1u, "00:10:00", "PumpDetailChildWI", (string)null),
+                Tuple.Create("Pump: Meeting room radiator", 2u, "00:08:00", "PumpDetailChildWI", (string)null), Tuple.Create("Meeting room radiator", 2u, "00:08:00", (string)null, "17.2") })
             {
-                Control view = Open("Pump: " + pump.Item1, "PumpDetailChildWI", "SinglePumpDeaerationView", "Functions");
+                Control view = Open(pump.Item1, pump.Item4, "SinglePumpDeaerationView", "Functions", key: pump.Item5);
                 _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start");
                 _shell.Ui(() => Find<UltraButton>(view, "ubStart").PerformClick());
                 AssertDevice("Pump_FKT_RunmodePumpDeaeration", pump.Item2, (byte)2);
                 _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled && Find<Control>(view, "ulInfoText").Text.EndsWith(" of " + pump.Item3)
                     && !Find<Control>(view, "ulInfoText").Text.StartsWith("00:00:00"), "the run time counting");
+                _shell.WaitFor(() => _shell.Ui(() => PumpDeaeration.Get("11." + pump.Item2)) is var tree && tree.PumpDeaerationActive && tree.PumpDeaerationCurrentRuntime > 0, "the run in the object tree");
                 _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
                 AssertDevice("Pump_FKT_RunmodePumpDeaeration", pump.Item2, (byte)0);
                 _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled && Find<Control>(view, "ulInfoText").Text == "Not running", "stopped");

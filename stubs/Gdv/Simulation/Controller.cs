@@ -138,6 +138,7 @@ namespace Pridenia.Gdv.Simulation
         Tick();
       }
       else if (name == "GLB_FKT_RunmodePumpDeaeration" || name == "Pump_FKT_RunmodePumpDeaeration") Deaeration(prefix, id, (byte)v);
+      else if (name == "CAN_FKT_RunmodePumpDeaeration") foreach (uint i in WithSerial("Pump_", (ulong)Get("CAN_Serial_No", id))) Deaeration("Pump_", i, (byte)v);
       else if (name == "GLB_CMD_AllPumpsMaxPower") PowerTest((bool)v);
       else if (name == "GLB_FKT_RunmodeChimneySweep") Set("GLB_OutputSignal_ChimneySweep", 1, (byte)((byte)v == 1 ? 1 : 0));
       else if (name.StartsWith("GLB_") && name.EndsWith("_ManualCtrl")) IoTest(name.Substring(0, name.Length - 11), (byte)v);
@@ -215,13 +216,16 @@ namespace Pridenia.Gdv.Simulation
       if (mode == 4) EndTimed(key, (ushort)Get("HCC_ManualDuration", id), () => { Set("HCC_ManualMode", id, (byte)0); ValveStroke(id, 0); });
     }
 
-    // A CAN pump and the pump taught in with its serial are one pump's interface: the control mode and manual mode
-    // written to one show in the other.
+    // A CAN pump and the pump taught in with its serial are one pump's interface: the control mode, manual mode and
+    // single deaeration written to one show in the other.
     private static readonly string[][] PumpPoints =
     {
       new[] { "CAN_Pump_IF_PUMP_CTRL_MODE", "Pump_IF_PUMP_CTRL_MODE" },
       new[] { "CAN_PumpSpeedRef_ManualCtrl", "Pump_SpeedRef_ManualCtrl" },
       new[] { "CAN_PumpSpeedRef_ManualValue", "Pump_SpeedRef_ManualValue" },
+      new[] { "CAN_FKT_RunmodePumpDeaeration", "Pump_FKT_RunmodePumpDeaeration" },
+      new[] { "CAN_PumpDeaerationCurrentRuntime", "Pump_PumpDeaerationCurrentRuntime" },
+      new[] { "CAN_PumpDeaerationTotalRuntime", "Pump_PumpDeaerationTotalRuntime" },
     };
 
     private void PumpInterface(string name, uint id, object v)
@@ -244,9 +248,15 @@ namespace Pridenia.Gdv.Simulation
     // (Pump_PumpDeaerationTotalRuntime): the controller sets that as GLB_PumpDeaerationTotalRuntime, counts its seconds
     // (each lasting minuteMs / 60) in GLB_PumpDeaerationCurrentRuntime from 0, then puts the mode back to 0. A single
     // pump deaerates (Pump_FKT_RunmodePumpDeaeration = 2) for its own Pump_PumpDeaerationTotalRuntime, counted alike
-    // in its Pump_PumpDeaerationCurrentRuntime. Another mode written stops the run where it is.
+    // in its Pump_PumpDeaerationCurrentRuntime, and in the CAN pump's of its serial (CAN_FKT_RunmodePumpDeaeration
+    // = 2 runs that pump). Another mode written stops the run where it is.
     private void Deaeration(string prefix, uint id, byte mode)
     {
+      void Put(string point, object value)
+      {
+        Set(prefix + point, id, value);
+        PumpInterface(prefix + point, id, value);
+      }
       string key = prefix + id;
       if (_deaerations.TryGetValue(key, out Timer running)) running.Dispose();
       _deaerations.Remove(key);
@@ -254,8 +264,8 @@ namespace Pridenia.Gdv.Simulation
       uint total = prefix == "Pump_" ? (uint)Get("Pump_PumpDeaerationTotalRuntime", id)
         : Enumerable.Range(1, (int)Plant.Points["Pump_Active"].Count).Where(i => (bool)Get("Pump_Active", (uint)i))
         .Select(i => (uint)Get("Pump_PumpDeaerationTotalRuntime", (uint)i)).DefaultIfEmpty(0u).Max();
-      Set(prefix + "PumpDeaerationTotalRuntime", id, total);
-      Set(prefix + "PumpDeaerationCurrentRuntime", id, 0u);
+      Put("PumpDeaerationTotalRuntime", total);
+      Put("PumpDeaerationCurrentRuntime", 0u);
       DateTime since = DateTime.Now;
       Timer run = null;
       int period = Math.Max(200, Plant.MinuteMs / 60);
@@ -265,9 +275,9 @@ namespace Pridenia.Gdv.Simulation
         {
           if (!_deaerations.TryGetValue(key, out Timer t) || t != run) return;
           uint seconds = (uint)Math.Min(total, (DateTime.Now - since).TotalMilliseconds * 60 / Plant.MinuteMs);
-          Set(prefix + "PumpDeaerationCurrentRuntime", id, seconds);
+          Put("PumpDeaerationCurrentRuntime", seconds);
           if (seconds < total) return;
-          Set(prefix + "FKT_RunmodePumpDeaeration", id, (byte)0);
+          Put("FKT_RunmodePumpDeaeration", (byte)0);
           Deaeration(prefix, id, 0);
         }
       }, null, period, period);
