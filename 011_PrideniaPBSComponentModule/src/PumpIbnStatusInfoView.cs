@@ -515,7 +515,7 @@ namespace Pridenia.PBS.ComponentModule {
             resources.ApplyResources(appearance23.FontData, "appearance23.FontData");
             appearance23.ForceApplyResources = "FontData|";
             this.ulMotorSpeed.Appearance = appearance23;
-            this.ulMotorSpeed.DataBindings.Add(new Binding("Text", this.pumpBindingSource, "MotorActualSpeedVisible", true, DataSourceUpdateMode.OnPropertyChanged, "-", "0 U/min"));
+            this.ulMotorSpeed.DataBindings.Add(new Binding("Text", this.pumpBindingSource, "MotorActualSpeedVisible", true, DataSourceUpdateMode.OnValidation, "-", "0 U/min"));
             ((Control)this.ulMotorSpeed).Name = "ulMotorSpeed";
             this.ulMotorSpeed.UseAppStyling = false;
             resources.ApplyResources(this.ulMotorRefSpeed, "ulMotorRefSpeed");

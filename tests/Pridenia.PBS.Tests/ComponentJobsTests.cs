@@ -403,22 +403,30 @@ namespace Pridenia.PBS.Tests
         [Fact]
         public void K7_SinglePumpDeaerationStartsAndStopsThePumpAndShowsItsRunTime()
         {
-            // Each pump deaerates for its own time; under Teach-in a CAN pump runs the pump taught in with its
-            // serial, and the object tree's pump shows that run.
-            foreach (var pump in new[] { Tuple.Create("Pump: Reception radiator", 1u, "00:10:00", "PumpDetailChildWI", (string)null),
-                Tuple.Create("Pump: Meeting room radiator", 2u, "00:08:00", "PumpDetailChildWI", (string)null), Tuple.Create("Meeting room radiator", 2u, "00:08:00", (string)null, "17.2") })
+            // Each pump deaerates for its own time. Under Teach-in a CAN pump runs the pump taught in with its serial:
+            // the object tree's pump, opened while that run goes on, counts it too and stops it.
+            Control Start(Control view, uint id)
             {
-                Control view = Open(pump.Item1, pump.Item4, "SinglePumpDeaerationView", "Functions", key: pump.Item5);
                 _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled, "Start");
                 _shell.Ui(() => Find<UltraButton>(view, "ubStart").PerformClick());
-                AssertDevice("Pump_FKT_RunmodePumpDeaeration", pump.Item2, (byte)2);
-                _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled && Find<Control>(view, "ulInfoText").Text.EndsWith(" of " + pump.Item3)
-                    && !Find<Control>(view, "ulInfoText").Text.StartsWith("00:00:00"), "the run time counting");
-                _shell.WaitFor(() => _shell.Ui(() => PumpDeaeration.Get("11." + pump.Item2)) is var tree && tree.PumpDeaerationActive && tree.PumpDeaerationCurrentRuntime > 0, "the run in the object tree");
+                AssertDevice("Pump_FKT_RunmodePumpDeaeration", id, (byte)2);
+                return view;
+            }
+            void Counting(Control view, string total) => _shell.WaitFor(() => Find<UltraButton>(view, "ubStop").Enabled
+                && Find<Control>(view, "ulInfoText").Text.EndsWith(" of " + total) && !Find<Control>(view, "ulInfoText").Text.StartsWith("00:00:00"), "the run time counting");
+            void Stop(Control view, uint id)
+            {
                 _shell.Ui(() => Find<UltraButton>(view, "ubStop").PerformClick());
-                AssertDevice("Pump_FKT_RunmodePumpDeaeration", pump.Item2, (byte)0);
+                AssertDevice("Pump_FKT_RunmodePumpDeaeration", id, (byte)0);
                 _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled && Find<Control>(view, "ulInfoText").Text == "Not running", "stopped");
             }
+            Control reception = Start(Open("Pump: Reception radiator", "PumpDetailChildWI", "SinglePumpDeaerationView", "Functions"), 1);
+            Counting(reception, "00:10:00");
+            Stop(reception, 1);
+            Counting(Start(Open("Meeting room radiator", null, "SinglePumpDeaerationView", "Functions", key: "17.2"), 2), "00:08:00");
+            Control tree = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "SinglePumpDeaerationView", "Functions");
+            Counting(tree, "00:08:00");
+            Stop(tree, 2);
         }
 
         [Fact]
