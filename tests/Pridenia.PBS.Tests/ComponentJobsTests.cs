@@ -338,6 +338,7 @@ namespace Pridenia.PBS.Tests
             Control view = Open("Pump: Office 1.01 floor", null, "PumpIbnStatusInfoView");
             _shell.WaitFor(() => Find<Control>(view, "ulMotorSpeed").Text == "1795", "the motor speed");
             AssertValue(view, "ulbHWVersion", "V1.002");
+            AssertValue(view, "ulVoltage", "12");
             AssertValue(view, "ulWindowContact", "Open");
         }
 
