@@ -424,10 +424,18 @@ namespace Pridenia.PBS.Tests
             Control reception = Start(Open("Pump: Reception radiator", "PumpDetailChildWI", "SinglePumpDeaerationView", "Functions"), 1);
             Counting(reception, "00:10:00");
             Stop(reception, 1);
-            Counting(Start(Open("Meeting room radiator", null, "SinglePumpDeaerationView", "Functions", key: "17.2"), 2), "00:08:00");
+            Control can = Start(Open("Meeting room radiator", null, "SinglePumpDeaerationView", "Functions", key: "17.2"), 2);
+            Counting(can, "00:08:00");
             Control tree = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "SinglePumpDeaerationView", "Functions");
             Counting(tree, "00:08:00");
             Stop(tree, 2);
+            // While all pumps deaerate, neither view starts or stops the single pump; afterwards Start is offered again.
+            foreach (byte all in new byte[] { 1, 0 })
+            {
+                Api.WriteDataPointValue(new DataPoint("GLB_FKT_RunmodePumpDeaeration", 1), all);
+                foreach (Control view in new[] { tree, can })
+                    _shell.WaitFor(() => Find<UltraButton>(view, "ubStart").Enabled == (all == 0) && !Find<UltraButton>(view, "ubStop").Enabled, all == 1 ? "both barred" : "Start again");
+            }
         }
 
         [Fact]

@@ -350,8 +350,8 @@ namespace Pridenia.PBS.Tests
             Click(view, "ubSave");
             AssertDevice("GLB_FP_Temp", 1, 12.5f);
             SetDevice("GLB_FP_Temp", 9.5f);
-            Click(view, "ubRead");
-            _shell.WaitFor(() => Child<Control>(view, "uteValueDatapoint").Text == "9.5", "the value read back");
+            // Read shows the value last received from the device: pressed again until the new one has come.
+            _shell.WaitFor(() => { Click(view, "ubRead"); return Child<Control>(view, "uteValueDatapoint").Text == "9.5"; }, "the value read back");
             SetDevice("GLB_FP_Temp", 8f);
         }
 

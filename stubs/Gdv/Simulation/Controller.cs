@@ -249,7 +249,8 @@ namespace Pridenia.Gdv.Simulation
     // (each lasting minuteMs / 60) in GLB_PumpDeaerationCurrentRuntime from 0, then puts the mode back to 0. A single
     // pump deaerates (Pump_FKT_RunmodePumpDeaeration = 2) for its own Pump_PumpDeaerationTotalRuntime, counted alike
     // in its Pump_PumpDeaerationCurrentRuntime, and in the CAN pump's of its serial (CAN_FKT_RunmodePumpDeaeration
-    // = 2 runs that pump). Another mode written stops the run where it is.
+    // = 2 runs that pump). Another mode written stops the run where it is. While all pumps deaerate, each active pump's
+    // run mode (and its CAN pump's) reads 1, and 0 again when that run ends.
     private void Deaeration(string prefix, uint id, byte mode)
     {
       void Put(string point, object value)
@@ -260,10 +261,17 @@ namespace Pridenia.Gdv.Simulation
       string key = prefix + id;
       if (_deaerations.TryGetValue(key, out Timer running)) running.Dispose();
       _deaerations.Remove(key);
+      var pumps = Enumerable.Range(1, (int)Plant.Points["Pump_Active"].Count).Select(i => (uint)i).Where(i => (bool)Get("Pump_Active", i));
+      if (prefix == "GLB_")
+        foreach (uint i in pumps.Where(i => mode == 1 || (byte)Get("Pump_FKT_RunmodePumpDeaeration", i) == 1).ToList())
+        {
+          Deaeration("Pump_", i, 0);
+          Set("Pump_FKT_RunmodePumpDeaeration", i, mode);
+          PumpInterface("Pump_FKT_RunmodePumpDeaeration", i, mode);
+        }
       if (mode != (prefix == "GLB_" ? 1 : 2)) return;
       uint total = prefix == "Pump_" ? (uint)Get("Pump_PumpDeaerationTotalRuntime", id)
-        : Enumerable.Range(1, (int)Plant.Points["Pump_Active"].Count).Where(i => (bool)Get("Pump_Active", (uint)i))
-        .Select(i => (uint)Get("Pump_PumpDeaerationTotalRuntime", (uint)i)).DefaultIfEmpty(0u).Max();
+        : pumps.Select(i => (uint)Get("Pump_PumpDeaerationTotalRuntime", i)).DefaultIfEmpty(0u).Max();
       Put("PumpDeaerationTotalRuntime", total);
       Put("PumpDeaerationCurrentRuntime", 0u);
       DateTime since = DateTime.Now;
