@@ -16,9 +16,8 @@ namespace Pridenia.PBS.CommonModule
     public class AllPumpDeaerationViewPresenter : BasePresenter<IAllPumpDeaerationView>
     {
         /// <summary>
-        /// Set lazily from SystemState.Instance on the first state change; ClickStart and
-        /// IsPowerTestRunning read it without a null check, so a click before the state item
-        /// arrives would fail.
+        /// Set lazily from SystemState.Instance on the first state change or the first click on
+        /// Start, whichever comes first; IsPowerTestRunning relies on ClickStart having set it.
         /// </summary>
         private SystemState _systemState;
 
@@ -159,6 +158,10 @@ namespace Pridenia.PBS.CommonModule
         /// </summary>
         public void ClickStart()
         {
+            if (this.SystemState == null)
+            {
+                this.SystemState = SystemState.Instance;
+            }
             if (this.SystemState.PowerTestState)
             {
                 if (IsPowerTestRunning())
@@ -206,6 +209,10 @@ namespace Pridenia.PBS.CommonModule
                 this._allPumpDeaeration.PropertyChanged -= AllPumpDeaeration_PropertyChanged;
                 this._allPumpDeaeration.Dispose();
                 this._allPumpDeaeration = null;
+            }
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= State_StateChanged;
             }
             this.SystemState = null;
             base.Dispose(disposing);
