@@ -106,7 +106,8 @@ namespace Pridenia.PBS.CommonModule
 
                 // ApplyEdit commits the pending edit level before Save is called.
                 ChimneySweep.ApplyEdit();
-                ChimneySweep.Save();
+                ChimneySweep = (ChimneySweep)ChimneySweep.Save();
+                Bind();
             }
             catch (Exception e)
             {
@@ -126,6 +127,11 @@ namespace Pridenia.PBS.CommonModule
 
                 _chimneySweep.Dispose();
                 _chimneySweep = null;
+            }
+
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
             }
 
             base.Dispose(disposing);
