@@ -155,7 +155,9 @@ namespace Pridenia.PBS.CommonModule.Controls
     protected override void OnDragDrop(DragEventArgs e)
     {
       base.OnDragDrop(e);
-      _captionPanel.ControlContainer.Controls.Add((Control)e.Data);
+      Control control = e.Data.GetData(typeof(Control)) as Control;
+      if (control != null)
+        _captionPanel.ControlContainer.Controls.Add(control);
     }
 
 	#endregion Methods
