@@ -202,6 +202,10 @@ namespace Pridenia.PBS.CommonModule.Controls
     /// </summary>
     protected override void Dispose( bool disposing )
     {
+      if( disposing )
+      {
+        this.ClearControls();
+      }
       if( disposing && components != null )
       {
         components.Dispose();
