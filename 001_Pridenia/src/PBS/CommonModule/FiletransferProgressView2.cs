@@ -504,7 +504,8 @@ namespace Pridenia.PBS.CommonModule
 
         private void upbLoadedFiles_MouseClick(object sender, MouseEventArgs e)
         {
-            MessageBox.Show(GetPixelColor(e.X, e.Y).ToString());
+            Point screenPoint = upbLoadedFiles.PointToScreen(e.Location);
+            MessageBox.Show(GetPixelColor(screenPoint.X, screenPoint.Y).ToString());
         }
     }
 }
