@@ -142,6 +142,11 @@ namespace Pridenia.PBS.CommonModule
             resources.ApplyResources(this.upbLoadedFiles, "upbLoadedFiles");
             this.upbLoadedFiles.Name = "upbLoadedFiles";
             // 
+            // upbSteps
+            // 
+            resources.ApplyResources(this.upbSteps, "upbSteps");
+            this.upbSteps.Name = "upbSteps";
+            // 
             // uaiMarquee
             // 
             resources.ApplyResources(this.uaiMarquee, "uaiMarquee");
@@ -175,6 +180,7 @@ namespace Pridenia.PBS.CommonModule
             this.Controls.Add(this.ulProgess);
             this.Controls.Add(this.ulWarning);
             this.Controls.Add(this.upbLoadedFiles);
+            this.Controls.Add(this.upbSteps);
             this.MinimumSize = new System.Drawing.Size(380, 105);
             this.Name = "FiletransferProgressView4";
             this.inboxControlStyler1.SetStyleSettings(this, new Infragistics.Win.AppStyling.Runtime.InboxControlStyleSettings(Infragistics.Win.DefaultableBoolean.Default));
