@@ -13,14 +13,14 @@ namespace Pridenia.PBS.CommonModule.Helpers
         {
           args.Handled = true;
           // A DBNull editor value is displayed as 0.
-          return DBNull.Value == args.Value? 0: (Int32)args.Value;
+          return DBNull.Value == args.Value? 0: Convert.ToInt32(args.Value);
         }// case
 
         case ConversionDirection.DisplayToEditor:
         {
           args.Handled = true;
 
-          return (UInt16)args.Value;
+          return Convert.ToUInt16(args.Value);
         }// case
       }// switch
 
