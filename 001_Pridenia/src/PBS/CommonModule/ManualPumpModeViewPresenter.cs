@@ -168,7 +168,8 @@ namespace Pridenia.PBS.CommonModule
                     // ApplyEdit commits the open edit so that Save persists the new
                     // ManualModeActive value.
                     _pumpManualMode.ApplyEdit();
-                    _pumpManualMode.Save();
+                    this.PumpManualMode = (PumpManualMode)_pumpManualMode.Save();
+                    this.Bind();
 
                     if (_pumpManualMode.HasActualMotorSpeed)
                     {
@@ -262,6 +263,11 @@ namespace Pridenia.PBS.CommonModule
 
             // Assigning null through the property detaches the system state handler.
             this.SystemState = null;
+
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
 
             base.Dispose(disposing);
         }
