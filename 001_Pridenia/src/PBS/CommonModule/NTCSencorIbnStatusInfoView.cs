@@ -40,7 +40,7 @@ namespace Pridenia.PBS.CommonModule
             ntcSensorBindingSource.DataSource = ntcSensorItem;
 
             // On a measurement error, CurrentTemp is not shown at all.
-            if (ntcSensorItem.HasMeasurementError)
+            if (ntcSensorItem == null || ntcSensorItem.HasMeasurementError)
             {
                 this.ulTemperatur.Text = Resources.Hyphen;
             }
