@@ -83,6 +83,10 @@ namespace Pridenia.PBS.CommonModule
 
         protected override void Dispose(bool disposing)
         {
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
             // The handler is detached before disposing, so the sensor no longer holds this
             // presenter.
             if (_ntcSensor != null)
