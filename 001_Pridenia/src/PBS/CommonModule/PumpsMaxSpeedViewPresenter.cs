@@ -112,12 +112,15 @@ namespace Pridenia.PBS.CommonModule
 
         protected override void Dispose(bool disposing)
         {
-            // The handler is detached before disposing, so the server state no longer holds this
-            // presenter.
+            // The handlers are detached, so neither the work item nor the server state holds this
+            // presenter; the server state belongs to the work item and is not disposed here.
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
             if (_serverState != null)
             {
                 _serverState.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(ServerState_PropertyChanged);
-                _serverState.Dispose();
                 _serverState = null;
             }
             base.Dispose(disposing);
