@@ -157,6 +157,11 @@ namespace Pridenia.PBS.CommonModule
                 _summerWinterDetection = null;
             }
 
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             // Call base
             base.Dispose(disposing);
         }
