@@ -88,6 +88,10 @@ namespace Pridenia.PBS.CommonModule
         {
             // Notify the tabworkspace, that the active tab has changed.
             // The presenter should monitor this event and react on it.
+            if (e.Tab == null)
+            {
+                return;
+            }
             foreach (Control ctrl in e.Tab.TabPage.Controls)
             {
                 var view = ctrl as DetailFlowTabLayoutView;
