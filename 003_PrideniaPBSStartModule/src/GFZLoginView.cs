@@ -487,7 +487,9 @@ namespace Pridenia.PBS.StartModule
             using (new WaitCursor())
             {
                 // Subscribes before logging in so that no state change raised during the login is
-                // missed. Each click adds another subscription.
+                // missed. Earlier subscriptions are removed first, so only one stays active.
+                ConnectionInterface.Instance.ConnectionStateChanged -= Instance_ConnectionStateChanged;
+                ConnectionInterface.Instance.ConnectionStateChanged -= Instance_ConnectionStateChanged2;
                 ConnectionInterface.Instance.ConnectionStateChanged += Instance_ConnectionStateChanged;
                 if (ugServer.Selected.Rows.Count > 0)
                     _presenter.Login((Server)ugServer.Selected.Rows[0].ListObject, false);
@@ -640,6 +642,9 @@ namespace Pridenia.PBS.StartModule
         {
             if (disposing)
             {
+                ConnectionInterface.Instance.ConnectionStateChanged -= Instance_ConnectionStateChanged;
+                ConnectionInterface.Instance.ConnectionStateChanged -= Instance_ConnectionStateChanged2;
+
                 if (_presenter != null)
                     _presenter.Dispose();
 
