@@ -190,6 +190,8 @@ namespace Pridenia.PBS.StartModule
 
                     // inform system about wait time
                     ConnectingToServer(base.WorkItem, System.EventArgs.Empty);
+
+                    server.IsConnectedWithThisServer = true;
                 }
                 else
                 {
@@ -197,9 +199,6 @@ namespace Pridenia.PBS.StartModule
                         StartModule.Properties.Resources.HomeModuleLoginViewLogInFailedTitle, MessageBoxButtonsEx.OK, MessageBoxIconEx.Error);
                 }
 
-                // This is set whether or not the connect call returned true, so it also marks the
-                // server after a failed attempt that showed an error.
-                server.IsConnectedWithThisServer = true;
                 this.EnableUI();
 
                 // Event handler subscription
