@@ -138,7 +138,7 @@ namespace Pridenia.PBS.StartModule
             // True when the LORROBEXService role is chosen; that role needs no password, so it
             // counts as "password entered" below and keeps both password boxes disabled.
             bool result =
-                uceUserRoles.Value != null && ((UserRole)uceUserRoles.Value) == UserRole.LORROBEXService;
+                uceUserRoles.Value is UserRole && ((UserRole)uceUserRoles.Value) == UserRole.LORROBEXService;
 
             uceUserRoles.Enabled = !isGfzConnected;
             utePasswordDirectIPConnect.Enabled = !isGfzConnected && !result && validDongleConnected;
@@ -466,7 +466,7 @@ namespace Pridenia.PBS.StartModule
             // for "IsLocalServerConnectedViaIP" to report success.
             ConnectionInterface.Instance.ConnectionStateChanged += new EventHandler(Instance_ConnectionStateChanged3);
             progressWindow.cancelButtonClicked += new CancelEventHandler(progressWindow_cancelButtonClickedCancelIPConnect);
-            LoginIP(e.Data);
+            Invoke(new Action<string>(LoginIP), new object[] { e.Data });
 
             _presenter.EnableUI();
         }
