@@ -184,6 +184,11 @@ namespace Pridenia.PBS.StartModule.WorkItems
         /// </summary>
         private void ShowHideChangePasswordViews()
         {
+            if (this._changeGfzPasswordNotUseableView == null)
+            {
+                return;
+            }
+
             ShowHideSmartPart(this._changeUserRolePasswordNotUseableView, !this.CoreService.IsLocalServerConnected);
             ShowHideSmartPart(this._changeRemoteUserRolePasswordNotUseableView, !this.CoreService.IsGfzServerConnected);
             ShowHideSmartPart(this._changeGfzPasswordNotUseableView, !this.CoreService.IsGfzConnected);
