@@ -146,6 +146,11 @@ namespace Pridenia.PBS.StartModule.WorkItems
         /// </summary>
         private void ShowItems()
         {
+            if (!this._initDetails)
+            {
+                return;
+            }
+
             // The not-connected notice appears only when neither server is connected and offline
             // mode is off; offline mode counts as logged in, so login status is shown.
             if (!this.CoreService.IsLocalServerConnected
