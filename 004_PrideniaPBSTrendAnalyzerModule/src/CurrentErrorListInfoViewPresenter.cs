@@ -84,6 +84,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         {
             // The list is disposed and cleared before the base class disposes, so a later Bind
             // never sees a disposed list.
+            WorkItem.State.StateChanged -= State_StateChanged;
             if (ErrorInfos != null)
             {
                 ErrorInfos.Dispose();
