@@ -18,12 +18,12 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             get { return _pumpItem; }
             set
             {
-                _pumpItem = value;
-
-                if (null != _pumpItem)
+                if (null != _pumpItem && !ReferenceEquals(_pumpItem, value))
                 {
                     _pumpItem.Dispose();
                 }
+
+                _pumpItem = value;
             }
         }
 
@@ -96,6 +96,16 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         {
             PumpItem = pumItem;
             Bind();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (null != WorkItem)
+            {
+                WorkItem.State.StateChanged -= OnRoomItemChanged;
+            }
+
+            base.Dispose(disposing);
         }
     }
 }
