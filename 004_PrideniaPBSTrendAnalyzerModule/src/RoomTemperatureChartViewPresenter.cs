@@ -96,16 +96,19 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         private uint GetAnyPumpFromRoom(uint roomId)
         {
             var pumps = Pumps.GetByRoom(roomId);
-            // Count and the first item are read after Dispose, so the list must still expose them
-            // after disposal.
-            pumps.Dispose();
-
+            // Count and the first item are read before the list is disposed.
             if (null != pumps && 0 < pumps.Count)
             {
-                return pumps[0].ComponentId;
+                uint componentId = pumps[0].ComponentId;
+                pumps.Dispose();
+                return componentId;
             }
             else
             {
+                if (null != pumps)
+                {
+                    pumps.Dispose();
+                }
                 return 0;
             }
         }
@@ -123,6 +126,11 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (null != WorkItem)
+            {
+                WorkItem.State.StateChanged -= OnRoomItemChanged;
+            }
+
             if (null != RoomItem)
             {
                 RoomItem.Dispose();
