@@ -521,7 +521,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             // goes ahead.
             if (FireBeforeSelectionChanges() && string.IsNullOrEmpty(key) == false)
             {
-                View.SelectRoomItem(SelectedRoom.Key);
+                View.SelectRoomItem(SelectedRoom != null ? SelectedRoom.Key : string.Empty);
                 return;
             }
 
@@ -606,6 +606,10 @@ namespace Pridenia.PBS.TrendAnalyzerModule
 
         protected override void Dispose(bool disposing)
         {
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= State_StateChanged;
+            }
             // Setting the properties to null also removes the ListChanged handler, and the second
             // assignment below does not dispose the room list a second time.
             if (RoomGroups != null)
