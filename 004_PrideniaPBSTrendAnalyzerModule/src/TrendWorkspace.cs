@@ -79,7 +79,16 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             // own disposal this is skipped.
             if (!_isDisposing && smartPart != null)
             {
+                Control wrapper;
+                if (_currentSmartParts.TryGetValue(smartPart, out wrapper))
+                {
+                    smartPart.Disposed -= new EventHandler(ControlDisposed);
+                    _currentSmartParts.Remove(smartPart);
+                    _controlList.Remove(wrapper);
+                    smartPart = wrapper;
+                }
                 _composer.ForceClose(smartPart);
+                SetupSpecialOrderList();
             }
         }
 
@@ -226,6 +235,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             // keys.
             _currentSmartParts.Add(smartPart as Control, control);
             _controlList.Add(control);
+            (smartPart as Control).Disposed += new EventHandler(ControlDisposed);
 
             // Sizing and the interleaved list must be ready before the composer adds the wrapper
             // to Controls.
@@ -254,6 +264,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             // Both lists are cleaned up before the composer closes the wrapper and the interleaved
             // order is rebuilt.
             _currentSmartParts.Remove(smartPart as Control);
+            (smartPart as Control).Disposed -= new EventHandler(ControlDisposed);
             _controlList.Remove(control);
             if ((control as UltraExpandableGroupBox) != null)
             {
@@ -270,7 +281,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
 
         public void ApplySmartPartInfo(object smartPart, ISmartPartInfo smartPartInfo)
         {
-            _composer.ApplySmartPartInfo(smartPart, smartPartInfo);
+            _composer.ApplySmartPartInfo(GetCurrentControl(smartPart), smartPartInfo);
         }
 
         #endregion IWorkspace Members
