@@ -73,7 +73,7 @@ namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
                 spSettings = GenericXmlSerialization.Deserialize<SplitterSettings>(setting, spSettings);
                 // Horizontal orientation stacks the panels, so the height is the measured length.
                 int fullDistance = (splitter.Orientation == Orientation.Horizontal) ? splitter.Size.Height : splitter.Size.Width;
-                int distance = (splitter.FixedPanel == FixedPanel.Panel1) ? spSettings.SplitterDistance : (splitter.FixedPanel == FixedPanel.Panel2) ? fullDistance - spSettings.SplitterDistance : (int)Math.Round((float)spSettings.SplitterDistance / (float)spSettings.FullDistance * fullDistance, 0);
+                int distance = (splitter.FixedPanel == FixedPanel.Panel1) ? spSettings.SplitterDistance : (splitter.FixedPanel == FixedPanel.Panel2) ? fullDistance - (spSettings.FullDistance - spSettings.SplitterDistance) : (int)Math.Round((float)spSettings.SplitterDistance / (float)spSettings.FullDistance * fullDistance, 0);
                 splitter.SplitterDistance = distance;
             }
             else
