@@ -175,14 +175,14 @@ namespace Pridenia.PBS.Infrastructure.Interface.SpecialControls
         #region New methods
 
         /// <summary>
-        /// Adding an entry here does not attach the mouse handlers; only SetControlInfo does that
+        /// Adding an entry here goes through SetControlInfo, which attaches the mouse handlers
         /// for a new control.
         /// </summary>
         private SpecialToolTipInfo GetControlInfo(Control control)
         {
             if (!_controlTable.ContainsKey(control))
             {
-                _controlTable.Add(control, new SpecialToolTipInfo());
+                SetControlInfo(control, new SpecialToolTipInfo());
             }
             return _controlTable[control];
         }
