@@ -209,6 +209,10 @@ namespace Pridenia.PBS.Infrastructure.Interface.SpecialControls
 
         public void HideSpecialToolTip()
         {
+            if (!Visible)
+            {
+                return;
+            }
             AnimateWindow(200, AnimateWindowStyle.AW_BLEND);
             Hide();
         }
@@ -293,10 +297,11 @@ namespace Pridenia.PBS.Infrastructure.Interface.SpecialControls
                 {
                     width = toolTipImageWidth;
                 }
+                tempWidth = Math.Max(tempWidth, toolTipImageWidth);
             }
             // Search for the smallest width value, which has a suitable height
             int i = 0;
-            int height = 0;
+            int height = CalculateHeight(width);
             i = width;
             while (i < MaximumTextWidth())
             {
@@ -384,27 +389,35 @@ namespace Pridenia.PBS.Infrastructure.Interface.SpecialControls
 
         private Size MeasureHelpText()
         {
-            SizeF sizeF = CreateGraphics().MeasureString(HELP_TEXT, _boldFont, MaximumTextWidth());
+            SizeF sizeF = MeasureWithGraphics(HELP_TEXT, _boldFont, MaximumTextWidth());
             return ConvertSizeAndRoundUp(sizeF);
         }
 
         private Size MeasureAdditionalInfoText(String text, int maximumWidth)
         {
-            SizeF sizeF = CreateGraphics().MeasureString(text, _regularFont, maximumWidth - ICON_SIZE - ICON_TEXT_DISTANCE);
+            SizeF sizeF = MeasureWithGraphics(text, _regularFont, maximumWidth - ICON_SIZE - ICON_TEXT_DISTANCE);
             return ConvertSizeAndRoundUp(sizeF);
         }
 
         private Size MeasureToolTipTitle()
         {
-            SizeF sizeF = CreateGraphics().MeasureString(_toolTipInfo.ToolTipTitle, _boldFont, MaximumTextWidth());
+            SizeF sizeF = MeasureWithGraphics(_toolTipInfo.ToolTipTitle, _boldFont, MaximumTextWidth());
             return ConvertSizeAndRoundUp(sizeF);
         }
 
         private Size MeasureToolTipText(int maximumWidth)
         {
-            SizeF sizeF = CreateGraphics().MeasureString(_toolTipInfo.ToolTipText, _regularFont,
+            SizeF sizeF = MeasureWithGraphics(_toolTipInfo.ToolTipText, _regularFont,
                 maximumWidth - GetToolTipTextEngagement());
             return ConvertSizeAndRoundUp(sizeF);
+        }
+
+        private SizeF MeasureWithGraphics(string text, Font font, int maximumWidth)
+        {
+            using (Graphics graphics = CreateGraphics())
+            {
+                return graphics.MeasureString(text, font, maximumWidth);
+            }
         }
 
         private Size ConvertSizeAndRoundUp(SizeF size)
