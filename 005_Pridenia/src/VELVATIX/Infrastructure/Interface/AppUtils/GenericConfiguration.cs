@@ -38,6 +38,8 @@ namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
                 else
                 {
                     T oldCustomSection = (T)configuration.Sections[sectionName];
+                    configuration.Sections.Remove(sectionName);
+                    configuration.Sections.Add(sectionName, customSection);
                     customSection.SectionInformation.ForceSave = true;
                     configuration.Save(ConfigurationSaveMode.Full);
                 }
