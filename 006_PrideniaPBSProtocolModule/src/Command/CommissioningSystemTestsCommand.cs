@@ -74,9 +74,8 @@ namespace Pridenia.PBS.ProtocolModule.Command
                 switch (result.TestResultState)
                 {
                     case TestResultState.Cancelled:
-                        // Formatting the result as a format string means any braces in it are
-                        // taken as placeholders and can throw a FormatException.
-                        row["TestResult"] = string.Format(result.TestResult);
+                        // The result text is stored as given; a null result is stored as empty.
+                        row["TestResult"] = result.TestResult ?? "";
                         row["TestInfo"] = Resources.CommissioningWizStep3SystemTestsTestCancelled;
                         break;
                     case TestResultState.NotDone:
@@ -84,7 +83,7 @@ namespace Pridenia.PBS.ProtocolModule.Command
                         row["TestInfo"] = Resources.CommissioningWizStep3SystemTestsTestNotDone;
                         break;
                     case TestResultState.Unsuccessful:
-                        row["TestResult"] = string.Format(result.TestResult);
+                        row["TestResult"] = result.TestResult ?? "";
                         row["TestInfo"] = Resources.CommissioningWizStep3SystemTestsTestNotSuccessful;
                         break;
                     case TestResultState.Successful:
