@@ -508,7 +508,14 @@ namespace Pridenia.PBS.ProtocolModule.CommandQueueLogic
                 bool forced = IsCommandForced(command);
                 if (command.IsExecuteAble || forced)
                 {
-                    ExcecuteCommand(command, forced);
+                    try
+                    {
+                        ExcecuteCommand(command, forced);
+                    }
+                    catch (Exception ex)
+                    {
+                        _loggingService.LogError(string.Format(Properties.Resources.String1InfrastructureProtocolCommandQueueThreadExeption, ex, typeof(T).ToString()));
+                    }
                     return;
                 }
                 // A command that is neither executable nor forced goes back to the tail, so one
