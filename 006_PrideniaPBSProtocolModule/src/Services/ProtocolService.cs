@@ -72,6 +72,12 @@ namespace Pridenia.PBS.ProtocolModule.Services
             //Remove queue, because its already initialized
             if(_commandQueues.ContainsKey(typeof(T)))
             {
+                ICommandQueue oldQueue = _commandQueues[typeof(T)];
+                if (oldQueue != null)
+                {
+                    oldQueue.Stop();
+                    oldQueue.Remove();
+                }
                 _commandQueues.Remove(typeof(T));
             }
 
