@@ -65,10 +65,13 @@ namespace Pridenia.PBS.LocationModule
             if (e.Key == "State://AbsentItem")
             {
                 // The property setter is used here, not the field, so the handler moves to the new
-                // object. A null new value throws on IsDirty below.
+                // object. A null new value skips the changed marker below.
                 Absent = (Absent)e.NewValue;
                 Bind();
-                View.SetChanged(Absent.IsDirty);
+                if (Absent != null)
+                {
+                    View.SetChanged(Absent.IsDirty);
+                }
             }
         }
 
@@ -168,6 +171,10 @@ namespace Pridenia.PBS.LocationModule
         protected override void Dispose(bool disposing)
         {
             // De-register event handler 
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
 
             if (_absent != null)
             {
