@@ -63,9 +63,9 @@ namespace Pridenia.PBS.LocationModule
 
       this.teachInformation1.UpdateTeachInformation(objectInfo);
 
-      // The error panel shows only in the service view and only when the info has error text. This
-      // path does not check AlwaysHideErrors.
-      this.errorTextPanel1.Visible = showServiceItems && objectInfo.ErrorTextAvailable;
+      // The error panel shows only in the service view and only when the info has error text,
+      // unless AlwaysHideErrors is set.
+      this.errorTextPanel1.Visible = showServiceItems && objectInfo.ErrorTextAvailable && !AlwaysHideErrors;
     }
 
     public void UpdateUI(bool showServiceItems, bool hasError)
