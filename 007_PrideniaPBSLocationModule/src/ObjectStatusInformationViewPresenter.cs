@@ -50,9 +50,11 @@ namespace Pridenia.PBS.LocationModule
       if (e.Key == "State://ObjectInfoItem")
       {
         ObjectInfo = (ObjectInfo) e.NewValue;
-        // A new state value rebinds at once; it may be null, and View.Bind then fails on
-        // objectInfo.
-        this.Bind();
+        // A new state value rebinds at once; a null value is stored but not bound.
+        if (ObjectInfo != null)
+        {
+          this.Bind();
+        }
       }
     }
 
@@ -72,12 +74,17 @@ namespace Pridenia.PBS.LocationModule
 
     protected override void Dispose(bool disposing)
     {
+      if (this.WorkItem != null)
+      {
+        this.WorkItem.State.StateChanged -= this.State_StateChanged;
+      }
       if (_objectInfo != null)
       {
         _objectInfo.PropertyChanged -= ObjectInfo_PropertyChanged;
         _objectInfo.Dispose();
         _objectInfo = null;
       }
+      base.Dispose(disposing);
     }
 
     [EventSubscription("EventTopic://SetContext", ThreadOption.UserInterface)]
