@@ -89,7 +89,7 @@ namespace Pridenia.PBS.LocationModule
 		{
 			// Property changes can arrive before a view is attached, so binding is skipped until
 			// then.
-			if( View != null )
+			if( View != null && RoomGroup != null )
 			{
 				View.Bind( RoomGroup );
 			}
