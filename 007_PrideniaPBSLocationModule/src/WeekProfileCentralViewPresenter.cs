@@ -51,7 +51,8 @@ namespace Pridenia.PBS.LocationModule
                 // A replaced state entry rebinds the view and refreshes the changed marker.
                 WeekProfile = (WeekProfile) e.NewValue;
                 Bind();
-                View.SetChanged(WeekProfile.IsDirty);
+                if (WeekProfile != null)
+                    View.SetChanged(WeekProfile.IsDirty);
             }
         }
 
@@ -115,6 +116,9 @@ namespace Pridenia.PBS.LocationModule
 
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+                WorkItem.State.StateChanged -= State_StateChanged;
+
             // The presenter owns the profile: it unhooks, disposes and clears it so no later event
             // reaches a disposed view.
             if (WeekProfile != null)
