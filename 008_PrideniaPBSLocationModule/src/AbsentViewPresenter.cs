@@ -75,7 +75,10 @@ namespace Pridenia.PBS.LocationModule
 
                 Bind();
                 // Runs after Bind so the changed marker reflects the object just bound.
-                View.SetChanged(Absent.IsDirty);
+                if (null != Absent)
+                {
+                    View.SetChanged(Absent.IsDirty);
+                }
             }
         }
 
@@ -164,6 +167,10 @@ namespace Pridenia.PBS.LocationModule
         {
             // Detach before disposing so the handler cannot fire on a disposed object, then clear
             // the field so a second Dispose skips this block.
+            if (null != WorkItem)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
             if (null != _absent)
             {
                 _absent.PropertyChanged -= Absent_PropertyChanged;
