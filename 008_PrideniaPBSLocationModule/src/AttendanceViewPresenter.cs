@@ -63,12 +63,15 @@ namespace Pridenia.PBS.LocationModule
         {
             if (e.Key == "State://AttendanceItem")
             {
-                // The cast fails if another type is stored under this key, and a null value makes
-                // the IsDirty read below throw.
+                // The cast fails if another type is stored under this key, and a null value leaves
+                // the change flag untouched.
                 Present = (Present)e.NewValue;
                 Bind();
 
-                View.SetChanged(Present.IsDirty);
+                if (Present != null)
+                {
+                    View.SetChanged(Present.IsDirty);
+                }
             }
         }
 
@@ -153,6 +156,10 @@ namespace Pridenia.PBS.LocationModule
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
             if (_present != null)
             {
                 _present.PropertyChanged -= Present_PropertyChanged;
