@@ -114,7 +114,7 @@ namespace Pridenia.PBS.LocationModule
         private void SetViewTexts()
         {
             // Only a location source gets the header text; a missing item hides it.
-            View.ShowHeaderText(SettingsItem != null && SettingsItem.CopySource.DataObjectType == DataObjectType.Location);
+            View.ShowHeaderText(SettingsItem != null && SettingsItem.CopySource != null && SettingsItem.CopySource.DataObjectType == DataObjectType.Location);
         }
 
         private void UpdateViewData()
@@ -180,6 +180,11 @@ namespace Pridenia.PBS.LocationModule
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             if (_settingsItem != null)
             {
                 _settingsItem.PropertyChanged -= SettingsItem_PropertyChanged;
