@@ -390,10 +390,10 @@ namespace Pridenia.PBS.LocationModule
             ultraGridColumn62.Hidden = true;
             ultraGridColumn63.Header.VisiblePosition = 18;
             ultraGridColumn63.Hidden = true;
-            ultraGridColumn25.Header.VisiblePosition = 46;
-            ultraGridColumn25.Hidden = true;
-            ultraGridColumn26.Header.VisiblePosition = 47;
-            ultraGridColumn26.Hidden = true;
+            ultraGridColumn65.Header.VisiblePosition = 46;
+            ultraGridColumn65.Hidden = true;
+            ultraGridColumn66.Header.VisiblePosition = 47;
+            ultraGridColumn66.Hidden = true;
             ultraGridColumn64.Header.VisiblePosition = 19;
             ultraGridColumn64.Hidden = true;
             ultraGridColumn67.Header.VisiblePosition = 28;
@@ -472,8 +472,8 @@ namespace Pridenia.PBS.LocationModule
             ultraGridColumn61,
             ultraGridColumn62,
             ultraGridColumn63,
-            ultraGridColumn25,
-            ultraGridColumn26,
+            ultraGridColumn65,
+            ultraGridColumn66,
             ultraGridColumn64,
             ultraGridColumn67,
             ultraGridColumn68,
