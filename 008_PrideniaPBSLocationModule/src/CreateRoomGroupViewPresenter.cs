@@ -327,6 +327,7 @@ namespace Pridenia.PBS.LocationModule
 
             // Runs even if IsSavable was false, which puts back the handler removed above.
             _newRoomGroup.PropertyChanged += NewRoomGroup_PropertyChanged;
+            Bind();
             View.ResetGui();
           }
         }
