@@ -85,9 +85,11 @@ namespace Pridenia.PBS.LocationModule
       {
         DayNightTime = (DayNightTime)e.NewValue;
         Bind();
-        // Reads from the property after it is assigned, so a null NewValue throws here and skips
-        // the dirty flag.
-        View.SetChanged(DayNightTime.IsDirty);
+        // Reads from the property after it is assigned; a null NewValue skips the dirty flag.
+        if (DayNightTime != null)
+        {
+          View.SetChanged(DayNightTime.IsDirty);
+        }
       }
     }
 
@@ -139,9 +141,9 @@ namespace Pridenia.PBS.LocationModule
       {
         // ApplyEdit commits the edit in progress before Save.
         DayNightTime.ApplyEdit();
-        // The object returned by Save is not kept; the state holder still refers to the earlier
-        // instance.
-        DayNightTime.Save();
+        // The object returned by Save replaces the earlier instance and is bound to the view.
+        DayNightTime = (DayNightTime)DayNightTime.Save();
+        Bind();
       }
       catch (Exception exception)
       {
@@ -193,6 +195,10 @@ namespace Pridenia.PBS.LocationModule
     protected override void Dispose(bool disposing)
     {
       // release managed resources
+      if (WorkItem != null)
+      {
+        WorkItem.State.StateChanged -= State_StateChanged;
+      }
       if (_dayNightTime != null)
       {
         _dayNightTime.PropertyChanged -= DayNightTime_PropertyChanged;
