@@ -63,11 +63,11 @@ namespace Pridenia.PBS.LocationModule
         {
             if (e.Key == "State://ExcludeFromCoolingItem")
             {
-                // A null value is passed on to View.Bind, and the IsDirty read below then throws.
+                // A null value is passed on to View.Bind and clears the changed mark.
                 CoolingExclution = (CoolingExclution)e.NewValue;
                 Bind();
 
-                View.SetChanged(CoolingExclution.IsDirty);
+                View.SetChanged(CoolingExclution != null && CoolingExclution.IsDirty);
             }
         }
 
@@ -137,6 +137,11 @@ namespace Pridenia.PBS.LocationModule
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= new System.EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+
             if (_coolingExclution != null)
             {
                 _coolingExclution.PropertyChanged -= CoolingExclution_PropertyChanged;
