@@ -88,6 +88,11 @@ namespace Pridenia.PBS.LocationModule
             // Runs after the subscription, so the offline lock is applied whether or not a system
             // state was attached.
             View.LockViewForOfflineMode(CoreService.IsOfflineMode);
+
+            if (SystemState != null)
+            {
+                EnableDisableInput(!SystemState.BACnetControlActive);
+            }
         }
 
         public void OnCloseView()
@@ -104,7 +109,10 @@ namespace Pridenia.PBS.LocationModule
                 HeatOffOptimization = (HeatOffOptimization)e.NewValue;
                 Bind();
                 // Reflects unsaved edits carried by the incoming item, not just edits made here.
-                View.SetChanged(HeatOffOptimization.IsDirty);
+                if (HeatOffOptimization != null)
+                {
+                    View.SetChanged(HeatOffOptimization.IsDirty);
+                }
             }
         }
 
@@ -189,6 +197,11 @@ namespace Pridenia.PBS.LocationModule
                 // subscription.
                 _heatOffOptimization.Dispose();
                 _heatOffOptimization = null;
+            }
+
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
             }
 
             // Going through the setter detaches the system state handler.
