@@ -75,10 +75,14 @@ namespace Pridenia.PBS.LocationModule
 
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             if (_locationInfo != null)
             {
                 _locationInfo.PropertyChanged -= LocationInfo_PropertyChanged;
-                ((IDisposable)_locationInfo).Dispose();
                 _locationInfo = null;
             }
 
