@@ -290,7 +290,7 @@ namespace Pridenia.PBS.LocationModule
             }
             catch (Exception ex)
             {
-                Logging.LogError(string.Format(LoggingStrings.RoomModuleErrorWhileMoveRoom, MoveRoomItem.Name, oldMaterialClass.Name), ex,
+                Logging.LogError(string.Format(LoggingStrings.RoomModuleErrorWhileMoveRoom, MoveRoomItem.Name, oldMaterialClass != null ? oldMaterialClass.Name : string.Empty), ex,
                                  typeof(MoveRoomViewPresenter));
             }
         }
@@ -303,6 +303,11 @@ namespace Pridenia.PBS.LocationModule
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             if (_roomGroupList != null)
             {
                 _roomGroupList.ListChanged -= RoomGroupList_ListChanged;
