@@ -81,11 +81,10 @@ namespace Pridenia.PBS.LocationModule
         {
             if (e.Key == "State://NameDescriptionItem")
             {
-                // This assumes a non-null new value, because NameDescription.IsDirty is read
-                // without a check.
                 NameDescription = (NameDescription)e.NewValue;
                 Bind();
-                View.SetChanged(NameDescription.IsDirty);
+                if (NameDescription != null)
+                    View.SetChanged(NameDescription.IsDirty);
             }
         }
 
@@ -127,7 +126,8 @@ namespace Pridenia.PBS.LocationModule
             try
             {
                 NameDescription.ApplyEdit();
-                NameDescription.Save();
+                NameDescription = NameDescription.Save();
+                Bind();
             }
             catch (Exception ex)
             {
@@ -157,6 +157,8 @@ namespace Pridenia.PBS.LocationModule
         {
             // The handler is removed before disposing so a late change event cannot reach a
             // released view.
+            if (WorkItem != null)
+                WorkItem.State.StateChanged -= State_StateChanged;
             if (NameDescription != null)
             {
                 NameDescription.PropertyChanged -= NameDescription_PropertyChanged;
