@@ -85,7 +85,7 @@ namespace Pridenia.PBS.LocationModule
 
             this.teachInformation1.UpdateTeachInformation(objectInfo);
 
-            this.errorTextPanel1.Visible = showServiceItems && objectInfo.ErrorTextAvailable;
+            this.errorTextPanel1.Visible = showServiceItems && objectInfo.ErrorTextAvailable && !AlwaysHideErrors;
         }
 
         public void UpdateUI(bool showServiceItems, bool hasError)
