@@ -134,6 +134,11 @@ namespace Pridenia.PBS.LocationModule
                 _objectInfo = null;
             }
 
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             // Going through the setter unhooks the handler from the shared instance, which must
             // not be disposed here.
             SystemState = null;
