@@ -122,6 +122,10 @@ namespace Pridenia.PBS.LocationModule
 		/// <param name="disposing"> Whether to dispose. </param>
 		protected override void Dispose(bool disposing)
 		{
+			if (WorkItem != null)
+			{
+				WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+			}
 			// The setter already disposes the schedule objects, so the call below only covers the
 			// case where no preset was set.
 			if (PresetLocation != null)
