@@ -104,6 +104,9 @@ namespace Pridenia.PBS.LocationModule
                 _room = null;
             }
 
+            if (WorkItem != null)
+                WorkItem.State.StateChanged -= State_StateChanged;
+
             SystemState = null;
 
             base.Dispose(disposing);
