@@ -80,7 +80,8 @@ namespace Pridenia.PBS.LocationModule
             {
                 WeekProfile = (WeekProfile)e.NewValue;
                 Bind();
-                View.SetChanged(WeekProfile.IsDirty);
+                if (WeekProfile != null)
+                    View.SetChanged(WeekProfile.IsDirty);
             }
         }
 
@@ -172,6 +173,8 @@ namespace Pridenia.PBS.LocationModule
         protected override void Dispose(bool disposing)
         {
             // Remove Event-Handlers
+            if (WorkItem != null)
+                WorkItem.State.StateChanged -= State_StateChanged;
             if (WeekProfile != null)
             {
                 WeekProfile.PropertyChanged -= WeekProfile_PropertyChanged;
