@@ -128,7 +128,7 @@ namespace Pridenia.PBS.LocationModule
 
         private void utcDay_SelectedTabChanging(object sender, Infragistics.Win.UltraWinTabControl.SelectedTabChangingEventArgs e)
         {
-            SetDay(utcDay.ActiveTab.Index);
+            SetDay(e.Tab.Index);
         }
 
         private void ubNewTimeSlot_Click(object sender, EventArgs e)
