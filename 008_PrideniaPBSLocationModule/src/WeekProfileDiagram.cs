@@ -374,9 +374,14 @@ namespace Pridenia.PBS.LocationModule
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null)
+            if (disposing)
             {
-                components.Dispose();
+                WeekProfile = null;
+                EditedTimeSlot = null;
+                _tooltipForm.Dispose();
+                LEGEND_FONT.Dispose();
+                if (components != null)
+                    components.Dispose();
             }
             base.Dispose(disposing);
         }
