@@ -17,6 +17,7 @@ namespace Pridenia.PBS.LocationModule
         private bool _isLinkClicking;
         private bool _isTimeSlotFromPrevDay;
         private bool _disableCoolingInput;
+        private bool _coolingIsProjected;
 
         #region structure
 
@@ -97,6 +98,7 @@ namespace Pridenia.PBS.LocationModule
             // is not projected. For example, disableCoolingInput=false with
             // coolingIsProjected=false still gives true.
             _disableCoolingInput = disableCoolingInput || !coolingIsProjected;
+            _coolingIsProjected = coolingIsProjected;
             // A slot whose DayIndex differs from the active day is shown as carried over from the
             // previous day. It is treated like a deleted slot: the editors are hidden and only the
             // info text and edit link show.
@@ -120,10 +122,10 @@ namespace Pridenia.PBS.LocationModule
             uceCoolinActive.Enabled = !disableCoolingInput;
 
 
-            // These lines run after CheckForTimeSlotGuiType and override the cooling visibility it
+            // These lines run after CheckForTimeSlotGuiType and repeat the cooling visibility it
             // just set. They key on coolingIsProjected only. The next PropertyChanged runs
-            // CheckForTimeSlotGuiType again, which applies its own rule based on
-            // _disableCoolingInput.
+            // CheckForTimeSlotGuiType again, which applies the same rule based on
+            // _coolingIsProjected.
             bool visibleCking = !deleted && coolingIsProjected;
             uneCoolingTemp.Visible = visibleCking;
             uceCoolinActive.Visible = visibleCking;
@@ -337,7 +339,7 @@ namespace Pridenia.PBS.LocationModule
             upbHeatingIcon.Visible = !deleted;
             ulDegree.Visible = !deleted;
 
-            bool visibleCking = !_disableCoolingInput && !deleted;
+            bool visibleCking = _coolingIsProjected && !deleted;
             uneCoolingTemp.Visible = visibleCking;
             uceCoolinActive.Visible = visibleCking;
             upbCoolingIcon.Visible = visibleCking;
