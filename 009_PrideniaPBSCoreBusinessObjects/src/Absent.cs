@@ -575,6 +575,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             base.Dispose();
 
+            TimeOfDay.RemoveTimeChangedSignificant(ServerTime_TimeChangedSignificant);
+
             if (_tempLevel == null)
                 return;
 

@@ -57,6 +57,18 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         internal event EventHandler TimeChangedSignificant;
 
+        /// <summary>
+        /// Removes a handler from the server time in use. Unlike ServerTime it fetches none, so a
+        /// business object disposed after a disconnect does not load a new one.
+        /// </summary>
+        internal static void RemoveTimeChangedSignificant(EventHandler handler)
+        {
+            if (_ServerTime != null)
+            {
+                _ServerTime.TimeChangedSignificant -= handler;
+            }
+        }
+
         public DateTime CurrentTime
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
