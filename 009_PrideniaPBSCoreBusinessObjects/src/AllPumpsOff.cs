@@ -9,6 +9,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
     /// Switches all unassigned CAN pumps and all taught-in pumps off or on together; it has no
     /// fields of its own that are fetched.
     /// </summary>
+    [Serializable]
     public class AllPumpsOff : Csla.BusinessBase<AllPumpsOff>, IDisposable
     {
         private bool _AllOff;
