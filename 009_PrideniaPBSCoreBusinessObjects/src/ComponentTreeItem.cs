@@ -350,8 +350,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             ComponentCount = objInfo.ComponentCount;
             NotTeachedInComponentCount = objInfo.NotTeachedComponentCount;
 
-            // The children are loaded while the item is filled, so Store can read
-            // _childItems.Count without a null check.
+            // The children are loaded while the item is filled; Dispose drops them again.
             if (_childItems == null)
             {
                 _childItems = ComponentTreeItems.GetByParent(
@@ -377,7 +376,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             base.Store();
             // Child lists are only updated when they have entries.
-            if (_childItems.Count > 0)
+            if (_childItems != null && _childItems.Count > 0)
             {
                 _childItems.Update();
             }
