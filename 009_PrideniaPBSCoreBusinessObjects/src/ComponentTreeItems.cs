@@ -108,6 +108,11 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         public override void Dispose()
         {
+            if (_isDisposed)
+            {
+                return;
+            }
+
             if (!_isDisposed)
             {
                 _isDisposed = true;
