@@ -483,9 +483,10 @@ namespace Pridenia.PBS.Core.BusinessObjects.CslaBase
             }
             catch (Exception e)
             {
-                // Errors are only logged; the caller gets an object that may be unfilled.
+                // Errors are logged and passed on to the caller.
                 if (_logger.IsErrorEnabled)
                     _logger.Error("Exception in DataPortal_Fetch", e);
+                throw;
             }
         }
 
@@ -618,11 +619,12 @@ namespace Pridenia.PBS.Core.BusinessObjects.CslaBase
         [RunLocal]
         protected override void DataPortal_Delete(Object crit)
         {
-            if (IsNew)
+            var criteria = (Criteria)crit;
+            var dataObject = ServerInterface.Instance.GetData(new DataObjectID(criteria.DataObjectType, criteria.ComponentID));
+            if (dataObject != null)
             {
-                return;
+                ServerInterface.Instance.DeleteObject(dataObject);
             }
-            DeleteSelf();
         }
 
         [RunLocal]
