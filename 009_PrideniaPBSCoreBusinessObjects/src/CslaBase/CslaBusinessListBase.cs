@@ -263,6 +263,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.CslaBase
                     // Items gone from the server list, or no longer under this parent, are
                     // removed.
                     Remove(item);
+                    DeletedList.Remove(item);
                 }
             }
 
