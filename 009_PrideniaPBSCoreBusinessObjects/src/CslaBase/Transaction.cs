@@ -23,13 +23,14 @@ namespace Pridenia.PBS.Core.BusinessObjects.CslaBase
         }
 
         /// <summary>
-        /// Writes the object's values first, then opens the command that later stores will enqueue.
+        /// Opens the command first, then writes the object's values, so its own store and later stores enqueue into it.
         /// </summary>
         public TransactionCommand StartTransaction()
         {
+            var transactionCmd = ServerInterface.Instance.CreateTransactionCommand();
+            _transactionCmd = transactionCmd;
             _businessObject.InsertUpdate();
-            _transactionCmd = ServerInterface.Instance.CreateTransactionCommand();
-            return _transactionCmd;
+            return transactionCmd;
         }
 
         /// <summary>
