@@ -147,7 +147,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 				ErrorInfo info = this[i];
 				if (!this.ListContains(infolist, info))
 				{
-					Remove(info);
+					RemoveAt(i);
 				}
 			}
 
