@@ -389,6 +389,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 {
                     _isCoolingEnabled = value;
                     OnPropertyChanged("IsCoolingEnabled");
+
+                    RefreshProperties();
                 }
             }
         }
@@ -481,6 +483,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 {
                     _isDeleted = value;
                     OnPropertyChanged("IsDeleted");
+
+                    RefreshProperties();
                 }
             }
         }
