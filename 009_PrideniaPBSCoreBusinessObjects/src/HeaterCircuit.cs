@@ -751,7 +751,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 if (value != _optiHeatOnRadiatorDelay)
                 {
                     _optiHeatOnRadiatorDelay = value;
-                    PropertyHasChanged("HeatOnOptRadiatorDelay");
+                    PropertyHasChanged("OptiHeatOnRadiatorDelay");
                     // The delay is turned into a level in steps of 30. Example: 75 gives 2.5,
                     // which rounds away from zero to level 3; 60 gives level 2.
                     DelayLevel = (int)Math.Round(value / DelayLevelValue, MidpointRounding.AwayFromZero);
@@ -781,13 +781,13 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 // Values at or above the count are clamped to the highest level. Example: 9
                 // becomes 6.
                 int converted = value >= DelayLevelCount ? (int)(DelayLevelCount - 1) : (int)value;
-                int valueToSet = DelayEnabled ? converted : 0;
+                int valueToSet = converted;
                 if (value != _DelayLevel)
                 {
                     _DelayLevel = valueToSet;
                     // This setter and OptiHeatOnRadiatorDelay call each other; the chain stops
                     // once a setter sees an unchanged value. The delay always takes the clamped
-                    // level times 30, even while the stored level is forced to 0.
+                    // level times 30.
                     OptiHeatOnRadiatorDelay = converted * 30.0f;
                     PropertyHasChanged("DelayLevel");
                 }
