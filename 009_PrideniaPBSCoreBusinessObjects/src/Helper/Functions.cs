@@ -134,8 +134,8 @@ namespace Pridenia.PBS.Core.BusinessObjects.Helper
         {
             if (hardwareVersion == 0)
                 return "-";
-            // The value 2 gets a fixed version string. Every other nonzero value needs at least
-            // six decimal digits, or the indexing below throws; only the first six digits are
+            // The value 2 gets a fixed version string. Every other nonzero value shorter than six
+            // decimal digits is padded as in the firmware variant; only the first six digits are
             // shown.
             if (hardwareVersion == 2)
                 return String.Format("V01.00.00");
@@ -146,7 +146,11 @@ namespace Pridenia.PBS.Core.BusinessObjects.Helper
                 //V01.00.00 - in official documentation
                 var firmvareVersionString = String.Empty;
                 var hardwareVersionString = hardwareVersion.ToString();
-                // For example, 10203 has only five digits and throws, while 123456 gives
+                if (hardwareVersionString.Length < 6)
+                    hardwareVersionString = "0" + hardwareVersionString;
+                while (hardwareVersionString.Length < 6)
+                    hardwareVersionString += "X";
+                // For example, 10203 gives V01.02.03, while 123456 gives
                 // V12.34.56.
                 return String.Format("V{0}{1}.{2}{3}.{4}{5}", hardwareVersionString[0], hardwareVersionString[1], hardwareVersionString[2],
                                hardwareVersionString[3], hardwareVersionString[4], hardwareVersionString[5]);
