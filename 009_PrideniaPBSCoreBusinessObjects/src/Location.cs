@@ -76,9 +76,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 if (value != _selected)
                 {
                     // In single-select mode, selecting this item first clears every item in the
-                    // parent list. This line reads ParentList before any null check, so an item
-                    // that has no Locations parent throws here.
-                    if (value != null && value ==true && !ParentList.Multiselect)
+                    // parent list. An item that has no Locations parent skips this step.
+                    if (value != null && value ==true && ParentList != null && !ParentList.Multiselect)
                     {
                         ParentList.UnselectAll();
                     }
