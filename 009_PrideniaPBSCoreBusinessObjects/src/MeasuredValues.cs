@@ -153,10 +153,10 @@ namespace Pridenia.PBS.Core.BusinessObjects
             {
                 try
                 {
-                    // The old table is released before reading. If ReadData throws, Values stays
-                    // null rather than holding the previous data.
-                    _Values = null;
-                    _Values = _MvReader.ReadData(tempDir, ref _cancel, OnFileReadStatus);
+                    // The old table is kept until reading succeeds. If ReadData throws, Values
+                    // still holds the previous data.
+                    DataTable newValues = _MvReader.ReadData(tempDir, ref _cancel, OnFileReadStatus);
+                    _Values = newValues;
                 }
                 finally
                 {
