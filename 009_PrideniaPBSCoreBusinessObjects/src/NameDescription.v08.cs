@@ -124,9 +124,12 @@ namespace Pridenia.PBS.Core.BusinessObjects
                     _descriptionCleaned = value;
                     PropertyHasChanged("DescriptionCleaned");
 
-                    // Turns ", " back into the literal backslash-n sequence, so a description that
-                    // really contains ", " also comes back with that sequence.
-                    this.Description = value.Replace(", ", @"\n");
+                    // Turns ", " back into the literal backslash-n sequence unless the value already
+                    // mirrors the current description, so a description that really contains ", " keeps it.
+                    if (_description == null || _description.Replace(@"\n", ", ") != value)
+                    {
+                        this.Description = value.Replace(", ", @"\n");
+                    }
                 }
             }
         }
