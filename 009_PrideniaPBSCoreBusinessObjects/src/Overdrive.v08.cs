@@ -520,8 +520,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             _tempLevel = TemperatureLevel.Get(this.Key);
             ((Csla.Core.BindableBase)_tempLevel).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(_tempLevel_PropertyChanged);
             SetMinMaxTemp();
-            // The handler is never removed in Dispose, so the server time keeps a reference to
-            // this object.
+            // The handler is removed again in Dispose, so the server time releases this object.
             TimeOfDay.ServerTime.TimeChangedSignificant += new EventHandler(ServerTime_TimeChangedSignificant);
         }
 
@@ -758,6 +757,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         public override void Dispose()
         {
             base.Dispose();
+            TimeOfDay.RemoveTimeChangedSignificant(ServerTime_TimeChangedSignificant);
             // The handler is removed before disposing the level so a late limit change no longer
             // calls back into this object.
             if (_tempLevel != null)
