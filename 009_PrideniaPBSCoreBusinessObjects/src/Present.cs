@@ -536,7 +536,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// <summary>
         /// Init must run after the fetch. Key and the loaded values are needed to get the
         /// temperature level and apply its limits. The event subscriptions made here are released
-        /// in Dispose, except the server time one.
+        /// in Dispose.
         /// </summary>
         private void Init()
         {
@@ -758,6 +758,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         public override void Dispose()
         {
             base.Dispose();
+            TimeOfDay.RemoveTimeChangedSignificant(ServerTime_TimeChangedSignificant);
             // The handler is detached before the temperature level is disposed, so that events
             // from it no longer reach this object.
             if (_tempLevel != null)
