@@ -159,8 +159,9 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
                 var pKey = Key.Get(DataObjectType.RoomGroup, Location2.RoomGroupRefId);
 
                 var rooms = Pridenia.PBS.Core.BusinessObjects.CslaBase.CslaBusinessListBase<Pridenia.PBS.Core.BusinessObjects.Rooms, Pridenia.PBS.Core.BusinessObjects.Room>.GetByParent(DataObjectType.S0_CO_GROUPOWNER, pKey);
+                bool unique = IsNameUnique(Location, e, rooms);
                 rooms.Dispose();
-                return IsNameUnique(Location, e, rooms);
+                return unique;
             }
             else if (
                 Location.DataObjectType == DataObjectType.RoomGroup)
