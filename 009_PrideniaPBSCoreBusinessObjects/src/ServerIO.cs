@@ -466,7 +466,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 case "HK 1 / secondary":
                     return "25 / 26";
                 case "HK 2 / primary":
-                    return "28 / 28";
+                    return "27 / 28";
                 case "HK 2 / secondary":
                     return "29 / 30";
                 case "HK 1 / GND 0-10V":
