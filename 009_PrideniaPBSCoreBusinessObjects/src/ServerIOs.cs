@@ -74,7 +74,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 serverInterface.AddObject(id);
                 var dataObject = serverInterface.GetData(id);
 
-                if (dataObject.InstObjectType.TypeId == DataObjectType.ServerIO08)
+                if (dataObject != null && dataObject.InstObjectType.TypeId == DataObjectType.ServerIO08)
                     FillList((ServerIO08)dataObject);
                
             }
