@@ -104,8 +104,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
 
         /// <summary>
-        /// Errors are swallowed, so a broken archive gives an empty or partial temp file, and the
-        /// streams are not closed on that path.
+        /// Errors are swallowed, so a broken archive gives an empty or partial temp file; the
+        /// streams are still closed on that path.
         /// </summary>
         private static string UnzipFile(string file)
         {
@@ -113,14 +113,15 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
             try
             {
-                FileStream fileReader = new FileStream(file, FileMode.Open);
-                Stream fileWriter = new FileStream(tempFile, FileMode.Create);
+                using (FileStream fileReader = new FileStream(file, FileMode.Open))
+                using (Stream fileWriter = new FileStream(tempFile, FileMode.Create))
+                {
+                    Decompress(fileReader, fileWriter);
 
-                Decompress(fileReader, fileWriter);
-
-                // Close the file and stream    
-                fileReader.Close();
-                fileWriter.Close();
+                    // Close the file and stream    
+                    fileReader.Close();
+                    fileWriter.Close();
+                }
             }
 
             catch (Exception)
