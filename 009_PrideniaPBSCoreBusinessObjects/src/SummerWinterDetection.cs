@@ -159,9 +159,15 @@ namespace Pridenia.PBS.Core.BusinessObjects
             // Only month and day are stored, so the current year is used to build DateTime values.
             // For example, month 10 and day 15 become 15 October of this year.
             int year = DateTime.Now.Year;
+            // 29 February exists only in a leap year, so a stored 29 February takes the next leap
+            // year; the year is neither shown nor stored.
+            if ((sd.WinterMonth == 2 && sd.WinterDay == 29) || (sd.SummerMonth == 2 && sd.SummerDay == 29))
+            {
+                while (!DateTime.IsLeapYear(year)) year++;
+            }
 
             // Throws ArgumentOutOfRangeException if the stored month or day is not a valid date,
-            // such as month 0 or 29 February in a non-leap year.
+            // such as month 0.
             this.SummerWinterDate = new DateTime(year, sd.WinterMonth, sd.WinterDay);
             this.WinterSummerDate = new DateTime(year, sd.SummerMonth, sd.SummerDay);
         }
