@@ -405,10 +405,11 @@ namespace Pridenia.PBS.Core.BusinessObjects
             TempCoolingDefault = timeSlot.TempCoolingDefault;
             IsDeleted = timeSlot.IsDeleted;
 
-            // The limits are copied after the value. The value is therefore clamped against this
-            // slot's old limits first, and against the new limits only when they change.
+            // The limits are copied after the value, so the value is assigned again once the new
+            // limits are in place.
             TempCoolingMax = timeSlot.TempCoolingMax;
             TempCoolingMin = timeSlot.TempCoolingMin;
+            TempCooling = timeSlot.TempCooling;
 
             TempHeatingMax = timeSlot.TempHeatingMax;
             TempHeatingMin = timeSlot.TempHeatingMin;
@@ -474,9 +475,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 throw new ArgumentException();
 
             // Inactive slots sort after active ones, and active slots are ordered by start time.
-            // Two inactive slots compare as 1 in both directions, so their order among themselves
-            // is not fixed.
-            if (!Active) return 1;
+            // Two inactive slots compare as equal.
+            if (!Active) return otherTS.Active ? 1 : 0;
             if (!otherTS.Active) return -1;
 
 
