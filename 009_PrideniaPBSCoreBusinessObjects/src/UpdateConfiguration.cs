@@ -325,17 +325,15 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 // execute this synchronously, because we already are in a thread.
                 State = helper.Download();
 
-                // If the download fails without setting LastError, this branch is skipped and the
-                // else branch still lists the backup folder.
-                if (!State && helper.LastError != null)
+                // The backup folder is only listed after a successful download.
+                if (!State)
                 {
                     ex = helper.LastError;
                 }
                 else
                 {
-                    // Takes the first file in the backup folder. It throws
-                    // IndexOutOfRangeException if the folder is empty, and with several files the
-                    // pick depends on the order the file system returns.
+                    // The caller makes a new backup folder for each backup, so after a successful
+                    // download its only file is the downloaded one.
                     string[] downloadedFiles = Directory.GetFiles(this.BackupPath);
                     this.DownloadedFileName = Path.GetFileName(downloadedFiles[0]);
                 }
