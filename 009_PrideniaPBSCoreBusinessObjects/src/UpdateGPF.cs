@@ -615,7 +615,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 Succeeded = _fileUploadHelper.Upload();
                 if (!Succeeded && _fileUploadHelper.LastError != null)
                     lastError = _fileUploadHelper.LastError;
-                if (InIbnWizard)
+                if (InIbnWizard && Succeeded)
                 {
                     // Clears the upload figures before the server check and restart steps follow.
                     Progress.UpdateProgress(0, 0);
@@ -632,9 +632,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
                         // Room unit progress tracking in FillObject is switched on only after the
                         // reconnect has started without an exception.
                         _doSystemUpdate = true;
-                        // In the wizard the result of the reconnect replaces the upload result, so
-                        // a failed upload followed by a successful reconnect is still reported as
-                        // success.
+                        // In the wizard the result of the reconnect replaces the upload result;
+                        // the reconnect is only started after a successful upload.
                         Succeeded = true;
                     }
                     catch (Exception ex)
