@@ -687,7 +687,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 // Default value is min (if not provided)
                 modTimeSlot.TempCooling = TempLevel.MinTempCooling;
             }
-            else if (TempLevel != null && modTimeSlot.TempCooling > TempLevel.MaxTempCooling && modTimeSlot.TempCooling < 100F)
+            else if (TempLevel != null && TempLevel.MaxTempCooling != -100 && modTimeSlot.TempCooling > TempLevel.MaxTempCooling && modTimeSlot.TempCooling < 100F)
             {
                 // Default value is max (if not provided)
                 modTimeSlot.TempCooling = TempLevel.MaxTempCooling;
@@ -699,7 +699,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             GetWeekDay(timeSlot.DayIndex).UpdateTimeSlotsForDeselekt(modTimeSlot);
 
             // Deselecting alone does not mark the profile edited; only a deleted slot does.
-            IsEdited = modTimeSlot.IsDeleted;
+            IsEdited = IsEdited || modTimeSlot.IsDeleted;
             OnUpdatedTimeSlots();
         }
 
