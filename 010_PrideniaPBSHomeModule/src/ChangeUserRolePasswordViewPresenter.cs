@@ -199,6 +199,8 @@ namespace Pridenia.PBS.HomeModule
 		{
 			// Drops the list and the selection; only Init, run from OnViewReady, loads them again.
 			DeInit();
+			View.Reset(false);
+			View.SetChanged(false);
 		}
         #region IDisposable Members
 
