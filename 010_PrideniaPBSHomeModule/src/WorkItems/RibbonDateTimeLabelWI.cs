@@ -68,7 +68,7 @@ namespace Pridenia.PBS.HomeModule.WorkItems
 		{
 			base.OnRunStarted();
             // Data is loaded before the label is built. If the load fails it is only logged, and
-            // _timeOfDay stays null, so SetLabelText then dereferences null.
+            // _timeOfDay stays null, so SetLabelText then leaves the label empty.
             LoadData();
 
             ControlContainerTool containerTool = new ControlContainerTool("UIKey://DateTimeLabel");
@@ -113,6 +113,11 @@ namespace Pridenia.PBS.HomeModule.WorkItems
 
         private void SetLabelText()
         {
+            if (this._timeOfDay == null)
+            {
+                return;
+            }
+
             if (CoreService.IsOfflineMode)
             {
                 // The server name is XML-escaped because the formatted link label reads its value
