@@ -150,6 +150,9 @@ namespace Pridenia.PBS.ComponentModule
         {
             // The handler is detached before disposing, so the object being disposed can no longer
             // call back into this presenter.
+            if (WorkItem != null)
+                WorkItem.State.StateChanged -= State_StateChanged;
+
             if (_ruiDeviceCheck != null)
             {
                 _ruiDeviceCheck.PropertyChanged -= RuiDeviceCheck_PropertyChanged;
