@@ -129,6 +129,11 @@ namespace Pridenia.PBS.ComponentModule
                 this.AssignmentInfo = null;
             }
 
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+
             base.Dispose(disposing);
 
         }
