@@ -36,6 +36,7 @@ namespace Pridenia.PBS.ComponentModule
             // State changes for every key in the work item arrive here, and the handler filters on
             // the key.
             this.WorkItem.State.StateChanged += new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            Bind();
         }
 
         /// <summary>
@@ -76,6 +77,10 @@ namespace Pridenia.PBS.ComponentModule
 
         protected override void Dispose(bool disposing)
         {
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
             // The presenter disposes the gateway it holds when it is disposed itself.
             if (_canGatewayItem != null)
             {
