@@ -155,7 +155,7 @@ namespace Pridenia.PBS.ComponentModule
                     _powerTestActive = active;
                     // Updates are stopped only when the test item reports an active test, so
                     // cancelling an idle test leaves the pump list untouched.
-                    if (!active && PowerTestItem.PowerTestState)
+                    if (!active && PowerTestItem.PowerTestState && _canPumpList != null)
                     {
                         StopUpdates();
                     }
@@ -238,6 +238,11 @@ namespace Pridenia.PBS.ComponentModule
             {
                 this._canPumpList.Dispose();
                 this._canPumpList = null;
+            }
+
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= OnStateChanged;
             }
 
             base.Dispose(disposing);
