@@ -103,12 +103,15 @@ namespace Pridenia.PBS.ComponentModule
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
-            // Remove the handler before disposing, so the disposed item cannot call back into this
-            // presenter.
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+            // Remove the handler before releasing the shared item, so it cannot call back into this
+            // presenter. The item belongs to the application state and is not disposed here.
             if (_canPump != null)
             {
                 _canPump.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(CanPump_PropertyChanged);
-                _canPump.Dispose();
                 _canPump = null;
             }
             base.Dispose(disposing);
