@@ -36,6 +36,7 @@ namespace Pridenia.PBS.ComponentModule
             // Every state change in the work item arrives here, and the handler filters on the
             // key.
             this.WorkItem.State.StateChanged += new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            Bind();
         }
 
         /// <summary>
@@ -76,6 +77,10 @@ namespace Pridenia.PBS.ComponentModule
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
             // The presenter disposes the room unit it holds when it is disposed itself.
             if (_canRuiItem != null)
             {
