@@ -315,7 +315,7 @@ namespace Pridenia.PBS.ComponentModule
             //
             //Error signal value
             //
-            this.ulErrorSignalValueText.Appearance = appearance36;
+            this.ulErrorSignalValueText.Appearance = (Infragistics.Win.Appearance)appearance36.Clone();
             this.ulErrorSignalValue.Appearance = appearance36;
 
             
@@ -323,7 +323,7 @@ namespace Pridenia.PBS.ComponentModule
             //BusConnectedvalue
             //
             this.ulBusConnectedValue.Appearance = appearance36;
-            this.slBusConnectedValue.Appearance = appearance36;
+            this.slBusConnectedValue.Appearance = (Infragistics.Win.Appearance)appearance36.Clone();
 
             //
             // PhysicalAddressText

@@ -50,6 +50,13 @@ namespace Infragistics.Win
         internal Image ImageAsImage => Image as Image;
 
         internal Font ResolveFont(Font baseFont) => _font == null ? baseFont : _font.ToFont(baseFont);
+
+        /// <summary>Copies the settings into another appearance, which then changes on its own.</summary>
+        protected void CopyTo(AppearanceBase copy)
+        {
+            foreach (var kv in _v) copy._v[kv.Key] = kv.Value;
+            if (_font != null) _font.CopyTo(copy.FontData);
+        }
     }
 
     public class Appearance : AppearanceBase
@@ -57,6 +64,8 @@ namespace Infragistics.Win
         public Appearance() { }
         public Appearance(string key) { Key = key; }
         public Appearance(string key, int handle) { Key = key; }
+
+        public object Clone() { var copy = new Appearance(); CopyTo(copy); return copy; }
     }
 
     public class FontData
@@ -76,6 +85,12 @@ namespace Infragistics.Win
         public string ItalicAsString { get => _italic.ToString(); set => Italic = Parse(value); }
         static DefaultableBoolean Parse(string s) => Enum.TryParse(s, true, out DefaultableBoolean b) ? b : DefaultableBoolean.Default;
         public DefaultableBoolean Strikeout { get => _strikeout; set { _strikeout = value; _owner.OnChanged(); } }
+
+        internal void CopyTo(FontData copy)
+        {
+            copy._name = _name; copy._size = _size;
+            copy._bold = _bold; copy._italic = _italic; copy._underline = _underline; copy._strikeout = _strikeout;
+        }
 
         internal Font ToFont(Font f)
         {
