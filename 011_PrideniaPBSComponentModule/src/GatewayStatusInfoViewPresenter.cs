@@ -19,8 +19,8 @@ namespace Pridenia.PBS.ComponentModule
         protected override void OnViewSet()
         {
             base.OnViewSet();
-            // The handler stays subscribed to WorkItem state changes, so every change of any key
-            // reaches this presenter.
+            // Until Dispose removes the handler, every change of any WorkItem state key reaches this
+            // presenter.
             WorkItem.State.StateChanged += new System.EventHandler<StateChangedEventArgs>(State_StateChanged);
         }
 
@@ -54,6 +54,11 @@ namespace Pridenia.PBS.ComponentModule
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= new System.EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+
             // The presenter disposes the gateway it was last given, so that object must not be
             // used elsewhere afterwards.
             if (_gatewayItem != null)
