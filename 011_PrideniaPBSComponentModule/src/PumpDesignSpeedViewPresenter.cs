@@ -104,6 +104,8 @@ namespace Pridenia.PBS.ComponentModule
         protected override void Dispose(bool disposing)
         {
             // Unsubscribes and disposes the object whatever the disposing flag is.
+            if (WorkItem != null)
+                WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
             if (_pumpDesignSpeed != null)
             {
                 _pumpDesignSpeed.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(PumpDesignSpeed_PropertyChanged);
