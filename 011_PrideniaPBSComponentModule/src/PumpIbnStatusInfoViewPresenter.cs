@@ -76,12 +76,15 @@ namespace Pridenia.PBS.ComponentModule
 
         protected override void Dispose(bool disposing)
         {
-            // The handler is removed before Dispose so the pump cannot call back into this
-            // presenter during teardown.
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+            // The handler is removed so the pump cannot call back into this
+            // presenter after teardown.
             if (_pump != null)
             {
                 _pump.PropertyChanged -= new PropertyChangedEventHandler(Pump_PropertyChanged);
-                _pump.Dispose();
                 _pump = null;
             }
             base.Dispose(disposing);
