@@ -117,6 +117,11 @@ namespace Pridenia.PBS.ComponentModule
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             // The handler is detached before the item is disposed, so disposal cannot call back
             // into Bind.
             if (_ruiItem != null)
