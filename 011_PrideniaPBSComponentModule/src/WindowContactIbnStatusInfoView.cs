@@ -53,6 +53,12 @@ namespace Pridenia.PBS.ComponentModule
             // text.
             ulWindowOpen.UseAppStyling = true;
 
+            if (windowContactItem == null)
+            {
+                ulWindowOpen.Text = string.Empty;
+                return;
+            }
+
             // Deactivated wins over open or closed: once vent detectors exist and this contact's
             // detector is off, the label shows deactivated in red.
             if (testVentDetectorAvailable() && windowContactItem.VentDetectorActive == false)
