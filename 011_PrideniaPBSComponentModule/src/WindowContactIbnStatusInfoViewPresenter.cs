@@ -85,6 +85,11 @@ namespace Pridenia.PBS.ComponentModule
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (base.WorkItem != null)
+            {
+                base.WorkItem.State.StateChanged -= this.State_StateChanged;
+            }
+
             if (WindowContact != null)
             {
                 WindowContact.PropertyChanged -= WindowContact_PropertyChanged;
