@@ -132,9 +132,16 @@ namespace Pridenia.PBS.ComponentModule
         {
             if (e.Key == "State://WindowContactItem")
             {
-                // Set first because the type checks below read it; a null NewValue makes them
-                // throw.
+                // Set first because the type checks below read it; a null NewValue clears the
+                // parent objects and skips them.
                 WindowContact = (WindowContact)e.NewValue;
+
+                if (WindowContact == null)
+                {
+                    Pump = null;
+                    RUI = null;
+                    return;
+                }
 
                 bool isDirty = false;
 
@@ -256,20 +263,22 @@ namespace Pridenia.PBS.ComponentModule
                 if (_pump != null)
                 {
                     _pump.ApplyEdit();
-                    _pump.Save();
+                    Pump = (Pump)_pump.Save();
                 }
 
                 if (_rui != null)
                 {
                     _rui.ApplyEdit();
-                    _rui.Save();
+                    RUI = (RUI)_rui.Save();
                 }
 
                 if (_windowContact != null)
                 {
                     _windowContact.ApplyEdit();
-                    _windowContact.Save();
+                    WindowContact = (WindowContact)_windowContact.Save();
                 }
+
+                Bind();
             }
             catch (Exception e)
             {
@@ -314,6 +323,11 @@ namespace Pridenia.PBS.ComponentModule
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (base.WorkItem != null)
+            {
+                base.WorkItem.State.StateChanged -= this.State_StateChanged;
+            }
+
             if (Pump != null)
             {
                 Pump.PropertyChanged -= WindowContact_PropertyChanged;
