@@ -20,6 +20,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         private DetailInfoNameView _detailInfoNameView;
         private NTCSencorIbnStatusInfoView _ntcSencorIbnStatusInfoView;
         private NtcSensor _ntcSensorItem;
+        private bool _deferSensorDispose;
 
         /// <summary>
         /// Gets or sets the NtcSensor item
@@ -32,7 +33,10 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
                 if (_ntcSensorItem != null)
                 {
                     _ntcSensorItem.PropertyChanged -= OnNtcSensorItem_PropertyChanged;
-                    _ntcSensorItem.Dispose();
+                    if (_deferSensorDispose)
+                        DisposeWhenIdle(_ntcSensorItem);
+                    else
+                        _ntcSensorItem.Dispose();
                 }
                 _ntcSensorItem = value;
                 if (_ntcSensorItem != null)
@@ -110,11 +114,34 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         {
             if (e.PropertyName == "IsTeachedIn")
             {
-                // A teach-in change reloads the sensor, which replaces and disposes the item that
-                // raised the event, and ShowItems then re-evaluates the context bindings.
-                LoadData();
+                // A teach-in change reloads the sensor, which replaces the item that raised the event
+                // and disposes it once the event has finished, and ShowItems then re-evaluates the context bindings.
+                _deferSensorDispose = true;
+                try
+                {
+                    LoadData();
+                }
+                finally
+                {
+                    _deferSensorDispose = false;
+                }
                 ShowItems();
             }
+        }
+
+        /// <summary>
+        /// Disposes the item once the running event has finished; the other detail work items whose
+        /// item raises its own reload use it too.
+        /// </summary>
+        internal static void DisposeWhenIdle(IDisposable item)
+        {
+            EventHandler onIdle = null;
+            onIdle = delegate
+            {
+                Application.Idle -= onIdle;
+                item.Dispose();
+            };
+            Application.Idle += onIdle;
         }
 
         private bool IsTeachedInAndVisible()
