@@ -183,6 +183,7 @@ namespace Pridenia.PBS.Core.ObjectModel
                     p.IsAssigned == this.IsAssigned &&
                     p.VersionNumber == this.VersionNumber &&
                     p.TeachedName == this.TeachedName && 
+                    p.DeviceVariant == this.DeviceVariant &&
                     p.Name == this.Name;
             }
             return false;
@@ -208,6 +209,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             p.Name = this.Name;
             p.VersionNumber = this.VersionNumber;
             p.TeachedName = this.TeachedName;
+            p.DeviceVariant = this.DeviceVariant;
             return p;
         }
 
