@@ -49,6 +49,7 @@ namespace Pridenia.PBS.Core.ObjectModel
       instance.SwVersion = SwVersion;
       instance.IsTeachedIn = IsTeachedIn;
       instance.ErrorText = ErrorText;
+      instance.DeviceVariant = DeviceVariant;
       // A clone without a name gets a default of the type label plus the component id, for example
       // "<label> 7". A KNX gateway gets the KNX label. Because this runs on the clone after
       // copying, the source object is not renamed.
