@@ -339,16 +339,17 @@ namespace Pridenia.PBS.Core.ObjectModel
         public string Roomname15 { get; set; }
 
         /// <summary>
-        /// Copies this gateway's state into Dest. The first line makes Dest use the same room table
-        /// array as this instance, not a copy. From then on both objects share the same sixteen
-        /// entries, and a change made through either GatewayRoomInformation getter shows in both.
+        /// Copies this gateway's state into Dest. The first lines give Dest its own room table
+        /// array with its own sixteen entries, so a change made through one GatewayRoomInformation
+        /// getter does not show in the other object.
         /// </summary>
         protected void Clone(GatewayCommonInfo<T> Dest)
         {
             // This has to come before FillGatewayRoomInformation. The fill then writes Dest's flat
-            // room values into the shared entries, and since Dest's values were just copied from
-            // this instance, the shared entries end up holding this instance's values.
-            Dest._gatewayRoomInformation = _gatewayRoomInformation;
+            // room values into Dest's own entries, and since Dest's values were just copied from
+            // this instance, those entries end up holding this instance's values.
+            Dest._gatewayRoomInformation = new GatewayRoomInformation[16];
+            for (int i = 0; i < 16; ++i) Dest._gatewayRoomInformation[i] = new GatewayRoomInformation();
             // All numbered room properties are copied before the table is filled.
             // FillGatewayRoomInformation reads Dest's own flat properties, so moving the fill
             // above these lines would load Dest's old values into the table.
@@ -668,9 +669,7 @@ namespace Pridenia.PBS.Core.ObjectModel
                 for (int j = 1; j < 16; ++j)
                 {
                     // &= does not short-circuit, so Equals runs for all fifteen slots even after
-                    // one of them differs. The result is only true if every slot matches. If the
-                    // other gateway's table came from Clone of this one, both refer to the same
-                    // array, and each pair is the same object.
+                    // one of them differs. The result is only true if every slot matches.
                     gatewayRoomInformationValues &= _gatewayRoomInformation[j].Equals(tmp._gatewayRoomInformation[j]);
                 }
 
