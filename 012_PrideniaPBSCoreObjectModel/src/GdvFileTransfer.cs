@@ -95,7 +95,10 @@ namespace Pridenia.PBS.Core.ObjectModel
             var directory = new GDVDirectory(_gdvApi, remoteDir);
             try
             {
-                directory.GetFileList(ref dirEntries);
+                if (directory.GetFileList(ref dirEntries) != GDVDirectory.Status.OK)
+                {
+                    throw new Exception(_gdvApi.LastErrorMessage);
+                }
             }
             catch (Exception ex)
             {
@@ -126,7 +129,10 @@ namespace Pridenia.PBS.Core.ObjectModel
 
             try
             {
-                directory.GetFileList(ref dirEntries);
+                if (directory.GetFileList(ref dirEntries) != GDVDirectory.Status.OK)
+                {
+                    throw new Exception(_gdvApi.LastErrorMessage);
+                }
             }
             catch (Exception ex)
             {
