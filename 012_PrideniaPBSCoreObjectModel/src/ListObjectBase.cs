@@ -91,7 +91,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             bool firstReadIn = _list.Count > 0;
             foreach (U item in _list)
             {
-                if (!item.FirstReadIn)
+                if (item == null || !item.FirstReadIn)
                 {
                     firstReadIn = false;
                     break;
