@@ -267,9 +267,18 @@ namespace Pridenia.PBS.Core.ObjectModel
                 }
             }
 
-            // Write-only entries in GetDict also count toward the total, so FirstReadIn turns true
-            // only once they have also been written through WriteValue.
-            if (_readedDataPoints.Count == GetDict.Count)
+            // Only entries in GetDict that carry the Read flag are awaited, so FirstReadIn turns
+            // true once every registered data point has reported.
+            bool allRead = true;
+            foreach (DataPointID DP in this.DataPointIDs)
+            {
+                if ((DP.AllowedOperations & TargetInfo.Operation.Read) == TargetInfo.Operation.Read
+                    && !_readedDataPoints.Contains(DP.Name))
+                {
+                    allRead = false;
+                }
+            }
+            if (allRead)
             {
                 FirstReadIn = true;
             }
