@@ -417,12 +417,13 @@ namespace Pridenia.PBS.Core.ObjectModel
             dest.PrimaryRPTempSensorValue_Projected = PrimaryRPTempSensorValue_Projected;
             dest.SecondaryFPTempSensorValue_Projected = SecondaryFPTempSensorValue_Projected;
             dest.SecondaryRPTempSensorValue_Projected = SecondaryRPTempSensorValue_Projected;
-            dest.DigitalOutHeater_Projected = DigitalOutHeater_Projected;
-            dest.AnalogOutHeater_Projected = AnalogOutHeater_Projected;
-            // This assignment runs after DigitalOutHeater_Projected is copied and overwrites it
-            // with HeaterProjected through the linked setter. Reordering these lines changes the
+            // This assignment runs before DigitalOutHeater_Projected is copied, because the linked
+            // setter also writes that flag. Reordering these lines changes the
             // copied value of that flag.
             dest.HeaterProjected = HeaterProjected;
+            dest.DigitalOutHeater_Projected = DigitalOutHeater_Projected;
+            dest.AnalogOutHeater_Projected = AnalogOutHeater_Projected;
+            dest.MalfunctionContact_Projected = MalfunctionContact_Projected;
             dest.AnalogOutMixer1_Projected = AnalogOutMixer1_Projected;
             dest.AnalogOutMixer2_Projected = AnalogOutMixer2_Projected;
 
