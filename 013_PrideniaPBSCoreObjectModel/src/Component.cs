@@ -215,7 +215,8 @@ namespace Pridenia.PBS.Core.ObjectModel
             rv.RoomName = RoomName;
             rv.CanVersion = CanVersion;
             rv.HwVersion = HwVersion;
-            rv.ErrorText = ErrorText;
+            rv.SwVersion = SwVersion;
+            rv._ErrorText = _ErrorText;
             rv.IsAssigned = IsAssigned;
             rv.BootloaderVersion = BootloaderVersion;
 
