@@ -167,7 +167,10 @@ namespace Pridenia.PBS.Core.ObjectModel
 
         public void Clear()
         {
-            _Cache.Clear();
+            lock (_cachelock)
+            {
+                _Cache.Clear();
+            }
         }
     }
 
