@@ -146,9 +146,9 @@ namespace Pridenia.PBS.ComponentModule
         {
             try
             {
-                // Only the mode edit is undone; PumpOnOff keeps its pending value until the next
-                // save.
+                // Both the mode edit and the pump on/off edit are undone.
                 this.PumpModeState.CancelEdit();
+                this.PumpOnOff.CancelEdit();
             }
             catch (Exception ex)
             {
