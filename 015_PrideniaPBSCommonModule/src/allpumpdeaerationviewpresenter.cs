@@ -29,6 +29,7 @@ namespace Pridenia.PBS.CommonModule
         private static AllPumpDeaeration            _allPumpDeaeration;    
         private static event EventHandler           pumpDearationStarted;
         private static event EventHandler           pumpDearationStopped;
+        private static event PropertyChangedEventHandler modelPropertyChanged;
         /// <summary>
         /// Serialises reading, changing and saving the active flag between presenters.
         /// </summary>
@@ -50,10 +51,11 @@ namespace Pridenia.PBS.CommonModule
         {          
             
             // Each new instance reloads the shared model and subscribes its handlers to the static
-            // events; these subscriptions are never removed in the code shown.
+            // events; these subscriptions are removed in Dispose.
             AllPumpDeaeration = AllPumpDeaeration.Get();
             pumpDearationStarted += new EventHandler(AllPumpDeaerationViewPresenter_pumpDearationStarted);
             pumpDearationStopped += new EventHandler(AllPumpDeaerationViewPresenter_pumpDearationStopped);
+            modelPropertyChanged += new PropertyChangedEventHandler(AllPumpDeaeration_PropertyChanged);
         }
         #endregion
 
@@ -86,14 +88,14 @@ namespace Pridenia.PBS.CommonModule
                 // from the current model.
                 if (_allPumpDeaeration != null)
                 {
-                    _allPumpDeaeration.PropertyChanged -= this.AllPumpDeaeration_PropertyChanged;
+                    _allPumpDeaeration.PropertyChanged -= Model_PropertyChanged;
                 }
 
                 _allPumpDeaeration = value;
 
                 if (_allPumpDeaeration != null)
                 {
-                    _allPumpDeaeration.PropertyChanged += this.AllPumpDeaeration_PropertyChanged;
+                    _allPumpDeaeration.PropertyChanged += Model_PropertyChanged;
                 }
             }
         }
@@ -148,6 +150,15 @@ namespace Pridenia.PBS.CommonModule
         private void AllPumpDeaeration_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             UpdateView();
+        }
+
+        private static void Model_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            PropertyChangedEventHandler handler = modelPropertyChanged;
+            if (handler != null)
+            {
+                handler(sender, e);
+            }
         }
         #endregion
 
@@ -381,11 +392,18 @@ namespace Pridenia.PBS.CommonModule
         /// <param name="disposing">bool disposing</param>
         protected override void Dispose(bool disposing)
         {
-            // Disposes the shared static model, which leaves it null for every other instance as
-            // well; the handlers then reload it on demand.
-            if (_allPumpDeaeration != null)
+            // Disposes the shared static model once the last instance is disposed; the handlers
+            // then reload it on demand.
+            pumpDearationStarted -= new EventHandler(AllPumpDeaerationViewPresenter_pumpDearationStarted);
+            pumpDearationStopped -= new EventHandler(AllPumpDeaerationViewPresenter_pumpDearationStopped);
+            modelPropertyChanged -= new PropertyChangedEventHandler(AllPumpDeaeration_PropertyChanged);
+            if (WorkItem != null)
             {
-                _allPumpDeaeration.PropertyChanged -= this.AllPumpDeaeration_PropertyChanged;
+                WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+            if (_allPumpDeaeration != null && pumpDearationStarted == null)
+            {
+                _allPumpDeaeration.PropertyChanged -= Model_PropertyChanged;
                 _allPumpDeaeration.Dispose();
                 _allPumpDeaeration = null;
             }
