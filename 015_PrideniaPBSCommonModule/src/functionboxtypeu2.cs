@@ -92,11 +92,18 @@ namespace Pridenia.PBS.CommonModule
             this.ubAccept.TabIndex = 15;
             this.ubAccept.Text = "Übernehmen";
             // 
+            // pnlContent
+            // 
+            this.pnlContent.Location = new System.Drawing.Point(0, 0);
+            this.pnlContent.Name = "pnlContent";
+            this.pnlContent.Size = new System.Drawing.Size(350, 70);
+            // 
             // FunctionBoxTypeU2
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.pnlContent);
             this.Name = "FunctionBoxTypeU2";
             this.Size = new System.Drawing.Size(350, 100);
             inboxControlStyler1.SetStyleSettings(this, new Infragistics.Win.AppStyling.Runtime.InboxControlStyleSettings(Infragistics.Win.DefaultableBoolean.Default));
