@@ -157,8 +157,9 @@ namespace Pridenia.PBS.Infrastructure.Library.AppUtils
         /// </summary>
         private void OnClosing(object sender, CancelEventArgs e)
         {
-            // Clears any cancellation set by handlers that ran earlier.
-            e.Cancel = false;
+            // Keeps any cancellation set by handlers that ran earlier.
+            if (e.Cancel)
+                return;
 
             _mConfig.Left = _mNormalLeft;
             _mConfig.Top = _mNormalTop;
