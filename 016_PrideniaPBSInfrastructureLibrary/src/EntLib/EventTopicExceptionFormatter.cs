@@ -19,8 +19,7 @@ namespace Pridenia.PBS.Infrastructure.Library.EntLib
 
 		/// <summary>
 		/// Writes only the exceptions collected in an EventTopicException, each as a top-level
-		/// exception without an outer one. Any other exception type produces no exception text from
-		/// this override.
+		/// exception without an outer one. Any other exception type is written by the base formatter.
 		/// </summary>
 		protected override void WriteException(Exception exceptionToFormat, Exception outerException)
 		{
@@ -32,6 +31,10 @@ namespace Pridenia.PBS.Infrastructure.Library.EntLib
 				{
 					base.WriteException(exception, null);
 				}
+			}
+			else
+			{
+				base.WriteException(exceptionToFormat, outerException);
 			}
 		}
 	}
