@@ -358,10 +358,12 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
             Control control = smartPart as Control;
             if (smartPartInfo is FlowSmartPartInfo)
             {
-                control = ExecuteSmartPartInfo(smartPart as Control, (FlowSmartPartInfo)smartPartInfo);
-                // Dictionary.Add throws if the same smart part is shown a second time before it is
-                // closed.
-                _currentSmartParts.Add(smartPart as Control, control);
+                // A smart part that is already shown or hidden keeps its existing wrapper.
+                if (!_currentSmartParts.TryGetValue(smartPart as Control, out control))
+                {
+                    control = ExecuteSmartPartInfo(smartPart as Control, (FlowSmartPartInfo)smartPartInfo);
+                    _currentSmartParts.Add(smartPart as Control, control);
+                }
             }
             // Resizing a shown control reruns the flow layout, so the following parts move up or
             // down.
@@ -399,8 +401,14 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         public void Close(object smartPart)
         {
             Control control = GetCurrentControl(smartPart) as Control;
+            _composer.Close(control);
+            // A cancelled close leaves the part shown with its wrapper and handlers in place.
+            if (_composer.SmartParts.Contains(control))
+            {
+                return;
+            }
             DetachResize(control);
-            // The map entry is removed first, before the composer closes the wrapper.
+            // The map entry is removed once the composer has closed the wrapper.
             _currentSmartParts.Remove(smartPart as Control);
 
             #region Specialized Display Details
@@ -420,7 +428,6 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
             }
 
             #endregion
-            _composer.Close(control);
         }
 
         /// <summary>
