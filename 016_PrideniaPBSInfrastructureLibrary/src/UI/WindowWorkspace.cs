@@ -19,6 +19,7 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         private IConfigService _configService;
         private Dictionary<System.Type, Size> _sizes;
         private WindowSmartPartInfo _spi;
+        private Dictionary<Control, WindowSmartPartInfo> _infos = new Dictionary<Control, WindowSmartPartInfo>();
         private IWin32Window _owner;
 
         [ServiceDependency]
@@ -29,13 +30,13 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         }
 
         /// <summary>
-        /// Only this constructor loads sizes right away. The owner constructor leaves them unloaded
+        /// Only this constructor loads sizes right away, when the config service is already set. The owner constructor leaves them unloaded
         /// until OnShow or OnActivate.
         /// </summary>
         public WindowWorkspace()
         {
             SmartPartClosing += WindowWorkspaceSmartPartClosing;
-            LoadSizes();
+            if (ConfigService != null) LoadSizes();
         }
 
         public WindowWorkspace(IWin32Window owner)
@@ -46,13 +47,13 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         }
 
         /// <summary>
-        /// Each activation reloads the stored sizes and replaces the in-memory dictionary,
-        /// including entries recorded since the last store.
+        /// An activation loads the stored sizes only when none are in memory yet, so entries
+        /// recorded since the last store are kept.
         /// </summary>
         protected override void OnActivate(Control smartPart)
         {
             base.OnActivate(smartPart);
-            LoadSizes();
+            if (_sizes == null) LoadSizes();
         }
 
         protected override void OnShow(Control smartPart, Microsoft.Practices.CompositeUI.WinForms.WindowSmartPartInfo smartPartInfo)
@@ -98,11 +99,11 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
             // use its existing window.)
             smartPart.Show();
 
-            ShowForm(form, baseSmartPartInfo);
+            ShowForm(form, smartPartInfo);
 
         }
 
-        private void ShowForm(Form form, WindowSmartPartInfo smartPartInfo)
+        private void ShowForm(Form form, Microsoft.Practices.CompositeUI.WinForms.WindowSmartPartInfo smartPartInfo)
         {
             SetWindowProperties(form, smartPartInfo);
 
@@ -121,7 +122,7 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
             else
                 form.Show();
 
-            if (smartPartInfo.StartPosition == FormStartPosition.Manual)
+            if (form.StartPosition == FormStartPosition.Manual)
                 SetWindowLocation(form, smartPartInfo);
 
             form.BringToFront();
@@ -155,7 +156,7 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
         }
 
         /// <summary>
-        /// Copies the dialog result into the most recently applied info so the caller can read it
+        /// Copies the dialog result into the info last applied to that window so the caller can read it
         /// after the window closes.
         /// </summary>
         private void WindowWorkspaceSmartPartClosing(object sender, WorkspaceCancelEventArgs e)
@@ -164,16 +165,18 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
             {
                 Form window = Windows[(Control)e.SmartPart];
 
-                if (_spi != null)
-                    _spi.Result = window.DialogResult;
+                WindowSmartPartInfo info;
+                if (_infos.TryGetValue((Control)e.SmartPart, out info))
+                    info.Result = window.DialogResult;
             }
         }
 
         protected override void OnClose(Control smartPart)
         {
             var form = Windows[smartPart];
-            if (_spi != null)
-                _spi.Result = form.DialogResult;
+            WindowSmartPartInfo info;
+            if (_infos.TryGetValue(smartPart, out info))
+                info.Result = form.DialogResult;
 
             // Workaround as endless loop is triggered
             // Closing event will be triggered anyway
@@ -183,6 +186,7 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
             EnableDisableHandlingOfKeyDown(form, false);
 
             base.OnClose(smartPart);
+            _infos.Remove(smartPart);
         }
 
         protected override void OnApplySmartPartInfo(Control smartPart, Microsoft.Practices.CompositeUI.WinForms.WindowSmartPartInfo smartPartInfo)
@@ -193,9 +197,10 @@ namespace Pridenia.PBS.Infrastructure.Library.UI
             var info = smartPartInfo as WindowSmartPartInfo;
             if (info != null)
             {
-                // Only the last applied info is kept, and it is shared by every window of this
-                // workspace.
+                // The last applied info is also kept per smart part, so each window's result
+                // reaches its own info.
                 _spi = info;
+                _infos[smartPart] = info;
                 if (_spi.Keys.ContainsKey(WindowWorkspaceSetting.AcceptButton))
                     Windows[smartPart].AcceptButton = (IButtonControl)_spi.Keys[WindowWorkspaceSetting.AcceptButton];
 
