@@ -353,8 +353,8 @@ namespace Pridenia.PBS.Core.General
           // caller.
           _IsConnected = ConnectionExchange.ConnectToLocalServerViaIP(ipAdresse, identity.Role, identity.Password,replaceExistingUser);
           SetPrincipal(identity, false);
-          IsLocalServerConnected = true;
-          IsLocalServerConnectedViaIP = true;
+          IsLocalServerConnected = _IsConnected;
+          IsLocalServerConnectedViaIP = _IsConnected;
         }
         catch (Exception)
         {
@@ -411,7 +411,7 @@ namespace Pridenia.PBS.Core.General
             LastServerExt = ServerExt.Get(server);
             _IsConnected = ConnectionExchange.ConnectToLocalServer(server, identity.Role, identity.Password,replaceExistingUser);
             SetPrincipal(identity, false);
-            IsLocalServerConnected = true;
+            IsLocalServerConnected = _IsConnected;
             LastServer = server;
 
             if (_gdvApi.GetType() != new GdvApi8().GetType())
@@ -464,7 +464,7 @@ namespace Pridenia.PBS.Core.General
         try
         {
           // On failure all stored credentials are cleared before rethrowing. They are stored only
-          // after a call that does not throw, even if it returned false.
+          // after a call that does not throw and returns true.
           IsGFZConnected = ConnectionExchange.ConnectToGfz(GfzAddress, userName, password);
         }
         catch (Exception)
@@ -475,6 +475,8 @@ namespace Pridenia.PBS.Core.General
           LastConnectedGfzPassword = string.Empty;
           throw;
         }
+        if (!IsGFZConnected)
+          return false;
         GfzPassword = password;
         LastConnectedGfzPassword = password;
         UserName = userName;
@@ -531,10 +533,10 @@ namespace Pridenia.PBS.Core.General
             {
               ((GdvApi8)_gdvApi).EnvironmentNumberResponse += ConnectionInterface_EnvironmentNumberResponse;
             }
-            //connect to GFZ with same account as to remote server
-            ConnectToGfz(UserName, LastConnectedGfzPassword);
             IsInitialized = true;
           }
+          //connect to GFZ with same account as to remote server
+          ConnectToGfz(UserName, LastConnectedGfzPassword);
         }
 
         try
@@ -544,7 +546,7 @@ namespace Pridenia.PBS.Core.General
           _IsConnected = ConnectionExchange.ConnectToRemoteServer(server, replaceExistingUser);
           // The role comes from the server, not from the user, so the password is empty.
           SetPrincipal(new LorrobexIdentity(string.Empty,server.UserRole), false);
-          IsGFZServerConnected = true;
+          IsGFZServerConnected = _IsConnected;
           LastServer = server;
 
           if (_gdvApi.GetType() != new GdvApi8().GetType())
@@ -579,12 +581,10 @@ namespace Pridenia.PBS.Core.General
         if (_IsConnected)
           Disconnect();
 
-        LastGsdAchive = gsdArchiveInfo;
-        // Clears any GFZ-only session too. DisconnectCleanUp does not clear LastGsdAchive, because
-        // it is assigned just above and only nulled by the later cleanup calls in this method… in
-        // practice it is set before Disconnect, which runs DisconnectCleanUp and sets it to null
-        // again.
+        // Clears any GFZ-only session too. DisconnectCleanUp nulls LastGsdAchive, so it is
+        // assigned after this call.
         Disconnect();
+        LastGsdAchive = gsdArchiveInfo;
 
         if (_apiSelector.ChangeAPIVersion(gsdArchiveInfo.FirmwareVersionNumber, GdvTcpPort, GdvUdpPort))
         {
@@ -606,7 +606,7 @@ namespace Pridenia.PBS.Core.General
         {
           _IsConnected = ConnectionExchange.ConnectOffline(identity.Password, identity.Role, gsdArchiveInfo.FileName);
           SetPrincipal(identity, false);
-          IsOfflineMode = true;
+          IsOfflineMode = _IsConnected;
         }
         catch (Exception)
         {
