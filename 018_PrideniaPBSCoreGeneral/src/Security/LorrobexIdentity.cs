@@ -89,8 +89,8 @@ namespace Pridenia.PBS.Core.General.Security
             }
             else
             {
-                // An unknown role name throws instead of returning false.
-                throw new Exception(String.Format("Unknown Role '{0}'", role));
+                // An unknown role name is in no role.
+                return false;
             }
         } 
         #endregion
