@@ -277,12 +277,22 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
             try
             {
-                // If the status point is updated cyclically before the new status arrives, the
-                // next wait can also end on that update and return a stale lastStatus.
+                // Cyclic updates that still carry the reset value are skipped until the new status
+                // arrives or the timeout ends.
                 transaction.Commit();
-                if (statusChangedEvent.WaitOne(GET_STATUSVALUE_TIMEOUT))
+                int resetStatus = Convert.ToInt32(resetValue);
+                DateTime deadline = DateTime.UtcNow.AddMilliseconds(GET_STATUSVALUE_TIMEOUT);
+                TimeSpan remaining;
+                while ((remaining = deadline - DateTime.UtcNow) > TimeSpan.Zero && statusChangedEvent.WaitOne(remaining))
                 {
-                    return lastStatus;
+                    if (moveRoomOrCreateRgAborted)
+                    {
+                        break;
+                    }
+                    if (lastStatus != resetStatus)
+                    {
+                        return lastStatus;
+                    }
                 }
             }
             catch (Exception exeption)
@@ -622,7 +632,13 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             _reconnectingResult.Reconnecting += result_Reconnecting;
             _reconnectingResult.ReconnectingCompleted += result_ReconnectingCompleted;
             _reconnectingResult.StateChanged += result_StateChanged;
-            // WaitOne without a timeout blocks until ReconnectingCompleted fires. An error is only
+            if (_reconnectingResult.IsCompleted)
+            {
+                DisconnectReconnectingEvents();
+                _waitForReconnect.Set();
+            }
+            // WaitOne without a timeout blocks until ReconnectingCompleted fires or the reconnect
+            // had already completed. An error is only
             // rethrown if the state before the timeout state was not Disconnecting.
             if (_waitForReconnect.WaitOne() && _reconnectingError != null && _lastReconnectingStateBeforeError != Gdv.Reconnecting.ReconnectingState.Disconnecting)
             {
