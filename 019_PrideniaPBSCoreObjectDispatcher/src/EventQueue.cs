@@ -197,6 +197,10 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 				{
 					updateValue = Array.CreateInstance(data.DataPointType.GetElementType(), 0);
 				}
+				else if (data.DataPointType == typeof(string))
+				{
+					updateValue = string.Empty;
+				}
 				else
 				{
 					updateValue = Activator.CreateInstance(data.DataPointType);
