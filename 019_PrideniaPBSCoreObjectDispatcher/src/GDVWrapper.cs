@@ -313,7 +313,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 
 		/// <summary>
 		/// The list is fetched only once and then cached. If the gateway call throws, the partial
-		/// or empty list is still cached and returned on every later call.
+		/// or empty list is returned but not cached, so a later call fetches again.
 		/// </summary>
 		public List<IDatapointInfo> GetDataPointList()
 		{
@@ -322,15 +322,17 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 				return _dataPointList;
 			}
 
-			_dataPointList = new List<IDatapointInfo>();
+			var list = new List<IDatapointInfo>();
 
 			try
 			{
 				foreach (var item in api.GetDataPointList())
 				{
 					// Each gateway item is wrapped in a DatapointInfo.
-					_dataPointList.Add(new DatapointInfo(item));
+					list.Add(new DatapointInfo(item));
 				}
+
+				_dataPointList = list;
 			}
 			catch (Exception _ex)
 			{
@@ -340,7 +342,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 				}
 			}
 
-			return _dataPointList;
+			return list;
 		}
 
 		public DataPointValue GetDataPointValue(DataPoint dataPoint)
@@ -400,8 +402,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 		}
 
 		/// <summary>
-		/// Exceptions are logged and swallowed, so the caller cannot tell whether the write took
-		/// effect.
+		/// Exceptions are logged and rethrown to the caller.
 		/// </summary>
 		public void DataWriteAndFreeze(DataPoint dataPoint, object value)
 		{
@@ -416,6 +417,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 				{
 					_logger.Error("DataWriteAndFreeze failed: ", _ex);
 				}
+				throw;
 			}
 		}
 		/// <summary>
@@ -462,7 +464,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 		}
 
 		/// <summary>
-		/// Exceptions are logged and swallowed, as in DataWriteAndFreeze.
+		/// Exceptions are logged and swallowed.
 		/// </summary>
 		public void Unfreeze(DataPoint dataPoint)
 		{
