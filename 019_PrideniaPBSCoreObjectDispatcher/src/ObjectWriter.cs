@@ -335,7 +335,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         /// </summary>
         private bool HasPropertyChanged(ObjectBase ObjectType, System.Reflection.PropertyInfo PropInfo)
         {
-            if (ObjectType.PreObject == null)
+            if (ObjectType.PreObject == null || PropInfo == null)
                 return true;
             var val = PropInfo.GetValue(ObjectType, null);
             var preVal = PropInfo.GetValue(ObjectType.PreObject, null);
