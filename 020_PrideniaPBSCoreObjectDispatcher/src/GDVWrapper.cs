@@ -325,7 +325,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             _dataPointList = new List<IDatapointInfo>();
 
             // If enumeration fails part way, the error is logged and the partial or empty list
-            // stays cached. Later calls do not retry.
+            // is returned without being cached. Later calls retry.
             try
             {
                 foreach (DataInfo item in api.GetDataPointList())
@@ -339,6 +339,9 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                 {
                     _logger.Error("GetDataPointList failed: ", ex);
                 }
+                List<IDatapointInfo> partialList = _dataPointList;
+                _dataPointList = null;
+                return partialList;
             }
 
             return _dataPointList;
@@ -385,8 +388,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         }
 
         /// <summary>
-        /// Exceptions from the device are logged and not rethrown, so the caller gets no failure
-        /// signal.
+        /// Exceptions from the device are logged and rethrown to the caller.
         /// </summary>
         public void DataWriteAndFreeze(Pridenia.Gdv.Core.DataPoint dataPoint, object value)
         {
@@ -404,6 +406,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                 {
                     _logger.Error("DataWriteAndFreeze failed: ", ex);
                 }
+                throw;
             }
 
         }
@@ -447,7 +450,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         {
             try
             {
-                // As with DataWriteAndFreeze, failures are only logged.
+                // Failures are only logged.
                 api.Unfreeze(dataPoint);
                 Console.WriteLine("Unfreeze {0}", dataPoint.Name);
 
