@@ -145,7 +145,7 @@ namespace Pridenia.PBS.ServerModule
                         new ImmediateDecorator(
                             new CommissioningBackupGSDCommand(
                                 WizardStep.StepState == CommissioningWizStepState.OK,
-                                Gsd.ZipFilePath)));
+                                Gsd != null ? Gsd.ZipFilePath : null)));
 
                     View.EnableUI(false);
                 }
@@ -188,6 +188,7 @@ namespace Pridenia.PBS.ServerModule
                 Gsd.ZipFilePath = filePath;
                 // The handler is attached before the progress dialog starts the transfer, so the
                 // completion result is captured.
+                args = null;
                 Gsd.OperationComplete += GSDItem_OperationComplete;
 
                 // Blocks until the file transfer finishes or is cancelled.
