@@ -171,6 +171,8 @@ namespace Pridenia.PBS.ServerModule
       this.ulpListHeader.ClientArea.ResumeLayout(false);
       this.ulpListHeader.ClientArea.PerformLayout();
       this.ulpListHeader.ResumeLayout(false);
+      this.ulpPrerequisiteListBuildCheck.ClientArea.ResumeLayout(false);
+      this.ulpPrerequisiteListBuildCheck.ResumeLayout(false);
       this.ResumeLayout(false);
       this.PerformLayout();
     }
