@@ -164,6 +164,9 @@ namespace Pridenia.PBS.ServerModule
         case "en-EN":
           baseDir = Path.Combine(baseDir, @"en\");
           break;
+        default:
+          baseDir = baseDir + Path.DirectorySeparatorChar;
+          break;
       }
       return baseDir;
     }
