@@ -168,7 +168,6 @@ namespace Pridenia.PBS.ServerModule
                 if (WizardStep.StepState == CommissioningWizStepState.OK ||
                     WizardStep.StepState == CommissioningWizStepState.Failed)
                 {
-                    ProtocolService.AddCommand<CommissioningProtocol>(new ImmediateDecorator(new CommissioningPumpsDeaerationCommand(WizardStep.StepState == CommissioningWizStepState.OK, showCancelButton)));
                     // _protocolCmd is created once per wizard run and then updated in place, so
                     // later state changes change one entry instead of adding more.
                     if (_protocolCmd == null)
