@@ -255,6 +255,7 @@ namespace Pridenia.PBS.ServerModule
     {
       // Subscribes just for this upload and unsubscribes right after. ShowFileTransferProgress
       // must block until the transfer ends, or the result is read before it is set.
+      mUploadCompletedArgs = null;
       IProgressWorker2 progressWorker = UpdateGpfItem;
       progressWorker.OperationComplete += UploadGpf_OperationComplete;
       ShowProgressHelper2.ShowFileTransferProgress(WorkItem, Properties.Resources.ServerModuleFirmwareUpdateViewUpdateProgressTitle, progressWorker);
@@ -271,13 +272,12 @@ namespace Pridenia.PBS.ServerModule
       {
         if (!mUploadCompletedArgs.Canceled)
         {
-          // A failure that carries no exception falls through to the success branch and returns
-          // true.
-          if (!mUploadCompletedArgs.Success && mUploadCompletedArgs.Error != null)
+          // A failure that carries no exception is reported with an unknown error text.
+          if (!mUploadCompletedArgs.Success)
           {
             // Fehler
             Logging.LogError(Properties.LoggingStrings.ServerModuleFailedToUpdateFirmware, mUploadCompletedArgs.Error);
-            View.Show(string.Format(Properties.Resources.ServerModuleFirmwareUpdateViewUploadFailed, mUploadCompletedArgs.Error.Message), Properties.Resources.ServerModuleUpdateFailed, MessageBoxButtonsEx.OK, MessageBoxIconEx.Error);
+            View.Show(string.Format(Properties.Resources.ServerModuleFirmwareUpdateViewUploadFailed, mUploadCompletedArgs.Error != null ? mUploadCompletedArgs.Error.Message : Properties.Resources.ServerModuleFirmwareUpdateViewUpdateUnknownError), Properties.Resources.ServerModuleUpdateFailed, MessageBoxButtonsEx.OK, MessageBoxIconEx.Error);
           }
           else
           {
