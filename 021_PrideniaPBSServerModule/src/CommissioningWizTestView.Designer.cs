@@ -132,7 +132,7 @@ namespace Pridenia.PBS.ServerModule
             valueListItem9.DataValue = 80;
             resources.ApplyResources(valueListItem9, "valueListItem9");
             valueListItem9.ForceApplyResources = "";
-            valueListItem10.DataValue = 80;
+            valueListItem10.DataValue = 90;
             resources.ApplyResources(valueListItem10, "valueListItem10");
             valueListItem10.ForceApplyResources = "";
             valueListItem11.DataValue = 100;
