@@ -195,7 +195,7 @@ namespace Pridenia.PBS.ServerModule
                 SystemState.PropertyChanged -= SystemState_PropertyChanged;
 
             if (TestItem != null)
-                TestItem.Dispose();
+                TestItem = null;
                 
         }
 
