@@ -171,6 +171,7 @@ namespace Pridenia.PBS.ServerModule
 				UpdateConfigurationItem.UpdateFile = file;
 				// The handler is attached before the progress dialog runs, since the dialog fires
 				// OperationComplete while it is open.
+				args = null;
 				UpdateConfigurationItem.OperationComplete += UpdateConfigurationItem_OperationComplete;
 
 				//Reboot after update
@@ -251,6 +252,7 @@ namespace Pridenia.PBS.ServerModule
 			try
 			{
 				UpdateConfigurationItem.BackupPath = backupTempDir;
+				args = null;
 				UpdateConfigurationItem.OperationComplete += UpdateConfigurationItem_OperationComplete;
 
 				ShowProgressHelper4.ShowFileTransferProgress(WorkItem,
@@ -326,9 +328,12 @@ namespace Pridenia.PBS.ServerModule
 		/// <param name="disposing"></param>
 		protected override void Dispose(bool disposing)
 		{
+			if (WorkItem != null)
+			{
+				WorkItem.State.StateChanged -= State_StateChanged;
+			}
 			if (UpdateConfigurationItem != null)
 			{
-				UpdateConfigurationItem.Dispose();
 				// Setting the property to null also detaches its PropertyChanged handler.
 				UpdateConfigurationItem = null;
 			}
