@@ -328,12 +328,21 @@ namespace Pridenia.PBS.ServerModule
         /// <param name="disposing">disposing</param>
         protected override void Dispose(bool disposing)
         {
+            this.readValueTimeoutTimer.Stop();
+            this.readValueTimeoutTimer.Tick -= readValueTimeoutTimer_Tick;
+            this.readValueTimeoutTimer.Dispose();
+
             if (this.DataPoint != null)
             {
                 // Unsubscribes so a late read event cannot call back into a disposed presenter and
                 // view.
                 this.DataPoint.DataPointRead -= DataPoint_DataPointRead;
                 this.DataPoint = null;
+            }
+
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= State_StateChanged;
             }
 
             base.Dispose(disposing);
