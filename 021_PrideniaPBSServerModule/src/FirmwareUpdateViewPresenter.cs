@@ -72,12 +72,13 @@ namespace Pridenia.PBS.ServerModule
 		}
 
 		/// <summary>
-		/// Assumes UpdateGpf is set; a missing card or a read-only card disables both actions.
+		/// A missing item, a missing card or a read-only card disables both actions.
 		/// </summary>
 		private void EnableUI()
 		{
-			View.EnableUI(UpdateGpf.SdCardExists && !UpdateGpf.SdCardReadOnly, CoreService.IsOfflineMode);
-			View.ShowLastUpdate(UpdateGpf.LastUpdateDate);
+			View.EnableUI(UpdateGpf != null && UpdateGpf.SdCardExists && !UpdateGpf.SdCardReadOnly, CoreService.IsOfflineMode);
+			if (UpdateGpf != null)
+				View.ShowLastUpdate(UpdateGpf.LastUpdateDate);
 		}
 
 		public void UpdateFirmware(string path)
@@ -91,6 +92,8 @@ namespace Pridenia.PBS.ServerModule
 				UploadPackageFile();
 				// These values and the save also run inside UploadPackageFile after a success, so
 				// they are applied twice on that path.
+				if (UpdateGpf == null || args == null || args.Canceled || !args.Success)
+					return;
 				UpdateGpf.CheckGpf = true;
 				UpdateGpf.LastUpdateDate = DateTime.Now;
 				UpdateGpf.ApplyEdit();
@@ -116,6 +119,7 @@ namespace Pridenia.PBS.ServerModule
 
 		private void UploadPackageFile()
 		{
+			args = null;
 			IProgressWorker2 iProgressWorker = UpdateGpf;
 			iProgressWorker.OperationComplete += UpdateServerFirmwareItem_OperationComplete;
 			ShowProgressHelper2.ShowFileTransferProgress(WorkItem, Resources.ServerModuleFirmwareUpdateViewUpdateProgressTitle,
@@ -130,11 +134,13 @@ namespace Pridenia.PBS.ServerModule
 			{
 				if (!args.Canceled)
 				{
-					if (!args.Success && args.Error != null)
+					if (!args.Success)
 					{
-						Logging.LogError(LoggingStrings.ServerModuleFailedToUpdateFirmware, args.Error);
+						if (args.Error != null)
+							Logging.LogError(LoggingStrings.ServerModuleFailedToUpdateFirmware, args.Error);
 
-						View.Show(string.Format(Resources.ServerModuleFirmwareUpdateViewUploadFailed, args.Error.Message),
+						View.Show(string.Format(Resources.ServerModuleFirmwareUpdateViewUploadFailed,
+								args.Error != null ? args.Error.Message : Resources.ServerModuleFirmwareUpdateViewUpdateUnknownError),
 							Resources.ServerModuleUpdateFailed, MessageBoxButtonsEx.OK, MessageBoxIconEx.Warning);
 					}
 					else
@@ -166,6 +172,7 @@ namespace Pridenia.PBS.ServerModule
 			{
 				UpdateGpf.DownloadPath = tmpDownloadFolder;
 
+				args = null;
 				IProgressWorker2 iProgressWorker = UpdateGpf;
 				iProgressWorker.OperationComplete += UpdateServerFirmwareItem_OperationComplete;
 				ShowProgressHelper4.ShowFileTransferProgress(WorkItem, Resources.ServerModuleSaveGpfFileProgressTitle, iProgressWorker);
@@ -248,6 +255,10 @@ namespace Pridenia.PBS.ServerModule
 				_updateGpf.PropertyChanged -= UpdateGpf_PropertyChanged;
 				_updateGpf.Dispose();
 				_updateGpf = null;
+			}
+			if (WorkItem != null)
+			{
+				WorkItem.State.StateChanged -= State_StateChanged;
 			}
 			base.Dispose(disposing);
 		}
