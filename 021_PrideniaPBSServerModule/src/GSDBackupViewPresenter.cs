@@ -110,6 +110,7 @@ namespace Pridenia.PBS.ServerModule
                 // it as a save failure.
                 GsdItem.ZipFilePath = pathFileName;
 
+                args = null;
                 GsdItem.OperationComplete += GSDItem_OperationComplete;
 
                 //Request assets from device - this happens asynchronously
@@ -176,6 +177,11 @@ namespace Pridenia.PBS.ServerModule
                 // item state.
                 _gsdItem.Dispose();
                 _gsdItem = null;
+            }
+
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
             }
 
 			base.Dispose(disposing);
