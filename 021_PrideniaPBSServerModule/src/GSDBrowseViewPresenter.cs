@@ -150,9 +150,9 @@ namespace Pridenia.PBS.ServerModule
       {
         using (new WaitCursor())
         {
-          // The listing is fetched only when the card exists and the loaded list is empty. A null
-          // DirList skips the fetch, and a non-empty list is never reloaded here.
-          if (GsdBrowse.SdCardExists && (GsdBrowse.DirList != null && GsdBrowse.DirList.Count == 0))
+          // The listing is fetched only when the card exists and the loaded list is missing or empty.
+          // A non-empty list is never reloaded here.
+          if (GsdBrowse.SdCardExists && (GsdBrowse.DirList == null || GsdBrowse.DirList.Count == 0))
           {
             GsdBrowse.UpdateDirectoryListing();
           }
@@ -253,6 +253,7 @@ namespace Pridenia.PBS.ServerModule
           IProgressWorker2 worker = GsdBrowse;
 
           // Do actual upload.
+          args = null;
           worker.OperationComplete += GsdBrowse_OperationComplete;
 
           // This call is expected to block until the transfer ends, because args is read right
@@ -367,6 +368,7 @@ namespace Pridenia.PBS.ServerModule
 
           IProgressWorker2 worker = GsdBrowse;
 
+          args = null;
           worker.OperationComplete += GsdBrowse_OperationComplete;
 
           ShowProgressHelper4.ShowFileTransferProgress(WorkItem, Resources.GsdBrowseDownloadFileTransferTitle, worker);
@@ -461,6 +463,10 @@ namespace Pridenia.PBS.ServerModule
         _gsdBrowse.PropertyChanged -= GsdBrowse_PropertyChanged;
         _gsdBrowse.Dispose();
         _gsdBrowse = null;
+      }
+      if (WorkItem != null)
+      {
+        WorkItem.State.StateChanged -= State_StateChanged;
       }
       base.Dispose(disposing);
     }
