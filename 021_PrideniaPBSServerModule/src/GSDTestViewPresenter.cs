@@ -186,6 +186,10 @@ namespace Pridenia.PBS.ServerModule
                 _gsdTest.Dispose();
                 _gsdTest = null;
             }
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
             base.Dispose(disposing);
         }
         #endregion
