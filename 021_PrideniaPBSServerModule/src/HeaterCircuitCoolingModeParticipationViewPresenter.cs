@@ -83,7 +83,10 @@ namespace Pridenia.PBS.ServerModule
                 // The item is bound before the changed marker is set, so the marker reflects the
                 // item now shown.
                 Bind();
-                View.SetChanged(HeaterCircuitCoolingModeParticipation.IsDirty);
+                if (HeaterCircuitCoolingModeParticipation != null)
+                {
+                    View.SetChanged(HeaterCircuitCoolingModeParticipation.IsDirty);
+                }
             }
         }
 
@@ -181,6 +184,10 @@ namespace Pridenia.PBS.ServerModule
                 _heaterCircuitCoolingModeParticipation.PropertyChanged -= HeaterCircuitCoolingModeParticipation_PropertyChanged;
                 _heaterCircuitCoolingModeParticipation.Dispose();
                 _heaterCircuitCoolingModeParticipation = null;
+            }
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
             }
             base.Dispose(disposing);
         }
