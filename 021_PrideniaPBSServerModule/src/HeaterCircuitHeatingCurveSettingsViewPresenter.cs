@@ -38,6 +38,7 @@ namespace Pridenia.PBS.ServerModule
             // The presenter listens for the shared state key to pick up each new heating curve
             // item.
             WorkItem.State.StateChanged += State_StateChanged;
+            Bind();
             View.LockViewForOfflineMode(CoreService.IsOfflineMode);
         }
 
@@ -54,9 +55,12 @@ namespace Pridenia.PBS.ServerModule
             {
                 HeaterCircuitHeatingCurve = (HeaterCircuitHeatingCurve)e.NewValue;
                 Bind();
-                // SetChanged runs after Bind, and it dereferences the item, so a null new value
-                // fails here even though Bind skips it.
-                View.SetChanged(HeaterCircuitHeatingCurve.IsDirty);
+                // SetChanged runs after Bind, and it dereferences the item, so it is skipped for a
+                // null new value just as Bind skips it.
+                if (HeaterCircuitHeatingCurve != null)
+                {
+                    View.SetChanged(HeaterCircuitHeatingCurve.IsDirty);
+                }
             }
         }
 
@@ -117,6 +121,11 @@ namespace Pridenia.PBS.ServerModule
         {
             // The presenter disposes the item it holds, then clears it, which also unhooks the
             // PropertyChanged handler.
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             if (HeaterCircuitHeatingCurve != null)
             {
                 HeaterCircuitHeatingCurve.Dispose();
