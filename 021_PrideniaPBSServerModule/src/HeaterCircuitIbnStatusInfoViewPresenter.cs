@@ -124,12 +124,16 @@ namespace Pridenia.PBS.ServerModule
 
         protected override void Dispose(bool disposing)
         {
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+
             if (_heaterCircuit != null)
             {
                 // The handler is detached before disposal so the circuit holds no reference back
                 // to this presenter.
                 _heaterCircuit.PropertyChanged -= new PropertyChangedEventHandler(HeaterCircuit_PropertyChanged);
-                _heaterCircuit.Dispose();
                 _heaterCircuit = null;
             }
 
