@@ -538,10 +538,9 @@ namespace Pridenia.PBS.ServerModule.WorkItems
 
         public bool IsNextAvailable
         {
-            // This is still true on the last step, where _currentStepNumber is Count - 1. Calling
-            // NextStep there moves the index to Count, and ActiveStep would then index past the
-            // list, so callers need to check IsLastStepReached as well.
-            get { return IsStarted && _currentStepNumber < _steps.Count; }
+            // This is false on the last step, where _currentStepNumber is Count - 1, so calling
+            // NextStep only while it is true keeps ActiveStep inside the list.
+            get { return IsStarted && _currentStepNumber < _steps.Count - 1; }
         }
 
         public bool IsBackAvailable
