@@ -72,9 +72,12 @@ namespace Pridenia.PBS.ServerModule
 			if (_serverState != null)
 			{
 				_serverState.PropertyChanged -= ServerState_PropertyChanged;
-				// The presenter disposes the state object it last held.
-				_serverState.Dispose();
+				// The state object stays owned by the WorkItem; the presenter only detaches from it.
 				_serverState = null;
+			}
+			if (WorkItem != null)
+			{
+				WorkItem.State.StateChanged -= State_StateChanged;
 			}
 			base.Dispose(disposing);
 		}
