@@ -76,7 +76,10 @@ namespace Pridenia.PBS.ServerModule
             if (View != null)
             {
                 View.Bind(ServerIO);
-                EnableUI();
+                if (ServerIO != null)
+                {
+                    EnableUI();
+                }
             }
         }
 
@@ -98,7 +101,7 @@ namespace Pridenia.PBS.ServerModule
                 // this test.
                 ServerIO.Timeout = timeOut;
                 ServerIO.TestMode = active;
-                ServerIO.Save();
+                ServerIO = (ServerIO) ServerIO.Save();
                 EnableUI();
             }
             catch (System.Exception ex)
@@ -120,6 +123,10 @@ namespace Pridenia.PBS.ServerModule
                 _serverIO.PropertyChanged -= ServerIO_PropertyChanged;
                 _serverIO.Dispose();
                 _serverIO = null;
+            }
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
             }
             base.Dispose(disposing);
         }
