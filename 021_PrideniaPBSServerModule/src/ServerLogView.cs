@@ -23,6 +23,7 @@ namespace Pridenia.PBS.ServerModule
         private UltraButton ubExportServerLog;
         private SaveFileDialog saveFileDialog;
         private TextBox rtbServerLog;
+        private InboxControlStyler inboxControlStyler1;
 
         [CreateNew]
         public ServerLogViewPresenter Presenter
@@ -152,6 +153,8 @@ namespace Pridenia.PBS.ServerModule
             ubExportServerLog = new UltraButton();
             saveFileDialog = new SaveFileDialog();
             rtbServerLog = new TextBox();
+            components = new System.ComponentModel.Container();
+            inboxControlStyler1 = new InboxControlStyler(components);
             ((System.ComponentModel.ISupportInitialize)inboxControlStyler1).BeginInit();
             SuspendLayout();
             // 
