@@ -90,17 +90,19 @@ namespace Pridenia.PBS.ServerModule.WorkItems
         /// </summary>
         private void LoadData()
         {
+            string key = null;
             try
             {
                 // Throws if the state holds no object key; the catch below only logs it, leaving
                 // the previous state object in place.
-                ObjectKey = State[StateNames.ObjectKey].ToString();
-                AssignObjectToState(StateNames.ServerIoItem, ServerIO.Get(ObjectKey));
+                key = State[StateNames.ObjectKey].ToString();
+                AssignObjectToState(StateNames.ServerIoItem, ServerIO.Get(key));
+                ObjectKey = key;
             }
             catch (Exception ex)
             {
                 // On failure the error is logged and the detail stays open.
-                Logging.LogError(string.Format(LoggingStrings.ServerModuleWIErrorWhileGetServerInOut, ObjectKey), ex, typeof(ServerInOutChildDetailWI));
+                Logging.LogError(string.Format(LoggingStrings.ServerModuleWIErrorWhileGetServerInOut, key ?? ObjectKey), ex, typeof(ServerInOutChildDetailWI));
 
             }
         }
