@@ -262,6 +262,7 @@ namespace Pridenia.PBS.ServerModule
 
 		protected override void Dispose(bool disposing)
 		{
+			WorkItem.State.StateChanged -= State_StateChanged;
 			// Setting the property to null also removes the ListChanged handler from the disposed
 			// list.
 			if (ErrorInfos != null)
