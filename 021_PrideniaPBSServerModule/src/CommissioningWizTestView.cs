@@ -60,7 +60,7 @@ namespace Pridenia.PBS.ServerModule
                 {
                     return "";
                 }
-                return string.Format(testResult);
+                return testResult;
             }
         }
 
