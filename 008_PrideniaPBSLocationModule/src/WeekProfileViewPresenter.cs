@@ -104,10 +104,10 @@ private void State_StateChanged(object sender, Microsoft.Practices.CompositeUI.S
 {
 if (e.Key == "State://WeekProfileItem")
 {
-// Takes the new profile from the state and rebinds the view. A null value would make the IsDirty
-// read below throw.
+// Takes the new profile from the state and rebinds the view.
 WeekProfile = (WeekProfile)e.NewValue;
 Bind();
+if (WeekProfile != null)
 View.SetChanged(WeekProfile.IsDirty);
 }
 }
@@ -215,6 +215,8 @@ protected override void Dispose(bool disposing)
 {
 // Unsubscribes from the static helper event, which would otherwise keep this presenter alive.
 ShellFormInterfaceHelper.FormDimensions -= OnFormResized;
+if (WorkItem != null)
+WorkItem.State.StateChanged -= State_StateChanged;
 if (WeekProfile != null)
 {
 WeekProfile.PropertyChanged -= WeekProfile_PropertyChanged;
