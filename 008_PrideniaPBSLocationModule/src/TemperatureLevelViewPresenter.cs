@@ -79,11 +79,12 @@ namespace Pridenia.PBS.LocationModule
             // Other state keys are ignored; only this screen's item rebinds the view.
             if (e.Key == "State://TemperatureLevelItem")
             {
-                // A null new value is not checked here, so the IsDirty call below expects a
-                // non-null object.
                 TemperatureLevel = (TemperatureLevel)e.NewValue;
                 Bind();
-                View.SetChanged(TemperatureLevel.IsDirty);
+                if (TemperatureLevel != null)
+                {
+                    View.SetChanged(TemperatureLevel.IsDirty);
+                }
             }
         }
         #endregion
@@ -189,6 +190,11 @@ namespace Pridenia.PBS.LocationModule
         {
             // The business object is unhooked and disposed whatever the disposing flag is, and
             // cleared so it is not touched again.
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             if (_temperatureLevel != null)
             {
                 _temperatureLevel.PropertyChanged -= TemperatureLevel_PropertyChanged;
