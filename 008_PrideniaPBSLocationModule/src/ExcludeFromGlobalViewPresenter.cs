@@ -52,8 +52,7 @@ namespace Pridenia.PBS.LocationModule
             {
                 CentralExclution = (CentralExclution)e.NewValue;
                 Bind();
-                // Assumes the new state value is not null; a null value would throw here.
-                View.SetChanged(CentralExclution.IsDirty);
+                View.SetChanged(CentralExclution != null && CentralExclution.IsDirty);
             }
         }
 
@@ -109,6 +108,11 @@ namespace Pridenia.PBS.LocationModule
         {
             // Detaches the handler before disposing, so a late PropertyChanged no longer reaches a
             // disposed presenter.
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= this.State_StateChanged;
+            }
+
             if (_centralExclution != null )
             {
                 _centralExclution.PropertyChanged -= CentralExclution_PropertyChanged;  
