@@ -90,12 +90,14 @@ namespace Pridenia.PBS.LocationModule
 		{
 			if (e.Key == "State://OverdriveItem")
 			{
-				// The new value can be null. Bind checks for that, but IsDirty on the next line is
-				// then read from a null reference.
+				// The new value can be null; Bind checks for that, and so does the changed flag.
 				Overdrive = (Overdrive)e.NewValue;
 
 				Bind();
-				View.SetChanged(Overdrive.IsDirty);
+				if (Overdrive != null)
+				{
+					View.SetChanged(Overdrive.IsDirty);
+				}
 			}
 		}
 
@@ -279,6 +281,10 @@ namespace Pridenia.PBS.LocationModule
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (WorkItem != null)
+			{
+				WorkItem.State.StateChanged -= State_StateChanged;
+			}
 			if (Overdrive != null)
 			{
 				Overdrive.PropertyChanged -= Overdrive_PropertyChanged;
