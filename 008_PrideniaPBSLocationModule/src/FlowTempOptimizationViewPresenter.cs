@@ -77,9 +77,10 @@ namespace Pridenia.PBS.LocationModule
 			{
 				FlowTempOptimization = (FlowTempOptimization)e.NewValue;
 				Bind();
-				// Assumes state never delivers null for this key; Bind skips null but this line
-				// would throw.
-				View.SetChanged(FlowTempOptimization.IsDirty);
+				if (FlowTempOptimization != null)
+				{
+					View.SetChanged(FlowTempOptimization.IsDirty);
+				}
 			}
 		}
 
@@ -160,6 +161,11 @@ namespace Pridenia.PBS.LocationModule
 		/// </param>
 		protected override void Dispose(bool disposing)
 		{
+			if (WorkItem != null)
+			{
+				WorkItem.State.StateChanged -= State_StateChanged;
+			}
+
 			if (this._flowTempOptimization != null)
 			{
 				this._flowTempOptimization.PropertyChanged -= FlowTempOptimization_PropertyChanged;
