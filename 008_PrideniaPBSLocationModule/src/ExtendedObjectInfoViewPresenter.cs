@@ -86,9 +86,11 @@ namespace Pridenia.PBS.LocationModule
 
 				Bind();
 
-				// Runs after Bind so the changed marker reflects the object just bound; a null
-				// value passed in state would throw here.
-				View.SetChanged(BuildingInformation.IsDirty);
+				// Runs after Bind so the changed marker reflects the object just bound.
+				if (BuildingInformation != null)
+				{
+					View.SetChanged(BuildingInformation.IsDirty);
+				}
 			}
 		}
 
@@ -169,6 +171,11 @@ namespace Pridenia.PBS.LocationModule
 		/// <param name="disposing">true to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (WorkItem != null)
+			{
+				WorkItem.State.StateChanged -= State_StateChanged;
+			}
+
 			if (_buildingInformation != null)
 			{
 				_buildingInformation.PropertyChanged -= BuildingInformation_PropertyChanged;
