@@ -69,6 +69,11 @@ namespace Pridenia.PBS.LocationModule
         {
             // This presenter disposes the stored item, so it must not be used elsewhere after the
             // panel closes.
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+
             if (_blinkItem != null)
             {
                 _blinkItem.Dispose();
