@@ -92,6 +92,10 @@ namespace Pridenia.PBS.LocationModule
 
     protected override void Dispose(bool disposing)
     {
+      if (WorkItem != null)
+      {
+        WorkItem.State.StateChanged -= State_StateChanged;
+      }
       // The presenter disposes the room group it received through state.
       if (_roomGroup != null)
       {
