@@ -84,6 +84,11 @@ namespace Pridenia.PBS.LocationModule
             }
 
 	        View.LockViewForOfflineMode(CoreService.IsOfflineMode);
+
+            if (SystemState != null)
+            {
+                EnableDisableInput(!SystemState.BACnetControlActive);
+            }
         }
 
         /// <summary>
@@ -106,10 +111,13 @@ namespace Pridenia.PBS.LocationModule
             if (e.Key == "State://HeatOptimizationItem")
             {
                 // Going through the setter rewires PropertyChanged to the new object. A null value
-                // leaves the view unbound, but the IsDirty read below then throws.
+                // leaves the view unbound and the changed flag untouched.
                 HeatOptimization = (HeatOptimization)e.NewValue;
                 Bind();
-                View.SetChanged(HeatOptimization.IsDirty);
+                if (HeatOptimization != null)
+                {
+                    View.SetChanged(HeatOptimization.IsDirty);
+                }
             }
         }
 
@@ -256,6 +264,11 @@ namespace Pridenia.PBS.LocationModule
         ///<param name="disposing">Indicates whether the managed resources are to be disposed. false if called from destructor.</param>
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             if (_heatOptimization != null)
             {
                 // Detached before Dispose so a last notification during disposal cannot call
