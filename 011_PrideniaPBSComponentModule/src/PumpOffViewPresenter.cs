@@ -105,6 +105,8 @@ namespace Pridenia.PBS.ComponentModule
 
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+                WorkItem.State.StateChanged -= new System.EventHandler<StateChangedEventArgs>(State_StateChanged);
             if (_pumpModeState != null)
             {
                 // The handler is unsubscribed before disposal so the disposed object no longer
