@@ -113,6 +113,8 @@ namespace Pridenia.PBS.ComponentModule
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+                WorkItem.State.StateChanged -= State_StateChanged;
             if (_ledFlash != null)
             {
                 _ledFlash.PropertyChanged -= LedFlash_PropertyChanged;
