@@ -73,6 +73,8 @@ namespace Pridenia.PBS.ComponentModule
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (base.WorkItem != null)
+                base.WorkItem.State.StateChanged -= this.State_StateChanged;
             if (Initiation != null)
             {
                 Initiation.Dispose();
