@@ -72,6 +72,8 @@ namespace Pridenia.PBS.ComponentModule
 
         protected override void Dispose(bool disposing)
         {
+            if (WorkItem != null)
+                WorkItem.State.StateChanged -= State_StateChanged;
             if (_item != null)
             {
                 TItem item = _item;
