@@ -162,6 +162,15 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
+        public void K13_TheGatewayStatusColoursTheBusStateAloneNotItsOtherValues()
+        {
+            Control view = OpenGateway("GatewayStatusInfoView");
+            Control bus = _shell.Find<Pridenia.PBS.CommonModule.SwitchLabel>(view, c => true);
+            Control address = _shell.Find<Control>(view, c => c.DataBindings.Cast<Binding>().Any(b => b.BindingMemberInfo.BindingField == "PhysicalAddressFormatted"));
+            _shell.WaitFor(() => bus.ForeColor != address.ForeColor, "the bus state in its own colour");
+        }
+
+        [Fact]
         public void K15_TheGroupAddressTableShowsTheGatewaysRoomsAndReadsThemAgain()
         {
             Control view = OpenGateway("GatewayGroupAddressTableStatusView");
