@@ -34,7 +34,10 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
                     _pumpItem.PropertyChanged -= OnPumpItem_PropertyChanged;
                     // Disposed here, so the same instance must not be assigned again. Doing so
                     // would leave a disposed pump subscribed.
-                    _pumpItem.Dispose();
+                    if (_deferPumpDispose)
+                        PumpNTCSensorDetailMiddleChildWI.DisposeWhenIdle(_pumpItem);
+                    else
+                        _pumpItem.Dispose();
                 }
 
                 _pumpItem = value;
@@ -47,6 +50,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         }
 
         private Pump _pumpItem;
+        private bool _deferPumpDispose;
 
         protected override void InitDetails()
         {
@@ -180,9 +184,17 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
             // the IsTeachedIn show conditions.
             if (e.PropertyName == "SerialNo" || e.PropertyName == "IsTeachedIn")
             {
-                // LoadData reassigns PumpItem, which disposes the pump raising this event while it
-                // is still inside its own handler.
-                LoadData();
+                // LoadData reassigns PumpItem; the pump raising this event is disposed once the
+                // event has finished.
+                _deferPumpDispose = true;
+                try
+                {
+                    LoadData();
+                }
+                finally
+                {
+                    _deferPumpDispose = false;
+                }
                 ShowItems();
             }
         }
