@@ -36,7 +36,10 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
                 if (_pumpItem != null)
                 {
                     _pumpItem.PropertyChanged -= OnPumpItem_PropertyChanged;
-                    _pumpItem.Dispose();
+                    if (_deferPumpDispose)
+                        PumpNTCSensorDetailMiddleChildWI.DisposeWhenIdle(_pumpItem);
+                    else
+                        _pumpItem.Dispose();
                 }
 
                 _pumpItem = value;
@@ -49,6 +52,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         }
 
         private Pump _pumpItem;
+        private bool _deferPumpDispose;
 
         protected override void InitDetails()
         {
@@ -132,8 +136,17 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         {
             if (e.PropertyName == "SerialNo" || e.PropertyName == "IsTeachedIn")
             {
-                // LoadData replaces and disposes the pump currently raising this event.
-                LoadData();
+                // LoadData replaces the pump currently raising this event and disposes it once the
+                // event has finished.
+                _deferPumpDispose = true;
+                try
+                {
+                    LoadData();
+                }
+                finally
+                {
+                    _deferPumpDispose = false;
+                }
                 ShowItems();
             }
         }
