@@ -20,6 +20,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         private DetailInfoNameView _detailInfoNameView;
         private WindowContactIbnStatusInfoView _ibnStatusInfoView;
         private WindowContact _windowContactItem;
+        private bool _deferContactDispose;
 
         /// <summary>
         /// Gets or sets the WindowContact item
@@ -32,7 +33,10 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
                 if (_windowContactItem != null)
                 {
                     _windowContactItem.PropertyChanged -= OnWindowContactItem_PropertyChanged;
-                    _windowContactItem.Dispose();
+                    if (_deferContactDispose)
+                        PumpNTCSensorDetailMiddleChildWI.DisposeWhenIdle(_windowContactItem);
+                    else
+                        _windowContactItem.Dispose();
                 }
                 _windowContactItem = value;
                 if (_windowContactItem != null)
@@ -112,9 +116,18 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         {
             if (e.PropertyName == "IsTeachedIn")
             {
-                // A teach-in change reloads the contact, which replaces and disposes the item that
-                // raised the event, and ShowItems then re-evaluates the context bindings.
-                LoadData();
+                // A teach-in change reloads the contact, which replaces the item that raised the
+                // event and disposes it once the event has finished, and ShowItems then
+                // re-evaluates the context bindings.
+                _deferContactDispose = true;
+                try
+                {
+                    LoadData();
+                }
+                finally
+                {
+                    _deferContactDispose = false;
+                }
                 ShowItems();
             }
         }
