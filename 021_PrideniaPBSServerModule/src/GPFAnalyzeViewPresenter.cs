@@ -132,6 +132,7 @@ namespace Pridenia.PBS.ServerModule
             {
                 // Subscribed before the transfer starts, so the completion result is captured into
                 // args.
+                args = null;
                 gpfItem.OperationComplete += GpfItem_OperationComplete;
 
                 //Request file(s) from device - this happens asynchronously
