@@ -118,6 +118,7 @@ namespace Pridenia.PBS.ServerModule
             {
                 // The handler is attached only for the duration of this transfer and removed once
                 // the progress display returns.
+                args = null;
                 prideniaDumpItem.OperationComplete += PrideniaDumpDownloaderItem_OperationComplete;
                 prideniaDumpItem.DownloadFilePath = downloadPath;
 
