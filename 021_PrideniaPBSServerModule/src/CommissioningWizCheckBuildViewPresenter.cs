@@ -240,7 +240,7 @@ namespace Pridenia.PBS.ServerModule
             pfad = Path.Combine(pfad, "PrerequisiteDocuments");
             // German and English UI cultures get a language subfolder ending in a separator, so
             // relative names append cleanly. Any other culture uses the PrerequisiteDocuments root
-            // itself.
+            // itself, also ending in a separator.
             switch (System.Threading.Thread.CurrentThread.CurrentUICulture.ToString())
             {
                 case "de-DE": pfad = Path.Combine(pfad, @"de\");
@@ -249,6 +249,9 @@ namespace Pridenia.PBS.ServerModule
                     break;
 
                 case "en-US": pfad = Path.Combine(pfad, @"en\");
+                    break;
+
+                default: pfad = pfad + Path.DirectorySeparatorChar;
                     break;
             }
 
