@@ -166,11 +166,11 @@ namespace Pridenia.PBS.ServerModule
 					// A cancelled transfer shows no message at all.
 					if (!args.Canceled)
 					{
-						// A failure without an Error object falls into the success branch.
-						if (!args.Success && args.Error != null)
+						// A failure without an Error object shows the message without details.
+						if (!args.Success)
 						{
 							Logging.LogError(LoggingStrings.ErrorListUploadOfFileFaild, args.Error);
-							View.Show(string.Format(Resources.ServerModuleErrorListSaveToGSDFailed, args.Error.Message),
+							View.Show(args.Error != null ? string.Format(Resources.ServerModuleErrorListSaveToGSDFailed, args.Error.Message) : Resources.ServerModuleErrorListSaveToGSDFailedNoDetails,
 								Resources.ServerModuleSaveFailedHeader, MessageBoxButtonsEx.OK, MessageBoxIconEx.Warning);
 						}
 						else
@@ -234,10 +234,10 @@ namespace Pridenia.PBS.ServerModule
 				{
 					if (!args.Canceled)
 					{
-						if (!args.Success && args.Error != null)
+						if (!args.Success)
 						{
 							Logging.LogError(LoggingStrings.ServerModuleErrorListSaveToDiscFailed, args.Error);
-							View.Show(string.Format(Resources.ServerModuleErrorListSaveToDiscFailed, zipFilePath, args.Error.Message),
+							View.Show(args.Error != null ? string.Format(Resources.ServerModuleErrorListSaveToDiscFailed, zipFilePath, args.Error.Message) : string.Format(Resources.ServerModuleErrorListSaveToDiscFailedNoDetails, zipFilePath),
 								Resources.ServerModuleSaveFailedHeader, MessageBoxButtonsEx.OK, MessageBoxIconEx.Warning);
 						}
 						else
