@@ -226,7 +226,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             newComp.CanVersion = CanVersion;
             newComp.HwVersion = HwVersion;
             newComp.SwVersion = SwVersion;
-            newComp.ErrorText = ErrorText;
+            newComp._ErrorText = _ErrorText;
             newComp.IsAssigned = IsAssigned;
             newComp.BootloaderVersion = BootloaderVersion;
             // This goes through the setter after _DeviceType is copied, so for RTS and gateway
