@@ -180,6 +180,9 @@ namespace Pridenia.PBS.Tests
             Control list = OpenServerIo("ServerInOutView");
             DataGridView grid = _shell.Ui(() => ShellSession.All<DataGridView>(list).Single());
             _shell.WaitFor(() => grid.Rows.Count > 0, "the I/O list");
+            // The heater's digital output is projected from the start, so its row shows it projected.
+            Assert.True(_shell.Ui(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.DataBoundItem is Pridenia.PBS.Core.BusinessObjects.ServerIO io
+                && io.KeyName == "DigitalOutHeater" && io.Projected)));
             object heater;
             lock (Device.Sync) heater = East.Get("GLB_OutputSignal_AnalogOut_Heater", 1);
             _shell.WaitFor(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.DataBoundItem is Pridenia.PBS.Core.BusinessObjects.ServerIO io
