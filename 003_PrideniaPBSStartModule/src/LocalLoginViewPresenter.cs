@@ -565,13 +565,13 @@ namespace Pridenia.PBS.StartModule {
                 if (CoreService.ConnectToLocalServer(new LorrobexIdentity(password, userRole), server, replaceExistingUser)) {
                     SeriesActivateRequest(WorkItem, new EventArgs<int>(server.ServerVersionNumber));
                     ConnectingToServer(WorkItem, EventArgs.Empty);
+                    server.IsConnectedWithThisServer = true;
                 } else {
                     View.Show(Pridenia.PBS.StartModule.Properties.Resources.HomeModuleLoginViewLogInFailedText, 
                         Pridenia.PBS.StartModule.Properties.Resources.HomeModuleLoginViewLogInFailedTitle, 
                         MessageBoxButtonsEx.OK, 
                         Pridenia.PBS.Infrastructure.Interface.Services.MessageBoxIconEx.Error);
                 }
-                server.IsConnectedWithThisServer = true;
                 return;
             } catch (LoginAttemptsReachedException) {
                 loginAttemptsReached = true;
