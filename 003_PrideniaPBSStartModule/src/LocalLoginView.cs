@@ -357,6 +357,8 @@ namespace Pridenia.PBS.StartModule
 
         private void ubLogin_Click(object sender, EventArgs e)
         {
+            ConnectionInterface.Instance.ConnectionStateChanged -= new EventHandler(Instance_ConnectionStateChanged);
+            ConnectionInterface.Instance.ConnectionStateChanged -= new EventHandler(Instance_ConnectionStateChanged2);
             ConnectionInterface.Instance.ConnectionStateChanged += new EventHandler(Instance_ConnectionStateChanged);
             Login();
         }
@@ -367,6 +369,8 @@ namespace Pridenia.PBS.StartModule
             // parallel connect before EnableUI runs.
             ubDirectIPConnectServer.Enabled = false;
             _connectingViaIP = true;
+            ConnectionInterface.Instance.ConnectionStateChanged -= new EventHandler(Instance_ConnectionStateChanged);
+            ConnectionInterface.Instance.ConnectionStateChanged -= new EventHandler(Instance_ConnectionStateChanged2);
             ConnectionInterface.Instance.ConnectionStateChanged += new EventHandler(Instance_ConnectionStateChanged);
             LoginIP();
         }
@@ -769,6 +773,9 @@ namespace Pridenia.PBS.StartModule
         {
             if (disposing)
             {
+                ConnectionInterface.Instance.ConnectionStateChanged -= new EventHandler(Instance_ConnectionStateChanged);
+                ConnectionInterface.Instance.ConnectionStateChanged -= new EventHandler(Instance_ConnectionStateChanged2);
+                ConnectionInterface.Instance.ConnectionStateChanged -= new EventHandler(Instance_ConnectionStateChanged3);
                 if (_presenter != null)
                 {
                     _presenter.Dispose();
