@@ -182,6 +182,10 @@ namespace Pridenia.PBS.CommonModule
                 this.SystemState = null;
             }
             this.ServerState = null;
+            if (this.WorkItem != null)
+            {
+                this.WorkItem.State.StateChanged -= State_StateChanged;
+            }
             base.Dispose(disposing);
         }
     }
