@@ -97,6 +97,10 @@ namespace Pridenia.PBS.CommonModule
         protected override void Dispose(bool disposing)
         {
             HeatingCurves = null;
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
             base.Dispose(disposing);
         }
     }
