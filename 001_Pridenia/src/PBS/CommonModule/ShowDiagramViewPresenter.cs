@@ -40,7 +40,7 @@ namespace Pridenia.PBS.CommonModule
         {
             base.OnViewSet();
 
-            // The handler stays subscribed for the presenter's lifetime; it is the only path that
+            // The handler stays subscribed until Dispose removes it; it is the only path that
             // copies a new diagram item into this presenter after creation.
             WorkItem.State.StateChanged += new EventHandler<StateChangedEventArgs>(State_StateChanged);
             ((IFunctionBox)View).AddAdditionalSdCardInfo(MainService.ShowSdKardInfo);
@@ -133,6 +133,16 @@ namespace Pridenia.PBS.CommonModule
 
         }
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+
+            base.Dispose(disposing);
+        }
 
     }
 
