@@ -251,6 +251,11 @@ namespace Pridenia.PBS.CommonModule
                 TreeItem = null;
             }
 
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= new System.EventHandler<Microsoft.Practices.CompositeUI.StateChangedEventArgs>(State_StateChanged);
+            }
+
             base.Dispose(disposing);
         }
 
