@@ -87,6 +87,11 @@ namespace Pridenia.PBS.CommonModule
                 _nameInfo = null;
             }
 
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+
             base.Dispose(disposing);
         }
 
