@@ -86,5 +86,15 @@ namespace Pridenia.PBS.CommonModule
         }
 
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+
+            base.Dispose(disposing);
+        }
     }
 }
