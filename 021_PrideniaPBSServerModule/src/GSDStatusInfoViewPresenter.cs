@@ -121,6 +121,10 @@ namespace Pridenia.PBS.ServerModule
         _gsdItem.Dispose();
         _gsdItem = null;
       }
+      if (WorkItem != null)
+      {
+        WorkItem.State.StateChanged -= State_StateChanged;
+      }
       base.Dispose(disposing);
     }
   }
