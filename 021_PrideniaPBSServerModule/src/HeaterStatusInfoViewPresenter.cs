@@ -136,6 +136,11 @@ namespace Pridenia.PBS.ServerModule
 
 			HeaterCircuitControl = null;
 
+			if (WorkItem != null)
+			{
+				WorkItem.State.StateChanged -= State_StateChanged;
+			}
+
 			base.Dispose(disposing);
 		}
 
