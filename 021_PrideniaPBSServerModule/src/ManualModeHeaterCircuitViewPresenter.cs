@@ -186,6 +186,11 @@ namespace Pridenia.PBS.ServerModule
                 _manualModeHeaterCircuit = null;
             }
 
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             base.Dispose(disposing);
         }
     }
