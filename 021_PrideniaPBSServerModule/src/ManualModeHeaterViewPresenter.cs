@@ -218,6 +218,11 @@ namespace Pridenia.PBS.ServerModule
                 _manualModeHeater = null;
             }
 
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
+
             base.Dispose(disposing);
         }
 
