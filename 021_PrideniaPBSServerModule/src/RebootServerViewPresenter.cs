@@ -143,6 +143,11 @@ namespace Pridenia.PBS.ServerModule
                 ServerRebootItem = null;
             }
             
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= new EventHandler<StateChangedEventArgs>(State_StateChanged);
+            }
+
             base.Dispose(disposing);
         }
 
