@@ -163,6 +163,10 @@ namespace Pridenia.PBS.ServerModule
             // Clearing ServerLog detaches OperationComplete, so a disposed presenter is not
             // rebound.
             ServerLog = null;
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
             base.Dispose(disposing);
         }
     }
