@@ -183,6 +183,10 @@ namespace Pridenia.PBS.ServerModule
             // Goes through the setter so the OperationComplete handler is detached before
             // disposal.
             ErrorLog = null;
+            if (WorkItem != null)
+            {
+                WorkItem.State.StateChanged -= State_StateChanged;
+            }
 			base.Dispose(disposing);
 		}
 		#endregion
