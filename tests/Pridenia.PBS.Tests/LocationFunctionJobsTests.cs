@@ -251,5 +251,27 @@ namespace Pridenia.PBS.Tests
             Apply(view);
             AssertDevice("Room_Name", 4, v => Equals(v, "Office 1.02"));
         }
+
+        [Fact]
+        public void LJ21_ADescriptionWithACommaIsSavedAsTheDeviceHoldsIt()
+        {
+            lock (Device.Sync) { East.Set("Room_Description", 4, "Corner office, east wing"); East.Tick(); }
+            try
+            {
+                OpenRoom("Office 1.02", "Name and description", "Room management");
+                var view = View("NameDescriptionDetailView");
+                var name = Control<UltraTextEditor>(view, "Value");
+                var description = Control<UltraTextEditor>(view, "uteDescriptionValue");
+                _shell.WaitFor(() => _shell.Ui(() => description.Text) == "Corner office, east wing", "the description");
+                _shell.Ui(() => name.Text = "Office 1.02 east");
+                Apply(view);
+                AssertDevice("Room_Name", 4, v => Equals(v, "Office 1.02 east"));
+                AssertDevice("Room_Description", 4, v => Equals(v, "Corner office, east wing"));
+            }
+            finally
+            {
+                lock (Device.Sync) { East.Set("Room_Name", 4, "Office 1.02"); East.Set("Room_Description", 4, string.Empty); East.Tick(); }
+            }
+        }
     }
 }
