@@ -16,7 +16,6 @@ namespace Pridenia.PBS.LocationModule
         private bool _slotHasFocus;
         private bool _isLinkClicking;
         private bool _isTimeSlotFromPrevDay;
-        private bool _disableCoolingInput;
         private bool _coolingIsProjected;
 
         #region structure
@@ -94,10 +93,6 @@ namespace Pridenia.PBS.LocationModule
         /// <param name="guiTimeSlot">The timeslot to be bind</param>
         public void Bind(GuiTimeSlot guiTimeSlot, int activeDay, bool disableCoolingInput, bool coolingIsProjected)
         {
-            // Cooling is treated as read-only either when the caller disables it or when cooling
-            // is not projected. For example, disableCoolingInput=false with
-            // coolingIsProjected=false still gives true.
-            _disableCoolingInput = disableCoolingInput || !coolingIsProjected;
             _coolingIsProjected = coolingIsProjected;
             // A slot whose DayIndex differs from the active day is shown as carried over from the
             // previous day. It is treated like a deleted slot: the editors are hidden and only the
