@@ -270,12 +270,13 @@ namespace Pridenia.PBS.Core.ObjectModel
             // Only entries in GetDict that carry the Read flag are awaited, so FirstReadIn turns
             // true once every registered data point has reported.
             bool allRead = true;
-            foreach (DataPointID DP in this.DataPointIDs)
+            foreach (KeyValuePair<string, TargetInfo> entry in GetDict)
             {
-                if ((DP.AllowedOperations & TargetInfo.Operation.Read) == TargetInfo.Operation.Read
-                    && !_readedDataPoints.Contains(DP.Name))
+                if ((entry.Value.flags & TargetInfo.Operation.Read) == TargetInfo.Operation.Read
+                    && !_readedDataPoints.Contains(entry.Key))
                 {
                     allRead = false;
+                    break;
                 }
             }
             if (allRead)
