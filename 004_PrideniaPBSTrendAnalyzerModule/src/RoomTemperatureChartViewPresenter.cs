@@ -97,20 +97,12 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         {
             var pumps = Pumps.GetByRoom(roomId);
             // Count and the first item are read before the list is disposed.
-            if (null != pumps && 0 < pumps.Count)
+            uint componentId = (null != pumps && 0 < pumps.Count) ? pumps[0].ComponentId : 0;
+            if (null != pumps)
             {
-                uint componentId = pumps[0].ComponentId;
                 pumps.Dispose();
-                return componentId;
             }
-            else
-            {
-                if (null != pumps)
-                {
-                    pumps.Dispose();
-                }
-                return 0;
-            }
+            return componentId;
         }
 
         internal void SetCurrent(Room roomItem)
