@@ -322,7 +322,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
     {
       // The layout is shown only when the button is checked and the context is system settings or
       // diagnostics; any other combination hides it.
-      if (_systemSettingsButton.Checked && (_currentContext == UIContext.Main_SystemSettings || _currentContext == UIContext.Main_Diagnostics))
+      if (_systemSettingsButton != null && _systemSettingsButton.Checked && (_currentContext == UIContext.Main_SystemSettings || _currentContext == UIContext.Main_Diagnostics))
       {
         if (this.ShowBottonInfoText != null)
         {
