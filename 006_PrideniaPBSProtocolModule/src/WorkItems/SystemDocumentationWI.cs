@@ -114,12 +114,12 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
 
         /// <summary>
         /// Fires for every publisher, this one included. The button is unchecked only when another
-        /// work item reports a different context while we are not publishing.
+        /// work item reports this context while we are not publishing.
         /// </summary>
         [EventSubscription("EventTopic://RibbonButtonChanged", ThreadOption.Publisher)]
         public void OnRibbonButtonChanged(object sender, EventArgs<UIContext> eventArgs)
         {
-            if (_active == false && eventArgs.Data != UIContext.ServiceProtocolSystemDocumentation)
+            if (_active == false && eventArgs.Data == UIContext.ServiceProtocolSystemDocumentation)
             {
                 _systemDocumentationlButton.Checked = false;
                 ShowTab();
