@@ -82,9 +82,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
                 Control wrapper;
                 if (_currentSmartParts.TryGetValue(smartPart, out wrapper))
                 {
-                    smartPart.Disposed -= new EventHandler(ControlDisposed);
-                    _currentSmartParts.Remove(smartPart);
-                    _controlList.Remove(wrapper);
+                    Forget(smartPart, wrapper);
                     smartPart = wrapper;
                 }
                 _composer.ForceClose(smartPart);
@@ -263,15 +261,24 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             Control control = GetCurrentControl(smartPart) as Control;
             // Both lists are cleaned up before the composer closes the wrapper and the interleaved
             // order is rebuilt.
-            _currentSmartParts.Remove(smartPart as Control);
-            (smartPart as Control).Disposed -= new EventHandler(ControlDisposed);
+            Forget(smartPart as Control, control);
+            _composer.Close(control);
+            SetupSpecialOrderList();
+        }
+
+        /// <summary>
+        /// Drops a view and its wrapper from both lists and unhooks them, for a view that is
+        /// closed or disposed.
+        /// </summary>
+        private void Forget(Control smartPart, Control control)
+        {
+            _currentSmartParts.Remove(smartPart);
+            smartPart.Disposed -= new EventHandler(ControlDisposed);
             _controlList.Remove(control);
             if ((control as UltraExpandableGroupBox) != null)
             {
                 (control as UltraExpandableGroupBox).MouseClick -= new MouseEventHandler(expBox_MouseClick);
             }
-            _composer.Close(control);
-            SetupSpecialOrderList();
         }
 
         public void Activate(object smartPart)
