@@ -32,7 +32,7 @@ namespace Pridenia.PBS.Tests
     {
 
         [Fact]
-        public void P1_ManualPumpModeRunsThePumpAtTheSetSpeedAndStopsIt()
+        public void ManualPumpModeRunsThePumpAtTheSetSpeedAndStopsIt()
         {
             Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "ManualPumpModeView", "Functions");
             _shell.Ui(() =>
@@ -55,7 +55,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void D1_ShowDiagramAsksForThePumpsDiagramWhenTheDeviceReportsAnSdCard()
+        public void ShowDiagramAsksForThePumpsDiagramWhenTheDeviceReportsAnSdCard()
         {
             Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "ShowDiagramView", "Diagrams");
             UltraButton show = Find<UltraButton>(view, "ubShow");
@@ -82,7 +82,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void N1_TheNtcSensorOfAPumpShowsTheTemperatureTheDeviceMeasures()
+        public void TheNtcSensorOfAPumpShowsTheTemperatureTheDeviceMeasures()
         {
             Control view = Open("NTC flow", "PumpNTCSensorDetailMiddleChildWI", "NTCSencorIbnStatusInfoView");
             AssertDevice("Pump_TEMP_FLUID_FP_EXT", 3, 34.5f);
@@ -90,7 +90,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void F1_APercentalSpeedGoesOutAsAFractionAndReadsBackInPercent()
+        public void APercentalSpeedGoesOutAsAFractionAndReadsBackInPercent()
         {
             Control view = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "ManualPumpModeView", "Functions");
             _shell.Ui(() =>
@@ -112,7 +112,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void F2_DiscardingAnEditedSpeedWritesNothingAndShowsTheFormerSpeed()
+        public void DiscardingAnEditedSpeedWritesNothingAndShowsTheFormerSpeed()
         {
             Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "ManualPumpModeView", "Functions");
             var speed = Find<UltraNumericEditor>(view, "uneSpeed");
@@ -126,7 +126,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void N2_TheNtcSensorOfAPumpNotTaughtInShowsNoStatus()
+        public void TheNtcSensorOfAPumpNotTaughtInShowsNoStatus()
         {
             Control view = Open("NTC return", "PumpNTCSensorDetailMiddleChildWI", "NTCSencorIbnStatusInfoView");
             _shell.WaitFor(() => Node("NTC return").Parent.Text == "Pump: Office 1.02 floor", "the sensor below its pump");
@@ -135,7 +135,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K1_TheListsOfPumpsRoomUnitsSensorsAndGatewaysShowTheirComponents()
+        public void TheListsOfPumpsRoomUnitsSensorsAndGatewaysShowTheirComponents()
         {
             Assert.Equal(new[] { "Reception radiator", "Meeting room radiator", "Office 1.01 floor", "Office 1.02 floor" }, ListNames("Pumps"));
             // The window contact's state shows whole in its column, which has no designed width.
@@ -151,7 +151,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K13_AGatewayRowOpensTheGatewayStatusWithItsValuesInTheValueColumn()
+        public void AGatewayRowOpensTheGatewayStatusWithItsValuesInTheValueColumn()
         {
             Control view = OpenGateway("GatewayStatusInfoView");
             _shell.WaitFor(() => Find<Control>(view, "ulSoftwareversion").Text == "V01.03.00", "the software version from GW_FirmwareVersion");
@@ -162,7 +162,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K13_TheGatewayStatusColoursTheBusStateAloneNotItsOtherValues()
+        public void TheGatewayStatusColoursTheBusStateAloneNotItsOtherValues()
         {
             Control view = OpenGateway("GatewayStatusInfoView");
             Control bus = _shell.Find<Pridenia.PBS.CommonModule.SwitchLabel>(view, c => true);
@@ -171,7 +171,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K15_TheGroupAddressTableShowsTheGatewaysRoomsAndReadsThemAgain()
+        public void TheGroupAddressTableShowsTheGatewaysRoomsAndReadsThemAgain()
         {
             Control view = OpenGateway("GatewayGroupAddressTableStatusView");
             var grid = _shell.Find<DataGridView>(view, g => true);
@@ -192,7 +192,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K21_ThePowerInputTestRunsTheCanPumpsAndMarksThoseWhoseVoltageIsTooLow()
+        public void ThePowerInputTestRunsTheCanPumpsAndMarksThoseWhoseVoltageIsTooLow()
         {
             _shell.ClickRibbon("Service");
             _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Text == "Power input mode" && b.Available).PerformClick());
@@ -227,7 +227,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void R1_PumpModeStateReadsTheRawManualModesOfTheDevice()
+        public void PumpModeStateReadsTheRawManualModesOfTheDevice()
         {
             var ctrl = new DataPoint("Pump_SpeedRef_ManualCtrl", 4);
             var speed = new DataPoint("Pump_SpeedRef_ManualValue", 4);
@@ -249,7 +249,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void R2_WindowContactOnOffOfARoomUnitContactSwitchesTheRoomUnitsVentDetector()
+        public void WindowContactOnOffOfARoomUnitContactSwitchesTheRoomUnitsVentDetector()
         {
             Control view = Open("Window contact", "WindowContactRUIDetailChildWI", "WindowContactOnOffView", "Functions", parent: "Room unit: Room unit 1.01");
             var on = Find<UltraCheckEditor>(view, "uceWindowContactOnOff");
@@ -265,7 +265,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void R3_ACanSlotCountsAsAComponentOnlyWhileItsDeviceIsDiscovered()
+        public void ACanSlotCountsAsAComponentOnlyWhileItsDeviceIsDiscovered()
         {
             var slots = new Pridenia.PBS.Core.ObjectModel.Components { ComponentId = 1 };
             foreach (byte status in new byte[] { 0, 2, 3 })
@@ -311,7 +311,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K16_K17_UnteachingAPumpOrAGatewayFreesItsDeviceForTheNextTeachIn()
+        public void UnteachingAPumpOrAGatewayFreesItsDeviceForTheNextTeachIn()
         {
             TeachIn("11.4");
             Unteach(Open("Pump: Office 1.02 floor", "PumpDetailMiddleChildWI", "UnTeachComponentView"), "Pump_Serial_No", 4);
@@ -342,7 +342,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K2_ThePumpStatusShowsTheDeviceValuesBesideTheirCaptions()
+        public void ThePumpStatusShowsTheDeviceValuesBesideTheirCaptions()
         {
             Control view = Open("Pump: Office 1.01 floor", null, "PumpIbnStatusInfoView");
             _shell.WaitFor(() => Find<Control>(view, "ulMotorSpeed").Text == "1795", "the motor speed");
@@ -352,7 +352,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K3_K4_ACanPumpShowsItsDeviceDataAndTheRoomOfThePumpTaughtInWithItsSerialNumber()
+        public void ACanPumpShowsItsDeviceDataAndTheRoomOfThePumpTaughtInWithItsSerialNumber()
         {
             Control status = Open("Reception radiator", null, "CanPumpStatusInfoView", key: "17.1");
             _shell.WaitFor(() => Find<Control>(status, "ulVoltage").Text == "24", "the voltage");
@@ -363,14 +363,14 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K12_ACanRoomUnitOnTheBusShowsItsStatusUnderTheRoomUnits()
+        public void ACanRoomUnitOnTheBusShowsItsStatusUnderTheRoomUnits()
         {
             Control status = Open("Room unit 1.01", null, "CanRUIStatusInfoView", key: "18.4");
             _shell.WaitFor(() => Find<Control>(status, "ulSerialNo").Text == 52850146148353UL.ToString("X"), "the serial number");
         }
 
         [Fact]
-        public void K5_TheDesignSpeedIsSavedOnThePump()
+        public void TheDesignSpeedIsSavedOnThePump()
         {
             Control view = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "PumpDesignSpeedView", "Functions");
             _shell.Ui(() => Find<UltraNumericEditor>(view, "uneSpeed").Value = 3200);
@@ -380,7 +380,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K6_PumpOffSwitchesThePumpOffAndAutomaticBackToTheControllersMode()
+        public void PumpOffSwitchesThePumpOffAndAutomaticBackToTheControllersMode()
         {
             Control view = Open("Pump: Reception radiator", "PumpDetailChildWI", "PumpOffView", "Functions");
             var mode = Find<UltraOptionSet>(view, "uloAutomatikOffSetting");
@@ -411,7 +411,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K7_SinglePumpDeaerationStartsAndStopsThePumpAndShowsItsRunTime()
+        public void SinglePumpDeaerationStartsAndStopsThePumpAndShowsItsRunTime()
         {
             // Each pump deaerates for its own time. Under Teach-in a CAN pump runs the pump taught in with its serial:
             // the object tree's pump, opened while that run goes on, counts it too and stops it.
@@ -448,7 +448,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K8_TheGreenLedOfAPumpBlinksAndStops()
+        public void TheGreenLedOfAPumpBlinksAndStops()
         {
             Control view = Open("Pump: Meeting room radiator", "PumpDetailChildWI", "LEDStatusView", "Functions");
             var green = Find<UltraComboEditor>(view, "cegreenLedValue");
@@ -464,7 +464,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K9_TheBacklightOfARoomUnitAndTheLedOfARoomSensorBlinkAndStop()
+        public void TheBacklightOfARoomUnitAndTheLedOfARoomSensorBlinkAndStop()
         {
             // The room unit shows the backlight box, the room sensor the LED box (views of one type).
             Control backlight = Visible(OpenAll("Room unit: Room unit 1.01", "RUIDetailChildWI", "BackLightStatusView", "Functions"));
@@ -483,7 +483,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K10_TheTemperatureCompensationOffsetOfARoomUnitIsSavedOrDiscarded()
+        public void TheTemperatureCompensationOffsetOfARoomUnitIsSavedOrDiscarded()
         {
             Control view = Open("Room unit: Room unit 1.01", "RUIDetailChildWI", "RUITempCompensationOffsetView", "Functions");
             var offset = Find<UltraNumericEditor>(view, "uneOffset");
@@ -501,7 +501,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K11_TheRoomUnitStatusShowsItsFirmwareInTheValueColumn()
+        public void TheRoomUnitStatusShowsItsFirmwareInTheValueColumn()
         {
             Control view = Open("Room unit: Room unit 1.01", null, "RUIIbnStatusInfoView");
             _shell.WaitFor(() => Find<Control>(view, "ulFirmware").Text == "V02.01.00", "the firmware version");
@@ -510,7 +510,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K14_ACanGatewayShowsItsDeviceData()
+        public void ACanGatewayShowsItsDeviceData()
         {
             Control view = Open("KNX gateway", null, "CanGatewayStatusInfoView", key: "19.5");
             _shell.WaitFor(() => Find<Control>(view, "ulSoftwareversion").Text == "V01.03.00", "the software version");
@@ -519,7 +519,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K18_WindowContactOnOffSwitchesThePumpsVentDetector()
+        public void WindowContactOnOffSwitchesThePumpsVentDetector()
         {
             Control view = Open("Window contact", "WindowContactPumpDetailChildWI", "WindowContactOnOffView", "Functions", parent: "Pump: Office 1.01 floor");
             Control state = Find<Control>(Open("Window contact", null, "WindowContactIbnStatusInfoView", parent: "Pump: Office 1.01 floor"), "ulWindowOpen");
@@ -539,7 +539,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void K19_TheWindowContactStatusShowsTheContactOfTheRoomUnit()
+        public void TheWindowContactStatusShowsTheContactOfTheRoomUnit()
         {
             Control view = Open("Window contact", null, "WindowContactIbnStatusInfoView", parent: "Room unit: Room unit 1.01");
             _shell.WaitFor(() => Find<Control>(view, "ulWindowOpen").Text == "Window closed", "the window state");

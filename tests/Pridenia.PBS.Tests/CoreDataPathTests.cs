@@ -24,7 +24,7 @@ namespace Pridenia.PBS.Tests
     {
 
         [Fact]
-        public void C1_ARoomLoadsFromTheDeviceAndItsSavedChangeIsKeptAfterLoggingInAgain()
+        public void ARoomLoadsFromTheDeviceAndItsSavedChangeIsKeptAfterLoggingInAgain()
         {
             Room room = Load(() => Room.Get(1u), r => r.Name == "Reception" && r.CurrentTemp == 20.5f && r.Description == "Entrance hall");
             _shell.Ui(() => { room.Description = "Main entrance"; room.Save(); });
@@ -36,7 +36,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void C2_TheRoomListLoadsEveryRoomAndSavesTheChangedOne()
+        public void TheRoomListLoadsEveryRoomAndSavesTheChangedOne()
         {
             Rooms rooms = Load(() => Rooms.Get(), l => l.Select(r => r.Name).SequenceEqual(new[] { "Reception", "Meeting room", "Office 1.01", "Office 1.02" }));
             _shell.Ui(() => { rooms.GetByComponentId(4).Description = "Corner office"; rooms.Save(); });
@@ -45,7 +45,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void C3_ARoomGroupLoadsOnlyItsOwnRoomsAndSavesThemWithItself()
+        public void ARoomGroupLoadsOnlyItsOwnRoomsAndSavesThemWithItself()
         {
             RoomGroup group = Load(() => RoomGroup.Get(2u), g => g.Name == "First floor" && g.Rooms.Select(r => r.Name).SequenceEqual(new[] { "Office 1.01", "Office 1.02" })
                 && g.Rooms.All(r => r.ComponentCount == 2));
@@ -55,7 +55,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void C4_AValueChangedOnTheDeviceReachesALoadedRoom()
+        public void AValueChangedOnTheDeviceReachesALoadedRoom()
         {
             Room room = Load(() => Room.Get(2u), r => r.Name == "Meeting room");
             Api.WriteDataPointValue(new DataPoint("Room_Description", 2), "Changed at the device");
@@ -63,7 +63,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void C5_SettingTheClockCommitsItsParameterAndCommandInOneTransaction()
+        public void SettingTheClockCommitsItsParameterAndCommandInOneTransaction()
         {
             var time = new DateTime(2030, 5, 6, 7, 8, 0);
             TimeOfDay clock = Load(() => TimeOfDay.Get(), c => c.CurrentTime.Year > 2000);
@@ -75,7 +75,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void C6_AnUnknownIdARefusedWriteAndADisconnectDuringAReadLeaveNoWrongValue()
+        public void AnUnknownIdARefusedWriteAndADisconnectDuringAReadLeaveNoWrongValue()
         {
             // A room the device lacks comes without values, opened once or again, and the exchange goes on.
             for (int i = 0; i < 2; i++)

@@ -32,7 +32,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H8_TheFeedbackWindowShowsTheDevicesErrorsAndRunningModes()
+        public void TheFeedbackWindowShowsTheDevicesErrorsAndRunningModes()
         {
             // The plant's current events name pump 4.
             _shell.WaitFor(() => Lines("FeedbackErrorView").SequenceEqual(new[] { "2 planned components are not taught in!", "Error in Component (1)" }), "the error entries");
@@ -49,7 +49,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H10_APumpInManualModeIsWarnedOfAfterLoginAndOnLogout()
+        public void APumpInManualModeIsWarnedOfAfterLoginAndOnLogout()
         {
             // The warning after a login looks within 8 s of it: the pump is in manual mode before the login.
             _shell.LogOut();
@@ -76,7 +76,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H11_TheWatchdogWarnsWhenTheDeviceStopsSendingEvents()
+        public void TheWatchdogWarnsWhenTheDeviceStopsSendingEvents()
         {
             Device.Paused = true;
             // The watchdog looks every 5 minutes; here every 12 s, still longer than the device's

@@ -38,7 +38,7 @@ namespace Pridenia.PBS.Tests
     {
 
         [Fact]
-        public void H1_TheObjectManagementButtonsSwitchContextAndInfoTextOneAtATime()
+        public void TheObjectManagementButtonsSwitchContextAndInfoTextOneAtATime()
         {
             var listener = _shell.Ui(() => _shell.Root.Items.AddNew<ContextListener>());
             try
@@ -69,7 +69,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H2_UsingSystemShowsTheSystemOnTheServiceTabWithItsTooltipAndOtherTabsHideIt()
+        public void UsingSystemShowsTheSystemOnTheServiceTabWithItsTooltipAndOtherTabsHideIt()
         {
             ClickTab("Service");
             Assert.Equal(new[] { "Using system" }, Pressed());
@@ -85,7 +85,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H6_TheBreadcrumbShowsThePathOfTheSelectedTreeNode()
+        public void TheBreadcrumbShowsThePathOfTheSelectedTreeNode()
         {
             ClickTab("Object management");
             UltraTree tree = null;
@@ -102,7 +102,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H7_TheRibbonShowsTheServerNameAndItsTimeLiveOnEveryTab()
+        public void TheRibbonShowsTheServerNameAndItsTimeLiveOnEveryTab()
         {
             var clock = new DataPoint("GLB_CurrentTime_TimeOfDay", 1);
             Api.SubscribeDataPoint(new DataPointSubscriptionRequest(clock, UpdateRate.Event, Ignore));
@@ -119,7 +119,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H9_ARolePasswordChangesOnlyWithTheRightOldOneAndWorksAtTheNextLogin()
+        public void ARolePasswordChangesOnlyWithTheRightOldOneAndWorksAtTheNextLogin()
         {
             try
             {
@@ -145,7 +145,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H12_TheServiceTabAndItsGroupsAppearForTheServiceRoleOnly()
+        public void TheServiceTabAndItsGroupsAppearForTheServiceRoleOnly()
         {
             Assert.Equal(new[] { "Start", "Object management", "Service" }, Tabs());
             ClickTab("Service");

@@ -42,7 +42,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H3_TheTreeShowsThePlantAndASelectedNodeOpensItsDetailPanels()
+        public void TheTreeShowsThePlantAndASelectedNodeOpensItsDetailPanels()
         {
             _shell.Ui(() =>
             {
@@ -60,7 +60,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H3_APointedAtNodeShowsInTheMiddleUntilThePointerLeavesTheTree()
+        public void APointedAtNodeShowsInTheMiddleUntilThePointerLeavesTheTree()
         {
             Click("Room: Office 1.01");
             _shell.Ui(() =>
@@ -75,7 +75,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H4_TheListsTabOffersTheListsTheModulesAddAndARowOpensTheSameDetailAsTheTree()
+        public void TheListsTabOffersTheListsTheModulesAddAndARowOpensTheSameDetailAsTheTree()
         {
             // LocationModule and ComponentModule add their lists to the combo.
             OpenLists();
@@ -94,7 +94,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void H5_TheAllElementsGridListsEveryTreeElementFiltersAndSortsAndKeepsTheSelectedRow()
+        public void TheAllElementsGridListsEveryTreeElementFiltersAndSortsAndKeepsTheSelectedRow()
         {
             OpenLists();
             var treeKeys = _shell.Ui(() => All(Tree().Nodes).Select(n => ((ComponentTreeItem)n.ListObject).Key).ToList());

@@ -13,7 +13,7 @@ using static Pridenia.PBS.Tests.ShellSession;
 namespace Pridenia.PBS.Tests
 {
     /// <summary>
-    /// The settings and administration jobs of LocationModule's detail panels (issue 10's L-jobs),
+    /// The settings and administration jobs of LocationModule's detail panels,
     /// tried on PBS-EAST as a Service user; each save is read back from the device stand-in.
     /// </summary>
     public partial class LocationJobsTests
@@ -42,7 +42,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ2_ARoomsStatusTellsTheNextSwitchingTimeAndThePumpsError()
+        public void ARoomsStatusTellsTheNextSwitchingTimeAndThePumpsError()
         {
             // At 22:30 the object's schedule (21 °C from 06:00 to 22:00) has ended: its line tells the economy 18 °C
             // until tomorrow's 06:00, date and time shown whole.
@@ -86,7 +86,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ3_RoomAssignmentShowsTheLocationsToPickAfterActivate()
+        public void RoomAssignmentShowsTheLocationsToPickAfterActivate()
         {
             _shell.ClickRibbon("Service");
             _shell.ClickRibbon("Room assign mode");
@@ -106,7 +106,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ10_ARoomsOwnTemperatureLevelsAreSavedOnceItStopsInheriting()
+        public void ARoomsOwnTemperatureLevelsAreSavedOnceItStopsInheriting()
         {
             OpenRoom("Office 1.01", "Settings");
             var view = View("TemperatureLevelView");
@@ -130,7 +130,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ12_HeatUpOptimisationOfTheObjectIsSwitchedOffAndOn()
+        public void HeatUpOptimisationOfTheObjectIsSwitchedOffAndOn()
         {
             OpenObject("Heating", "Settings");
             var view = View("HeatOptimizationView");
@@ -148,7 +148,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ16_ExcludeFromCoolingIsOfferedWhereCoolingIsPossibleOnly()
+        public void ExcludeFromCoolingIsOfferedWhereCoolingIsPossibleOnly()
         {
             // Office 1.01 reports cooling possible (heater circuit 2 has cooling); Office 1.02 has no pumps for it.
             OpenRoom("Office 1.01", "Settings");
@@ -160,7 +160,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ16_ARoomExcludedFromCoolingIsSavedOnTheDevice()
+        public void ARoomExcludedFromCoolingIsSavedOnTheDevice()
         {
             OpenRoom("Office 1.01", "Settings");
             var view = View("ExcludeFromCoolingView");
@@ -176,7 +176,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LR1_WeekProfileSlotsAreCopiedUpToThreeADayRemovedAndCompressed()
+        public void WeekProfileSlotsAreCopiedUpToThreeADayRemovedAndCompressed()
         {
             // Mondays to Fridays: 06-08 at 20 °C and 14-22 at 22 °C; Saturday and Sunday: 08-22 at 23 °C.
             var profile = WeekProfile.TestGetWeekProfile();
@@ -212,7 +212,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LR2_InheritingTemperatureLevelsShowsTheGroupsAndKeepsTheRoomsOwn()
+        public void InheritingTemperatureLevelsShowsTheGroupsAndKeepsTheRoomsOwn()
         {
             var level = Load(() => TemperatureLevel.Get(RoomKey(4)), t => t.InheritActive && t.ComfortTemp == 21f);
             _shell.Ui(() => { level.InheritActive = false; level.ComfortTemp = 23.5f; level = level.Save(); });
@@ -237,7 +237,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ21_ARoomsNameAndDescriptionAreSaved()
+        public void ARoomsNameAndDescriptionAreSaved()
         {
             OpenRoom("Office 1.02", "Name and description", "Room management");
             var view = View("NameDescriptionDetailView");
@@ -253,7 +253,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ21_ADescriptionWithACommaIsSavedAsTheDeviceHoldsIt()
+        public void ADescriptionWithACommaIsSavedAsTheDeviceHoldsIt()
         {
             lock (Device.Sync) { East.Set("Room_Description", 4, "Corner office, east wing"); East.Tick(); }
             try

@@ -30,7 +30,7 @@ namespace Pridenia.PBS.Tests
     {
 
         [Fact]
-        public void L1_SelectingObjectRoomGroupAndRoomOpensLocationsDetailPanels()
+        public void SelectingObjectRoomGroupAndRoomOpensLocationsDetailPanels()
         {
             // The middle shows the object's status, the right its function tabs.
             OpenObject("Heating");
@@ -76,7 +76,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L2_ManualPumpModeRunsAllPumpsOfTheObjectAtTheSetSpeedUntilStopped()
+        public void ManualPumpModeRunsAllPumpsOfTheObjectAtTheSetSpeedUntilStopped()
         {
             OpenObject("Service");
             // The object's status shows its rows whole, also the teach-in rows the Service tab adds after it was first shown.
@@ -108,7 +108,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L3_SummerWinterModeIsSavedForEveryHeaterCircuit()
+        public void SummerWinterModeIsSavedForEveryHeaterCircuit()
         {
             OpenObject("Service");
             var view = View("SummerWinterModeView");
@@ -125,7 +125,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L4_AllPumpDeaerationStartsWithClearedRunTimeAndStops()
+        public void AllPumpDeaerationStartsWithClearedRunTimeAndStops()
         {
             OpenObject("Service");
             var view = View("AllPumpDeaerationView");
@@ -139,7 +139,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L5_AllPumpsOffAndAutomaticPressTheServersButtons()
+        public void AllPumpsOffAndAutomaticPressTheServersButtons()
         {
             OpenObject("Service");
             var view = View("AllPumpsOffView");
@@ -152,7 +152,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L6_AllPumpsMaxSpeedPressesTheServersButtonAndReleasesIt()
+        public void AllPumpsMaxSpeedPressesTheServersButtonAndReleasesIt()
         {
             OpenObject("Service");
             var view = View("PumpsMaxSpeedView");
@@ -166,7 +166,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L7_ShowDiagramIsOfferedOnlineWithAUsableCardAndPublishesShowDiagram()
+        public void ShowDiagramIsOfferedOnlineWithAUsableCardAndPublishesShowDiagram()
         {
             OpenObject("Service", "Diagrams");
             var view = View("ShowDiagramView");
@@ -180,7 +180,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L8_TheParallelShiftOfTheHeatingCurveIsSavedPerHeaterCircuit()
+        public void TheParallelShiftOfTheHeatingCurveIsSavedPerHeaterCircuit()
         {
             OpenObject("Heating", "Settings");
             var view = View("HeatingCurveView");
@@ -193,7 +193,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L9_TheServersDateAndTimeAreSetFromTheEnteredValues()
+        public void TheServersDateAndTimeAreSetFromTheEnteredValues()
         {
             OpenObject("Service");
             var view = View("EditDateTimeView");
@@ -207,7 +207,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L10_APercentalManualSpeedIsSentAsAFractionAndReadBackAsPercent()
+        public void APercentalManualSpeedIsSentAsAFractionAndReadBackAsPercent()
         {
             OpenObject("Service");
             var view = View("ManualPumpModeView");
@@ -226,7 +226,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L11_AfterHoveringAnotherNodeTheMiddleShowsTheSelectedObjectAgain()
+        public void AfterHoveringAnotherNodeTheMiddleShowsTheSelectedObjectAgain()
         {
             OpenObject("Heating");
             UltraTreeNode group = _shell.Ui(() => Nodes().First(n => n.Text.EndsWith(": First floor")));

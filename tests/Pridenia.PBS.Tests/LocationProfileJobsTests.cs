@@ -13,13 +13,13 @@ using static Pridenia.PBS.Tests.ShellSession;
 namespace Pridenia.PBS.Tests
 {
     /// <summary>
-    /// LocationModule's room functions and week profiles (issue 10's L4-L9), tried on PBS-EAST as a
+    /// LocationModule's room functions and week profiles, tried on PBS-EAST as a
     /// Service user; each save is read back from the device stand-in.
     /// </summary>
     public partial class LocationJobsTests
     {
         [Fact]
-        public void LJ4_ARoomsComponentsBlinkUntilStopped()
+        public void ARoomsComponentsBlinkUntilStopped()
         {
             OpenRoom("Office 1.01", "Functions");
             _shell.ClickRibbon("Service");
@@ -35,7 +35,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ5_OverdriveRaisesTheObjectAndARoomUntilStoppedAndIsNotOfferedToRoomsThatCannotCool()
+        public void OverdriveRaisesTheObjectAndARoomUntilStoppedAndIsNotOfferedToRoomsThatCannotCool()
         {
             OpenObject("Heating");
             var view = View("OverdriveView");
@@ -89,7 +89,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ6_PresentAndAbsentRunUntilTheEnteredEndTime()
+        public void PresentAndAbsentRunUntilTheEnteredEndTime()
         {
             OpenRoom("Office 1.02", "Functions");
             // Tomorrow 18:30 on the controller's clock (another test may have set it).
@@ -133,7 +133,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ8_AWeekProfileSlotAddedOnSaturdayIsSavedAndReadBackAfterLoggingInAgain()
+        public void AWeekProfileSlotAddedOnSaturdayIsSavedAndReadBackAfterLoggingInAgain()
         {
             OpenRoom("Office 1.02", "Week profile");
             var view = View("WeekProfileView");
@@ -180,7 +180,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LJ9_TheCentralWeekProfileIsStoppedAndActivated()
+        public void TheCentralWeekProfileIsStoppedAndActivated()
         {
             OpenObject("Heating");
             var view = View("WeekProfileCentralView");

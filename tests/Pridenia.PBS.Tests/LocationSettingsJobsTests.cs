@@ -16,14 +16,14 @@ using static Pridenia.PBS.Tests.ShellSession;
 namespace Pridenia.PBS.Tests
 {
     /// <summary>
-    /// LocationModule's settings and room-management jobs (issue 10: L13, L14, L15, L17, L18, L19, L22)
+    /// LocationModule's settings and room-management jobs
     /// done as a Service user on PBS-EAST; each save is read back from the device stand-in after
     /// logging out and in again.
     /// </summary>
     public partial class LocationJobsTests
     {
         [Fact]
-        public void L13_ARoomGroupsOwnHeatOffOptimisationIsSavedAndReadBackAfterLoggingInAgain()
+        public void ARoomGroupsOwnHeatOffOptimisationIsSavedAndReadBackAfterLoggingInAgain()
         {
             var view = Open("First floor", "Settings", "HeatOffOptimizationView");
             var inherit = Control<UltraCheckEditor>(view, "chInherit");
@@ -47,7 +47,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L14_FlowTemperatureOptimisationOfARoomIsSavedAndReadBackAfterLoggingInAgain()
+        public void FlowTemperatureOptimisationOfARoomIsSavedAndReadBackAfterLoggingInAgain()
         {
             var view = Open("Office 1.02", "Settings", "FlowTempOptimizationView");
             var check = Control<UltraCheckEditor>(view, "uceInformation");
@@ -66,7 +66,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L15_ARoomGroupExcludedFromCentralCommandsIsSavedAndReadBackAfterLoggingInAgain()
+        public void ARoomGroupExcludedFromCentralCommandsIsSavedAndReadBackAfterLoggingInAgain()
         {
             var view = Open("First floor", "Settings", "ExcludeFromGlobalView");
             var check = Control<UltraCheckEditor>(view, "chkExclude");
@@ -85,7 +85,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L17_AfterTheConfirmARoomIsResetToItsPresetValues()
+        public void AfterTheConfirmARoomIsResetToItsPresetValues()
         {
             var level = Load(() => TemperatureLevel.Get(RoomKey(1)), t => t.InheritActive);
             _shell.Ui(() => { level.InheritActive = false; level.ComfortTemp = 23.5f; level.Save(); });
@@ -106,7 +106,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L18_ARoomsSettingIsCopiedToSingleRoomsOfTheOtherGroups()
+        public void ARoomsSettingIsCopiedToSingleRoomsOfTheOtherGroups()
         {
             var east = East;
             lock (Pridenia.Gdv.Simulation.Device.Sync) east.Set("Room_Schedule_Inherit", 1, false);
@@ -148,7 +148,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L19_ARoomMovedToAnotherGroupStaysThereAfterLoggingInAgain()
+        public void ARoomMovedToAnotherGroupStaysThereAfterLoggingInAgain()
         {
             MoveRoom("Office 1.02", "Ground floor");
             AssertDevice("Room_Roomgroup_Ref_ID", 4, (byte)1);
@@ -159,7 +159,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LR3_AMoveNeedsAFreeNameInTheNewGroupAndAConfirmWhenTheOldGroupsLastRoomLeaves()
+        public void AMoveNeedsAFreeNameInTheNewGroupAndAConfirmWhenTheOldGroupsLastRoomLeaves()
         {
             var name = Load(() => NameDescription.Get(RoomKey(4)), n => n.Name == "Office 1.02");
             _shell.Ui(() => { name.Name = "Reception"; name = name.Save(); });
@@ -194,7 +194,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void LR4_NoRoomGroupIsCreatedBeyondTheLimitOfTheObjectModel()
+        public void NoRoomGroupIsCreatedBeyondTheLimitOfTheObjectModel()
         {
             uint limit = ObjectAmountManager.RoomGroupCount;
             ObjectAmountManager.RoomGroupCount = 2;
@@ -222,7 +222,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void L22_TheBuildingAndInstallerInformationIsSavedAndReadBackAfterLoggingInAgain()
+        public void TheBuildingAndInstallerInformationIsSavedAndReadBackAfterLoggingInAgain()
         {
             var view = Open("Office building East", "Settings", "ExtendedObjectInfoView");
             var customer = Control<UltraTextEditor>(view, "txtCustomer");

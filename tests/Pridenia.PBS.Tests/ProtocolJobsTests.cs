@@ -79,7 +79,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void P1_ErrorProtocolHoldsTheCommentAndTheCurrentErrors()
+        public void ErrorProtocolHoldsTheCommentAndTheCurrentErrors()
         {
             _shell.ClickRibbon("Service");
             // The error info opens right after room assign mode.
@@ -98,7 +98,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void P2_UserSettingsTwiceGiveTwoPdfsWithEachRowOnce()
+        public void UserSettingsTwiceGiveTwoPdfsWithEachRowOnce()
         {
             _shell.ClickRibbon("Object management");
             Dictionary<string, int> firstDays = null;
@@ -121,7 +121,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void P3_CommissioningProtocolFromTheWizardsLastStepShowsItsPath()
+        public void CommissioningProtocolFromTheWizardsLastStepShowsItsPath()
         {
             _shell.ClickRibbon("Service");
             _shell.ClickRibbon("Commissioning wizard");
@@ -163,7 +163,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void P4_SystemDocumentationListsTheServerAndItsComponents()
+        public void SystemDocumentationListsTheServerAndItsComponents()
         {
             Control view = OpenServiceView("System documentation", "SystemDocumentationView");
             _shell.Post(() => _shell.Find<UltraButton>(view, b => b.Name == "btnCreateObjectDocumentation").PerformClick());
@@ -176,7 +176,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void P5_PumpOperatingHoursPerRoomGroupRoomAndPump()
+        public void PumpOperatingHoursPerRoomGroupRoomAndPump()
         {
             Control view = OpenServiceView("System documentation", "SystemDocumentationView");
             _shell.Post(() => _shell.Find<UltraButton>(view, b => b.Name == "btnCreatePumpOperationHoursOverview").PerformClick());
@@ -189,7 +189,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void P6_ServiceDocumentsOpen()
+        public void ServiceDocumentsOpen()
         {
             Control view = OpenServiceView("Service documents", "ServiceProtocolView");
             foreach (var document in new[] { new[] { "ubOpenMaintenanceReport", "MaintenanceReport.pdf", "Maintenance report" }, new[] { "ubOpenCommissioningReport", "CommissioningReport.pdf", "Commissioning report" } })
@@ -208,7 +208,7 @@ namespace Pridenia.PBS.Tests
         /// leaves the protocol's queue stopped, so the next run starts empty.
         /// </summary>
         [Fact]
-        public void P7_CancelInTheCommentOrSaveDialogWritesNothing()
+        public void CancelInTheCommentOrSaveDialogWritesNothing()
         {
             Control view = OpenServiceView("System documentation", "SystemDocumentationView");
             _shell.Post(() => _shell.Find<UltraButton>(view, b => b.Name == "btnCreateObjectDocumentation").PerformClick());
@@ -231,7 +231,7 @@ namespace Pridenia.PBS.Tests
         /// when forced, and Stop ends the worker and empties the protocol.
         /// </summary>
         [Fact]
-        public void P8_ProtocolServiceQueuesCommandsUntilTheyMayRunOrAreForced()
+        public void ProtocolServiceQueuesCommandsUntilTheyMayRunOrAreForced()
         {
             var service = new ProtocolService(_shell.Root.Services.Get<ILoggingService>());
             service.Init<SaveUserSettings>("QueueRule");

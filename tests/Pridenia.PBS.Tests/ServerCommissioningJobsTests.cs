@@ -22,7 +22,7 @@ namespace Pridenia.PBS.Tests
     public partial class ServerJobsTests
     {
         [Fact]
-        public void V24_AWaitingPumpIsTaughtInAfterACancelledTeachIn()
+        public void AWaitingPumpIsTaughtInAfterACancelledTeachIn()
         {
             Control briefing = OpenRoomAssignment();
             try
@@ -68,7 +68,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void V24_ATeachInThatFailsTimesOutOrIsAbortedByTheDeviceIsReported()
+        public void ATeachInThatFailsTimesOutOrIsAbortedByTheDeviceIsReported()
         {
             Control briefing = OpenRoomAssignment();
             int timeout = Device.Plant.TeachInTimeoutMs;
@@ -128,7 +128,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void V25_AnArrayIsChangedInItsDialogAndWrittenBack()
+        public void AnArrayIsChangedInItsDialogAndWrittenBack()
         {
             _shell.ClickRibbon("Service");
             _shell.ClickRibbon("System settings");
@@ -166,7 +166,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void V27_TheWizardGoesThroughItsStepsWithNextBackAndStopWhileTheRibbonIsLocked()
+        public void TheWizardGoesThroughItsStepsWithNextBackAndStopWhileTheRibbonIsLocked()
         {
             _shell.ClickRibbon("Service");
             _shell.ClickRibbon("Commissioning wizard");

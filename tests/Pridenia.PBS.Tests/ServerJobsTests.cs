@@ -27,7 +27,7 @@ namespace Pridenia.PBS.Tests
     {
 
         [Fact]
-        public void V1_TheServerClockIsSetFromTheSystemSettings()
+        public void TheServerClockIsSetFromTheSystemSettings()
         {
             Control view = OpenSystemSettings("EditDateTimeView");
             var time = new DateTime(2031, 3, 4, 5, 6, 0);
@@ -39,7 +39,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void V2_SummerModeIsSavedToTheHeatingCircuitsAndReadBack()
+        public void SummerModeIsSavedToTheHeatingCircuitsAndReadBack()
         {
             Control view = OpenSystemSettings("SummerWinterModeView");
             UltraComboEditor mode = Child<UltraComboEditor>(view, "ceMode");
@@ -52,7 +52,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void V3_AllPumpsRunAtMaxSpeedUntilStopped()
+        public void AllPumpsRunAtMaxSpeedUntilStopped()
         {
             Control view = OpenSystemSettings("PumpsMaxSpeedView");
             Click(view, "ubStart");
@@ -65,7 +65,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void V4_ChimneySweepModeIsSwitchedOnTheDevice()
+        public void ChimneySweepModeIsSwitchedOnTheDevice()
         {
             Control view = OpenSystemSettings("ChimneySweepView");
             Click(view, "ubActivate");
@@ -79,7 +79,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void V5_TheWizardsTestStepListsTheDevicesWindowContactsAndIOs()
+        public void TheWizardsTestStepListsTheDevicesWindowContactsAndIOs()
         {
             _shell.ClickRibbon("Service");
             _shell.ClickRibbon("Commissioning wizard");
@@ -127,7 +127,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J01_TheFrontPanelShowsEachLedAsTheDeviceSetsIt()
+        public void TheFrontPanelShowsEachLedAsTheDeviceSetsIt()
         {
             Control panel = OpenServerIo("ServerStatusView");
             PictureBox error = Child<PictureBox>(panel, "pbWarningRight");
@@ -148,7 +148,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J02_TheStatusSummaryShowsTheSdCardHeaterAndOutputsOfTheDevice()
+        public void TheStatusSummaryShowsTheSdCardHeaterAndOutputsOfTheDevice()
         {
             Control status = OpenServerIo("ServerStatusInfoView");
             _shell.WaitFor(() => Child<Control>(status, "ulbExistingGSD").Visible && Child<Control>(status, "ulHeaterOn").Visible
@@ -165,7 +165,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J03_TheServersMiddlePanelIsHeadedWithItsName()
+        public void TheServersMiddlePanelIsHeadedWithItsName()
         {
             SelectListRow("Server");
             _shell.WaitFor(() => ShellSession.All<Control>(_shell.Shell).Any(c => c.GetType().Name == "RebootServerView" && InBox(c) && Shown(BoxOf(c))), "the server's functions");
@@ -175,7 +175,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J05_AnIoTestForcesTheValueForItsTimeBesideTheOriginal()
+        public void AnIoTestForcesTheValueForItsTimeBesideTheOriginal()
         {
             Control list = OpenServerIo("ServerInOutView");
             DataGridView grid = _shell.Ui(() => ShellSession.All<DataGridView>(list).Single());
@@ -217,7 +217,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J06_TheServerAndFailureLogsAreNotOfferedToTheServiceRole()
+        public void TheServerAndFailureLogsAreNotOfferedToTheServiceRole()
         {
             _shell.ClickRibbon("Service");
             string[] tools = _shell.Ui(() => ShellSession.All<ToolStrip>(_shell.Shell).SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.Available).Select(i => i.Text).ToArray());
@@ -227,7 +227,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J08_TheErrorListIsSavedToTheSdCardAndFromThereToAFile()
+        public void TheErrorListIsSavedToTheSdCardAndFromThereToAFile()
         {
             _shell.ClickRibbon("Service");
             _shell.ClickRibbon("Error info");
@@ -271,7 +271,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J12_TheSdCardIsBrowsedAndAFolderCreatedOnIt()
+        public void TheSdCardIsBrowsedAndAFolderCreatedOnIt()
         {
             SelectListRow("Device information");
             Control view = FunctionBox("GSDBrowseView");
@@ -299,7 +299,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J13_TheSdCardTestReportsItsResult()
+        public void TheSdCardTestReportsItsResult()
         {
             LogInAfresh();
             SelectListRow("Device information");
@@ -321,7 +321,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J18_TheHeaterCircuitListShowsTheValuesOfEachCircuitsControl()
+        public void TheHeaterCircuitListShowsTheValuesOfEachCircuitsControl()
         {
             UltraGrid grid = OpenList("Heater circuits", "HeaterCircuitListView");
             _shell.WaitFor(() => grid.Rows.Cast<UltraGridRow>().Any(r => Equals(r.Cells["Name"].Value, "Radiators (1)") && Equals(r.Cells["TempPrimary"].Value, 58.5f)
@@ -329,7 +329,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J22_CoolingParticipationIsOfferedWhereACircuitHasMoreThanRadiators()
+        public void CoolingParticipationIsOfferedWhereACircuitHasMoreThanRadiators()
         {
             SelectListRow("Floor heating (2)");
             FunctionBox("HeaterCircuitCoolingModeParticipationView");
@@ -338,7 +338,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J25_ADataPointIsWrittenAndReadBack()
+        public void ADataPointIsWrittenAndReadBack()
         {
             Control view = OpenSystemSettings("EditDatapointEntryView");
             _shell.Ui(() =>
@@ -359,7 +359,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J28_TheComponentAndWindowContactListsHaveARowEach()
+        public void TheComponentAndWindowContactListsHaveARowEach()
         {
             UltraGrid components = OpenList("Components", "ComponentListView");
             _shell.WaitFor(() => components.Rows.Count == 6, "the six bus components");
@@ -371,7 +371,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J10_AFirmwareUpdateRefusesAFileThatIsNoPackageAndUploadsAPackage()
+        public void AFirmwareUpdateRefusesAFileThatIsNoPackageAndUploadsAPackage()
         {
             SelectListRow("Server");
             Control view = FunctionBox("FirmwareUpdateView");
@@ -389,7 +389,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void J17_TheChimneySweepRuntimeIsCountedByTheDevice()
+        public void TheChimneySweepRuntimeIsCountedByTheDevice()
         {
             Control view = OpenSystemSettings("ChimneySweepView");
             Click(view, "ubActivate");

@@ -20,7 +20,7 @@ namespace Pridenia.PBS.Tests
     public partial class ServerJobsTests
     {
         [Fact]
-        public void S08_SeveralSavedErrorListsAreDownloadedIntoOneFile()
+        public void SeveralSavedErrorListsAreDownloadedIntoOneFile()
         {
             _shell.ClickRibbon("Service");
             _shell.ClickRibbon("Error info");
@@ -46,7 +46,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void S10_AFirmwareUpdateKeepsItsDate()
+        public void AFirmwareUpdateKeepsItsDate()
         {
             Control view = OpenSystemSettings("FirmwareUpdateView");
             string firmware = Device.SdPath(East, "/firmware"), package = Path.Combine(Path.GetTempPath(), "package_V080104.gpf");
@@ -60,7 +60,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void S17_AllPumpsOffShowsTheModeTheServerTookOn()
+        public void AllPumpsOffShowsTheModeTheServerTookOn()
         {
             Control view = OpenSystemSettings("AllPumpsOffView");
             UltraButton off = Child<UltraButton>(view, "btnAllPumpsOff"), automatic = Child<UltraButton>(view, "btnAllPumpsAutomatic");
@@ -74,7 +74,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void S11_TheSdCardIsBackedUpIntoAFile()
+        public void TheSdCardIsBackedUpIntoAFile()
         {
             SelectListRow("Device information");
             Control view = FunctionBox("GSDBackupView");
@@ -87,7 +87,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void S15_AConfigurationIsBackedUpAndItsUploadWarnsOfTheRestart()
+        public void AConfigurationIsBackedUpAndItsUploadWarnsOfTheRestart()
         {
             Control view = OpenSystemSettings("ConfigurationUploadView");
             string folder = Path.Combine(Path.GetTempPath(), "srv4-config");
@@ -104,7 +104,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void S16_TheOfflineDumpIsWrittenToTheFolderChosen()
+        public void TheOfflineDumpIsWrittenToTheFolderChosen()
         {
             Control view = OpenSystemSettings("PrepareOfflineModeView");
             string folder = Path.Combine(Path.GetTempPath(), "srv4-offline");
@@ -117,7 +117,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void S19_S21_S23_AHeaterCircuitShowsItsStatusAndTakesItsCurveAndManualMode()
+        public void AHeaterCircuitShowsItsStatusAndTakesItsCurveAndManualMode()
         {
             SelectListRow("Radiators (1)");
             object flow, design;
@@ -173,7 +173,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void S20_S23_TheHeaterShowsItsStatusAndTakesItsManualMode()
+        public void TheHeaterShowsItsStatusAndTakesItsManualMode()
         {
             Control manual = OpenSystemSettings("ManualModeHeaterView");
             _shell.Ui(() => Child<UltraNumericEditor>(manual, "uneSetTemp").Value = 55);
@@ -201,7 +201,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void S26_APackageFileIsAnalyzedFromDiskAndFromTheServer()
+        public void APackageFileIsAnalyzedFromDiskAndFromTheServer()
         {
             Control view = OpenSystemSettings("GPFAnalyzeView");
             string package = Path.Combine(Path.GetTempPath(), "srv4.gpf");

@@ -28,7 +28,7 @@ namespace Pridenia.PBS.Tests
     {
 
         [Fact]
-        public void C1_DayAndNightEndAreSavedAsHoursAndMinutesAndShownSoAfterLoggingInAgain()
+        public void DayAndNightEndAreSavedAsHoursAndMinutesAndShownSoAfterLoggingInAgain()
         {
             Control view = ObjectView("Heating", "Settings", "EditDayNightEndView");
             var dayEnd = Find<UltraDateTimeEditor>(view, "udteDayEndValue");
@@ -47,7 +47,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void C2_ADesignSpeedOutsideItsRangeIsRefusedAndOneInsideIsWritten()
+        public void ADesignSpeedOutsideItsRangeIsRefusedAndOneInsideIsWritten()
         {
             Control view = PumpView("Pump: Reception radiator", "PumpDesignSpeedView");
             var speed = Find<UltraNumericEditor>(view, "uneSpeed");
@@ -67,7 +67,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void C3_TwoRoomsOfAGroupTickedInTheNewRoomGroupBoxBecomeANewGroupInTheTree()
+        public void TwoRoomsOfAGroupTickedInTheNewRoomGroupBoxBecomeANewGroupInTheTree()
         {
             Control view = ObjectView("Room management", "Functions", "CreateRoomGroupView");
             var grid = Find<UltraGrid>(view, "ugRooms");
@@ -94,7 +94,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void C4_SwitchingBetweenTheServiceModesLeavesTheProgramResponsiveWithEveryNodeShownOnce()
+        public void SwitchingBetweenTheServiceModesLeavesTheProgramResponsiveWithEveryNodeShownOnce()
         {
             ClickTab("Service");
             UltraTreeNode site = null;

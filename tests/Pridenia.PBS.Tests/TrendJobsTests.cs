@@ -38,19 +38,19 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T1_ShowDiagramDownloadsTheMeasuredValuesAndOpensTheRoomsCharts()
+        public void ShowDiagramDownloadsTheMeasuredValuesAndOpensTheRoomsCharts()
         {
             OpenDiagram("Reception");
             Assert.Contains("Room Reception (Ground floor)", _shell.Ui(() => _window.Text));
             Assert.False(MeasuredValues.Get().HasNoData);
-            // T3: the room's logged temperatures, around the plant's 20.5 °C.
+            // The room's logged temperatures, around the plant's 20.5 °C.
             DataTable current = Series(Chart<RoomTemperatureChartView>(), 0);
             Assert.True(current.Rows.Count > 40);
             Assert.All(current.Rows.Cast<DataRow>(), r => Assert.InRange(Convert.ToDouble(r["Value"]), 19, 22));
         }
 
         [Fact]
-        public void T2_ChoosingRoomGroupRoomAndTimeRangeMakesTheChartsFollow()
+        public void ChoosingRoomGroupRoomAndTimeRangeMakesTheChartsFollow()
         {
             OpenDiagram("Reception");
             var selection = View<SelectionAndFunctionsView>();
@@ -67,7 +67,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T4_TheRoomsHeaterCircuitChartShowsItsFlowTemperatures()
+        public void TheRoomsHeaterCircuitChartShowsItsFlowTemperatures()
         {
             OpenDiagram("Office 1.01");
             var chart = Chart<HeaterCircuitChartView>();
@@ -77,7 +77,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T5_EachPumpOfTheRoomHasItsChartForTheService()
+        public void EachPumpOfTheRoomHasItsChartForTheService()
         {
             OpenDiagram("Office 1.01");
             var pump = Chart<PumpChartView>();
@@ -88,7 +88,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T6_TheObjectEntryShowsTheObjectChartAndEveryHeaterCircuit()
+        public void TheObjectEntryShowsTheObjectChartAndEveryHeaterCircuit()
         {
             OpenDiagram("Reception");
             _shell.Ui(() => View<SelectionAndFunctionsView>().SelectRoomGroupItem("1.1"));
@@ -98,7 +98,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T7_ZoomAndScrollStayInStepAndTheMarkerLineFollowsAClick()
+        public void ZoomAndScrollStayInStepAndTheMarkerLineFollowsAClick()
         {
             OpenDiagram("Reception");
             var room = Chart<RoomTemperatureChartView>();
@@ -132,7 +132,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T8_RefreshDownloadsTheMeasuredValuesAgain()
+        public void RefreshDownloadsTheMeasuredValuesAgain()
         {
             OpenDiagram("Reception");
             Refresh();
@@ -141,7 +141,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T9_ACommentIsAddedEditedRemovedAndAskedForOnClose()
+        public void ACommentIsAddedEditedRemovedAndAskedForOnClose()
         {
             OpenDiagram("Reception");
             var room = Chart<RoomTemperatureChartView>();
@@ -171,7 +171,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T10_AdditionalDataShowsObjectRoomServerIoWindowContactsAndErrors()
+        public void AdditionalDataShowsObjectRoomServerIoWindowContactsAndErrors()
         {
             OpenDiagram("Reception");
             _shell.Ui(() => _shell.Find<UltraButton>(View<SelectionAndFunctionsView>(), b => b.Name == "btShowAdditionalData").PerformClick());
@@ -199,7 +199,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T11_TheChartsAreExportedToAPdfWithCommentAndCancelWritesNothing()
+        public void TheChartsAreExportedToAPdfWithCommentAndCancelWritesNothing()
         {
             OpenDiagram("Reception");
             string file = Path.Combine(Path.GetTempPath(), "trend-" + Guid.NewGuid() + ".pdf");
@@ -233,7 +233,7 @@ namespace Pridenia.PBS.Tests
         }
 
         [Fact]
-        public void T12_TheFilteredMeasuredValuesAreExportedToASemicolonCsv()
+        public void TheFilteredMeasuredValuesAreExportedToASemicolonCsv()
         {
             OpenDiagram("Reception");
             string file = Path.Combine(Path.GetTempPath(), "trend-" + Guid.NewGuid() + ".csv");
