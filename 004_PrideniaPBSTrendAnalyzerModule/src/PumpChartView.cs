@@ -102,9 +102,8 @@ namespace Pridenia.PBS.TrendAnalyzerModule
 
 			this._axisYTemp = ChartHelper.CreateDefaultChartYAxisTemp();
 			this._axisYTemp.OrientationType = AxisNumber.Y2_Axis;
-			// These bounds match TEMP_RANGE_MIN and TEMP_RANGE_MAX, so keep the two in step.
-			this._axisYTemp.RangeMin = 0;
-			this._axisYTemp.RangeMax = 50;
+			this._axisYTemp.RangeMin = TEMP_RANGE_MIN;
+			this._axisYTemp.RangeMax = TEMP_RANGE_MAX;
 			this._axisYTemp.Labels.ItemFormatString = Properties.Resources.PumpModuleDegreeFormat;
 			//Add Axis
 			this._ucDiagramArea.Axes.Add(this._axisYTemp);

@@ -707,15 +707,13 @@ namespace Pridenia.PBS.ServerModule.WorkItems
                 _smartPartNames.Add(i, smartPartNames[i]);
             }
 
-            State["State://WizStepCheckPrerequisite"] = _steps[0];
-            State["State://WizStepAssignment"] = _steps[1];
-            State["State://WizStepCheckBuild"] = _steps[2];
-            // These are keyed by StepNumbers positions: 5 is PumpsDeaeration, 4 is BackupGSD and 3
-            // is Tests.
-            State["State://PumpsDeaeration"] = _steps[5];
-            State["State://WizStepGSDBackup"] = _steps[4];
-            State["State://WizStepTests"] = _steps[3];
-            State["State://WizStepProtocol"] = _steps[6];
+            State["State://WizStepCheckPrerequisite"] = _steps[StepNumbers.CheckPrerequisite];
+            State["State://WizStepAssignment"] = _steps[StepNumbers.Assignment];
+            State["State://WizStepCheckBuild"] = _steps[StepNumbers.Build];
+            State["State://PumpsDeaeration"] = _steps[StepNumbers.PumpsDeaeration];
+            State["State://WizStepGSDBackup"] = _steps[StepNumbers.BackupGSD];
+            State["State://WizStepTests"] = _steps[StepNumbers.Tests];
+            State["State://WizStepProtocol"] = _steps[StepNumbers.Protocol];
 
             // Every state change of the assignment step is logged via
             // OnStepAssignmentPropertyChanged.
