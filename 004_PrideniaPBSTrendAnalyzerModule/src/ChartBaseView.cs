@@ -61,7 +61,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             get { return this.ucDiagram; }
         }
 
-        private bool _conextMenuInitialized;
+        private bool _contextMenuInitialized;
 
         internal bool UnsavedCommentChanges { get; set; }
 
@@ -69,7 +69,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
 
         private List<CustomAnnotation> _annotationsToRender = new List<CustomAnnotation>();
 
-        bool _scollScaleChangedByUser = false;
+        bool _scrollScaleChangedByUser = false;
 
         public void EnableUI(bool hasNoData)
         {
@@ -246,13 +246,13 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         {
             // These flags record that the user dragged the scroll bar. MouseUp reports the change
             // to the presenter only when one of these events fired during the press.
-            _scollScaleChangedByUser = true;
+            _scrollScaleChangedByUser = true;
             _currentScale = e.NewValue;
         }
 
         private void ucDiagram_Scrolling(object sender, ChartScrollScaleEventArgs e)
         {
-            _scollScaleChangedByUser = true;
+            _scrollScaleChangedByUser = true;
             _currentScroll = e.NewValue;
         }
 
@@ -263,7 +263,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             {
                 // A left press resets the flag and takes a snapshot of the current values. A click
                 // without dragging then sends nothing on release.
-                _scollScaleChangedByUser = false;
+                _scrollScaleChangedByUser = false;
                 _currentScale = _axisX.ScrollScale.Scale;
                 _currentScroll = _axisX.ScrollScale.Scroll;
             }
@@ -273,8 +273,8 @@ namespace Pridenia.PBS.TrendAnalyzerModule
                 chartContextMenuStrip.Show(Cursor.Position);
                 // The menu is built once, on the first right click. The role check and the list of
                 // series items are therefore fixed for the lifetime of the view.
-                if (!_conextMenuInitialized)
-                    SetupConextMenu();
+                if (!_contextMenuInitialized)
+                    SetupContextMenu();
 
                 // The click position is kept in chart client coordinates. The marker menu items
                 // convert it to a time later, after the menu has closed.
@@ -320,7 +320,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
 
         private void ucDiagram_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left && _scollScaleChangedByUser)
+            if (e.Button == MouseButtons.Left && _scrollScaleChangedByUser)
             {
                 // The final values go to the presenter once per drag, on release, instead of on
                 // every scroll event.
@@ -347,7 +347,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
         }
         #endregion
 
-        private void SetupConextMenu()
+        private void SetupContextMenu()
         {
             // Only managers get one check item per series. Non-managers also lose the separator
             // that would head that list.
@@ -370,7 +370,7 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             {
                 toolStripSeparator2.Visible = false;
             }
-            _conextMenuInitialized = true;
+            _contextMenuInitialized = true;
         }
 
 

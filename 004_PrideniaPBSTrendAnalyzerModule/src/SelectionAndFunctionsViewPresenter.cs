@@ -498,9 +498,9 @@ namespace Pridenia.PBS.TrendAnalyzerModule
             {
                 // This is worked out before the room selection is cleared, so empty diagrams are
                 // only requested when no room was selected.
-                bool schowAdditionData = SelectedRoom == null && _selectedRoomGroupItem != DataObjectType.Object;
+                bool showAdditionalData = SelectedRoom == null && _selectedRoomGroupItem != DataObjectType.Object;
                 View.SelectRoomItem(string.Empty);
-                if (schowAdditionData)
+                if (showAdditionalData)
                 {
                     OnPopulateDiagrams(string.Empty);
                 }

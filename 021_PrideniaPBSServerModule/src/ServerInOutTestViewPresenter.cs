@@ -86,10 +86,10 @@ namespace Pridenia.PBS.ServerModule
         private void EnableUI()
         {
             // A timeout below 1 keeps test mode from being activated.
-            bool testModeActivateble = _serverIO.Timeout >= 1;
+            bool testModeActivatable = _serverIO.Timeout >= 1;
 
             // Called on every property change of the item, so it must not be null here.
-            View.EnableUI(ServerIO.IsValid, testModeActivateble, _serverIO.TestMode,
+            View.EnableUI(ServerIO.IsValid, testModeActivatable, _serverIO.TestMode,
                 _serverIO.Type == typeof (bool), _serverIO.Type == typeof(float), _serverIO.GlobalIoTestRunning);
         }
 

@@ -70,13 +70,13 @@ namespace Pridenia.PBS.ProtocolModule.Command
         {
             Component minComponent = null;
             Component maxComponent = null;
-            int rguicount = 0;
+            int ruiCount = 0;
             string strSerMin = "-";
             foreach (Component c in componentlist)
             {
                 if (c.DeviceType == (int)rUIType)
                 {
-                    rguicount++;
+                    ruiCount++;
                     SerialNumber actSerial = new SerialNumber(c.SerialNumberHex);
                     // The first matching component is always tested, even when its serial fails to
                     // parse. In that case minComponent stays null and strSerMin stays "-", so the
@@ -113,7 +113,7 @@ namespace Pridenia.PBS.ProtocolModule.Command
             }
             // Example: three matching components with serials 0A, 03 and an unreadable one give
             // count 3, minimum 03 and maximum 0A.
-            firmwareAndCountInfo = new SerialAndCountInformation(rguicount, strSerMin, strSerMax);
+            firmwareAndCountInfo = new SerialAndCountInformation(ruiCount, strSerMin, strSerMax);
         }
 
         /// <summary>

@@ -373,7 +373,7 @@ namespace Pridenia.PBS.ProtocolModule.CommandQueueLogic
                     // Forced execution ignores IsExecuteAble and drains the whole queue on the
                     // calling thread. It keeps the lock the whole time, so the worker cannot
                     // dequeue alongside it.
-                    ExcecuteCommand(command, true);
+                    ExecuteCommand(command, true);
                 }
             }
         }
@@ -510,7 +510,7 @@ namespace Pridenia.PBS.ProtocolModule.CommandQueueLogic
                 {
                     try
                     {
-                        ExcecuteCommand(command, forced);
+                        ExecuteCommand(command, forced);
                     }
                     catch (Exception ex)
                     {
@@ -525,7 +525,7 @@ namespace Pridenia.PBS.ProtocolModule.CommandQueueLogic
             }
         }
 
-        private void ExcecuteCommand(ICommand command, bool forced)
+        private void ExecuteCommand(ICommand command, bool forced)
         {
             if (command != null)
             {

@@ -734,7 +734,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             {
                 // The step counts as done when every component is taught. For example,
                 // ComponentCount 10 with TeachedPumps 6 and TeachedRUIs 4 gives true.
-                bool allPardsTeached = _objInfo.ComponentCount == _objInfo.TeachedPumps + _objInfo.TeachedRUIs;
+                bool allPartsTeached = _objInfo.ComponentCount == _objInfo.TeachedPumps + _objInfo.TeachedRUIs;
                 // This is also true when no unassigned CAN pump remains while planned pumps still
                 // exceed taught pumps. For example, PlannedPumps 5 with TeachedPumps 3 and
                 // NotAssignedCanPumpCount 0 gives true.
@@ -745,7 +745,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
 
 
                 // ist schon ein Bauteil zugewiesen, noch keine Bauteile anzuweisen oder fertig
-                if (allPardsTeached || allPumpsteached || allRUIsteached)
+                if (allPartsTeached || allPumpsteached || allRUIsteached)
                 {
                     _steps[StepNumbers.Assignment].SetCompleted();
                 }

@@ -147,9 +147,9 @@ namespace Pridenia.PBS.ServerModule.WorkItems
         {
             if (HeaterCircuitItem.HasHeaterCircuitControl)
             {
-                var assotiatedObjectKey = Key.Get(DataObjectType.ManualModeHeaterCircuitControl,
+                var associatedObjectKey = Key.Get(DataObjectType.ManualModeHeaterCircuitControl,
                                    HeaterCircuitItem.AssoziatedHeaterCircuitControlId);
-                AssignObjectToState(StateNames.ManualModeHeaterCircuitItem, ManualModeHeaterCircuit.Get(assotiatedObjectKey));
+                AssignObjectToState(StateNames.ManualModeHeaterCircuitItem, ManualModeHeaterCircuit.Get(associatedObjectKey));
             }
         }
         #endregion
