@@ -39,7 +39,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
         private bool _active = false;
         private UIContext _currentContext;
 
-        private StateButtonTool _systemDocumentationlButton;
+        private StateButtonTool _systemDocumentationButton;
         private SystemDocumentationView _systemDocumentationView;
 
         #endregion
@@ -67,7 +67,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
 
             AdditionalInfo addInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForCommissioning(MainService.ShowCommissioningRunningInfo);
 
-            _systemDocumentationlButton = RibbonHelper.AddStateButtonTool(this, "UIKey://SystemDocumentationButton", Resources.SystemDocumentationButtonName, Resources.SystemDocumentationButtonTooltip, "UIExtensionSite://ServiceDocumentationGroupTools", "Command://ShowSystemDocumentation", Resources.I110_System_Dokumentation_32px, false, addInfo);
+            _systemDocumentationButton = RibbonHelper.AddStateButtonTool(this, "UIKey://SystemDocumentationButton", Resources.SystemDocumentationButtonName, Resources.SystemDocumentationButtonTooltip, "UIExtensionSite://ServiceDocumentationGroupTools", "Command://ShowSystemDocumentation", Resources.I110_System_Dokumentation_32px, false, addInfo);
 
             _protocolHeader = ProtocolHeader.Instance;
 
@@ -82,9 +82,9 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
         {
             // The button is unchecked before removal so it does not stay in a pressed state while
             // being taken off the ribbon.
-            _systemDocumentationlButton.Checked = false;
+            _systemDocumentationButton.Checked = false;
 
-            RibbonHelper.RemoveButtonTool(this, _systemDocumentationlButton, "UIExtensionSite://ServiceDocumentationGroupTools");
+            RibbonHelper.RemoveButtonTool(this, _systemDocumentationButton, "UIExtensionSite://ServiceDocumentationGroupTools");
 
             base.OnTerminating();
         }
@@ -98,7 +98,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
             // OnRibbonButtonChanged skip the echo of our own event, which would otherwise uncheck
             // the button we just checked.
             _active = true;
-            _systemDocumentationlButton.Checked = true;
+            _systemDocumentationButton.Checked = true;
             ShowTab();
             if (RibbonButtonChanged != null)
             {
@@ -121,7 +121,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
         {
             if (_active == false && eventArgs.Data == UIContext.ServiceProtocolSystemDocumentation)
             {
-                _systemDocumentationlButton.Checked = false;
+                _systemDocumentationButton.Checked = false;
                 ShowTab();
             }
         }
@@ -349,7 +349,7 @@ namespace Pridenia.PBS.ProtocolModule.WorkItems
         /// </summary>
         private void ShowTab()
         {
-            if (_systemDocumentationlButton.Checked == true)
+            if (_systemDocumentationButton.Checked == true)
             {
                 if (_currentContext == UIContext.ServiceProtocolSystemDocumentation ||
                     _currentContext == UIContext.ServiceProtocol)

@@ -4,7 +4,7 @@ namespace Pridenia.PBS.ServerModule.Constants
   // shell know.
   public partial class UIKeyNames
   {
-    public const string ServiceErrorInfokKey = "UIKey://ServiceErrorInfo";
+    public const string ServiceErrorInfoKey = "UIKey://ServiceErrorInfo";
     public const string ShowErrorLogKey = "UIKey://ShowErrorLog";
     public const string ErrorInfoViewKey = "SmartPart://ErrorInfoView";
     public const string ShowFailureLogListViewKey = SmartPartNames.ShowFailureLogListView;

@@ -56,7 +56,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             AdditionalInfo addComRunningInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForCommissioning(MainService.ShowCommissioningRunningInfo);
 
             _errorInfoButton = RibbonHelper.AddStateButtonTool(
-                this, UIKeyNames.ServiceErrorInfokKey,
+                this, UIKeyNames.ServiceErrorInfoKey,
                 Resources.ServerModuleWIErrorInfoShow,
                 Resources.ServerModuleWIErrorInfoToolTip,
                 UIExtensionSiteNames.Monitoring_Functions_GroupTools,
