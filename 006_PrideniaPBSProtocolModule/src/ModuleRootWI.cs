@@ -23,7 +23,7 @@ namespace Pridenia.PBS.ProtocolModule
             // register a new action and a new condition.
             ActionCatalogService.RegisterSpecificCondition(
                 "Action://AddSaveUserSettingsWI", 
-                new OrCondition(new FaciltityManagerCondition(), new ServiceCondition(), new LorrobexServiceCondition()));
+                new OrCondition(new FacilityManagerCondition(), new ServiceCondition(), new LorrobexServiceCondition()));
             // Error, service and documentation protocols are limited to service roles; settings
             // and commissioning also allow facility managers.
             ActionCatalogService.RegisterSpecificCondition(
@@ -37,7 +37,7 @@ namespace Pridenia.PBS.ProtocolModule
                 new OrCondition(new ServiceCondition(), new LorrobexServiceCondition()));
             ActionCatalogService.RegisterSpecificCondition(
                 "Action://AddCommissioningProtocolWI",
-                new OrCondition(new FaciltityManagerCondition(), new ServiceCondition(), new LorrobexServiceCondition()));
+                new OrCondition(new FacilityManagerCondition(), new ServiceCondition(), new LorrobexServiceCondition()));
 
             // Registered on the root work item so child protocol work items can receive it by
             // ServiceDependency.

@@ -9,7 +9,7 @@ namespace Pridenia.PBS.Infrastructure.Interface.ActionConditions
     /// Ignores every argument. The result depends only on the roles of the current connection
     /// principal.
     /// </summary>
-    public class FaciltityManagerCondition : IActionCondition
+    public class FacilityManagerCondition : IActionCondition
     {
         #region IActionCondition Members
 
