@@ -141,7 +141,7 @@ namespace Pridenia.PBS.LocationModule
 			{
 				// This colours the whole ErrorText column, not just the current row, and is
 				// reapplied for every row that gets initialised.
-				e.Row.Band.Columns["ErrorText"].CellAppearance.ForeColor = AppUtils.Colors.RotaionErrorBackColor();
+				e.Row.Band.Columns["ErrorText"].CellAppearance.ForeColor = AppUtils.Colors.RotationErrorBackColor();
 			}
 		}
 

@@ -205,7 +205,7 @@ namespace Pridenia.PBS.LocationModule
             if (e.Row != null)
             {
                 // Set Color of "Error Text" column
-                e.Row.Band.Columns["ErrorText"].CellAppearance.ForeColor = Pridenia.PBS.Infrastructure.Interface.AppUtils.Colors.RotaionErrorBackColor();
+                e.Row.Band.Columns["ErrorText"].CellAppearance.ForeColor = Pridenia.PBS.Infrastructure.Interface.AppUtils.Colors.RotationErrorBackColor();
             }
         }
         #endregion

@@ -177,7 +177,7 @@ namespace Pridenia.PBS.LocationModule
 
             // This sets the appearance of the whole ErrorText column, not just this row, and
             // replaces the red colour set in the designer code.
-            e.Row.Band.Columns["ErrorText"].CellAppearance.ForeColor = AppUtils.Colors.RotaionErrorBackColor();
+            e.Row.Band.Columns["ErrorText"].CellAppearance.ForeColor = AppUtils.Colors.RotationErrorBackColor();
 
             var nextScheduleTimeCell = e.Row.Cells["NextScheduleTime"];
             // Expects a DateTime in every row's NextScheduleTime cell. Comparing with the server's

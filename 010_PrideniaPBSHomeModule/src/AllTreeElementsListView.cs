@@ -190,7 +190,7 @@ namespace Pridenia.PBS.HomeModule
                 // The band-wide cell appearance is set here, in InitializeRow, so the warning
                 // colour applied in code takes the place of the red set in the designer for this
                 // column.
-                e.Row.Band.Columns["ErrorText"].CellAppearance.ForeColor = AppUtils.Colors.RotaionErrorBackColor();
+                e.Row.Band.Columns["ErrorText"].CellAppearance.ForeColor = AppUtils.Colors.RotationErrorBackColor();
             }
 
         } 
@@ -464,7 +464,7 @@ namespace Pridenia.PBS.HomeModule
                         // The selected-row appearance would otherwise draw the error text in the
                         // highlight text colour; setting the active appearance before the children
                         // draw keeps the warning colour in the selected row as well.
-                        cell.ActiveAppearance.ForeColor = AppUtils.Colors.RotaionErrorBackColor();
+                        cell.ActiveAppearance.ForeColor = AppUtils.Colors.RotationErrorBackColor();
                     }
                 }
             }

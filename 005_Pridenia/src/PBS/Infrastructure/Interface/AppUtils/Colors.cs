@@ -51,7 +51,7 @@ namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
             return app;
         }
 
-        public static Appearance RotaionError()
+        public static Appearance RotationError()
         {
             Appearance app = new Appearance();
             app.BackColor = ColorTranslator.FromHtml(ColorsConfig.AppSettings.Settings["LorrobexRed"].Value);
@@ -87,12 +87,12 @@ namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
             return ColorTranslator.FromHtml(ColorsConfig.AppSettings.Settings["LorrobexMouseOverBlue"].Value);
         }
 
-        public static Color RotaionOkColor()
+        public static Color RotationOkColor()
         {
             return ColorTranslator.FromHtml(ColorsConfig.AppSettings.Settings["LorrobexGreen"].Value);
         }
 
-        public static Color RotaionErrorBackColor()
+        public static Color RotationErrorBackColor()
         {
             return ColorTranslator.FromHtml(ColorsConfig.AppSettings.Settings["LorrobexRed"].Value);
         }
@@ -122,14 +122,14 @@ namespace Pridenia.PBS.Infrastructure.Interface.AppUtils
             return app;
         }
 
-        public static Appearance NormalFeebackErrorCell()
+        public static Appearance NormalFeedbackErrorCell()
         {
             Appearance app = new Appearance();
             app.ForeColor = ColorTranslator.FromHtml(ColorsConfig.AppSettings.Settings["LorrobexGreen"].Value);
             return app;
         }
 
-        public static Appearance ErrorFeebackErrorCell()
+        public static Appearance ErrorFeedbackErrorCell()
         {
             Appearance app = new Appearance();
             app.ForeColor = ColorTranslator.FromHtml(ColorsConfig.AppSettings.Settings["LorrobexRed"].Value);
