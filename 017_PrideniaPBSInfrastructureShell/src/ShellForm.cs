@@ -48,7 +48,7 @@ namespace Pridenia.PBS.Infrastructure.Shell
         {
             InitializeComponent();
 
-            ((Control)_layoutWorkspace).Name = "WorkspaceNames://LayoutWorkspace";
+            _layoutWorkspace.Name = "WorkspaceNames://LayoutWorkspace";
 
             // The window cannot be resized below 900 x 730 pixels.
             this.MinimumSize = new Size(900, 730);
