@@ -660,7 +660,7 @@ namespace Pridenia.PBS.Core.ObjectModel
                 // The cast assumes that a successful base comparison means Src is a
                 // GatewayCommonInfo<T>. If Src is of another type, the explicit cast throws
                 // InvalidCastException rather than returning false.
-                GatewayCommonInfo<T> tmp = (GatewayCommonInfo<T>)Src;
+                GatewayCommonInfo<T> other = (GatewayCommonInfo<T>)Src;
                 // This starts as true so the loop can combine the result for each slot with &=.
                 bool gatewayRoomInformationValues = true;
 
@@ -670,7 +670,7 @@ namespace Pridenia.PBS.Core.ObjectModel
                 {
                     // &= does not short-circuit, so Equals runs for all fifteen slots even after
                     // one of them differs. The result is only true if every slot matches.
-                    gatewayRoomInformationValues &= _gatewayRoomInformation[j].Equals(tmp._gatewayRoomInformation[j]);
+                    gatewayRoomInformationValues &= _gatewayRoomInformation[j].Equals(other._gatewayRoomInformation[j]);
                 }
 
                 // Float fields are compared with ==, so a NaN value never equals itself. A gateway
@@ -678,152 +678,152 @@ namespace Pridenia.PBS.Core.ObjectModel
                 // Also, 0.0f and -0.0f compare as equal.
                 return (gatewayRoomInformationValues
 
-                    && tmp.RoomTemperatureGroupAddress1 == RoomTemperatureGroupAddress1
-                    && tmp.RoomTemperatureGroupAddress2 == RoomTemperatureGroupAddress2
-                    && tmp.RoomTemperatureGroupAddress3 == RoomTemperatureGroupAddress3
-                    && tmp.RoomTemperatureGroupAddress4 == RoomTemperatureGroupAddress4
-                    && tmp.RoomTemperatureGroupAddress5 == RoomTemperatureGroupAddress5
-                    && tmp.RoomTemperatureGroupAddress6 == RoomTemperatureGroupAddress6
-                    && tmp.RoomTemperatureGroupAddress7 == RoomTemperatureGroupAddress7
-                    && tmp.RoomTemperatureGroupAddress8 == RoomTemperatureGroupAddress8
-                    && tmp.RoomTemperatureGroupAddress9 == RoomTemperatureGroupAddress9
-                    && tmp.RoomTemperatureGroupAddress10 == RoomTemperatureGroupAddress10
-                    && tmp.RoomTemperatureGroupAddress11 == RoomTemperatureGroupAddress11
-                    && tmp.RoomTemperatureGroupAddress12 == RoomTemperatureGroupAddress12
-                    && tmp.RoomTemperatureGroupAddress13 == RoomTemperatureGroupAddress13
-                    && tmp.RoomTemperatureGroupAddress14 == RoomTemperatureGroupAddress14
-                    && tmp.RoomTemperatureGroupAddress15 == RoomTemperatureGroupAddress15
+                    && other.RoomTemperatureGroupAddress1 == RoomTemperatureGroupAddress1
+                    && other.RoomTemperatureGroupAddress2 == RoomTemperatureGroupAddress2
+                    && other.RoomTemperatureGroupAddress3 == RoomTemperatureGroupAddress3
+                    && other.RoomTemperatureGroupAddress4 == RoomTemperatureGroupAddress4
+                    && other.RoomTemperatureGroupAddress5 == RoomTemperatureGroupAddress5
+                    && other.RoomTemperatureGroupAddress6 == RoomTemperatureGroupAddress6
+                    && other.RoomTemperatureGroupAddress7 == RoomTemperatureGroupAddress7
+                    && other.RoomTemperatureGroupAddress8 == RoomTemperatureGroupAddress8
+                    && other.RoomTemperatureGroupAddress9 == RoomTemperatureGroupAddress9
+                    && other.RoomTemperatureGroupAddress10 == RoomTemperatureGroupAddress10
+                    && other.RoomTemperatureGroupAddress11 == RoomTemperatureGroupAddress11
+                    && other.RoomTemperatureGroupAddress12 == RoomTemperatureGroupAddress12
+                    && other.RoomTemperatureGroupAddress13 == RoomTemperatureGroupAddress13
+                    && other.RoomTemperatureGroupAddress14 == RoomTemperatureGroupAddress14
+                    && other.RoomTemperatureGroupAddress15 == RoomTemperatureGroupAddress15
 
-                    && tmp.RoomTemperatureValue1 == RoomTemperatureValue1
-                    && tmp.RoomTemperatureValue2 == RoomTemperatureValue2
-                    && tmp.RoomTemperatureValue3 == RoomTemperatureValue3
-                    && tmp.RoomTemperatureValue4 == RoomTemperatureValue4
-                    && tmp.RoomTemperatureValue5 == RoomTemperatureValue5
-                    && tmp.RoomTemperatureValue6 == RoomTemperatureValue6
-                    && tmp.RoomTemperatureValue7 == RoomTemperatureValue7
-                    && tmp.RoomTemperatureValue8 == RoomTemperatureValue8
-                    && tmp.RoomTemperatureValue9 == RoomTemperatureValue9
-                    && tmp.RoomTemperatureValue10 == RoomTemperatureValue10
-                    && tmp.RoomTemperatureValue11 == RoomTemperatureValue11
-                    && tmp.RoomTemperatureValue12 == RoomTemperatureValue12
-                    && tmp.RoomTemperatureValue13 == RoomTemperatureValue13
-                    && tmp.RoomTemperatureValue14 == RoomTemperatureValue14
-                    && tmp.RoomTemperatureValue15 == RoomTemperatureValue15
+                    && other.RoomTemperatureValue1 == RoomTemperatureValue1
+                    && other.RoomTemperatureValue2 == RoomTemperatureValue2
+                    && other.RoomTemperatureValue3 == RoomTemperatureValue3
+                    && other.RoomTemperatureValue4 == RoomTemperatureValue4
+                    && other.RoomTemperatureValue5 == RoomTemperatureValue5
+                    && other.RoomTemperatureValue6 == RoomTemperatureValue6
+                    && other.RoomTemperatureValue7 == RoomTemperatureValue7
+                    && other.RoomTemperatureValue8 == RoomTemperatureValue8
+                    && other.RoomTemperatureValue9 == RoomTemperatureValue9
+                    && other.RoomTemperatureValue10 == RoomTemperatureValue10
+                    && other.RoomTemperatureValue11 == RoomTemperatureValue11
+                    && other.RoomTemperatureValue12 == RoomTemperatureValue12
+                    && other.RoomTemperatureValue13 == RoomTemperatureValue13
+                    && other.RoomTemperatureValue14 == RoomTemperatureValue14
+                    && other.RoomTemperatureValue15 == RoomTemperatureValue15
 
-                    && tmp.ChangeTemperatureGroupAddress1 == ChangeTemperatureGroupAddress1
-                    && tmp.ChangeTemperatureGroupAddress2 == ChangeTemperatureGroupAddress2
-                    && tmp.ChangeTemperatureGroupAddress3 == ChangeTemperatureGroupAddress3
-                    && tmp.ChangeTemperatureGroupAddress4 == ChangeTemperatureGroupAddress4
-                    && tmp.ChangeTemperatureGroupAddress5 == ChangeTemperatureGroupAddress5
-                    && tmp.ChangeTemperatureGroupAddress6 == ChangeTemperatureGroupAddress6
-                    && tmp.ChangeTemperatureGroupAddress7 == ChangeTemperatureGroupAddress7
-                    && tmp.ChangeTemperatureGroupAddress8 == ChangeTemperatureGroupAddress8
-                    && tmp.ChangeTemperatureGroupAddress9 == ChangeTemperatureGroupAddress9
-                    && tmp.ChangeTemperatureGroupAddress10 == ChangeTemperatureGroupAddress10
-                    && tmp.ChangeTemperatureGroupAddress11 == ChangeTemperatureGroupAddress11
-                    && tmp.ChangeTemperatureGroupAddress12 == ChangeTemperatureGroupAddress12
-                    && tmp.ChangeTemperatureGroupAddress13 == ChangeTemperatureGroupAddress13
-                    && tmp.ChangeTemperatureGroupAddress14 == ChangeTemperatureGroupAddress14
-                    && tmp.ChangeTemperatureGroupAddress15 == ChangeTemperatureGroupAddress15
+                    && other.ChangeTemperatureGroupAddress1 == ChangeTemperatureGroupAddress1
+                    && other.ChangeTemperatureGroupAddress2 == ChangeTemperatureGroupAddress2
+                    && other.ChangeTemperatureGroupAddress3 == ChangeTemperatureGroupAddress3
+                    && other.ChangeTemperatureGroupAddress4 == ChangeTemperatureGroupAddress4
+                    && other.ChangeTemperatureGroupAddress5 == ChangeTemperatureGroupAddress5
+                    && other.ChangeTemperatureGroupAddress6 == ChangeTemperatureGroupAddress6
+                    && other.ChangeTemperatureGroupAddress7 == ChangeTemperatureGroupAddress7
+                    && other.ChangeTemperatureGroupAddress8 == ChangeTemperatureGroupAddress8
+                    && other.ChangeTemperatureGroupAddress9 == ChangeTemperatureGroupAddress9
+                    && other.ChangeTemperatureGroupAddress10 == ChangeTemperatureGroupAddress10
+                    && other.ChangeTemperatureGroupAddress11 == ChangeTemperatureGroupAddress11
+                    && other.ChangeTemperatureGroupAddress12 == ChangeTemperatureGroupAddress12
+                    && other.ChangeTemperatureGroupAddress13 == ChangeTemperatureGroupAddress13
+                    && other.ChangeTemperatureGroupAddress14 == ChangeTemperatureGroupAddress14
+                    && other.ChangeTemperatureGroupAddress15 == ChangeTemperatureGroupAddress15
 
-                    && tmp.ChangeTemperatureValue1 == ChangeTemperatureValue1
-                    && tmp.ChangeTemperatureValue2 == ChangeTemperatureValue2
-                    && tmp.ChangeTemperatureValue3 == ChangeTemperatureValue3
-                    && tmp.ChangeTemperatureValue4 == ChangeTemperatureValue4
-                    && tmp.ChangeTemperatureValue5 == ChangeTemperatureValue5
-                    && tmp.ChangeTemperatureValue6 == ChangeTemperatureValue6
-                    && tmp.ChangeTemperatureValue7 == ChangeTemperatureValue7
-                    && tmp.ChangeTemperatureValue8 == ChangeTemperatureValue8
-                    && tmp.ChangeTemperatureValue9 == ChangeTemperatureValue9
-                    && tmp.ChangeTemperatureValue10 == ChangeTemperatureValue10
-                    && tmp.ChangeTemperatureValue11 == ChangeTemperatureValue11
-                    && tmp.ChangeTemperatureValue12 == ChangeTemperatureValue12
-                    && tmp.ChangeTemperatureValue13 == ChangeTemperatureValue13
-                    && tmp.ChangeTemperatureValue14 == ChangeTemperatureValue14
-                    && tmp.ChangeTemperatureValue15 == ChangeTemperatureValue15
+                    && other.ChangeTemperatureValue1 == ChangeTemperatureValue1
+                    && other.ChangeTemperatureValue2 == ChangeTemperatureValue2
+                    && other.ChangeTemperatureValue3 == ChangeTemperatureValue3
+                    && other.ChangeTemperatureValue4 == ChangeTemperatureValue4
+                    && other.ChangeTemperatureValue5 == ChangeTemperatureValue5
+                    && other.ChangeTemperatureValue6 == ChangeTemperatureValue6
+                    && other.ChangeTemperatureValue7 == ChangeTemperatureValue7
+                    && other.ChangeTemperatureValue8 == ChangeTemperatureValue8
+                    && other.ChangeTemperatureValue9 == ChangeTemperatureValue9
+                    && other.ChangeTemperatureValue10 == ChangeTemperatureValue10
+                    && other.ChangeTemperatureValue11 == ChangeTemperatureValue11
+                    && other.ChangeTemperatureValue12 == ChangeTemperatureValue12
+                    && other.ChangeTemperatureValue13 == ChangeTemperatureValue13
+                    && other.ChangeTemperatureValue14 == ChangeTemperatureValue14
+                    && other.ChangeTemperatureValue15 == ChangeTemperatureValue15
 
-                    && tmp.SetTemperatureGroupAddress1 == SetTemperatureGroupAddress1
-                    && tmp.SetTemperatureGroupAddress2 == SetTemperatureGroupAddress2
-                    && tmp.SetTemperatureGroupAddress3 == SetTemperatureGroupAddress3
-                    && tmp.SetTemperatureGroupAddress4 == SetTemperatureGroupAddress4
-                    && tmp.SetTemperatureGroupAddress5 == SetTemperatureGroupAddress5
-                    && tmp.SetTemperatureGroupAddress6 == SetTemperatureGroupAddress6
-                    && tmp.SetTemperatureGroupAddress7 == SetTemperatureGroupAddress7
-                    && tmp.SetTemperatureGroupAddress8 == SetTemperatureGroupAddress8
-                    && tmp.SetTemperatureGroupAddress9 == SetTemperatureGroupAddress9
-                    && tmp.SetTemperatureGroupAddress10 == SetTemperatureGroupAddress10
-                    && tmp.SetTemperatureGroupAddress11 == SetTemperatureGroupAddress11
-                    && tmp.SetTemperatureGroupAddress12 == SetTemperatureGroupAddress12
-                    && tmp.SetTemperatureGroupAddress13 == SetTemperatureGroupAddress13
-                    && tmp.SetTemperatureGroupAddress14 == SetTemperatureGroupAddress14
-                    && tmp.SetTemperatureGroupAddress15 == SetTemperatureGroupAddress15
+                    && other.SetTemperatureGroupAddress1 == SetTemperatureGroupAddress1
+                    && other.SetTemperatureGroupAddress2 == SetTemperatureGroupAddress2
+                    && other.SetTemperatureGroupAddress3 == SetTemperatureGroupAddress3
+                    && other.SetTemperatureGroupAddress4 == SetTemperatureGroupAddress4
+                    && other.SetTemperatureGroupAddress5 == SetTemperatureGroupAddress5
+                    && other.SetTemperatureGroupAddress6 == SetTemperatureGroupAddress6
+                    && other.SetTemperatureGroupAddress7 == SetTemperatureGroupAddress7
+                    && other.SetTemperatureGroupAddress8 == SetTemperatureGroupAddress8
+                    && other.SetTemperatureGroupAddress9 == SetTemperatureGroupAddress9
+                    && other.SetTemperatureGroupAddress10 == SetTemperatureGroupAddress10
+                    && other.SetTemperatureGroupAddress11 == SetTemperatureGroupAddress11
+                    && other.SetTemperatureGroupAddress12 == SetTemperatureGroupAddress12
+                    && other.SetTemperatureGroupAddress13 == SetTemperatureGroupAddress13
+                    && other.SetTemperatureGroupAddress14 == SetTemperatureGroupAddress14
+                    && other.SetTemperatureGroupAddress15 == SetTemperatureGroupAddress15
 
-                    && tmp.SetTemperatureValue1 == SetTemperatureValue1
-                    && tmp.SetTemperatureValue2 == SetTemperatureValue2
-                    && tmp.SetTemperatureValue3 == SetTemperatureValue3
-                    && tmp.SetTemperatureValue4 == SetTemperatureValue4
-                    && tmp.SetTemperatureValue5 == SetTemperatureValue5
-                    && tmp.SetTemperatureValue6 == SetTemperatureValue6
-                    && tmp.SetTemperatureValue7 == SetTemperatureValue7
-                    && tmp.SetTemperatureValue8 == SetTemperatureValue8
-                    && tmp.SetTemperatureValue9 == SetTemperatureValue9
-                    && tmp.SetTemperatureValue10 == SetTemperatureValue10
-                    && tmp.SetTemperatureValue11 == SetTemperatureValue11
-                    && tmp.SetTemperatureValue12 == SetTemperatureValue12
-                    && tmp.SetTemperatureValue13 == SetTemperatureValue13
-                    && tmp.SetTemperatureValue14 == SetTemperatureValue14
-                    && tmp.SetTemperatureValue15 == SetTemperatureValue15
+                    && other.SetTemperatureValue1 == SetTemperatureValue1
+                    && other.SetTemperatureValue2 == SetTemperatureValue2
+                    && other.SetTemperatureValue3 == SetTemperatureValue3
+                    && other.SetTemperatureValue4 == SetTemperatureValue4
+                    && other.SetTemperatureValue5 == SetTemperatureValue5
+                    && other.SetTemperatureValue6 == SetTemperatureValue6
+                    && other.SetTemperatureValue7 == SetTemperatureValue7
+                    && other.SetTemperatureValue8 == SetTemperatureValue8
+                    && other.SetTemperatureValue9 == SetTemperatureValue9
+                    && other.SetTemperatureValue10 == SetTemperatureValue10
+                    && other.SetTemperatureValue11 == SetTemperatureValue11
+                    && other.SetTemperatureValue12 == SetTemperatureValue12
+                    && other.SetTemperatureValue13 == SetTemperatureValue13
+                    && other.SetTemperatureValue14 == SetTemperatureValue14
+                    && other.SetTemperatureValue15 == SetTemperatureValue15
 
-                    && tmp.Roomnumber1 == Roomnumber1
-                    && tmp.Roomnumber2 == Roomnumber2
-                    && tmp.Roomnumber3 == Roomnumber3
-                    && tmp.Roomnumber4 == Roomnumber4
-                    && tmp.Roomnumber5 == Roomnumber5
-                    && tmp.Roomnumber6 == Roomnumber6
-                    && tmp.Roomnumber7 == Roomnumber7
-                    && tmp.Roomnumber8 == Roomnumber8
-                    && tmp.Roomnumber9 == Roomnumber9
-                    && tmp.Roomnumber10 == Roomnumber10
-                    && tmp.Roomnumber11 == Roomnumber11
-                    && tmp.Roomnumber12 == Roomnumber12
-                    && tmp.Roomnumber13 == Roomnumber13
-                    && tmp.Roomnumber14 == Roomnumber14
-                    && tmp.Roomnumber15 == Roomnumber15
+                    && other.Roomnumber1 == Roomnumber1
+                    && other.Roomnumber2 == Roomnumber2
+                    && other.Roomnumber3 == Roomnumber3
+                    && other.Roomnumber4 == Roomnumber4
+                    && other.Roomnumber5 == Roomnumber5
+                    && other.Roomnumber6 == Roomnumber6
+                    && other.Roomnumber7 == Roomnumber7
+                    && other.Roomnumber8 == Roomnumber8
+                    && other.Roomnumber9 == Roomnumber9
+                    && other.Roomnumber10 == Roomnumber10
+                    && other.Roomnumber11 == Roomnumber11
+                    && other.Roomnumber12 == Roomnumber12
+                    && other.Roomnumber13 == Roomnumber13
+                    && other.Roomnumber14 == Roomnumber14
+                    && other.Roomnumber15 == Roomnumber15
 
-                    && tmp.Roomname1 == Roomname1
-                    && tmp.Roomname2 == Roomname2
-                    && tmp.Roomname3 == Roomname3
-                    && tmp.Roomname4 == Roomname4
-                    && tmp.Roomname5 == Roomname5
-                    && tmp.Roomname6 == Roomname6
-                    && tmp.Roomname7 == Roomname7
-                    && tmp.Roomname8 == Roomname8
-                    && tmp.Roomname9 == Roomname9
-                    && tmp.Roomname10 == Roomname10
-                    && tmp.Roomname11 == Roomname11
-                    && tmp.Roomname12 == Roomname12
-                    && tmp.Roomname13 == Roomname13
-                    && tmp.Roomname14 == Roomname14
-                    && tmp.Roomname15 == Roomname15
+                    && other.Roomname1 == Roomname1
+                    && other.Roomname2 == Roomname2
+                    && other.Roomname3 == Roomname3
+                    && other.Roomname4 == Roomname4
+                    && other.Roomname5 == Roomname5
+                    && other.Roomname6 == Roomname6
+                    && other.Roomname7 == Roomname7
+                    && other.Roomname8 == Roomname8
+                    && other.Roomname9 == Roomname9
+                    && other.Roomname10 == Roomname10
+                    && other.Roomname11 == Roomname11
+                    && other.Roomname12 == Roomname12
+                    && other.Roomname13 == Roomname13
+                    && other.Roomname14 == Roomname14
+                    && other.Roomname15 == Roomname15
 
-                    && tmp.SerialNo == SerialNo
-                    && tmp.Active == Active
-                    && tmp.Name == Name
-                    && tmp.SwVersion == SwVersion
-                    && tmp.MessageCounter == MessageCounter
-                    && tmp.Type == Type
-                    && tmp.ButtonState == ButtonState
-                    && tmp.LEDMode == LEDMode
-                    && tmp.MappingFileUploadIndex == MappingFileUploadIndex
-                    && tmp.MappingFileUploadIndexDevice == MappingFileUploadIndexDevice
-                    && tmp.Connected == Connected
-                    && tmp.PhysicalAddress == PhysicalAddress
-                    && tmp.OutdoorTemperatureGroupAddress == OutdoorTemperatureGroupAddress
-                    && tmp.OutdoorTemperatureValue == OutdoorTemperatureValue
-                    && tmp.ErrorSignalGroupAddress == ErrorSignalGroupAddress
-                    && tmp.ErrorSignalValue == ErrorSignalValue
-                    && tmp.IsCanDevice == IsCanDevice
-                    && tmp.Firmwareversion == Firmwareversion);
+                    && other.SerialNo == SerialNo
+                    && other.Active == Active
+                    && other.Name == Name
+                    && other.SwVersion == SwVersion
+                    && other.MessageCounter == MessageCounter
+                    && other.Type == Type
+                    && other.ButtonState == ButtonState
+                    && other.LEDMode == LEDMode
+                    && other.MappingFileUploadIndex == MappingFileUploadIndex
+                    && other.MappingFileUploadIndexDevice == MappingFileUploadIndexDevice
+                    && other.Connected == Connected
+                    && other.PhysicalAddress == PhysicalAddress
+                    && other.OutdoorTemperatureGroupAddress == OutdoorTemperatureGroupAddress
+                    && other.OutdoorTemperatureValue == OutdoorTemperatureValue
+                    && other.ErrorSignalGroupAddress == ErrorSignalGroupAddress
+                    && other.ErrorSignalValue == ErrorSignalValue
+                    && other.IsCanDevice == IsCanDevice
+                    && other.Firmwareversion == Firmwareversion);
 
             }
             else

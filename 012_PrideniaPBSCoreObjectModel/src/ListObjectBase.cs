@@ -50,24 +50,24 @@ namespace Pridenia.PBS.Core.ObjectModel
         public override IDataObject Clone()
         {
             T o = Create(ComponentId);
-            ListObjectBase<T, U> lstO = (ListObjectBase<T, U>)(object)o;
-            lstO._RefCount = this._RefCount;
-            lstO._list.Clear();
-            lstO.FirstReadIn = this.FirstReadIn;
-            lstO._latestRegisteredComponentId = _latestRegisteredComponentId;
+            ListObjectBase<T, U> clone = (ListObjectBase<T, U>)(object)o;
+            clone._RefCount = this._RefCount;
+            clone._list.Clear();
+            clone.FirstReadIn = this.FirstReadIn;
+            clone._latestRegisteredComponentId = _latestRegisteredComponentId;
             // Null entries are kept in place so indexes line up with the source list.
             for (int i = 0; i < this._list.Count; i++)
             {
                 if (this._list[i] == null)
                 {
-                    lstO._list.Add(this._list[i]);
+                    clone._list.Add(this._list[i]);
                 }
                 else
                 {
-                    lstO._list.Add((U)this._list[i].Clone());
+                    clone._list.Add((U)this._list[i].Clone());
                 }
             }
-            lstO._Activity = (bool[])_Activity.Clone();
+            clone._Activity = (bool[])_Activity.Clone();
             return (IDataObject)o;
         }
 
@@ -181,31 +181,31 @@ namespace Pridenia.PBS.Core.ObjectModel
             {
                 return false;
             }
-            ListObjectBase<T, U> plce = (ListObjectBase<T, U>)Src;
+            ListObjectBase<T, U> other = (ListObjectBase<T, U>)Src;
 
-            if (plce._latestRegisteredComponentId != this._latestRegisteredComponentId)
+            if (other._latestRegisteredComponentId != this._latestRegisteredComponentId)
             {
                 return false;
             }
 
             for (int i = 0; i <= _maxListCount; i++)
             {
-                if (this._Activity[i] != plce._Activity[i])
+                if (this._Activity[i] != other._Activity[i])
                 {
                     return false;
                 }
             }
 
-            if (this.Count != plce.Count)
+            if (this.Count != other.Count)
             {
                 return false;
             }
 
-            for (int i = 0; i < plce.Count; i++)
+            for (int i = 0; i < other.Count; i++)
             {
                 // A null entry in Src matches only null. A null entry in this object would be
                 // passed to SameValue when Src's entry is not null.
-                if (plce[i] == null)
+                if (other[i] == null)
                 {
                     if (this[i] != null)
                     {
@@ -214,7 +214,7 @@ namespace Pridenia.PBS.Core.ObjectModel
                 }
                 else
                 {
-                    if (!plce[i].SameValue(this[i]))
+                    if (!other[i].SameValue(this[i]))
                     {
                         return false;
                     }

@@ -435,14 +435,14 @@ namespace Pridenia.PBS.Core.General
         {
             // object.Equals is used instead of == so the null checks do not recurse into this
             // operator.
-            bool lDstIsNull = object.Equals(null, Src);
-            bool lSrcIsNull = object.Equals(null, Dst);
-            if (lDstIsNull && lSrcIsNull)
+            bool srcIsNull = object.Equals(null, Src);
+            bool dstIsNull = object.Equals(null, Dst);
+            if (srcIsNull && dstIsNull)
             {
                 return true;
             }
 
-            if (lDstIsNull || lSrcIsNull)
+            if (srcIsNull || dstIsNull)
             {
                 return false;
             }
