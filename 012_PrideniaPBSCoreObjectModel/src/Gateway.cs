@@ -23,15 +23,13 @@ namespace Pridenia.PBS.Core.ObjectModel
       var gateway = (Gateway) Src;
       // Src is cast without a type check, so a caller must pass a Gateway once the base comparison
       // has passed. Any other type throws InvalidCastException here.
-      int? nullable = gateway.ErrorState;
-      int? num1 = nullable.HasValue ? new int?(nullable.GetValueOrDefault()) : new int?();
-      nullable = this.ErrorState;
-      int? num2 = nullable.HasValue ? new int?(nullable.GetValueOrDefault()) : new int?();
+      int? otherErrorState = gateway.ErrorState;
+      int? ownErrorState = this.ErrorState;
       // Two nullable ErrorState values are equal only when both are null, or both hold the same
       // value. Besides the base-class fields, only CanId, SwVersion, IsTeachedIn and ErrorText are
       // compared. HwVersion, BootloaderVersion and DeviceVariant are not, so gateways that differ
       // only in those count as the same value.
-      return num1.GetValueOrDefault() == num2.GetValueOrDefault() & num1.HasValue == num2.HasValue && gateway.IsTeachedIn == IsTeachedIn && (int) gateway.CanId == (int) CanId && gateway.SwVersion == SwVersion && gateway.ErrorText == ErrorText;
+      return otherErrorState.GetValueOrDefault() == ownErrorState.GetValueOrDefault() & otherErrorState.HasValue == ownErrorState.HasValue && gateway.IsTeachedIn == IsTeachedIn && gateway.CanId == CanId && gateway.SwVersion == SwVersion && gateway.ErrorText == ErrorText;
     }
 
     public override IDataObject Clone()

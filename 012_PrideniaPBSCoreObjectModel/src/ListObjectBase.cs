@@ -68,7 +68,7 @@ namespace Pridenia.PBS.Core.ObjectModel
                 }
             }
             clone._Activity = (bool[])_Activity.Clone();
-            return (IDataObject)o;
+            return o;
         }
 
         public U[] ToArray()

@@ -206,7 +206,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         public void Browse(IDataObject Object)
         {
             // A clone is stored so that the read loop works on its own copy of the cache entry.
-            IDataObject browseInfo = (IDataObject)Object.Clone();
+            IDataObject browseInfo = Object.Clone();
             _usedObjects.Add(browseInfo);
         }
 
