@@ -16,7 +16,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             get { return _DeviceType[ComponentId]; }
             // Setting the type for the current ComponentId also marks it active only when the type
             // is 7.
-            set { _DeviceType[ComponentId] = value; this._Activity[ComponentId] = ((value == 7) ? true : false); }
+            set { _DeviceType[ComponentId] = value; this._Activity[ComponentId] = value == (byte)CANDeviceType.Gateway; }
         }
 
         static CANGateways()

@@ -13,7 +13,7 @@ namespace Pridenia.PBS.Core.ObjectModel
         /// </summary>
         protected override bool IsOwnType(byte deviceType)
         {
-            return deviceType == 4; // Pump Type
+            return deviceType == (byte)CANDeviceType.Pump;
         }
 
         public CANPumps()

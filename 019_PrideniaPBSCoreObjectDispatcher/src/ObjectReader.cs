@@ -16,7 +16,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
     /// </summary>
     public class ObjectReader : ICacheBrowse
     {
-        private const byte CanPumpType = 4, CanGatewayType = 7;
+        private const byte CanPumpType = (byte)CANDeviceType.Pump, CanGatewayType = (byte)CANDeviceType.Gateway;
         private readonly ValueUpdateHandler _updateMethod;
         private readonly IObjectModelController _controller;
 
