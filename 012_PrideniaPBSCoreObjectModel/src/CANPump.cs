@@ -350,12 +350,12 @@ namespace Pridenia.PBS.Core.ObjectModel
             if (ManualModeState != PumpManualModes.Off)
             {
                 cmd.AddParameter("CAN_PumpSpeedRef_ManualValue", ComponentId, ManualModeSpeed);
-                cmd.AddParameter("GLB_FastUpdateCycleTimeout", 1, ServerStatus.DEFAULT_PBS_FAST_UPDATE_CYCLE_TIMEOUT);
-                cmd.AddTrigger("GLB_FastUpdateCycleActive", 1, true);
+                cmd.AddParameter("GLB_FastUpdateCycleTimeout", DEFAULT_COMPONENTID, ServerStatus.DEFAULT_PBS_FAST_UPDATE_CYCLE_TIMEOUT);
+                cmd.AddTrigger("GLB_FastUpdateCycleActive", DEFAULT_COMPONENTID, true);
             }
             else if (!dontDeactivateFastUpdate)
             {
-                cmd.AddTrigger("GLB_FastUpdateCycleActive", 1, false);
+                cmd.AddTrigger("GLB_FastUpdateCycleActive", DEFAULT_COMPONENTID, false);
             }
             cmd.AddTrigger("CAN_PumpSpeedRef_ManualCtrl", ComponentId, this.ManualModeOperation);
         }

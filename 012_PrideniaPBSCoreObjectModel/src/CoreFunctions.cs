@@ -85,7 +85,7 @@ namespace Pridenia.PBS.Core.ObjectModel
         public static void SetCommissioningTrigger(TransactionCommand cmd) {
             // Component id 1 is fixed here; the timeout value comes from
             // ServerStatus.DEFAULT_PBS_SERVICE_MODE_TIMEOUT.
-            cmd.AddTrigger("GLB_PBS_ServiceModeTimeout", 1, ServerStatus.DEFAULT_PBS_SERVICE_MODE_TIMEOUT);
+            cmd.AddTrigger("GLB_PBS_ServiceModeTimeout", ObjectBase.DEFAULT_COMPONENTID, ServerStatus.DEFAULT_PBS_SERVICE_MODE_TIMEOUT);
         }
         
         #endregion common methods

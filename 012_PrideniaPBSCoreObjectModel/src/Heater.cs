@@ -135,7 +135,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             // value 3; mode 0 skips it.
             if (HeaterManualMode > 0)
             {
-                cmd.AddTrigger("GLB_CMD_ExecuteFunctions", 1, (byte)0x03);
+                cmd.AddTrigger("GLB_CMD_ExecuteFunctions", DEFAULT_COMPONENTID, (byte)0x03);
             }
             // The mode trigger is always added last, including when switching back to mode 0.
             cmd.AddTrigger("Producer_ManualMode", ComponentId, this.HeaterManualMode);

@@ -221,7 +221,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 
 			//Start Trigger
 			if (ManualModeSwitch > 0)
-				cmd.AddTrigger("GLB_CMD_ExecuteFunctions", 1, (byte)3);
+				cmd.AddTrigger("GLB_CMD_ExecuteFunctions", DEFAULT_COMPONENTID, (byte)3);
 
 			//Mode
 			cmd.AddTrigger("HCC_ManualMode", ComponentId, ManualModeSwitch);

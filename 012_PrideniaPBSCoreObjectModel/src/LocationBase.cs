@@ -877,7 +877,7 @@ namespace Pridenia.PBS.Core.ObjectModel
                 // A preset present setting does not switch the present profile on or off. It only
                 // asks component 1 to update its schedule and then sends the present parameters,
                 // with preset = true passed on to the subclass.
-                cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+                cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
 
                 AddPresentParameter(cmd, preset);
             }
@@ -908,7 +908,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 
         public void FillDayNightTimeCmd(TransactionCommand cmd)
         {
-            cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+            cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
             AddDayNightTimeParameter(cmd);
         }
 
@@ -926,26 +926,26 @@ namespace Pridenia.PBS.Core.ObjectModel
             // The schedule update trigger always targets component id 1 with the byte value 1, not
             // this location's ComponentId. Every fill method that raises GLB_CMD_UpdateSchedule
             // uses this same form.
-            cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+            cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
             AddScheduleParameter(cmd);
         }
 
         public void FillTemperaturLevelCmd(TransactionCommand cmd)
         {
-            cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+            cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
             AddTemperaturLevelParameter(cmd);
         }
 
         public void FillHeatOptimizationCmd(TransactionCommand cmd)
         {
-            cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+            cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
 
             AddHeatOptimizationParameter(cmd);
         }
 
         public void FillHeatOffOptimizationCmd(TransactionCommand cmd)
         {
-            cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+            cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
             AddHeatOffOptimizationParameter(cmd);
         }
 
@@ -957,8 +957,8 @@ namespace Pridenia.PBS.Core.ObjectModel
             if (PumpManualModeState != PumpManualModes.None)
             {
                 // start fast update
-                cmd.AddParameter("GLB_FastUpdateCycleTimeout", 1, ServerStatus.DEFAULT_PBS_FAST_UPDATE_CYCLE_TIMEOUT);
-                cmd.AddTrigger("GLB_FastUpdateCycleActive", 1, true);
+                cmd.AddParameter("GLB_FastUpdateCycleTimeout", DEFAULT_COMPONENTID, ServerStatus.DEFAULT_PBS_FAST_UPDATE_CYCLE_TIMEOUT);
+                cmd.AddTrigger("GLB_FastUpdateCycleActive", DEFAULT_COMPONENTID, true);
             }
             else
             {
@@ -967,7 +967,7 @@ namespace Pridenia.PBS.Core.ObjectModel
                 // is added for component 1.
                 if (!dontDisableFastUpdate)
                     // stop fast update
-                    cmd.AddTrigger("GLB_FastUpdateCycleActive", 1, false);
+                    cmd.AddTrigger("GLB_FastUpdateCycleActive", DEFAULT_COMPONENTID, false);
             }
 
             // Each affected pump gets the fast update flag and the manual control trigger on its

@@ -345,12 +345,12 @@ namespace Pridenia.PBS.Core.ObjectModel
 
                 // The timeout is added before the activation trigger, so the cycle starts with
                 // this timeout.
-                cmd.AddParameter("GLB_FastUpdateCycleTimeout", 1, ServerStatus.DEFAULT_PBS_FAST_UPDATE_CYCLE_TIMEOUT);
-                cmd.AddTrigger("GLB_FastUpdateCycleActive", 1, true);
+                cmd.AddParameter("GLB_FastUpdateCycleTimeout", DEFAULT_COMPONENTID, ServerStatus.DEFAULT_PBS_FAST_UPDATE_CYCLE_TIMEOUT);
+                cmd.AddTrigger("GLB_FastUpdateCycleActive", DEFAULT_COMPONENTID, true);
             }
             else if (!dontDeactivateFastUpdate)
             {
-                cmd.AddTrigger("GLB_FastUpdateCycleActive", 1, false);
+                cmd.AddTrigger("GLB_FastUpdateCycleActive", DEFAULT_COMPONENTID, false);
             }
 
             // This writes whether the pump is in a non-Auto mode, which is not the private

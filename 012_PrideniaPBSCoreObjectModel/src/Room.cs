@@ -713,7 +713,7 @@ namespace Pridenia.PBS.Core.ObjectModel
     {
       // The global schedule update trigger is fired with id 1 together with the room's exclusion
       // flag, so the change takes effect in the global schedule.
-      cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+      cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
       cmd.AddParameter("Room_Exclude_From_Global", ComponentId, ExcludeFromGlobal);
     }
 
@@ -733,7 +733,7 @@ namespace Pridenia.PBS.Core.ObjectModel
     public void FillExcludeFromCoolingCmd(TransactionCommand cmd,List<uint> roomIds)
     {
       // The same exclusion value is applied to every id in roomIds, not just to this room.
-      cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+      cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
       AddRoomExcludedFromCoolingParams(cmd,roomIds, ExcludeFromCooling);
     }
 

@@ -474,7 +474,7 @@ namespace Pridenia.PBS.Core.ObjectModel
         {
             // Both exclusion commands trigger the global schedule update on component 1 before
             // adding the group's own parameters.
-            cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+            cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
             AddParameter(cmd, "RG_Exclude_From_Global", ExcludeFromGlobal);
         }
 
@@ -487,7 +487,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 
         public void FillExcludeFromCoolingCmd(TransactionCommand cmd, List<uint> roomIds)
         {
-            cmd.AddTrigger("GLB_CMD_UpdateSchedule", 1, (byte)1);
+            cmd.AddTrigger("GLB_CMD_UpdateSchedule", DEFAULT_COMPONENTID, (byte)1);
             // RoomsExcludedFromCooling must hold a value before this is called. Reading .Value on
             // a null bool? throws InvalidOperationException.
             AddRoomExcludedFromCoolingParams(cmd, roomIds, RoomsExcludedFromCooling.Value);

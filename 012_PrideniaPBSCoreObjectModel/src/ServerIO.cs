@@ -607,9 +607,9 @@ namespace Pridenia.PBS.Core.ObjectModel
                     // fast update on and sends the execute-functions trigger with 3.
                     if (value > 0)
                     {
-                        cmd.AddParameter("GLB_FastUpdateCycleTimeout", 1, ServerStatus.DEFAULT_PBS_FAST_UPDATE_CYCLE_TIMEOUT);
-                        cmd.AddTrigger("GLB_FastUpdateCycleActive", 1, true);
-                        cmd.AddTrigger("GLB_CMD_ExecuteFunctions", 1, (byte)3);
+                        cmd.AddParameter("GLB_FastUpdateCycleTimeout", DEFAULT_COMPONENTID, ServerStatus.DEFAULT_PBS_FAST_UPDATE_CYCLE_TIMEOUT);
+                        cmd.AddTrigger("GLB_FastUpdateCycleActive", DEFAULT_COMPONENTID, true);
+                        cmd.AddTrigger("GLB_CMD_ExecuteFunctions", DEFAULT_COMPONENTID, (byte)3);
                     }
                     else
                     {
@@ -617,7 +617,7 @@ namespace Pridenia.PBS.Core.ObjectModel
                         // caller has not asked to keep it, for example while other tests still
                         // run.
                         if (!dontDeactivateFastUpdate)
-                            cmd.AddTrigger("GLB_FastUpdateCycleActive", 1, false);
+                            cmd.AddTrigger("GLB_FastUpdateCycleActive", DEFAULT_COMPONENTID, false);
                     }
 
                     // The mode trigger is always sent, including 0, so the controller also learns
