@@ -25,7 +25,7 @@ namespace Pridenia.PBS.Core.ObjectModel
         private UploadFileAsyncResult _uploadFileResult;
 
         private long _totalBytes;
-        private long _transferedBytes;
+        private long _transferredBytes;
         private bool downloadSuccess;
         private Exception _gdvApiException;
         private bool uploadSuccess;
@@ -291,7 +291,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             if (_totalBytes == 0)
                 _totalBytes = e.TotalBytes;
             
-            _transferedBytes = e.TransferredBytes;
+            _transferredBytes = e.TransferredBytes;
             OnFileTransferProgressChanged(new FileTransferProgressEventArgs(_totalBytes, e.TransferredBytes, e.Progress));
         }
 
@@ -307,7 +307,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             if (downloadSuccess)
             {
                 // On success the reported byte count is forced to the total.
-                _transferedBytes = _totalBytes;
+                _transferredBytes = _totalBytes;
             }
             else if (error == null)
             {
@@ -317,7 +317,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             }
             
             // fill in File Transfer specific fields
-            OnFileTransferProgressChanged(new FileTransferProgressEventArgs(_totalBytes, _transferedBytes, 100, true, error));
+            OnFileTransferProgressChanged(new FileTransferProgressEventArgs(_totalBytes, _transferredBytes, 100, true, error));
         }
                 
         private void UploadFinished(IAsyncResult result)
@@ -356,7 +356,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             if (_totalBytes == 0)
                 _totalBytes = e.TotalBytes;
 
-            _transferedBytes = e.TransferredBytes;
+            _transferredBytes = e.TransferredBytes;
             OnFileTransferProgressChanged(new FileTransferProgressEventArgs(_totalBytes, e.TransferredBytes, e.Progress));
         }
 
@@ -368,14 +368,14 @@ namespace Pridenia.PBS.Core.ObjectModel
             var error = e.Exception;
             if (uploadSuccess)
             {
-                _transferedBytes = _totalBytes;
+                _transferredBytes = _totalBytes;
             }
             else if (error == null)
             {
                 error = _gdvApiException;
             }
 
-            OnFileTransferProgressChanged(new FileTransferProgressEventArgs(_totalBytes, _transferedBytes, 100, true, error)); 
+            OnFileTransferProgressChanged(new FileTransferProgressEventArgs(_totalBytes, _transferredBytes, 100, true, error)); 
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 				_ValveStrokeSet = value;
 				// Recomputes ValveStrokePercentage on every write, so the percentage always
 				// follows the latest set value without a separate update call.
-				CalcualteValveStrokePercentage();
+				CalculateValveStrokePercentage();
 			}
 		}
 
@@ -50,7 +50,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 				_MaxValveStrokeValue = value;
 				// The percentage is recalculated when the maximum arrives as well, so it is right
 				// whichever of the two data points is read in first.
-				CalcualteValveStrokePercentage();
+				CalculateValveStrokePercentage();
 			}
 		}
 
@@ -191,7 +191,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 			get { return Mode > 0; }
 		}
 
-		private void CalcualteValveStrokePercentage()
+		private void CalculateValveStrokePercentage()
 		{
 			// A maximum of zero or below leaves the previous percentage untouched and avoids
 			// dividing by zero. Example: a set stroke of 12.5 with a maximum of 50 gives 25.

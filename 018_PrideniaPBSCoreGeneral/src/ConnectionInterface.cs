@@ -303,7 +303,7 @@ namespace Pridenia.PBS.Core.General
     /// Returns an empty list when not initialized or when the API throws InvalidOperationException,
     /// so callers never get null.
     /// </summary>
-    internal List<ServerInfo> GetAvailableSever()
+    internal List<ServerInfo> GetAvailableServer()
     {
       if (!IsInitialized || _gdvApi == null)
         return new List<ServerInfo>();

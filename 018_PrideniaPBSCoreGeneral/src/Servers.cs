@@ -74,7 +74,7 @@ namespace Pridenia.PBS.Core.General
             }
             else
             {
-                List<ServerInfo> availableServerInfos = ConnectionInterface.Instance.GetAvailableSever();
+                List<ServerInfo> availableServerInfos = ConnectionInterface.Instance.GetAvailableServer();
                 List<Server> servers = availableServerInfos.ConvertAll<Server>(Server.Get);
                 // Only the BindingList is replaced here; the items of the read-only base list,
                 // which GetServerByServiceId enumerates, are not filled by this method.

@@ -45,7 +45,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         private ReconnectingAsyncResult _reconnectingResult;
         private Exception _reconnectingError;
         private AutoResetEvent _waitForReconnect = new AutoResetEvent(false);
-        private TimeSpan _waitForResetSignaleTimeout = new TimeSpan(0, 0, 30);
+        private TimeSpan _waitForResetSignalTimeout = new TimeSpan(0, 0, 30);
         private TimeSpan _reconnectTimeout = new TimeSpan(0, 3, 0);
         private Gdv.Reconnecting.ReconnectingState _lastReconnectingState;
         private Gdv.Reconnecting.ReconnectingState _lastReconnectingStateBeforeError;
@@ -236,9 +236,9 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         /// reports. The status point is first written with resetValue and then registered, so the
         /// first update shows a subscription that works and the second update after Commit carries
         /// the result. Returns 0 when DisconnectedFromServer aborts the wait, and throws with
-        /// timoutErrorMessage when either wait times out.
+        /// timeoutErrorMessage when either wait times out.
         /// </summary>
-        private int DoMoveRoomOrCreateRG(GdvTransaction transaction, string statusDp, uint componentId, object resetValue, string timoutErrorMessage)
+        private int DoMoveRoomOrCreateRG(GdvTransaction transaction, string statusDp, uint componentId, object resetValue, string timeoutErrorMessage)
         {
             //wait until status is delivered
             moveRoomOrCreateRgAborted = false;
@@ -263,7 +263,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                 {
                     _logger.ErrorFormat("Timeout while getting current status value ({0})", statusDp);
                 }
-                throw new Exception(timoutErrorMessage);
+                throw new Exception(timeoutErrorMessage);
             }
 
             // The signal for the reset value is used up here, so only an update that arrives after
@@ -295,11 +295,11 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                     }
                 }
             }
-            catch (Exception exeption)
+            catch (Exception exception)
             {
                 if (_logger.IsErrorEnabled)
                 {
-                    _logger.Error(string.Format("Error while committing transaction ({0})", transaction.ToString()), exeption);
+                    _logger.Error(string.Format("Error while committing transaction ({0})", transaction.ToString()), exception);
                 }
 
                 if (moveRoomOrCreateRgAborted)
@@ -324,7 +324,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             }
 
             if (_logger.IsErrorEnabled) { _logger.ErrorFormat("Timeout while waiting for the status value ({0})", statusDp); }
-            throw new Exception(timoutErrorMessage);
+            throw new Exception(timeoutErrorMessage);
         }
         #region Function/Procedures
 
@@ -626,7 +626,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
             if (_logger.IsDebugEnabled) { _logger.Debug("Init Reconnecting without disconnect"); }
             _reconnectingError = null;
             _waitForReconnect.Reset();
-            _reconnectingResult = (ReconnectingAsyncResult)_gdvapi.BeginReconnecting(this._waitForResetSignaleTimeout, this._reconnectTimeout, null, null);
+            _reconnectingResult = (ReconnectingAsyncResult)_gdvapi.BeginReconnecting(this._waitForResetSignalTimeout, this._reconnectTimeout, null, null);
             // Handlers are attached after BeginReconnecting returns, so events raised before that
             // point are not seen.
             _reconnectingResult.Reconnecting += result_Reconnecting;
