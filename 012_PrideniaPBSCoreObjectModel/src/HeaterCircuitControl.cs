@@ -151,7 +151,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 		#region Helpers
 
 		/// <summary>
-		/// Returns the id from the object k2 circuit is linked to.
+		/// Returns the id from the object this circuit is linked to.
 		/// </summary>
 		/// <value>The parent id</value>
 		/// <returns>
@@ -169,7 +169,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 		}
 
 		/// <summary>
-		/// Returns the parent object type k2 circuit is linked to.
+		/// Returns the parent object type this circuit is linked to.
 		/// </summary>
 		/// <value>The ParentObjectType</value>
 		/// <returns>

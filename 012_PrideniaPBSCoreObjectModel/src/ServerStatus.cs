@@ -361,7 +361,7 @@ namespace Pridenia.PBS.Core.ObjectModel
         public bool MixerControlProjected { get; set; }
 
         /// <summary>
-        /// HeakterCircuitActiveControlCount
+        /// ActiveHeaterCircuitControlCount
         /// this value should be count internally, not getting from BMS
         /// </summary>
         public int ActiveHeaterCircuitControlCount { get; set; }
