@@ -139,7 +139,7 @@ namespace Pridenia.PBS.Core.ObjectModel
             {
                 // Only the low byte of DeviceVariant selects the name; 0x0101 and 0x0001 both give
                 // the KNX gateway name.
-                if ((byte)DeviceVariant == 1)
+                if ((byte)DeviceVariant == (byte)GatewayVariant.KNX)
                     return Properties.Resources.ComponentName_KNX_Gateway; 
                 return Properties.Resources.ComponentName_Gateway; 
             }
