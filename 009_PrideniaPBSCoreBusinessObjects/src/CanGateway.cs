@@ -484,7 +484,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             CurrentDc = canGateway.CurrentDC / 100000f;
             // PowerDC is scaled by 0.0002, so a raw 5000 becomes 1.0f. The raw value is cast to
             // float before multiplying, and the double product is cast back to float.
-            PowerDc = (float)((float)canGateway.PowerDC * 0.0002);
+            PowerDc = (float)(canGateway.PowerDC * 0.0002);
             // VoltageDC arrives in thousandths, so a raw 24000 becomes 24.0f.
             VoltageDc = canGateway.VoltageDC / 1000f;
             ErrorText = canGateway.ErrorText;

@@ -727,7 +727,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             this.CurrentDc = (float)canPump.CurrentDC / 100000;
             // PowerDC is scaled by 0.0002, so a raw 25000 shows as 5.0; the double product is cast
             // back to float.
-            this.PowerDc = (float)((float)canPump.PowerDC * 0.0002);
+            this.PowerDc = (float)(canPump.PowerDC * 0.0002);
             // VoltageDC arrives divided by 1000, so a raw 24000 shows as 24.0.
             this.VoltageDc =(float) canPump.VoltageDC / 1000;           
             this.ErrorText = canPump.ErrorText;

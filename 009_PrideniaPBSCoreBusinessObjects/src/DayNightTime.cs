@@ -187,7 +187,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             InheritActive = data.IsDayNightInheritActive;
             ParentDataObjectType = data.ParentObjectType;
             // A location without a parent gets id 0.
-            ParentComponentId = (uint) ((data.ParentId.HasValue) ? data.ParentId.Value : 0);
+            ParentComponentId = (data.ParentId.HasValue) ? data.ParentId.Value : 0;
 
             UpdateDayNightEnd();
         }

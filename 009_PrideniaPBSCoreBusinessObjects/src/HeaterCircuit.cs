@@ -780,7 +780,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 CanWriteProperty("DelayLevel", true);
                 // Values at or above the count are clamped to the highest level. Example: 9
                 // becomes 6.
-                int converted = value >= DelayLevelCount ? (int)(DelayLevelCount - 1) : (int)value;
+                int converted = value >= DelayLevelCount ? (int)(DelayLevelCount - 1) : value;
                 int valueToSet = converted;
                 if (value != _DelayLevel)
                 {

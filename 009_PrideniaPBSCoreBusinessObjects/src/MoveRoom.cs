@@ -80,7 +80,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             var room = (ObjectModel.Room)DataObject;
 
             // The cast to LocationBase selects that class's Name.
-            Name = ((LocationBase<ObjectModel.Room>)room).Name;
+            Name = room.Name;
             RoomGroupRefId = room.RoomGroupRefId;
         }
 

@@ -717,7 +717,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 PresentNightTempCooling = presenDataObject.EcoTempCoolingActive;
                 // The room settings flag defaults to true for every object type except Location.
                 // Setting it also sets AreSettingsEnabled to its inverse.
-                PresentWithRoomSettings = !(((IDataObject)presenDataObject).InstObjectType.TypeId == DataObjectType.Location);
+                PresentWithRoomSettings = !(presenDataObject.InstObjectType.TypeId == DataObjectType.Location);
             }
 
             // This step runs after all values are loaded, so that values read from the location

@@ -323,8 +323,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
             }
             // Name and Description come from the location base, and the description is the
             // multi-line site address.
-            ObjectName = ((LocationBase<ObjectModel.ObjectInfo>)flo).Name;
-            ObjectAddress = ((LocationBase<ObjectModel.ObjectInfo>)flo).Description;
+            ObjectName = flo.Name;
+            ObjectAddress = flo.Description;
             CustomerName = flo.Customer;
             // These fields have no data source and are always reset to empty on load.
             CustomerAddress = "";

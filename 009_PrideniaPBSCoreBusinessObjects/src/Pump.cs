@@ -929,7 +929,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             // 150000 gives 1.5, a raw power of 5000 gives 1.0, and a raw voltage of 24000 gives
             // 24.0. Floating-point division keeps the fractions.
             CurrentDC = (float)(dataObject.CurrentDC) / 100000;
-            PowerDC = (float)((float)dataObject.PowerDC * .0002);
+            PowerDC = (float)(dataObject.PowerDC * .0002);
             VoltageDC = (float)(dataObject.VoltageDC) / 1000;
 
             // This is unsigned integer division, so the fraction is dropped: a raw 1234 becomes

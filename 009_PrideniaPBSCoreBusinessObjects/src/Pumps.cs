@@ -18,13 +18,13 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         public static Pumps Get()
         {
-            return (Pumps)DataPortal.Fetch<Pumps>(
+            return DataPortal.Fetch<Pumps>(
                 new Criteria(PbsDataType.Pumps));
         }
 
         public static Pumps GetByRoom(uint roomComponentId)
         {
-            return (Pumps)DataPortal.Fetch<Pumps>(
+            return DataPortal.Fetch<Pumps>(
                 new Criteria(PbsDataType.Pumps, PbsDataType.Room, roomComponentId));
         }
 

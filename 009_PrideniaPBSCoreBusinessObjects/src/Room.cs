@@ -1632,9 +1632,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
             SetTemperatureHeating = room.SetTemperatureHeating;
             SetTemperatureCooling = room.SetTemperatureCooling;
 
-            // The data object's status is narrowed to a byte. The setter is private, so only a
-            // fill changes it.
-            Status = (byte)room.Status;
+            // The setter is private, so only a fill changes it.
+            Status = room.Status;
 
             Description = room.Description;
             HeatingMode = room.HeatingMode;

@@ -96,7 +96,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             foreach (var propertyInfo in Pridenia.PBS.Core.ObjectModel.CoreFunctions.GetPropertiesByAttribute(serverIOType, infoType))
             {
                 // Referenz wird geklont wegen aktualisierungsproblemen
-                var sio = new ServerIO((IDataObject)((ServerIO08)iDataObject.Clone()), propertyInfo);
+                var sio = new ServerIO((ServerIO08)iDataObject.Clone(), propertyInfo);
                 Add(sio);
             }
         }

@@ -202,7 +202,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             // The cast assumes that Locations derives from BindingList<Location>; otherwise it
             // throws InvalidCastException.
             CopyTargets = Locations.Get(CopySource, true);
-            ((BindingList<Location>)CopyTargets).ListChanged += new ListChangedEventHandler(CopyTargets_ListChanged);
+            CopyTargets.ListChanged += new ListChangedEventHandler(CopyTargets_ListChanged);
             SetCopyTargetsList();
             MarkOld();
         }
@@ -395,7 +395,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             if (CopyTargets != null)
             {
                 CopyTargets.Dispose();
-                ((BindingList<Location>)CopyTargets).ListChanged -= new ListChangedEventHandler(CopyTargets_ListChanged);
+                CopyTargets.ListChanged -= new ListChangedEventHandler(CopyTargets_ListChanged);
                 CopyTargets = null;
             }
             _copyTargetsList = null;

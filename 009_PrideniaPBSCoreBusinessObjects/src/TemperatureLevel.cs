@@ -1833,7 +1833,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             ILocation location = ((ILocation)DataObject);
 
             InheritActive = location.IsTempLevelInheritActive;
-            ParentDataObjectType = (DataObjectType)location.ParentObjectType;
+            ParentDataObjectType = location.ParentObjectType;
             ParentComponentId = location.ParentId.HasValue ? (uint)location.ParentId : 0;
 
             setCoolingBoundDefaults();

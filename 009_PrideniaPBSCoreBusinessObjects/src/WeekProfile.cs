@@ -802,7 +802,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             InheritActive = location.IsScheduleInheritActive;
 
             ParentDataObjectType = location.ParentObjectType;
-            ParentComponentId = (UInt32)(location.ParentId.HasValue ? location.ParentId.Value : 0);
+            ParentComponentId = location.ParentId.HasValue ? location.ParentId.Value : 0;
 
             UpdateWeekProfile();
 

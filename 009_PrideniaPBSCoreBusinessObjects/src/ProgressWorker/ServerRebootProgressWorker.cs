@@ -58,7 +58,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.ProgressWorker
         {
             _ServerRebootItem.Reboot = true;
             _ServerRebootItem.ApplyEdit();
-            _ServerRebootItem = _ServerRebootItem.Save() as ServerReboot;
+            _ServerRebootItem = _ServerRebootItem.Save();
         }
     }
 
