@@ -10,9 +10,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
     public class Pumps : CslaBusinessListBase<Pumps,Pump>
     {
         /// <summary>
-        /// Raw type id used to ask for the rooms below an area; the number is taken as it stands.
+        /// Type id of the room list, used to ask for the rooms below an area.
         /// </summary>
-        private const DataObjectType RoomsDataType = (DataObjectType)268435470;
+        private const DataObjectType RoomsDataType = DataObjectType.ListRoom;
 
         #region ============ Static Factory Methods =============
 
