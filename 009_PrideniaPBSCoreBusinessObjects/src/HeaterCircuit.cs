@@ -781,10 +781,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 // Values at or above the count are clamped to the highest level. Example: 9
                 // becomes 6.
                 int converted = value >= DelayLevelCount ? (int)(DelayLevelCount - 1) : value;
-                int valueToSet = converted;
                 if (value != _DelayLevel)
                 {
-                    _DelayLevel = valueToSet;
+                    _DelayLevel = converted;
                     // This setter and OptiHeatOnRadiatorDelay call each other; the chain stops
                     // once a setter sees an unchanged value. The delay always takes the clamped
                     // level times 30.
