@@ -765,63 +765,63 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// </summary>
         private void SetErrorText(ushort ErrorCode, ushort TempSensorError)
         {
-            StringBuilder bulider = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             if (Functions.ErrorBitSet(ErrorCode,
                 (ushort)PumpCtrlError.ContactFailure))
             {
-                bulider.AppendLine(Resources.PumpCtrlError_ContactFailureDetected);
+                builder.AppendLine(Resources.PumpCtrlError_ContactFailureDetected);
             }
            
             if (Functions.ErrorBitSet(ErrorCode,
                 (ushort)PumpCtrlError.HardwareFailure))
             {
-                bulider.AppendLine(Resources.PumpCtrlError_HardwareFailureDetected);
+                builder.AppendLine(Resources.PumpCtrlError_HardwareFailureDetected);
             }
             if (Functions.ErrorBitSet(ErrorCode,
                 (ushort)PumpCtrlError.LostRotorSynchronization))
             {
-                bulider.AppendLine(Resources.PumpCtrlError_LostRotorSynchronization);
+                builder.AppendLine(Resources.PumpCtrlError_LostRotorSynchronization);
             }
             if (Functions.ErrorBitSet(ErrorCode,
                 (ushort)PumpCtrlError.OverCurrent))
             {
-                bulider.AppendLine(Resources.PumpCtrlError_OverCurrentDetected);
+                builder.AppendLine(Resources.PumpCtrlError_OverCurrentDetected);
             }
             if (Functions.ErrorBitSet(ErrorCode,
                 (ushort)PumpCtrlError.RotorBlocking))
             {
-                bulider.AppendLine(Resources.PumpCtrlError_PumpJammed);
+                builder.AppendLine(Resources.PumpCtrlError_PumpJammed);
             }
             if (Functions.ErrorBitSet(ErrorCode,
                 (ushort)PumpCtrlError.ShortCircuit))
             {
-                bulider.AppendLine(Resources.PumpCtrlError_ShortCircuitDetected);
+                builder.AppendLine(Resources.PumpCtrlError_ShortCircuitDetected);
             }
             if (Functions.ErrorBitSet(ErrorCode,
                 (ushort)PumpCtrlError.OverVoltage))
             {
-                bulider.AppendLine(Resources.PumpCtrlError_VoltageTooHigh);
+                builder.AppendLine(Resources.PumpCtrlError_VoltageTooHigh);
             }
             if (Functions.ErrorBitSet(ErrorCode,
                 (ushort)PumpCtrlError.UnderVoltage))
             {
-                bulider.AppendLine(Resources.PumpCtrlError_VoltageTooLow);
+                builder.AppendLine(Resources.PumpCtrlError_VoltageTooLow);
             }
             if (Functions.ErrorBitSet(TempSensorError, (ushort)SensorError.FP))
             {
-                bulider.AppendLine(Resources.PumpSensorError_FP_Defect);
+                builder.AppendLine(Resources.PumpSensorError_FP_Defect);
             }
             if (Functions.ErrorBitSet(TempSensorError, (ushort)SensorError.RP))
             {
-                bulider.AppendLine(Resources.PumpSensorError_RP_Defect);
+                builder.AppendLine(Resources.PumpSensorError_RP_Defect);
             }
             if (Functions.ErrorBitSet(TempSensorError, (ushort)SensorError.Mot))
             {
-                bulider.AppendLine(Resources.PumpSensorError_Mot_Defect);
+                builder.AppendLine(Resources.PumpSensorError_Mot_Defect);
             }
 
 
-            this.ErrorText = bulider.ToString();
+            this.ErrorText = builder.ToString();
         }
 
         /// <summary>

@@ -350,18 +350,18 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// </summary>
         protected override void FillObject()
         {
-            CANRui temObject = (CANRui)DataObject;
+            CANRui canRui = (CANRui)DataObject;
 
             // FullName is set first, before the version fields are derived.
-            FullName = Functions.GetFullName(temObject);
-            Commissioning_DeviceCheck = temObject.Commissioning_DeviceCheck;
-            IsWindowOpen = temObject.WindowOpen;
-            CurrentTemp = temObject.CurrentTemp;
-            HwVersion = temObject.HwVersion;
-            SwVersion = temObject.SwVersion;
-            SerialNumber = temObject.SerialNo;
-            RuiType = temObject.RuiType;
-            ErrorText = temObject.ErrorText;
+            FullName = Functions.GetFullName(canRui);
+            Commissioning_DeviceCheck = canRui.Commissioning_DeviceCheck;
+            IsWindowOpen = canRui.WindowOpen;
+            CurrentTemp = canRui.CurrentTemp;
+            HwVersion = canRui.HwVersion;
+            SwVersion = canRui.SwVersion;
+            SerialNumber = canRui.SerialNo;
+            RuiType = canRui.RuiType;
+            ErrorText = canRui.ErrorText;
 
             // Wall controllers format versions by device variant; every other RUI type uses the
             // RUI hardware format.
@@ -369,36 +369,36 @@ namespace Pridenia.PBS.Core.BusinessObjects
             {
                 // A variant other than ROOM or UFC matches no case, so the three formatted version
                 // strings keep whatever they held before.
-                switch (temObject.DeviceVariant)
+                switch (canRui.DeviceVariant)
                 {
                     case (byte)RTSVariant.ROOM:
                         // ROOM variant formats the hardware version as a hardware version number,
                         // while UFC below formats it like a firmware version.
-                        HardwareVersionNumberFormatted = Functions.ConvertToHardwareVersionNumber(temObject.HwVersion);
+                        HardwareVersionNumberFormatted = Functions.ConvertToHardwareVersionNumber(canRui.HwVersion);
                         // Software and bootloader versions use the same firmware format in every
                         // branch; only the hardware version format differs.
-                        SoftwareVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(temObject.VersionNumber);
-                        BootloaderVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(temObject.BootloaderVersion);
+                        SoftwareVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(canRui.VersionNumber);
+                        BootloaderVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(canRui.BootloaderVersion);
                         break;
                     case (byte)RTSVariant.UFC:
-                        HardwareVersionNumberFormatted = Functions.ConvertToLorrobexFirmwareVersion(temObject.HwVersion);
-                        SoftwareVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(temObject.VersionNumber);
-                        BootloaderVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(temObject.BootloaderVersion);
+                        HardwareVersionNumberFormatted = Functions.ConvertToLorrobexFirmwareVersion(canRui.HwVersion);
+                        SoftwareVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(canRui.VersionNumber);
+                        BootloaderVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(canRui.BootloaderVersion);
                         break;
                 }
             }
             else
             {
-                HardwareVersionNumberFormatted = Functions.ConvertToRUIHardwareVersionNumber(temObject.HwVersion);
-                SoftwareVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(temObject.VersionNumber);
-                BootloaderVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(temObject.BootloaderVersion);
+                HardwareVersionNumberFormatted = Functions.ConvertToRUIHardwareVersionNumber(canRui.HwVersion);
+                SoftwareVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(canRui.VersionNumber);
+                BootloaderVersionFormatted = Functions.ConvertToLorrobexFirmwareVersion(canRui.BootloaderVersion);
             }
 
             // A unit counts as assigned once it has been taught in.
-            IsAssigned = temObject.IsTeachedIn;
+            IsAssigned = canRui.IsTeachedIn;
 
-            RoomGroupName = temObject.RoomGroupName;
-            RoomName = temObject.RoomName;
+            RoomGroupName = canRui.RoomGroupName;
+            RoomName = canRui.RoomName;
             
         }
 

@@ -283,18 +283,18 @@ namespace Pridenia.PBS.Core.BusinessObjects
 			{
 				filetransfer.FileTransferProgress += fileTransfer_FileTransferProgress;
 
-				int nmbfiles = 0;
-				int nwbfilesdone = 0;
+				int totalFileCount = 0;
+				int doneFileCount = 0;
 
 				List<Pridenia.PBS.Core.Contract.DirEntry> FileList = GetSavedErrorFiles(filetransfer);
 
-				nmbfiles = FileList.Count;
+				totalFileCount = FileList.Count;
 
-				if (nmbfiles > 0)
+				if (totalFileCount > 0)
 				{
 					// Step 1 (file list) is done; move on to downloading.
 					Progress.NextStep();
-					Progress.UpdateProgress(nmbfiles, nwbfilesdone);
+					Progress.UpdateProgress(totalFileCount, doneFileCount);
 
 					foreach (Pridenia.PBS.Core.Contract.DirEntry df in FileList)
 					{
@@ -310,8 +310,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
 						{
 							if (this._LastError == null)
 							{
-								nwbfilesdone++;
-								Progress.UpdateProgress(nmbfiles, nwbfilesdone);
+								doneFileCount++;
+								Progress.UpdateProgress(totalFileCount, doneFileCount);
 							}
 							else
 							{
@@ -336,7 +336,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 					}
 
 					Progress.NextStep();
-					Progress.UpdateProgress(nmbfiles, nmbfiles);
+					Progress.UpdateProgress(totalFileCount, totalFileCount);
 					using (ZipFile zip = new ZipFile())
 					{
 						zip.AddDirectory(TempDir);

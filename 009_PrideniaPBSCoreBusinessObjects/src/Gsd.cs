@@ -250,16 +250,16 @@ namespace Pridenia.PBS.Core.BusinessObjects
 			ObjectModel.GdvFileTransfer filetransfer = ServerInterface.Instance.GetFileTransfer();
 			filetransfer.FileTransferProgress += fileTransfer_FileTransferProgress;
 
-			int nmbfiles = 0;
-			int nwbfilesdone = 0;
+			int totalFileCount = 0;
+			int doneFileCount = 0;
 			try
 			{
-				// nmbfiles is filled by reference with the total file count and sets the progress
+				// totalFileCount is filled by reference with the total file count and sets the progress
 				// range.
-				Dictionary<string, List<string>> FileList = filetransfer.GetFileListRecursive("/", ref nmbfiles);
+				Dictionary<string, List<string>> FileList = filetransfer.GetFileListRecursive("/", ref totalFileCount);
 
 				this.Progress.NextStep();
-				this.Progress.UpdateProgress(nmbfiles, nwbfilesdone);
+				this.Progress.UpdateProgress(totalFileCount, doneFileCount);
 
 				foreach (string Dir in FileList.Keys)
 				{
@@ -284,8 +284,8 @@ namespace Pridenia.PBS.Core.BusinessObjects
 						{
 							if (this._LastError == null)
 							{
-								nwbfilesdone++;
-								this.Progress.UpdateProgress(nmbfiles, nwbfilesdone);
+								doneFileCount++;
+								this.Progress.UpdateProgress(totalFileCount, doneFileCount);
 							}
 							else
 							{
@@ -312,7 +312,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 			this.Progress.NextStep();
 			// Progress uses the count actually downloaded, which is below the total when files
 			// failed.
-			this.Progress.UpdateProgress(nwbfilesdone, nwbfilesdone);
+			this.Progress.UpdateProgress(doneFileCount, doneFileCount);
 			try
 			{
 				using (ZipFile zip = new ZipFile())

@@ -126,7 +126,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         public BindingList<Location> GetHirchary(DataObjectType startLevel, bool withChilds)
         {
             
-            var hirchary = new BindingList<Location>();
+            var hierarchy = new BindingList<Location>();
             for (int i1 = 0; i1 < Count ; i1++) 
             {
                 var loc = this[i1];
@@ -140,10 +140,10 @@ namespace Pridenia.PBS.Core.BusinessObjects
                         i1++;
                         SetChildItemsForLocation(loc,DataObjectType.RoomGroup, ref i1); 
                     }
-                    hirchary.Add(loc);
+                    hierarchy.Add(loc);
                 }
             }
-            return hirchary;
+            return hierarchy;
         }
 
 

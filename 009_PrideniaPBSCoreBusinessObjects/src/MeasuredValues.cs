@@ -384,7 +384,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         /// </summary>
         private DataTable CreateTableWithValues(DataRow[] values, double exchangeFactor)
         {
-            DataTable resulTable = MeasuredValuesReader.CreateFilterTable();
+            DataTable resultTable = MeasuredValuesReader.CreateFilterTable();
             object[] rowItems;
             
             foreach (DataRow row in values)
@@ -392,10 +392,10 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 rowItems = row.ItemArray;
                 // The product is stored into a float column, so it loses precision beyond float
                 // range.
-                resulTable.Rows.Add(new object[] { rowItems[0], Convert.ToDouble(rowItems[4]) * exchangeFactor });
+                resultTable.Rows.Add(new object[] { rowItems[0], Convert.ToDouble(rowItems[4]) * exchangeFactor });
             }
 
-            return resulTable;
+            return resultTable;
         }
         #endregion
         

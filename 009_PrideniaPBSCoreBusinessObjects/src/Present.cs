@@ -677,33 +677,33 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         protected override void FillObject()
         {
-            ILocation presenDataObject = (ILocation)DataObject;
+            ILocation presentDataObject = (ILocation)DataObject;
 
-            PresentActive = presenDataObject.PresentActive;
+            PresentActive = presentDataObject.PresentActive;
             // IsActiveOnServer keeps the stored state, which PresentActive may later be changed
             // away from by the user.
-            IsActiveOnServer = presenDataObject.PresentActive;
-            CoolingDisabled = presenDataObject.CoolingDisabled;
-            CoolingPossible = presenDataObject.CoolingPossible;
+            IsActiveOnServer = presentDataObject.PresentActive;
+            CoolingDisabled = presentDataObject.CoolingDisabled;
+            CoolingPossible = presentDataObject.CoolingPossible;
 
             // While an override is active, the stored override values are shown. Otherwise the
             // form is prefilled from the location's active schedule and temperatures.
             if (PresentActive)
             {
-                PresentDayEnd = presenDataObject.PresentDayEnd;
-                PresentNightEnd = presenDataObject.PresentNightEnd;
-                PresentStart = presenDataObject.PresentStart;
-                PresentEnd = presenDataObject.PresentEnd;
-                PresentDayTemp = presenDataObject.PresentDayTemp;
-                PresentNightTemp = presenDataObject.PresentNightTemp;
-                PresentDayTempCooling = presenDataObject.PresentDayTempCooling;
-                PresentNightTempCooling = presenDataObject.PresentNightTempCooling;
-                PresentWithRoomSettings = presenDataObject.PresentWithRoomSettings;
+                PresentDayEnd = presentDataObject.PresentDayEnd;
+                PresentNightEnd = presentDataObject.PresentNightEnd;
+                PresentStart = presentDataObject.PresentStart;
+                PresentEnd = presentDataObject.PresentEnd;
+                PresentDayTemp = presentDataObject.PresentDayTemp;
+                PresentNightTemp = presentDataObject.PresentNightTemp;
+                PresentDayTempCooling = presentDataObject.PresentDayTempCooling;
+                PresentNightTempCooling = presentDataObject.PresentNightTempCooling;
+                PresentWithRoomSettings = presentDataObject.PresentWithRoomSettings;
             }
             else
             {
-                PresentDayEnd = presenDataObject.DayEndActive;
-                PresentNightEnd = presenDataObject.NightEndActive;
+                PresentDayEnd = presentDataObject.DayEndActive;
+                PresentNightEnd = presentDataObject.NightEndActive;
                 // The current time is read only once, so start and end come from the same instant.
                 // An inactive override defaults to two hours from server time, for example 14:00
                 // to 16:00.
@@ -711,13 +711,13 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 PresentEnd = now.AddHours(2);
                 PresentStart = now;
 
-                PresentDayTemp = presenDataObject.ComfortTempActive;
-                PresentNightTemp = presenDataObject.EcoTempActive;
-                PresentDayTempCooling = presenDataObject.ComfortTempCoolingActive;
-                PresentNightTempCooling = presenDataObject.EcoTempCoolingActive;
+                PresentDayTemp = presentDataObject.ComfortTempActive;
+                PresentNightTemp = presentDataObject.EcoTempActive;
+                PresentDayTempCooling = presentDataObject.ComfortTempCoolingActive;
+                PresentNightTempCooling = presentDataObject.EcoTempCoolingActive;
                 // The room settings flag defaults to true for every object type except Location.
                 // Setting it also sets AreSettingsEnabled to its inverse.
-                PresentWithRoomSettings = !(presenDataObject.InstObjectType.TypeId == DataObjectType.Location);
+                PresentWithRoomSettings = !(presentDataObject.InstObjectType.TypeId == DataObjectType.Location);
             }
 
             // This step runs after all values are loaded, so that values read from the location

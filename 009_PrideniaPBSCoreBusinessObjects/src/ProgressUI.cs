@@ -153,7 +153,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         string _targetDir;
         Pridenia.PBS.Core.ObjectModel.FileTransferType _fileTransferType;
         System.Threading.ManualResetEvent _finishedResetEvent;
-        bool _sepcialTransfer;
+        bool _specialTransfer;
         string _filePathOnGsd;
 
         public DownloadHelper(ProgressUI progressUI, string targetDir, Pridenia.PBS.Core.ObjectModel.FileTransferType fileTransferType)
@@ -162,7 +162,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             _startStep = progressUI.ActiveStep;
             _targetDir = targetDir;
             _fileTransferType = fileTransferType;
-            _sepcialTransfer = true;
+            _specialTransfer = true;
             _finishedResetEvent = new System.Threading.ManualResetEvent(false);
 
         }
@@ -172,7 +172,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             _startStep = progressUI.ActiveStep;
             _targetDir = targetFilePath;
             _filePathOnGsd = sourceFilePath;
-            _sepcialTransfer = false;
+            _specialTransfer = false;
             _finishedResetEvent = new System.Threading.ManualResetEvent(false);
         }
 
@@ -186,7 +186,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             _finishedResetEvent.Reset();
             ObjectModel.GdvFileTransfer _fileTransfer = ServerInterface.Instance.GetFileTransfer();
             _fileTransfer.FileTransferProgress += _fileTransfer_FileTransferProgress;
-            if (_sepcialTransfer)
+            if (_specialTransfer)
                 _fileTransfer.Download(_targetDir, _fileTransferType);
             else
                 _fileTransfer.DownloadFile(_targetDir, _filePathOnGsd);
@@ -229,7 +229,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         string _localFilePath;
         Pridenia.PBS.Core.ObjectModel.FileTransferType _fileTransferType;
         System.Threading.ManualResetEvent _finishedResetEvent;
-        bool _sepcialTransfer;
+        bool _specialTransfer;
         string _pathOnGsd;
 
         public UploadHelper(ProgressUI progressUI, string localFilePath, Pridenia.PBS.Core.ObjectModel.FileTransferType fileTransferType)
@@ -238,7 +238,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             _startStep = progressUI.ActiveStep;
             _localFilePath = localFilePath;
             _fileTransferType = fileTransferType;
-            _sepcialTransfer = true;
+            _specialTransfer = true;
             _finishedResetEvent = new System.Threading.ManualResetEvent(false);
 
         }
@@ -248,7 +248,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             _startStep = progressUI.ActiveStep;
             _localFilePath = localFilePath;
             _pathOnGsd = pathOnGsd;
-            _sepcialTransfer = false;
+            _specialTransfer = false;
             _finishedResetEvent = new System.Threading.ManualResetEvent(false);
         }
 
@@ -259,7 +259,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             _finishedResetEvent.Reset();
             ObjectModel.GdvFileTransfer _fileTransfer = ServerInterface.Instance.GetFileTransfer();
             _fileTransfer.FileTransferProgress += _fileTransfer_FileTransferProgress;
-            if (_sepcialTransfer)
+            if (_specialTransfer)
                 _fileTransfer.UploadFile(_localFilePath, _fileTransferType);
             else
                 _fileTransfer.UploadFileTo(_localFilePath, _pathOnGsd);

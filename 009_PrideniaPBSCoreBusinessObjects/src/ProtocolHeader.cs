@@ -299,11 +299,11 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         protected override void FillObject()
         {
-            var flo = (ObjectModel.ObjectInfo) DataObject;
+            var objectInfo = (ObjectModel.ObjectInfo) DataObject;
             // A serial number of zero means the object has none of its own. The live server is
             // used first and the connected archive second. If neither exists, ServerKey keeps its
             // previous value.
-            if (flo.ServerSerialNumber == 0)
+            if (objectInfo.ServerSerialNumber == 0)
             {
                 var server = Server.GetCurrentConnectedServer();
                 if (server != null)
@@ -319,18 +319,18 @@ namespace Pridenia.PBS.Core.BusinessObjects
             }
             else
             {
-                ServerKey = Functions.ConvertToHexString(flo.ServerSerialNumber);
+                ServerKey = Functions.ConvertToHexString(objectInfo.ServerSerialNumber);
             }
             // Name and Description come from the location base, and the description is the
             // multi-line site address.
-            ObjectName = flo.Name;
-            ObjectAddress = flo.Description;
-            CustomerName = flo.Customer;
+            ObjectName = objectInfo.Name;
+            ObjectAddress = objectInfo.Description;
+            CustomerName = objectInfo.Customer;
             // These fields have no data source and are always reset to empty on load.
             CustomerAddress = "";
-            TaskNumber = flo.OrderNumber;
-            EquipmentNumber = flo.EquipmentNumber;
-            EngineerName = flo.InstallateurName;
+            TaskNumber = objectInfo.OrderNumber;
+            EquipmentNumber = objectInfo.EquipmentNumber;
+            EngineerName = objectInfo.InstallateurName;
             MaintenanceInterval = "";
             
         }

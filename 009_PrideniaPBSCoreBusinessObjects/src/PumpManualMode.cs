@@ -250,21 +250,21 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             // The data object holds a single stored speed value, which is read in both the Speed
             // and Percental forms below.
-            var flo = (IPumpData)DataObject;
-            MotorActualSpeed = flo.MotorActualSpeed;
+            var pumpData = (IPumpData)DataObject;
+            MotorActualSpeed = pumpData.MotorActualSpeed;
 
-            ManualModeActive = flo.ManualModeState != PumpManualModes.Off;
+            ManualModeActive = pumpData.ManualModeState != PumpManualModes.Off;
             // When manual mode is Off, Speed is chosen as the default mode so the editor has a
             // valid selection.
-            ManualMode = ManualModeActive ? flo.ManualModeState : PumpManualModes.Speed;
+            ManualMode = ManualModeActive ? pumpData.ManualModeState : PumpManualModes.Speed;
 
                 // A stored zero stays zero here, while any nonzero value under 1000 is raised to
                 // 1000. Because of the setter coupling, the view still ends at the 1000 minimum.
-                ManualModeSpeed = flo.ManualModeSpeed != 0.0f && flo.ManualModeSpeed < 1000.0f ? 1000.0f : flo.ManualModeSpeed;
-                ManualModeSpeedView = flo.ManualModeSpeed < 1000.0f ? 1000.0f : flo.ManualModeSpeed;
+                ManualModeSpeed = pumpData.ManualModeSpeed != 0.0f && pumpData.ManualModeSpeed < 1000.0f ? 1000.0f : pumpData.ManualModeSpeed;
+                ManualModeSpeedView = pumpData.ManualModeSpeed < 1000.0f ? 1000.0f : pumpData.ManualModeSpeed;
                 // In Percental mode the value is stored as a fraction. For example, 0.45 becomes
                 // 45 %.
-                float speedPercental = flo.ManualModeSpeed*100.0f;
+                float speedPercental = pumpData.ManualModeSpeed*100.0f;
                 // This only gives a usable result when the stored value is a fraction. An absolute
                 // speed such as 1500 would give 150000 and fall back to 20.
                 ManualModeSpeedPercental = speedPercental >= 20.0f && speedPercental <= 100.0f ? speedPercental : 20.0f;
@@ -273,16 +273,16 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         public override void InsertUpdate()
         {
-            var flo = (IPumpData)DataObject;
+            var pumpData = (IPumpData)DataObject;
             // The selected mode and its value are written even when deactivating, so the last
             // settings are kept on the device side.
-            flo.ManualModeState = deactivate ? PumpManualModes.Off : ManualMode;
+            pumpData.ManualModeState = deactivate ? PumpManualModes.Off : ManualMode;
             if (ManualMode == PumpManualModes.Speed)
-                flo.ManualModeSpeed = ManualModeSpeed;
+                pumpData.ManualModeSpeed = ManualModeSpeed;
             else if (ManualMode == PumpManualModes.Percental)
             {
                 // This is the reverse of the load step. For example, 45 % is stored as 0.45.
-                flo.ManualModeSpeed = ManualModeSpeedPercental/100.0f;
+                pumpData.ManualModeSpeed = ManualModeSpeedPercental/100.0f;
             }
         }
 

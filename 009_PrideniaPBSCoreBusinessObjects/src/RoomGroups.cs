@@ -167,7 +167,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             // Numbering starts at the count of a freshly fetched list plus one, and each taken
             // name moves it up by one; with 4 groups the first name tried ends in "005".
             int groupNo = Get().Count + 1;
-            bool isGroupnameUniquue = false;
+            bool isGroupNameUnique = false;
 
             do
             {
@@ -178,9 +178,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
                 if (IsRoomgroupExistent(name))
                     groupNo++;
                 else
-                    isGroupnameUniquue = true;
+                    isGroupNameUnique = true;
             }
-            while (!isGroupnameUniquue);
+            while (!isGroupNameUnique);
             return name;
         }
 

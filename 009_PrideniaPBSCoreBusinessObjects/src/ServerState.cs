@@ -428,24 +428,20 @@ namespace Pridenia.PBS.Core.BusinessObjects
             }
         }
 
-        /// <summary>
-        /// The field name differs in spelling from the property; the property name is the one used
-        /// in change and permission calls.
-        /// </summary>
-        private UInt64 _hardareSerialNumber;
+        private UInt64 _hardwareSerialNumber;
         public UInt64 HardwareSerialNumber
         {
             get
             {
                 CanReadProperty("HardwareSerialNumber", true);
-                return _hardareSerialNumber;
+                return _hardwareSerialNumber;
             }
             set
             {
                 CanWriteProperty("HardwareSerialNumber", true);
-                if (value != _hardareSerialNumber)
+                if (value != _hardwareSerialNumber)
                 {
-                    _hardareSerialNumber = value;
+                    _hardwareSerialNumber = value;
                     PropertyHasChanged("HardwareSerialNumber");
                     // HardwareSerialNumberHex has no backing field, so this notice is its only
                     // change signal; a new setter path that bypasses this one would leave bound

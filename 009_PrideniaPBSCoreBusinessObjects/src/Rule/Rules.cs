@@ -427,16 +427,16 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
                 return true;
             }
 
-            int choosedIdx;
+            int chosenIdx;
             // The floor for cooling Max is Eco if that is enabled, otherwise Comfort, otherwise
             // Min. The ceiling is TEMP_ABSOLUTEMAX_COOLING.
-            float firstTemp = GetActiveCoolingTemp(tl.EcoTempCooling, tl.ComfortTempCooling, tl.MinTempCooling, out choosedIdx);
+            float firstTemp = GetActiveCoolingTemp(tl.EcoTempCooling, tl.ComfortTempCooling, tl.MinTempCooling, out chosenIdx);
             string floorName = string.Empty;
-            if (choosedIdx == 0)
+            if (chosenIdx == 0)
             {
                 floorName = Resources.Rule_TempEco;
             }
-            else if (choosedIdx == 1)
+            else if (chosenIdx == 1)
             {
                 floorName = Resources.Rule_TempComfort;
             }
@@ -469,16 +469,16 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
                 return true;
             }
 
-            int choosedIdx;
+            int chosenIdx;
             // The ceiling for cooling Min is Comfort if that is enabled, otherwise Eco, otherwise
             // Max. The floor is TEMP_ABSOLUTEMIN_COOLING.
-            float lastTemp = GetActiveCoolingTemp(tl.ComfortTempCooling, tl.EcoTempCooling, tl.MaxTempCooling, out choosedIdx);
+            float lastTemp = GetActiveCoolingTemp(tl.ComfortTempCooling, tl.EcoTempCooling, tl.MaxTempCooling, out chosenIdx);
             string ceilingName = string.Empty;
-            if (choosedIdx == 0)
+            if (chosenIdx == 0)
             {
                 ceilingName = Resources.Rule_TempComfort;
             }
-            else if (choosedIdx == 1)
+            else if (chosenIdx == 1)
             {
                 ceilingName = Resources.Rule_TempEco;
             }
@@ -519,13 +519,13 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
                 return true;
             }
 
-            int choosedIdx;
+            int chosenIdx;
             // The disabled marker fills the middle slot, so the ceiling is Eco if that is enabled,
             // otherwise Max.
-            float lastTemp = GetActiveCoolingTemp(tl.EcoTempCooling, TEMP_COOLING_DISABLED, tl.MaxTempCooling, out choosedIdx);
+            float lastTemp = GetActiveCoolingTemp(tl.EcoTempCooling, TEMP_COOLING_DISABLED, tl.MaxTempCooling, out chosenIdx);
 
             // Any index other than 0 is reported under the Max name.
-            string ceilingName = choosedIdx == 0 ? Resources.Rule_TempEco : Resources.Rule_TempMax;
+            string ceilingName = chosenIdx == 0 ? Resources.Rule_TempEco : Resources.Rule_TempMax;
             return CheckGreaterEqualTemp(tl.MinTempCooling, tl.ComfortTempCooling, lastTemp,
                 Resources.Rule_TempMin, Resources.Rule_TempComfort, ceilingName, e);
         }
@@ -555,12 +555,12 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
                 return true;
             }
 
-            int choosedIdx;
+            int chosenIdx;
             // The disabled marker fills the middle slot, so the floor is Comfort if that is
             // enabled, otherwise Min.
-            float firstTemp = GetActiveCoolingTemp(tl.ComfortTempCooling, TEMP_COOLING_DISABLED, tl.MinTempCooling, out choosedIdx);
+            float firstTemp = GetActiveCoolingTemp(tl.ComfortTempCooling, TEMP_COOLING_DISABLED, tl.MinTempCooling, out chosenIdx);
 
-            string floorName = choosedIdx == 0 ? Resources.Rule_TempComfort : Resources.Rule_TempMin;
+            string floorName = chosenIdx == 0 ? Resources.Rule_TempComfort : Resources.Rule_TempMin;
             // Eco cooling lies between the floor above and Max. Both bounds are inclusive.
             return CheckGreaterEqualTemp(firstTemp, tl.EcoTempCooling, tl.MaxTempCooling,
                 floorName, Resources.Rule_TempEco, Resources.Rule_TempMax, e);
@@ -572,9 +572,9 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// <param name="originalCoolingTemp">Original cooling Temperatur</param>
         /// <param name="alternativeCoolingTemp">Alternative cooling Temperatur</param>
         /// <param name="alwaysActiveCoolingTemp">Cooling Temperatur die immer aktiv ist</param>
-        /// <param name="choosednIdx">the Index welche Temperatur verwendet wurde</param>
+        /// <param name="chosenIdx">the Index welche Temperatur verwendet wurde</param>
         /// <returns></returns>
-        private static float GetActiveCoolingTemp(float originalCoolingTemp, float alternativeCoolingTemp, float alwaysActiveCoolingTemp, out int choosednIdx)
+        private static float GetActiveCoolingTemp(float originalCoolingTemp, float alternativeCoolingTemp, float alwaysActiveCoolingTemp, out int chosenIdx)
         {
             // This picks the first cooling temperature that is not marked disabled. The out index
             // is 0 for the first argument and 1 for the second. The third argument is taken with
@@ -582,19 +582,19 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
             // name used in the message.
             if (!Functions.IsCoolingTempDisabled(originalCoolingTemp))
             {
-                choosednIdx = 0;
+                chosenIdx = 0;
                 return originalCoolingTemp;
             }
             else
             {
                 if (!Functions.IsCoolingTempDisabled(alternativeCoolingTemp))
                 {
-                    choosednIdx = 1;
+                    chosenIdx = 1;
                     return alternativeCoolingTemp;
                 }
                 else
                 {
-                    choosednIdx = 2;
+                    chosenIdx = 2;
                     return alwaysActiveCoolingTemp;
                 }
             }
