@@ -144,7 +144,6 @@ namespace Pridenia.PBS.Core.BusinessObjects.Helper
                 //V1.2.3.4 - previously widely used
                 //V1.2.3 - first documentated in BE/HB/05.01
                 //V01.00.00 - in official documentation
-                var firmvareVersionString = String.Empty;
                 var hardwareVersionString = hardwareVersion.ToString();
                 if (hardwareVersionString.Length < 6)
                     hardwareVersionString = "0" + hardwareVersionString;
@@ -166,7 +165,6 @@ namespace Pridenia.PBS.Core.BusinessObjects.Helper
         {
             if (firmwareVersion == 0)
                 return "-";
-            var firmvareVersionString = String.Empty;
             var version = firmwareVersion.ToString();
             // A single leading zero is added to values shorter than six digits, and any remaining
             // gap is filled with X. For example, 10203 gives V01.02.03 and 123 gives V01.23.XX.
