@@ -104,7 +104,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// <typeparam name="T"></typeparam>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool NotNull<T>(T target, RuleArgs e)
         {
             // The property named by the rule is read by reflection. The rule must be registered
@@ -123,7 +123,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckNameNotNull(object target, RuleArgs e)
         {
             // Both null and empty strings fail. Whitespace-only names pass.
@@ -140,7 +140,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckNameUnique(object target, RuleArgs e)
         {
             // A target that is not a location passes, and so does any location that is neither a
@@ -205,7 +205,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool StringNotLonger16(object target, RuleArgs e)
         {
             return CheckStringLength(target, e, 16);      
@@ -216,7 +216,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool StringNotLonger32(object target, RuleArgs e)
         {
             return CheckStringLength(target, e, 32);
@@ -227,7 +227,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool StringNotLonger64(object target, RuleArgs e)
         {
            return CheckStringLength(target, e, 64);
@@ -238,7 +238,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool StringNotLonger255(object target, RuleArgs e)
         {
             return CheckStringLength(target, e, 255);
@@ -270,7 +270,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckTempMin(object target, RuleArgs e)
         {
             TemperatureLevel tl = target as TemperatureLevel;
@@ -297,7 +297,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckTempMax(object target, RuleArgs e)
         {
             TemperatureLevel tl = target as TemperatureLevel;
@@ -323,7 +323,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckTempComfort(object target, RuleArgs e)
         {
             TemperatureLevel tl = target as TemperatureLevel;
@@ -349,7 +349,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckTempEco(object target, RuleArgs e)
         {
             TemperatureLevel tl = target as TemperatureLevel;
@@ -373,7 +373,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckTempAntiFreeze(object target, RuleArgs e)
         {
             TemperatureLevel tl = target as TemperatureLevel;
@@ -412,7 +412,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckTempMaxCooling(object target, RuleArgs e)
         {
             TemperatureLevel tl = target as TemperatureLevel;
@@ -454,7 +454,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckTempMinCooling(object target, RuleArgs e)
         {
             TemperatureLevel tl = target as TemperatureLevel;
@@ -498,7 +498,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckTempComfortCooling(object target, RuleArgs e)
         {
             TemperatureLevel tl = target as TemperatureLevel;
@@ -535,7 +535,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckTempEcoCooling(object target, RuleArgs e)
         {
             TemperatureLevel tl = target as TemperatureLevel;
@@ -664,7 +664,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckAbsentTemp(object target, RuleArgs e)
         {
             Absent a = target as Absent;
@@ -689,7 +689,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckAbsentTempCooling(object target, RuleArgs e)
         {
             Absent a = target as Absent;
@@ -712,7 +712,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckPresentTemp(object target, RuleArgs e)
         {
             Present p = target as Present;
@@ -737,7 +737,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckPresentTempCooling(object target, RuleArgs e)
         {
             Present p = target as Present;
@@ -822,7 +822,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckOverdriveTemp(object target, RuleArgs e)
         {
             Overdrive od = target as Overdrive;
@@ -869,7 +869,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         private static bool CheckRelativeTemp(object target, RuleArgs e)
         {
             float? temp = target.GetType().GetProperty(e.PropertyName).GetValue(target, null) as float?;
@@ -900,7 +900,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckAbsentEndTime(object target, RuleArgs e)
         {
             Absent absent = target as Absent;
@@ -922,7 +922,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckPresentEndTime(object target, RuleArgs e)
         {
             Present present = target as Present;
@@ -942,7 +942,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckOverdriveEndTime(object target, RuleArgs e)
         {
             Overdrive od = target as Overdrive;
@@ -1112,7 +1112,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckScheduleEntry(object target, RuleArgs e)
         {
             ScheduleEntry se = target as ScheduleEntry;
@@ -1127,7 +1127,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckMinSpeed(object target, RuleArgs e)
         {
             PumpManualMode pmm = target as PumpManualMode;
@@ -1154,7 +1154,7 @@ namespace Pridenia.PBS.Core.BusinessObjects.Rule
         /// </summary>
         /// <param name="target">the check target object</param>
         /// <param name="e">the RuleArgs parameter</param>
-        /// <returns>issassert; true if the Parameter is set; otherwise false</returns>
+        /// <returns>true if the Parameter is set; otherwise false</returns>
         public static bool CheckMinSpeedView(object target, RuleArgs e)
         {
             PumpManualMode pmm = target as PumpManualMode;
