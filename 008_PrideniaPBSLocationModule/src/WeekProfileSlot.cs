@@ -121,11 +121,11 @@ namespace Pridenia.PBS.LocationModule
             // just set. They key on coolingIsProjected only. The next PropertyChanged runs
             // CheckForTimeSlotGuiType again, which applies the same rule based on
             // _coolingIsProjected.
-            bool visibleCking = !deleted && coolingIsProjected;
-            uneCoolingTemp.Visible = visibleCking;
-            uceCoolinActive.Visible = visibleCking;
-            ulCoolingDegree.Visible = visibleCking;
-            upbCoolingIcon.Visible = visibleCking;
+            bool coolingVisible = !deleted && coolingIsProjected;
+            uneCoolingTemp.Visible = coolingVisible;
+            uceCoolinActive.Visible = coolingVisible;
+            ulCoolingDegree.Visible = coolingVisible;
+            upbCoolingIcon.Visible = coolingVisible;
             // read only
             uceCoolinActive.Enabled = !disableCoolingInput;
             ulCoolingDegree.Enabled = !disableCoolingInput;
@@ -210,11 +210,11 @@ namespace Pridenia.PBS.LocationModule
         /// </summary>
         private void control_Click(object sender, EventArgs e)
         {
-            bool oldhas = _slotHasFocus;
+            bool hadFocus = _slotHasFocus;
 
             OnSlotClicked();
 
-            if (!oldhas && GuiTimeSlot.HasChanged)
+            if (!hadFocus && GuiTimeSlot.HasChanged)
                 OnSlotChanged();
         }
 
@@ -334,11 +334,11 @@ namespace Pridenia.PBS.LocationModule
             upbHeatingIcon.Visible = !deleted;
             ulDegree.Visible = !deleted;
 
-            bool visibleCking = _coolingIsProjected && !deleted;
-            uneCoolingTemp.Visible = visibleCking;
-            uceCoolinActive.Visible = visibleCking;
-            upbCoolingIcon.Visible = visibleCking;
-            ulCoolingDegree.Visible = visibleCking;
+            bool coolingVisible = _coolingIsProjected && !deleted;
+            uneCoolingTemp.Visible = coolingVisible;
+            uceCoolinActive.Visible = coolingVisible;
+            upbCoolingIcon.Visible = coolingVisible;
+            ulCoolingDegree.Visible = coolingVisible;
             
             string slotinfo;
 

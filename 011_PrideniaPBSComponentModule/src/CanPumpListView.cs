@@ -245,8 +245,8 @@ namespace Pridenia.PBS.ComponentModule
             {
                 // Percent of the test time elapsed. For a 10-minute run, _diffseconds is 600; with
                 // 150 s left this gives (600 - 150) * 100 / 600 = 75.
-                double test = ((_diffseconds - (_testEndTime - DateTime.Now).TotalSeconds) * 100)/_diffseconds;
-                upbProgressBar.Value = (int) test;
+                double percentElapsed = ((_diffseconds - (_testEndTime - DateTime.Now).TotalSeconds) * 100)/_diffseconds;
+                upbProgressBar.Value = (int) percentElapsed;
             }
             upbProgressBar.ResumeLayout();
         }

@@ -96,7 +96,7 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
         /// Power input mode on
         /// </summary>
         [CommandHandler("Command://PowerInputMode")]
-        public void OnPowerInputModeActivateTest(object sexnder, EventArgs e)
+        public void OnPowerInputModeActivateTest(object sender, EventArgs e)
         {
             // Set before publishing RibbonButtonChanged, since this work item also subscribes to
             // that topic and would otherwise uncheck the button it just checked.

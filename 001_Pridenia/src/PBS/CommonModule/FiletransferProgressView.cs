@@ -65,7 +65,7 @@ namespace Pridenia.PBS.CommonModule
         {
             int currentQuantity = e.CurrentQuantity;
             int currentNumber = e.CurrentNumber;
-            int successFiles = e.UnsuccessfulFileList.Count;
+            int unsuccessfulFileCount = e.UnsuccessfulFileList.Count;
             // In Bounce mode no real percentage exists, so the text is hidden and the timer
             // animates the bar instead.
             if (e.Bounce)
