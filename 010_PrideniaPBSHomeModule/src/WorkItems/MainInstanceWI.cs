@@ -34,7 +34,7 @@ namespace Pridenia.PBS.HomeModule.WorkItems
         private StateButtonTool _objectManagementButton;
         private StateButtonTool _trendAnalyzeButton;
         private ChangeServerPasswordWI _changeServerPasswordWI;
-        private readonly System.Windows.Forms.Timer _checkManualModeAfertLoginTimer = new System.Windows.Forms.Timer();
+        private readonly System.Windows.Forms.Timer _checkManualModeAfterLoginTimer = new System.Windows.Forms.Timer();
 
         private SystemState _systemState;
 
@@ -212,11 +212,11 @@ namespace Pridenia.PBS.HomeModule.WorkItems
             //Die Prüfung auf ManualMode nach dem Start ist verzögert implementiert. Ist notwendig, da die Event
             //Captions der Composite UI nicht verändert werden können, wenn die Event-Reihenfolge nicht stimmt 
             //und die InverseChanges dann die Events auslösen bevor die Captions angezeigt werden.
-            _checkManualModeAfertLoginTimer.Tick += checkManualModeAfertLoginTimer_Tick;
+            _checkManualModeAfterLoginTimer.Tick += checkManualModeAfterLoginTimer_Tick;
             // The first tick comes after 5000 ms. The tick handler then sets 3000 ms, and at the
             // next tick that value is read as "second tick, stop".
-            _checkManualModeAfertLoginTimer.Interval = 5000;
-            _checkManualModeAfertLoginTimer.Start();
+            _checkManualModeAfterLoginTimer.Interval = 5000;
+            _checkManualModeAfterLoginTimer.Start();
 
             // Funktionalität an den aktuellen Status anpassen
             try
@@ -451,19 +451,19 @@ namespace Pridenia.PBS.HomeModule.WorkItems
         }
         #endregion Methods 
 
-        private void checkManualModeAfertLoginTimer_Tick(object sender, EventArgs e)
+        private void checkManualModeAfterLoginTimer_Tick(object sender, EventArgs e)
         {
             // The timer stops on the first tick if manual mode is active, otherwise on the second
             // tick (3000 ms after the first). This gives at most two checks and one message.
-            if (_systemState.ManualModeActive || _checkManualModeAfertLoginTimer.Interval == 3000)
+            if (_systemState.ManualModeActive || _checkManualModeAfterLoginTimer.Interval == 3000)
             {
-                _checkManualModeAfertLoginTimer.Stop();
-                _checkManualModeAfertLoginTimer.Tick -= checkManualModeAfertLoginTimer_Tick;
+                _checkManualModeAfterLoginTimer.Stop();
+                _checkManualModeAfterLoginTimer.Tick -= checkManualModeAfterLoginTimer_Tick;
             }
 
             // This is set even after Stop, so the 3000 value serves as the "already ticked once"
             // marker.
-            _checkManualModeAfertLoginTimer.Interval = 3000;
+            _checkManualModeAfterLoginTimer.Interval = 3000;
             if (_systemState.ManualModeActive)
             {
                 MessageBoxService.Show(Resources.HomeModuleManualModeActiveOnLoginText,

@@ -377,9 +377,9 @@ namespace Pridenia.PBS.CommonModule.WorkItems
         /// <summary>
         /// Views in hidden tabs are left untouched, so they keep their last shown or hidden state.
         /// </summary>
-        private void ShowHideViewsInTab(TabWorkspace tabWorkspace, bool tabVisilbe)
+        private void ShowHideViewsInTab(TabWorkspace tabWorkspace, bool tabVisible)
         {
-            if (!tabVisilbe)
+            if (!tabVisible)
             {
                 return;
             }

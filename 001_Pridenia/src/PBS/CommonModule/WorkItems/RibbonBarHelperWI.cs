@@ -46,7 +46,7 @@ namespace Pridenia.PBS.CommonModule.WorkItems
             // The help bar tools sit on the tab item toolbar, not in a tab, so they are ordered
             // separately from the tabs.
             OrderHelpBar();
-            OderRibbonTabs();
+            OrderRibbonTabs();
         }
 
         /// <summary>
@@ -65,9 +65,9 @@ namespace Pridenia.PBS.CommonModule.WorkItems
         }
 
         /// <summary>
-        /// Oders the ribbon tabs.
+        /// Orders the ribbon tabs.
         /// </summary>
-        private void OderRibbonTabs()
+        private void OrderRibbonTabs()
         {
             // First tab is always home tab - don't move it
             int tabIndex = 1;
