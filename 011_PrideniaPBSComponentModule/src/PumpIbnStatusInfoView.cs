@@ -133,7 +133,7 @@ namespace Pridenia.PBS.ComponentModule {
                 // reference 1000 gives 60/1000*100 = 6%, which is over 5 and shows the error
                 // colour. An actual of 1050 gives exactly 5% and still shows OK.
                 decimal num2 = (num / ((decimal)((pumpItem.MotorReferenceSpeed <= 0) ? 1 : pumpItem.MotorReferenceSpeed))) * 100M;
-                this.ulMotorSpeed.Appearance.ForeColor = (num2 > (Decimal)5) ? Infrastructure.Interface.AppUtils.Colors.RotationErrorBackColor() : Infrastructure.Interface.AppUtils.Colors.RotationOkColor();
+                this.ulMotorSpeed.Appearance.ForeColor = (num2 > 5) ? Infrastructure.Interface.AppUtils.Colors.RotationErrorBackColor() : Infrastructure.Interface.AppUtils.Colors.RotationOkColor();
             }
         }
 

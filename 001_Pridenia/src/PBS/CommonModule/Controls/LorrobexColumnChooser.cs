@@ -163,7 +163,7 @@ namespace Pridenia.PBS.CommonModule.Controls
       UltraGridColumn column = (UltraGridColumn)propChange.Source;
       // Only VisiblePosition and Hidden are handled. Every other property change is ignored.
       PropertyIds id = (PropertyIds)propChange.PropId;
-      if ((int)id == (int)PropertyIds.VisiblePosition ||
+      if (id == PropertyIds.VisiblePosition ||
         id == PropertyIds.Hidden)
       {
         UltraCheckEditor editor;
