@@ -83,7 +83,7 @@ namespace Pridenia.PBS.LocationModule
             base.OnPaint(e);
             Graphics g = e.Graphics;
 
-            int y = 6;
+            int y = START_Y;
             Pen linePen = new Pen(Brushes.LightGray);
             Pen dotPen = new Pen(Brushes.LightGray);
             dotPen.DashStyle = DashStyle.Dot;
