@@ -86,13 +86,11 @@ namespace Pridenia.PBS.ComponentModule.WorkItems
 			//
 			// ErrorInfoView (DetailSubFlowLayoutWS)
 			//
-			FlowSmartPartInfo _flowSmartPartInfo = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
 			_errorInfoView = SmartPartHelper<ErrorInfoView>.GetOrCreateSmartPart(this, "SmartPart://ErrorInfoView");
 			// The error view is added to the workspace here but stays hidden or shown only through
 			// ShowItems, depending on the gateway's error text.
 			Workspaces["Workspace://DetailSubFlowLayoutWS"].Show(_errorInfoView);
 
-			FlowSmartPartInfo _flowSmartPartInfo2 = new FlowSmartPartInfo(FlowDisplayTypes.UserControl);
 			_gatewayIbnStatusInfoView = SmartPartHelper<GatewayStatusInfoView>.GetOrCreateSmartPart(this, "SmartPart://GatewayStatusInfoView");
 			Workspaces["Workspace://DetailSubFlowLayoutWS"].Show(_gatewayIbnStatusInfoView);        
         }
