@@ -33,8 +33,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         public static AllPumpsOff Get()
         {
-            AllPumpsOff ret = Csla.DataPortal.Fetch<AllPumpsOff>(null);
-            return ret;
+            return Csla.DataPortal.Fetch<AllPumpsOff>(null);
         }
 
         private AllPumpsOff() { }

@@ -348,8 +348,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 			if (_Controller == null)
 		        return null;
 
-            object value = _Controller.ReadDataPoint(name, index, updateMethod);
-		    return value;
+            return _Controller.ReadDataPoint(name, index, updateMethod);
 
         }
 

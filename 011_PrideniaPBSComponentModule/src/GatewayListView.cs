@@ -153,8 +153,7 @@ namespace Pridenia.PBS.ComponentModule
             get
             {
                 // A new draw filter is created on every read of this property.
-                IUIElementDrawFilter s = new NotTeachedInDrawFilter();
-                return s;
+                return new NotTeachedInDrawFilter();
             }
         }
 
