@@ -258,6 +258,7 @@ namespace Pridenia.PBS.Tests
             _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
             _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());
             AssertDevice("RUI_VentDetector_Active", 1, false);
+            _shell.WaitFor(() => !on.Checked && !Find<UltraButton>(view, "ubAccept").Enabled, "the saved switch-off shown");
             _shell.Ui(() => on.Checked = true);
             _shell.WaitFor(() => Find<UltraButton>(view, "ubAccept").Enabled, "Apply");
             _shell.Ui(() => Find<UltraButton>(view, "ubAccept").PerformClick());

@@ -125,6 +125,8 @@ namespace Pridenia.PBS.Tests
         private void OpenLists()
         {
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Tag is UltraTab).PerformClick());
+            // The tab keeps the list an earlier test chose: these tests start from all elements.
+            _shell.Ui(() => _shell.Find<UltraOptionSet>(_shell.Shell, o => o.Name == "uloAllOrSpecialListSelect" && o.Visible).Value = 0);
             _shell.WaitFor(() => AllView().Visible && Grid().Rows.Count > 0, "the all-elements grid");
         }
 

@@ -133,6 +133,7 @@ namespace Pridenia.PBS.Tests
             AssertDevice("GLB_FKT_RunmodePumpDeaeration", 1, v => Convert.ToInt32(v) != 0);
             AssertDevice("GLB_PumpDeaerationCurrentRuntime", 1, v => Equals(v, 0u));
             Load(() => AllPumpDeaeration.Get(), d => d.AllPumpDeaerationActive);
+            _shell.WaitFor(() => Control<UltraButton>(view, "ubStop").Enabled, "the stop button");
             _shell.Ui(() => Control<UltraButton>(view, "ubStop").PerformClick());
             AssertDevice("GLB_FKT_RunmodePumpDeaeration", 1, v => Convert.ToInt32(v) == 0);
             Load(() => AllPumpDeaeration.Get(), d => !d.AllPumpDeaerationActive);

@@ -446,6 +446,8 @@ namespace Pridenia.PBS.Tests
             _shell.ClickRibbon("Service");
             _shell.ClickRibbon("Using system");
             _shell.Ui(() => _shell.Find<RadioButton>(_shell.Shell, b => b.Text == "Lists" && b.Visible).PerformClick());
+            // The tab keeps the list an earlier test chose: the element is looked for among all elements.
+            _shell.Ui(() => _shell.Find<UltraOptionSet>(_shell.Shell, o => o.Name == "uloAllOrSpecialListSelect" && o.Visible).Value = 0);
             DataGridView grid = null;
             _shell.WaitFor(() => (grid = ShellSession.All<DataGridView>(_shell.Shell).FirstOrDefault(g => Shown(g) && g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].FormattedValue, name)))) != null, "the row " + name);
             _shell.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[1].FormattedValue, name)).Cells[1]);
