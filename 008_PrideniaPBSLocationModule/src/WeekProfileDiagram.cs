@@ -311,9 +311,9 @@ namespace Pridenia.PBS.LocationModule
         private Rectangle[] CalculateRectangles(DateTime start, DateTime end, int dayIndex)
         {
             // 2 rectangles for rectangle which place is splitted in two adiacent days
-            int numberOfReactangles = end <= start ? 2 : 1;
-            bool splitted = numberOfReactangles == 2;
-            Rectangle[] rectangles = new Rectangle[numberOfReactangles];
+            int numberOfRectangles = end <= start ? 2 : 1;
+            bool splitted = numberOfRectangles == 2;
+            Rectangle[] rectangles = new Rectangle[numberOfRectangles];
             int dayStartMinute = start.Hour * 60 + start.Minute;
             int dayEndMinute = splitted ? 1440 : end.Hour * 60 + end.Minute;
             rectangles[0] = CalculateRectangle(dayStartMinute, dayEndMinute, dayIndex);

@@ -61,7 +61,7 @@ namespace Pridenia.PBS.ComponentModule
         #region Fields and varaiables
 
         bool _powerTestActive = false;
-        bool _canceldByUser = false;
+        bool _cancelledByUser = false;
 
         #endregion
 
@@ -130,7 +130,7 @@ namespace Pridenia.PBS.ComponentModule
 
             // The values count as valid only when the test ended without a user cancel. Any stop
             // other than CancelPowerTest marks them valid.
-            SetValidValuesOnPumps(!_canceldByUser);
+            SetValidValuesOnPumps(!_cancelledByUser);
         }
 
         void SetValidValuesOnPumps(bool valueValid)
@@ -203,7 +203,7 @@ namespace Pridenia.PBS.ComponentModule
             }
             // Reset on every start so a cancel from an earlier run does not mark the new values as
             // invalid.
-            _canceldByUser = false;
+            _cancelledByUser = false;
             SetPowerInputMode(true);
         }
 
@@ -213,7 +213,7 @@ namespace Pridenia.PBS.ComponentModule
         internal void CancelPowerTest()
         {
             // Must be set before the mode change, because StopUpdates reads it to mark the values.
-            _canceldByUser = true;
+            _cancelledByUser = true;
             SetPowerInputMode(false);
         }
 

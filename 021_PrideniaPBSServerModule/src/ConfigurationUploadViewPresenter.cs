@@ -84,7 +84,7 @@ namespace Pridenia.PBS.ServerModule
 			EnableUI();
 
 			// do some business
-			View.AddAdditionalSdCardInfo(MainService.ShowSdKardInfo);
+			View.AddAdditionalSdCardInfo(MainService.ShowSdCardInfo);
 		}
 
 

@@ -49,7 +49,7 @@ namespace Pridenia.PBS.ServerModule
 			WorkItem.State.StateChanged += State_StateChanged;
 			// Must run after the view is set, since it writes to the view.
 			View.StartDirectory = CoreService.GpfPath;
-			View.AddAdditionalSdCardInfo(new ShowDelegate(MainService.ShowSdKardInfo));
+			View.AddAdditionalSdCardInfo(new ShowDelegate(MainService.ShowSdCardInfo));
 		}
 
 		public void OnCloseView()

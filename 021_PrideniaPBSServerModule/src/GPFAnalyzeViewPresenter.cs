@@ -37,7 +37,7 @@ namespace Pridenia.PBS.ServerModule
             base.OnViewSet();
 
             //Add additional info displayed on SD-card.
-            View.AddAdditionalSdCardInfo(MainService.ShowSdKardInfo);
+            View.AddAdditionalSdCardInfo(MainService.ShowSdCardInfo);
         }
 
         /// <summary>

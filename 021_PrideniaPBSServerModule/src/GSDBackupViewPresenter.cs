@@ -60,7 +60,7 @@ namespace Pridenia.PBS.ServerModule
             WorkItem.State.StateChanged += State_StateChanged;
 
             //Add additional info displayed on SD-card.
-            View.AddAdditionalSdCardInfo(MainService.ShowSdKardInfo);
+            View.AddAdditionalSdCardInfo(MainService.ShowSdCardInfo);
         }
 
         public void OnCloseView()

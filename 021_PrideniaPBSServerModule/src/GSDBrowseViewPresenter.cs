@@ -74,7 +74,7 @@ namespace Pridenia.PBS.ServerModule
       WorkItem.State.StateChanged += State_StateChanged;
 
       // Add view specific handlers
-      View.AddAdditionalSdCardInfo(MainService.ShowSdKardInfo);
+      View.AddAdditionalSdCardInfo(MainService.ShowSdCardInfo);
     }
     #endregion
 

@@ -64,7 +64,7 @@ namespace Pridenia.PBS.ServerModule
             // A replacement of the state item in the work item is picked up through this event.
             WorkItem.State.StateChanged += State_StateChanged;
 
-            View.AddAdditionalSdCardInfo(MainService.ShowSdKardInfo);
+            View.AddAdditionalSdCardInfo(MainService.ShowSdCardInfo);
         }
         #endregion
 

@@ -46,7 +46,7 @@ namespace Pridenia.PBS.ServerModule
             base.OnViewSet();
             
             // Add specific Informations to the SD-Karte Info-Box:
-            View.AddAdditionalSdCardInfo(MainService.ShowSdKardInfo);
+            View.AddAdditionalSdCardInfo(MainService.ShowSdCardInfo);
         }
 
         public override void OnViewReady()

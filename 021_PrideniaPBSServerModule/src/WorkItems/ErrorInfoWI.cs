@@ -51,7 +51,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
         {
             base.OnRunStarted();
 
-            AdditionalInfo addSdInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForSDCard(MainService.ShowSdKardInfo);
+            AdditionalInfo addSdInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForSDCard(MainService.ShowSdCardInfo);
 
             AdditionalInfo addComRunningInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForCommissioning(MainService.ShowCommissioningRunningInfo);
 

@@ -64,7 +64,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
 
         private void InitButtons()
         {
-            AdditionalInfo addSdInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForSDCard(MainService.ShowSdKardInfo);
+            AdditionalInfo addSdInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForSDCard(MainService.ShowSdCardInfo);
 
             AdditionalInfo addComRunningInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForCommissioning(MainService.ShowCommissioningRunningInfo);
 

@@ -62,7 +62,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
             base.OnRunStarted();
 
             // GSD button infotext
-            var sdCardInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForSDCard(MainService.ShowSdKardInfo);
+            var sdCardInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForSDCard(MainService.ShowSdCardInfo);
             var commissioningInfo = AdditionalInfoTooltipHelper.CreateAdditionalInfoForCommissioning(MainService.ShowCommissioningRunningInfo);
 
             // instantiate the toolbar button for the serverlog

@@ -14,7 +14,7 @@ namespace Pridenia.PBS.CommonModule
         #region Eigenschaften
 
         private bool _synchronise = false;
-        private bool _doSelction = false;
+        private bool _doSelection = false;
         private bool _active = false;
         private string _selectedKey;
         private DataObjectType _selectedType;
@@ -62,7 +62,7 @@ namespace Pridenia.PBS.CommonModule
             // welche ListView ist ausgewählt ?
             if (ListItemSelected != null && _active)
             {
-                _doSelction = true;
+                _doSelection = true;
 
                 using (new AppUtils.WaitCursor())
                 {
@@ -83,7 +83,7 @@ namespace Pridenia.PBS.CommonModule
                     }
                 }
 
-                _doSelction = false;
+                _doSelection = false;
             }
         }
 
@@ -95,7 +95,7 @@ namespace Pridenia.PBS.CommonModule
         public void OnSynchroniseTreeAndList(object sender, EventArgs<string, DataObjectType, SynchroniseTreeAndListDirections> e)
         {
             // die eigene View soll ja nicht auf ihren Event reagieren !!!
-            if (e != null && !_doSelction)
+            if (e != null && !_doSelection)
             {
                 if (e.ThirdData == SynchroniseTreeAndListDirections.ToList)
                 {

@@ -43,7 +43,7 @@ namespace Pridenia.PBS.CommonModule
             // The handler stays subscribed until Dispose removes it; it is the only path that
             // copies a new diagram item into this presenter after creation.
             WorkItem.State.StateChanged += new EventHandler<StateChangedEventArgs>(State_StateChanged);
-            ((IFunctionBox)View).AddAdditionalSdCardInfo(MainService.ShowSdKardInfo);
+            ((IFunctionBox)View).AddAdditionalSdCardInfo(MainService.ShowSdCardInfo);
         }
 
         /// <summary>

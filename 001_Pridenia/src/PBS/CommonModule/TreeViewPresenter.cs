@@ -14,7 +14,7 @@ namespace Pridenia.PBS.CommonModule
     {
         #region Fields
         bool _synchronise;
-        private bool _doSelction = false;
+        private bool _doSelection = false;
 
         private ComponentTreeItems _treeItem;
         #endregion
@@ -111,7 +111,7 @@ namespace Pridenia.PBS.CommonModule
 
             // Marks this tree as the origin so that OnSynchroniseTreeAndList ignores the echo of
             // the ToList event raised below.
-            _doSelction = true;
+            _doSelection = true;
 
             using (new Pridenia.PBS.Infrastructure.Interface.AppUtils.WaitCursor())
             {
@@ -141,7 +141,7 @@ namespace Pridenia.PBS.CommonModule
 
             // Left outside the try so the flag is reset even when a handler throws, because the
             // exception is caught and logged.
-            _doSelction = false;
+            _doSelection = false;
         }
 
         public void SelectedItemClickedChanged(string key, Pridenia.PBS.Core.Contract.DataObjectType type)
@@ -192,7 +192,7 @@ namespace Pridenia.PBS.CommonModule
 
             // ToList events come from this presenter itself; only ToTree requests move the tree
             // selection.
-            if (e != null && !_doSelction)
+            if (e != null && !_doSelection)
             {
                 if (e.ThirdData == SynchroniseTreeAndListDirections.ToTree )
                 {

@@ -60,7 +60,7 @@ namespace Pridenia.PBS.CommonModule.Controls
     /// <summary>
     /// True when at least one column filter on the root rows has a condition.
     /// </summary>
-    private bool AnyFiltersApplyed()
+    private bool AnyFiltersApplied()
     {
       foreach ( ColumnFilter columnfilter in _sourceGrid.Rows.ColumnFilters )
       {
@@ -117,7 +117,7 @@ namespace Pridenia.PBS.CommonModule.Controls
     {
       if (this._sourceGrid == null)
         return;
-      this.btnClearFilters.Enabled = this.AnyFiltersApplyed();
+      this.btnClearFilters.Enabled = this.AnyFiltersApplied();
     }
 
     /// <summary>

@@ -92,7 +92,7 @@ namespace Pridenia.PBS.CommonModule.Services
             return ServerInterface.Instance.DeInit();
         }
 
-        public bool ShowSdKardInfo()
+        public bool ShowSdCardInfo()
         {
             // In offline mode no card info is shown. Online, it is shown for any state other than
             // ReadWrite, which includes the case where no card has been read yet.
