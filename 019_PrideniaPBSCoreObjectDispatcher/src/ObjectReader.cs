@@ -16,7 +16,6 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
     /// </summary>
     public class ObjectReader : ICacheBrowse
     {
-        private const byte CanPumpType = (byte)CANDeviceType.Pump, CanGatewayType = (byte)CANDeviceType.Gateway;
         private readonly ValueUpdateHandler _updateMethod;
         private readonly IObjectModelController _controller;
 
