@@ -406,9 +406,10 @@ namespace Pridenia.PBS.TrendAnalyzerModule
 
         private void ReOrder(bool originalOrder)
         {
-            // Does nothing when the requested order is already in effect, so repeated calls do not
-            // reshuffle the controls.
-            if (_isOrderOriginal == originalOrder)
+            // Does nothing when the original order is already in effect, since views are added and
+            // removed in that order. The special order is applied again, as it is rebuilt when a
+            // view is shown or closed.
+            if (_isOrderOriginal && originalOrder)
                 return;
 
             List<Control> list = originalOrder ? _controlList : _specialOrderList;

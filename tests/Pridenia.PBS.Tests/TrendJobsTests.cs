@@ -315,6 +315,25 @@ namespace Pridenia.PBS.Tests
             Assert.Equal(30, _shell.Ui(() => ((Infragistics.UltraChart.Resources.Appearance.AxisItem)Get(room, "_axisYTemp")).RangeMax));
         }
 
+        [Fact]
+        public void TwoColumnsTopDownTakesInAViewShownMeanwhile()
+        {
+            // Four charts top-down, then a fifth shown and top-down chosen again: A B C left, D E right.
+            var order = _shell.Ui(() =>
+            {
+                using (var workspace = new TrendWorkspace { Width = 1000 })
+                {
+                    var views = Enumerable.Range(0, 5).Select(i => new Panel { Name = "ABCDE".Substring(i, 1) }).ToList();
+                    views.Take(4).ToList().ForEach(v => workspace.Show(v));
+                    workspace.SetTrendAlignMode(TrendAlignMode.TwoColumnsTopDown);
+                    workspace.Show(views[4]);
+                    workspace.SetTrendAlignMode(TrendAlignMode.TwoColumnsTopDown);
+                    return string.Concat(workspace.Controls.Cast<Control>().Select(w => views.First(w.Contains).Name));
+                }
+            });
+            Assert.Equal("ADBEC", order);
+        }
+
         // ---- helpers ----
 
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy;
