@@ -275,8 +275,11 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             if (_progressUI.ActiveStep == _startStep)
                 _progressUI.NextStep();
+            // Moves to the next step once all bytes are sent, but never past the last step.
+            if (e.TotalBytes <= e.CurrentBytes && _progressUI.ActiveStep < (_progressUI.StepCount - 1))
+                _progressUI.NextStep();
             // Unlike the download, this relies on the upload reaching the last step, for example
-            // through the advance below; otherwise Upload never returns.
+            // through the advance above; otherwise Upload never returns.
             if (_progressUI.ActiveStep == (_progressUI.StepCount - 1) && e.Completed)
             {
                 ((Pridenia.PBS.Core.ObjectModel.GdvFileTransfer)sender).FileTransferProgress -=
@@ -286,9 +289,6 @@ namespace Pridenia.PBS.Core.BusinessObjects
             }
 
             _progressUI.UpdateProgress(e.TotalBytes / 1000, e.CurrentBytes / 1000);
-            // Moves to the next step once all bytes are sent, but never past the last step.
-            if (e.TotalBytes <= e.CurrentBytes && _progressUI.ActiveStep < (_progressUI.StepCount - 1))
-                _progressUI.NextStep();
         }
     }
 }
