@@ -285,13 +285,9 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
 		#region Factory Methods
 
-        /// <summary>
-        /// The componentId argument is never used; this always fetches with a PumpGroup criteria,
-        /// whatever id is passed.
-        /// </summary>
         public static GatewayGroup Get(uint componentId)
         {
-            return Csla.DataPortal.Fetch<GatewayGroup>(new Criteria(DataObjectType.PumpGroup));
+            return Csla.DataPortal.Fetch<GatewayGroup>(new Criteria(componentId, DataObjectType.PumpGroup));
         }
 		public static GatewayGroup Get(string key)
 		{
