@@ -343,8 +343,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         /// <summary>
         /// NoCheckAndSetValues suppresses the neighbour adjustments in OnPropertyChanged, so the
-        /// copied values arrive unchanged. SetProperties runs on this source entry, not on the
-        /// target.
+        /// copied values arrive unchanged; SetProperties then derives the target's flags from them.
         /// </summary>
         internal void CopyValuesTo(ScheduleEntry targetEntry)
         {
@@ -358,7 +357,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
             targetEntry.CoolingTemperature = CoolingTemperature;
 
             targetEntry.ParentSchedule.NoCheckAndSetValues = false;
-            SetProperties();
+            targetEntry.SetProperties();
         }
         #endregion
 
@@ -663,7 +662,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             ScheduleEntry result = null;
             if (NextDay == this.Day && ParentEntrys != null)
-                result = ParentEntrys.GetFromIndex(NextIndex);
+                result = ParentEntrys.GetFromIndex(Day, NextIndex);
 
             if (result == null && ParentSchedule != null)
                 result = ParentSchedule.GetEntrys(NextDay)[NextIndex];
@@ -675,7 +674,7 @@ namespace Pridenia.PBS.Core.BusinessObjects
         {
             ScheduleEntry result = null;
             if (PrevDay == this.Day && ParentEntrys != null)
-                result = ParentEntrys.GetFromIndex(PrevIndex);
+                result = ParentEntrys.GetFromIndex(Day, PrevIndex);
 
             if (result == null)
                 result = ParentSchedule.GetEntrys(PrevDay)[PrevIndex];

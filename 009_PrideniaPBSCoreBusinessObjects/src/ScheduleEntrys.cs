@@ -21,7 +21,6 @@ namespace Pridenia.PBS.Core.BusinessObjects
 
         /// <summary>
         /// Builds 21 entries, days 0 to 6 with three ranges each, all in this one list.
-        /// GetFromIndex then returns the first matching index it finds, which belongs to day 0.
         /// </summary>
         internal static ScheduleEntrys GetCompleteWeek(Pridenia.PBS.Core.ObjectModel.ILocation schedule, Schedule parent)
         {
@@ -98,14 +97,14 @@ namespace Pridenia.PBS.Core.BusinessObjects
         }
 
         /// <summary>
-        /// Returns the first entry with this index, or null if none is found. Callers then fall
-        /// back to looking the entry up through the schedule.
+        /// Returns the entry of this day with this index, or null if none is found. Callers then
+        /// fall back to looking the entry up through the schedule.
         /// </summary>
-        internal ScheduleEntry GetFromIndex(int index)
+        internal ScheduleEntry GetFromIndex(int day, int index)
         {
             foreach (var entry in this)
             {
-                if (entry.Index == index)
+                if (entry.Day == day && entry.Index == index)
                     return entry;
             }
             return null;
