@@ -94,8 +94,8 @@ namespace Pridenia.PBS.Core.ObjectModel
          }
 
         /// <summary>
-        /// Each listed object loses one reference and leaves the cache only when its count drops to
-        /// zero or below. Returns true if at least one object was removed; ids that are not cached
+        /// Each listed object loses one reference and leaves the cache, with its data points
+        /// unregistered, only when its count drops to zero or below. Returns true if at least one object was removed; ids that are not cached
         /// are skipped.
         /// </summary>
         public bool RemoveObjectRange(List<DataObjectID> Objects)
@@ -113,6 +113,7 @@ namespace Pridenia.PBS.Core.ObjectModel
 						if (refCount <= 0)
 						{
 							_Cache.Remove(Object);
+							objFromCache.UnRegisterDataPoints(_modelCache.GdvApi);
 							ret = true;
 						}
 					}

@@ -108,16 +108,23 @@ namespace Pridenia.PBS.Core.ObjectModel
                     if (_Cache.TryGetValue(Object, out item))
                     {
                         uint c = item.Release();
-                        // The entry is removed only once its last reference is released. The
-                        // method returns true if at least one entry was removed.
+                        // The entry is removed only once its last reference is released, and its
+                        // data points are unregistered after the lock. The method returns true if
+                        // at least one entry was removed.
                         if (c <= 0)
                         {
                             _Cache.Remove(Object);
+                            Unregister.Add(item);
 
                             rv = true;
                         }
                     }
                 }
+            }
+
+            foreach (IDataObject item in Unregister)
+            {
+                item.UnRegisterDataPoints(_modelCache.GdvApi);
             }
 
             return (rv);
