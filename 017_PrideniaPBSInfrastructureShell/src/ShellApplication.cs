@@ -183,8 +183,9 @@ namespace Pridenia.PBS.Infrastructure.Shell
         static void CurrentDomain_AssemblyLoad(object sender, AssemblyLoadEventArgs args)
         {
             // Runs on whichever thread loads the assembly. The splash refresh timer drains this
-            // queue on the splash thread.
-            SplashScreen.AsmLoads.Enqueue(args.LoadedAssembly.GetName().Name);
+            // queue on the splash thread, under the same lock.
+            lock (SplashScreen.AsmLoads)
+                SplashScreen.AsmLoads.Enqueue(args.LoadedAssembly.GetName().Name);
         }
 
         protected override Infragistics.Win.ShowInkButton ProvideInkSupport

@@ -134,12 +134,13 @@ namespace Pridenia.PBS.Infrastructure.Shell
             }
 
             // Each queued name advances the bar by one step; the names themselves are discarded.
-            while (AsmLoads.Count > 0)
-            {
-                AsmLoads.Dequeue();
-                this.pgbAssemblies.PerformStep();
-                ++_assemblyCounter;
-            }
+            lock (AsmLoads)
+                while (AsmLoads.Count > 0)
+                {
+                    AsmLoads.Dequeue();
+                    this.pgbAssemblies.PerformStep();
+                    ++_assemblyCounter;
+                }
         }
 
         #endregion
