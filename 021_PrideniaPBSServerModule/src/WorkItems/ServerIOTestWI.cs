@@ -189,8 +189,8 @@ namespace Pridenia.PBS.ServerModule.WorkItems
         #region Event Subscriptions
 
         /// <summary>
-        /// Runs when another ribbon button publishes the I/O test context; it unchecks this button
-        /// and hides the tab layout.
+        /// Runs when another ribbon button publishes the I/O test context; it unchecks this button,
+        /// ends the server test and hides the tab layout.
         /// </summary>
         [EventSubscription(EventTopicNames.RibbonButtonChanged, ThreadOption.UserInterface)]
         public void OnRibbonButtonChanged(object sender, EventArgs<UIContext> eventArgs)
@@ -202,6 +202,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
                 if (eventArgs.Data == UIContext.ServerIoTest)
                 {
                     _serverIOButton.Checked = false;
+                    SetServerTest(false);
                     ShowList();    
                 }
             }
