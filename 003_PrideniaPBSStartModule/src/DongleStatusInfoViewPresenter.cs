@@ -24,6 +24,14 @@ namespace Pridenia.PBS.StartModule
             this.CoreService.DongleStateChanged -= new EventHandler<GDVDongleStateChangedEventArgs>(CoreService_DongleStateChanged); 
             this.CloseView();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            // A view disposed without OnCloseView unhooks here, so CoreService does not keep the
+            // presenter or update a disposed view.
+            this.CoreService.DongleStateChanged -= new EventHandler<GDVDongleStateChangedEventArgs>(CoreService_DongleStateChanged);
+            base.Dispose(disposing);
+        }
         #endregion Methods 
         void CoreService_DongleStateChanged(object sender, GDVDongleStateChangedEventArgs e)
         {
