@@ -55,11 +55,12 @@ namespace Pridenia.PBS.LocationModule
             // Only this key matters; other state entries of the work item are ignored.
             if (e.Key == "State://TemperatureLevelItem")
             {
-                // This cast fails if the state holds a different type; a null value makes the
-                // IsDirty read below throw.
+                // This cast fails if the state holds a different type; a null value only clears
+                // the binding.
                 this.TemperatureLevel = (TemperatureLevel)e.NewValue;
                 Bind();
-                this.View.SetChanged(this.TemperatureLevel.IsDirty);
+                if (this.TemperatureLevel != null)
+                    this.View.SetChanged(this.TemperatureLevel.IsDirty);
             }
         }
 
@@ -133,6 +134,8 @@ namespace Pridenia.PBS.LocationModule
 
         protected override void Dispose(bool disposing)
         {
+            if (this.WorkItem != null)
+                this.WorkItem.State.StateChanged -= State_StateChanged;
             if (this._temperatureLevel != null)
             {
                 this._temperatureLevel.PropertyChanged -= TemperatureLevel_PropertyChanged;
