@@ -95,8 +95,8 @@ namespace Pridenia.PBS.Core.ObjectModel
 
         /// <summary>
         /// Each listed object loses one reference and leaves the cache, with its data points
-        /// unregistered, only when its count drops to zero or below. Returns true if at least one object was removed; ids that are not cached
-        /// are skipped.
+        /// unregistered, only when its count drops to zero or below. Returns true if at least one
+        /// object was removed; ids that are not cached are skipped.
         /// </summary>
         public bool RemoveObjectRange(List<DataObjectID> Objects)
 		{
