@@ -243,6 +243,11 @@ namespace Pridenia.PBS.Tests
             FillLocalLogin(serverName, role, password);
             ClickConnect();
             WaitForMainScreen();
+            // The check for pumps in manual mode runs 5 to 8 s after the login, and its warning
+            // would lock the screen of a test begun meanwhile: the tests begin after it.
+            WorkItem main = Ui(() => WorkItemOf("MainInstanceWI"));
+            var check = (System.Windows.Forms.Timer)main.GetType().GetField("_checkManualModeAfterLoginTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            WaitFor(() => !check.Enabled, "the check for manual mode after the login");
             Login = serverName + " " + role;
         }
 
@@ -439,6 +444,8 @@ namespace Pridenia.PBS.Tests
             try
             {
                 _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+                // The warning of pumps that a test left in manual mode is closed.
+                _shell.CloseLeftDialogs();
             }
             catch
             {
@@ -455,6 +462,7 @@ namespace Pridenia.PBS.Tests
         {
             _shell.LogOut();
             _shell.LogIn("PBS-EAST", UserRole.Service, "service");
+            _shell.CloseLeftDialogs();
         }
 
         /// <summary>A test that leaves a dialog open (one that failed) ends its session.</summary>
