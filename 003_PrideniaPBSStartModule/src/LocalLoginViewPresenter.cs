@@ -315,7 +315,7 @@ namespace Pridenia.PBS.StartModule {
                 this.NotifyIPProgress(this, new IPProgressEvent(ProgressEventStep.detectingSDCard, msgText, Resources.MultipleDrivesFoundTitle, System.Windows.Forms.MessageBoxButtons.OKCancel));
 
 
-                waitThreadStoppedTimer.Close();
+                waitThreadStoppedTimer.Stop();
                 waitThreadStoppedTimer.Start();
 
             }
@@ -323,7 +323,7 @@ namespace Pridenia.PBS.StartModule {
             {
                 this.NotifyIPProgress(this, new IPProgressEvent(ProgressEventStep.detectingSDCard, Resources.NoPrideniaSDFoundMessage, Resources.NoPrideniaSDFoundTitle, System.Windows.Forms.MessageBoxButtons.OKCancel));
 
-                waitThreadStoppedTimer.Close();
+                waitThreadStoppedTimer.Stop();
                 waitThreadStoppedTimer.Start();
             }
             else

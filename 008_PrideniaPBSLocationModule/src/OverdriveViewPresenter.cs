@@ -229,8 +229,10 @@ namespace Pridenia.PBS.LocationModule
 
 				Overdrive.ApplyEdit();
 				// Save returns a new object. Assigning it through the property moves the
-				// PropertyChanged subscription from the old instance to the returned one.
+				// PropertyChanged subscription from the old instance to the returned one, and Bind
+				// moves the view to it.
 				Overdrive = Overdrive.Save();
+				Bind();
 			}
 			catch (Exception exception)
 			{
@@ -251,6 +253,7 @@ namespace Pridenia.PBS.LocationModule
 				Overdrive.End();
 				Overdrive.ApplyEdit();
 				Overdrive = Overdrive.Save();
+				Bind();
 			}
 			catch (Exception exception)
 			{

@@ -464,7 +464,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 		}
 
 		/// <summary>
-		/// Exceptions are logged and swallowed.
+		/// Exceptions are logged and rethrown to the caller.
 		/// </summary>
 		public void Unfreeze(DataPoint dataPoint)
 		{
@@ -479,6 +479,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
 				{
 					_logger.Error("Unfreeze failed: ", _ex);
 				}
+				throw;
 			}
 		}
 		public DumpInfo GetDumpInfo(string dumpFilename)

@@ -450,7 +450,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
         {
             try
             {
-                // Failures are only logged.
+                // Failures are logged and rethrown to the caller.
                 api.Unfreeze(dataPoint);
                 Console.WriteLine("Unfreeze {0}", dataPoint.Name);
 
@@ -461,6 +461,7 @@ namespace Pridenia.PBS.Core.ObjectDispatcher
                 {
                     _logger.Error("Unfreeze failed: ", ex);
                 }
+                throw;
             }
         }
         #endregion

@@ -313,7 +313,18 @@ namespace Pridenia.PBS.ServerModule
         {
           // Emptiness is checked first so the user gets a different confirmation for a non-empty
           // folder. Only after that confirmation is a recursive delete requested.
-          if (!GsdBrowse.IsDirEmpty(dirname))
+          bool isDirEmpty;
+          try
+          {
+            isDirEmpty = GsdBrowse.IsDirEmpty(dirname);
+          }
+          catch (Exception ex)
+          {
+            Logging.LogError(string.Format(LoggingStrings.ServerModuleGSDBrowseViewDeleteFolderFailed, dirname), ex);
+            View.Show(ex.Message, Resources.ServerModuleGSDBrowseViewDeleteFailedHeader, MessageBoxButtonsEx.OK, MessageBoxIconEx.Error);
+            return;
+          }
+          if (!isDirEmpty)
           {
             var questionNoTempDir = string.Format(Resources.ServerModuleBrowseGSDViewDeleteNotEmptyDirQuestion, dirname);
             if (DialogResultEx.No == View.Show(questionNoTempDir,

@@ -296,6 +296,11 @@ namespace Pridenia.PBS.Tests
             Click(view, "btnCreateDir");
             _shell.WaitFor(() => Directory.Exists(folder) && names().Contains("old"), "the new folder");
             Directory.Delete(folder);
+            // A folder gone from the card meanwhile can't be looked into for its delete: the program says so.
+            row = Array.IndexOf(names(), "old");
+            _shell.Ui(() => grid.ActiveRow = grid.Rows[row]);
+            _shell.Post(() => Child<UltraButton>(view, "btnDelete").PerformClick());
+            Assert.Contains("No such folder on the SD card", _shell.AnswerDialog("OK"));
         }
 
         [Fact]

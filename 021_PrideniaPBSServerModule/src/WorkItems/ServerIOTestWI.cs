@@ -212,7 +212,7 @@ namespace Pridenia.PBS.ServerModule.WorkItems
         {
             // The tab layout is shown only when the button is checked and the context is
             // commissioning or I/O test; in every other case it is hidden if present.
-            if (_serverIOButton.Checked)
+            if (_serverIOButton != null && _serverIOButton.Checked)
             {
                 if (_currentContext == UIContext.ServerCommissioning || _currentContext == UIContext.ServerIoTest)
                 {
